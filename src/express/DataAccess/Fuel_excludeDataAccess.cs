@@ -1,0 +1,49 @@
+namespace com.priravik.rate.express.DataAccess
+{
+	using System.Collections;
+	using Directory = System.IO.Directory;
+	using File = System.IO.File;
+	using FileInfo = System.IO.FileInfo;
+	using FileNotFoundException = System.IO.FileNotFoundException;
+	using IOFile = System.IO.File;
+	using InputStream = System.IO.Stream;
+	using OutputStream = System.IO.Stream;
+	using PrintStream = System.IO.StreamWriter;
+	using StreamReader = System.IO.StreamReader;
+	using StreamWriter = System.IO.StreamWriter;
+	using StringReader = System.IO.StringReader;
+	using StringWriter = System.IO.StringWriter;
+	using IOException = java.io.IOException;
+	using Enumeration = java.util.Enumeration;
+	using GregorianCalendar = java.util.GregorianCalendar;
+	using Hashtable = java.util.Hashtable;
+	using Iterator = java.util.Iterator;
+	using Vector = java.util.Vector;
+	using ZipInputStream = java.util.zip.ZipInputStream;
+	using ZipOutputStream = java.util.zip.ZipOutputStream;
+	using Text = com.priravik.rate.util.Text;
+	using Fuel_exclude = com.priravik.rate.express.Entities.Fuel_exclude;
+	using Fuel_excludeCollection = com.priravik.rate.express.Entities.Fuel_excludeCollection;
+	using RatingException = com.priravik.rate.RatingException;
+	using DataAccessHelper = com.priravik.rate.service.DataAccessHelper;
+	
+	/// <summary> This class is used as a utility to load and save Fuel_exclude</summary>
+	public class Fuel_excludeDataAccess
+	{
+		
+		/// <summary>
+		/// Stored for later loads; nothing in the shown class uses it yet.
+		/// </summary>
+		private DataAccessHelper helper;
+		/// <summary> This is used to specify the max number of fields for Fuel_exclude.</summary>
+		private static int MAX_NUMBER_OF_FIELDS = 8;
+		
+		/// <summary> Constructor for creating an Fuel_excludeDataAccess instance.</summary>
+		public Fuel_excludeDataAccess(DataAccessHelper helper)
+		{
+			// The field ends up as the passed helper; the null store is overwritten at once.
+			this.helper = null;
+			this.helper = helper;
+		}
+	}
+}

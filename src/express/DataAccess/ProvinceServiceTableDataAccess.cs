@@ -1,0 +1,92 @@
+using System;
+namespace com.priravik.rate.express.DataAccess
+{
+	using com.priravik.rate.service;
+	using DataAccessHelper = com.priravik.rate.service.DataAccessHelper;
+	using RatingException = com.priravik.rate.RatingException;
+	using Logger = com.priravik.rate.logging.Logger;
+	using ProvinceServiceTable = com.priravik.rate.express.Entities.ProvinceServiceTable;
+	using ProvinceServiceTable_dtl = com.priravik.rate.express.Entities.ProvinceServiceTable_dtl;
+	
+	/// <summary> Load routines for ProvinceServiceTable entities. The load function
+	/// takes a path to a filename as an argument, reads the file specified
+	/// at that path and closes the file before returning.
+	/// </summary>
+	public partial class ProvinceServiceTableDataAccess
+	{
+		private DataAccessHelper helper;
+		private static int MAX_NUMBER_OF_FIELDS;
+		
+		public ProvinceServiceTableDataAccess(DataAccessHelper helper)
+		{
+			this.helper = null;
+			this.helper = helper;
+			return ;
+		}
+		
+		/// <summary>
+		/// A name without a .tbl, .new or .fut suffix (any letter case) gets ".tbl" added, so
+		/// "zones" opens "zones.tbl".
+		/// </summary>
+		public virtual ProvinceServiceTable load(System.String filename)
+		{
+			ProvinceServiceTable header = null;
+			System.IO.StreamReader in_Renamed = null;
+			
+			// append the standard extension if none is given
+			try
+			{
+				System.String tempLowerCase = filename.ToLower();
+				if (!tempLowerCase.EndsWith(".tbl") && !tempLowerCase.EndsWith(".new") && !tempLowerCase.EndsWith(".fut"))
+					filename = filename + ".tbl";
+				in_Renamed = new System.IO.StreamReader(filename);
+			}
+			catch (System.IO.IOException ioe)
+			{
+				// Any IOException from opening the file is rethrown as RatingException 999,
+				// carrying only the message.
+				throw new RatingException(999, ioe.Message);
+			}
+			try
+			{
+				// read the header file
+				System.String line = in_Renamed.ReadLine();
+				// A first line starting with "default" is skipped, and the next line is read as
+				// the header instead.
+				if (line.StartsWith("default"))
+					line = in_Renamed.ReadLine();
+				header = dllImport(line);
+				// now read table details
+				int i = 0;
+				// Each line after the header becomes a detail record at the next index, counting
+				// from 0.
+				while (in_Renamed.Peek() >= 0)
+				{
+					line = in_Renamed.ReadLine();
+					if (line == null)
+					{
+						break;
+					}
+					ProvinceServiceTable_dtl dtl = ProvinceServiceTable_dtlDataAccess.dllImport(line);
+					header.setDetailRecord(i++, dtl);
+				}
+			}
+			catch (System.IO.IOException ioe)
+			{
+				throw new RatingException(999, ioe.Message);
+			}
+			// close the streamreader
+			try
+			{
+				// An IOException on close is ignored, so a header that has already been read is
+				// still returned.
+				in_Renamed.Close();
+			}
+			catch (System.IO.IOException ioe)
+			{
+				// do nothing
+			}
+			return header;
+		}
+	}
+}

@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+
+namespace com.priravik.rate.express.DataAccess
+{
+
+    public partial class RoundDataAccess
+    {
+        private com.priravik.rate.service.DataAccessHelper helper;
+        private static int MAX_NUMBER_OF_FIELDS;
+
+        public RoundDataAccess(com.priravik.rate.service.DataAccessHelper helper)
+        {
+            this.helper = null;
+            this.helper = helper;
+        }
+
+        /// <summary>
+        /// Loads a rounding table: a header line, then one detail record per line in file order.
+        /// </summary>
+        public virtual com.priravik.rate.express.Entities.Round load(String filename)
+        {
+            com.priravik.rate.express.Entities.Round round = null;
+            StreamReader bufferedreader = null;
+            String s;
+            String fileName;
+            int j;
+            com.priravik.rate.express.Entities.Round_dtl round_dtl;
+            try
+            {
+                s = filename.ToLower();
+                // A name without one of the three known extensions gets ".tbl" appended; the check
+                // ignores case.
+                if (!(s.EndsWith(".tbl")) && !(s.EndsWith(".new")) && !(s.EndsWith(".fut")))
+                {
+                    filename = new System.Text.StringBuilder().Append(filename).Append(".tbl").ToString();
+                }
+                bufferedreader = new StreamReader((String)filename);
+            }
+            catch (IOException ioexception)
+            {
+                throw new RatingException(999, ioexception.Message);
+            }
+            try
+            {
+                fileName = bufferedreader.ReadLine();
+                // A leading line starting with "default" is skipped, and the next line is read as
+                // the header.
+                if (fileName.StartsWith("default"))
+                {
+                    fileName = bufferedreader.ReadLine();
+                }
+                round = dllImport(fileName);
+                for (j = 0; bufferedreader.Peek() >= 0;)
+                {
+                    fileName = bufferedreader.ReadLine();
+                    if (fileName == null)
+                    {
+                        break;
+                    }
+                    round_dtl = Round_dtlDataAccess.dllImport(fileName);
+                    // Details are stored by position starting at zero, in the order the lines
+                    // appear.
+                    round.setDetailRecord(j++, round_dtl);
+                }
+            }
+            catch (IOException ioexception)
+            {
+                throw new RatingException(999, ioexception.Message);
+            }
+            try
+            {
+                bufferedreader.Close();
+            }
+            catch (IOException)
+            {
+            }
+            return round;
+        }
+    }
+}

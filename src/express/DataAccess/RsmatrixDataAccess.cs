@@ -1,0 +1,69 @@
+using System;
+using System.Collections;
+using System.IO;
+namespace com.priravik.rate.express.DataAccess {
+	public partial class RsmatrixDataAccess {
+		private com.priravik.rate.service.DataAccessHelper helper = null;
+		private static int MAX_NUMBER_OF_FIELDS;
+		public RsmatrixDataAccess(com.priravik.rate.service.DataAccessHelper helper)  {
+			this.helper = helper;
+		}
+		public virtual com.priravik.rate.express.Entities.Rsmatrix load(String filename) {
+			com.priravik.rate.express.Entities.Rsmatrix Entity = null;
+			StreamReader input = null;
+			String ftLower;
+			
+			String st;
+			ArrayList lines = new ArrayList();
+			
+			try {
+				ftLower = filename.ToLower();
+				// A name without one of the three known table extensions gets ".tbl" appended, so
+				// "rates" opens "rates.tbl" while "rates.new" is opened as given. The extension
+				// check ignores case.
+				if (!(ftLower.EndsWith(".tbl") || ftLower.EndsWith(".new") || ftLower.EndsWith(".fut"))) filename = filename + ".tbl";
+				input = new StreamReader(new FileStream(filename, FileMode.Open, FileAccess.Read));
+			}
+			catch (IOException e) {
+				// A file that cannot be opened surfaces as rating error 999 carrying the IO
+				// message.
+				throw new com.priravik.rate.RatingException(999, e.Message);
+			}
+			
+			try {
+				st = input.ReadLine();
+				// A leading line starting with "default" is skipped, so the header is taken from
+				// the next line. An empty file leaves st null and throws a NullReferenceException
+				// here, not a RatingException.
+				if (st.StartsWith("default")) st = input.ReadLine();
+				Entity = dllImport(st);
+				// The header line is kept as the first element, so the details handler sees it
+				// alongside the body lines.
+				lines.Add(st);
+				while (input.Peek() != -1) { 
+					st = input.ReadLine();
+					// ReadLine can still return null after Peek if the stream ends, so the loop
+					// stops there.
+					if (st == null) break;
+					lines.Add(st);
+				}
+				com.priravik.rate.express.Entities.Rsmatrix myEntity = Entity;
+				
+				ArrayList myCollection = lines;
+				SpecialTables.handleRsmatrixDetails(myEntity, (String[]) myCollection.ToArray(typeof(String)));
+			}
+			catch (IOException x) {
+				throw new com.priravik.rate.RatingException(999, x.Message);
+			}
+			
+			try {
+				input.Close();
+			}
+			catch (IOException) {
+			}
+			
+			return Entity;
+			
+		}
+	}
+}

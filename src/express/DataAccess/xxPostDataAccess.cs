@@ -1,0 +1,79 @@
+using com.priravik.rate.express.Entities;
+using com.priravik.rate.service;
+using java.io;
+using System;
+
+namespace com.priravik.rate.express.DataAccess
+{
+    public partial class xxPostDataAccess
+    {
+        private DataAccessHelper helper = null;
+	    private static int MAX_NUMBER_OF_FIELDS;	
+	
+	    public xxPostDataAccess(DataAccessHelper helper)
+        {
+            this.helper = null;
+            this.helper = helper;
+        }
+	
+	    public virtual xxPost load(String filename)
+	    {
+	        xxPost xxPost= null;
+				
+			BufferedReader br = null;
+			String tmp;
+
+			try 
+			{
+                tmp = filename.ToLower();
+				// A name that already ends in tbl, new or fut is kept; any other name gets .tbl
+				// added, so data.new is read as given.
+				if (!tmp.EndsWith(".tbl") && !tmp.EndsWith(".new") && !tmp.EndsWith(".fut"))
+				    filename = filename +".tbl";
+				   
+				br=new BufferedReader(new FileReader(filename));
+			} 
+			catch (IOException e) 
+			{ 
+				// A missing or unreadable file is reported as rating error 999 with the IO
+				// message.
+				throw new RatingException(999, e.getMessage());
+			}
+			
+		    try
+		    { 
+                String s;
+
+                s = br.readLine();
+
+                // A leading default line is skipped, and the next line is taken as the header.
+                if(s.StartsWith("default"))
+                    s = br.readLine();	
+
+	            xxPost = dllImport(s);
+	
+				int i=0;
+				// Every remaining line becomes one detail record, stored at indexes from zero
+				// upward in file order.
+				while (br.ready()) 
+				{				
+					s = br.readLine();
+			
+					if (s == null) break;
+				
+					xxPostal_dtl o = xxPostal_dtlDataAccess.dllImport(s);
+					xxPost.setDetailRecord(i++, o);
+				}
+            }
+			catch (IOException e) 
+			{ 
+				throw new RatingException(999, e.getMessage());
+			}			
+				
+			// Errors on close are ignored, since the data has already been read.
+			try {br.close();}catch (IOException e) {};
+	
+            return xxPost;
+	    }
+    }
+}

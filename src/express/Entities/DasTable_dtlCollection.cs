@@ -1,0 +1,76 @@
+namespace com.priravik.rate.express.Entities
+{
+	using System;
+	using com.ms.vjsharp.cor;
+
+	/// <summary>
+	/// Serializable wrapper over an ArrayList of DasTable_dtl rows.
+	/// </summary>
+	[JavaInterfaces("1;java/io/Serializable;")]
+	public class DasTable_dtlCollection : java.io.Serializable
+	{
+		[JavaFlags(0)]
+		public java.util.ArrayList theList;
+
+		public DasTable_dtlCollection()
+		{
+			this.theList = new java.util.ArrayList();
+		}
+
+		/// <summary>
+		/// Wraps the given list without copying it.
+		/// </summary>
+		public DasTable_dtlCollection(java.util.ArrayList value)
+		{
+			this.theList = value;
+		}
+
+		public virtual java.util.Iterator iterator()
+		{
+			return this.theList.listIterator();
+		}
+
+		public virtual int size()
+		{
+			return this.theList.size();
+		}
+
+		public virtual java.util.ArrayList getDasTable_dtlList()
+		{
+			return this.theList;
+		}
+
+		public virtual void  setDasTable_dtlList(java.util.ArrayList value)
+		{
+			this.theList = value;
+		}
+
+		public virtual void  add(DasTable_dtl value)
+		{
+			this.theList.add(value);
+		}
+
+		/// <summary>
+		/// Inserts at index, shifting later elements.
+		/// </summary>
+		public virtual void  add(int index, DasTable_dtl value)
+		{
+			this.theList.add(index, value);
+		}
+
+		public virtual DasTable_dtl get(int index)
+		{
+			return (DasTable_dtl) this.theList.get(index);
+		}
+
+		public virtual void  remove(int index)
+		{
+			this.theList.remove(index);
+		}
+
+		public virtual DasTable_dtl[] toArray()
+		{
+			return (DasTable_dtl[]) this.theList.toArray(new DasTable_dtl[0]);
+		}
+	}
+}

@@ -1,0 +1,274 @@
+using System;
+using com.ms.vjsharp;
+using com.ms.vjsharp.cor;
+using com.ms.vjsharp.lang;
+using com.ms.vjsharp.util;
+using com.ms.vjsharp.io;
+using java.math;
+using java.lang;
+using com.priravik.rate;
+using com.priravik.rate.service;
+namespace com.priravik.rate.express
+{
+	/// <summary> Weight and amount rounding for Express rates.
+	/// </summary>
+	public class ExpressRounding
+	{
+		
+		private static DataAccessHelper dah;
+		public static char ROUND_NORMAL;
+		public static char ROUND_UP;
+		public static char ROUND_DOWN;
+		
+		private ExpressRounding()
+		{
+		}
+		
+		public static void  initialize(DataAccessHelper dah)
+		{
+			ExpressRounding.dah = dah;
+		}
+		
+		/// <summary> kgRounding method: rounds to the next half kilogram
+		/// </summary>
+		public static Weight kgRounding(double dimweight)
+		{
+			
+			// Hundredths of the weight, truncated: 2.37 gives 237, floor gives 2, so temp3 is 37
+			// and the result is 2.5.
+			long temp = Utilities.doubleToLong(dimweight * 100);
+			
+			long temp2 = Utilities.doubleToLong(java.lang.Math.floor(dimweight));
+			
+			long temp3 = temp - temp2 * 100;
+			
+			// if from .01 to .50, change to .50
+			if (temp3 >= 1 && temp3 <= 50)
+			{
+				dimweight = Utilities.doubleToLong(java.lang.Math.floor(dimweight));
+				dimweight = dimweight + .50;
+			}
+			// if from .51 to .99 , round up
+			else if (temp3 >= 51 && temp3 <= 99)
+				dimweight = Utilities.doubleToLong(java.lang.Math.ceil(dimweight));
+			
+			// create return Weight object
+			return new Weight(dimweight, "KGS");
+		}
+		
+		/// <summary> lbRounding method
+		/// </summary>
+		public static Weight lbRounding(double dimweight)
+		{
+			
+			// see if digit after decimal is >= 1
+			long temp = Utilities.doubleToLong(dimweight * 10);
+			
+			// Any fraction of a tenth or more rounds up: 3.1 becomes 4, while 3.05 gives temp 30
+			// and stays 3.
+			if ((temp - Utilities.doubleToLong(java.lang.Math.floor(dimweight)) * 10) >= 1)
+				dimweight = Utilities.doubleToLong(java.lang.Math.ceil(dimweight));
+			else
+				dimweight = Utilities.doubleToLong(java.lang.Math.floor(dimweight));
+			
+			return new Weight(dimweight, "LBS");
+		}
+		
+		/// <summary> lbRounding method modified to become lbRoundingNonIncrementing method, to
+		/// use the rounding to the nearest 0.1 method.
+		/// </summary>
+		public static Weight lbRoundingExpress(double weight)
+		{
+			BigDecimal temp = new BigDecimal(weight);
+			
+			// First rounds to one decimal with halves going down, then to a whole pound upward:
+			// 2.04 becomes 2.0 and stays 2, while 2.06 becomes 2.1 and then 3.
+			temp = temp.setScale(1, BigDecimal.ROUND_HALF_DOWN);
+			// Rebuilding from the double drops the scale before the ceiling step, so the second
+			// rounding starts from the one-decimal value.
+			temp = new BigDecimal(temp.doubleValue());
+			temp = temp.setScale(0, BigDecimal.ROUND_CEILING);
+			
+			return new Weight(temp.doubleValue(), "LBS");
+		}
+		
+		public static Weight kgRoundingExpress(double weight)
+		{
+			BigDecimal temp = new BigDecimal(weight);
+			
+			// Rounds to one decimal first so kgRounding only ever sees tenths; 1.04 becomes 1.0
+			// and stays 1, 1.06 becomes 1.1 and then 1.5.
+			temp = temp.setScale(1, BigDecimal.ROUND_HALF_DOWN);
+			
+			return kgRounding(temp.doubleValue());
+		}
+		
+		
+		/// <summary> longExp10 method
+		/// </summary>
+		public static long longExp10(long rateValue, long negative_exponent, long positive_exponent)
+		{
+			
+			// 8 bytes: 2^63 - 1 = 9,223,372,036,854,775,807; 19 decimals
+			
+			// shift left or right; OK in the long range
+			
+			// this is a long ranged routine because it deals with numbers that
+			// get multiplied or divided by 10.  Returns a long while handling
+			// exponents.
+			
+			long temp0 = rateValue; // left shift
+			// A positive exponent multiplies by ten that many times, a negative one divides with
+			// truncation: 12345 with exponents 2 and 0 gives 123.
+			long exponent = positive_exponent - negative_exponent; // right shift
+			
+			if (exponent <= 0)
+			{
+				for (long i = 0; i < -exponent; i++)
+				{
+					temp0 = temp0 / 10;
+				}
+			}
+			else
+			{
+				for (long i = 0; i < exponent; i++)
+				{
+					// Repeated multiplication can overflow the long range with no check.
+					temp0 = temp0 * 10;
+				}
+			}
+			
+			return temp0;
+		}
+		
+		/// <summary> round method
+		/// </summary>
+		public static long round(long number, int numImpliedDecimals, int numReturnedImpliedDecimals, int numSignificantDecimals, char method)
+		{
+			
+			// make sure values are available
+			if (numImpliedDecimals < 0)
+				numImpliedDecimals = 0;
+			if (numReturnedImpliedDecimals < 0)
+				numReturnedImpliedDecimals = 0;
+			if (numSignificantDecimals < 0)
+				numSignificantDecimals = 0;
+			
+			long temp0 = number;
+			
+			// if we are returning a rate or dimWgt with four (4) implied decimals, first round/convert
+			//   and return the rate or dimWgt with two (2) implied decimals
+			if (numSignificantDecimals != 2)
+			{
+				temp0 = ExpressRounding.round(temp0, numImpliedDecimals, 2, 2, 'N');
+				numImpliedDecimals = 2; // at this time we know the number has been rounded
+				numReturnedImpliedDecimals = 2;
+			} // if (numSignificantDecimals != 2 )
+			
+			// now round to numSignificantDecimals
+			// create new number so that when we round, we know which numbers are to
+			//    be rounded to the next decimal and which are to remain the same.
+			// this also allows us to not have to worry about an unknown exponent to round to
+			
+			// why +1?  so that rateValue
+			// has another digit
+			temp0 = ExpressRounding.longExp10(temp0, numImpliedDecimals, numSignificantDecimals + 1);
+			// and update number of implied decimals
+			numImpliedDecimals = numSignificantDecimals + 1;
+			
+			// Any method other than N, U or D leaves the extra digit untouched and it is truncated
+			// by the final shift.
+			switch (method)
+			{
+				
+				case 'N': 
+					// right shift one (since +1)
+					temp0 = ExpressRounding.roundNumber(temp0, 1, 5);
+					break;
+				
+				case 'U': 
+					// right shift one (since +1)
+					temp0 = ExpressRounding.roundNumber(temp0, 1, 9);
+					break;
+				
+				case 'D': 
+					// right shift one (since +1)
+					temp0 = ExpressRounding.roundNumber(temp0, 1, 0);
+					break;
+				}
+			
+			// now convert back to what we ended up
+			temp0 = ExpressRounding.longExp10(temp0, numImpliedDecimals, numReturnedImpliedDecimals);
+			
+			return temp0;
+		}
+		
+		/// <summary> roundNumber method
+		/// </summary>
+		private static long roundNumber(long number, long position, int rounding_prefix)
+		{
+			long temp0 = number;
+			
+			if (position > 0)
+			{
+				temp0 = ExpressRounding.longExp10(number, position, 1);
+				
+				// The prefix is added away from zero so negative amounts round with the same
+				// magnitude as positive ones; zero takes the negative branch.
+				if (temp0 > 0)
+					temp0 += rounding_prefix;
+				else
+					temp0 -= rounding_prefix;
+				
+				temp0 = temp0 / 10;
+				
+				temp0 = ExpressRounding.longExp10(temp0, 0, position);
+			}
+			
+			return temp0;
+		}
+		
+		/// <summary> roundHalf method
+		/// </summary>
+		private static long roundHalf(long number, long position)
+		{
+			long temp0 = ExpressRounding.longExp10(number, position, 0);
+			
+			// Moves to the unit place and lifts the last digit to 5 or 10: 123 becomes 125, 127
+			// becomes 130, and 120 is left as it is.
+			int lastDigit = (int) (temp0 % 10);
+			
+			//   if last digit is 0, then remains temp0
+			//     if it is 1,2,3,4 or 5, round to 5
+			//     if it is 6,7,8,9 round to 10
+			if (lastDigit > 0)
+			{
+				temp0 -= lastDigit;
+				if (lastDigit <= 5)
+					temp0 += 5;
+				else
+					temp0 += 10;
+			}
+			
+			//   adjust to currency fraction
+			temp0 = ExpressRounding.longExp10(temp0, 0, position);
+			
+			return temp0;
+		}
+
+        public virtual object MemberwiseClone()
+        {
+            ObjectImpl.clone(this);
+            return base.MemberwiseClone();
+        }
+
+        /// <summary> Overrides the standard toString() function
+        /// </summary>
+        /// <returns> String
+        /// </returns>
+        public override System.String ToString()
+        {
+            return ObjectImpl.jloToString(this);
+        }
+	}
+}

@@ -1,0 +1,29 @@
+using System;
+using com.priravik.rate.ground.Entities;
+using RatingException = com.priravik.rate.RatingException;
+namespace com.priravik.rate.ground.dao
+{
+	
+	/// <summary>
+	/// Hands every call straight to the data field. It must be set before use.
+	/// </summary>
+	public class BaseRateDataComponent
+	{
+		public BaseRateDataAccessInterface data;
+		private DataAccessHelper helper;
+		
+		public virtual BaseRateCollection load(System.String originCountryCode, System.String destinationCountryCode, System.String ratingTableCode)
+		{
+			return data.load(originCountryCode, destinationCountryCode, ratingTableCode);
+		}
+		
+		/// <summary>
+		/// Note the argument order: the rating table code comes first here, but second in load.
+		/// </summary>
+		public virtual BaseRateCollection lookUpBaseRate(System.String ratingTableCode, System.String originCountryCode, 
+			System.String destinationCountryCode, int zoneNum, int weight)
+		{
+			return data.lookUpBaseRate(ratingTableCode, originCountryCode, destinationCountryCode, zoneNum, weight);
+		}
+	}
+}

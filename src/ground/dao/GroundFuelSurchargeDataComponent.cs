@@ -1,0 +1,33 @@
+using com.priravik.rate.ground.dao;
+using com.priravik.rate.ground.Entities;
+using System;
+using static com.priravik.rate.ground.dao.GroundFuelSurchargeDataAccess;
+
+namespace com.priravik.rate.ground.dao
+{
+    /// <summary>
+    /// Component for GroundFuelSurchargeData.
+    /// </summary>
+    public class GroundFuelSurchargeDataComponent
+    {
+        /// <summary>
+        /// Data access interface used by this component.
+        /// </summary>
+        public GroundFuelSurchargeDataAccessInterface data;
+        DataAccessHelper helper;
+        /// <summary>
+        /// Both methods pass straight through to the data field. It must be assigned before either
+        /// is called.
+        /// </summary>
+        public virtual GroundFuelSurchargeCollection load(String accountNumber)
+        {
+            return data.load(accountNumber);
+        }
+
+        public virtual GroundFuelSurchargeCollection lookUpGroundFuelSurcharge(String accountNumber, String operatingCompany, String ship_date)
+        {
+            return data.lookUpGroundFuelSurcharge(accountNumber, operatingCompany, ship_date);
+        }
+        
+    }
+}

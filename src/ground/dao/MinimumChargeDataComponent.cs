@@ -1,0 +1,31 @@
+using System;
+using Microsoft.VisualJ.Runtime;
+using java.sql;
+using java.io;
+using java.util;
+using com.priravik.rate.ground.Entities;
+using com.priravik.rate;
+
+namespace com.priravik.rate.ground.dao
+{
+	public class MinimumChargeDataComponent
+	{
+		
+		public MinimumChargeDataAccessInterface data;
+		private DataAccessHelper helper;
+		
+		/// <summary>
+		/// Delegates to the data field, which nothing in this class assigns, so it must be set
+		/// before any call.
+		/// </summary>
+		virtual public MinimumChargeCollection load(System.String accountNumber, System.String countryCode, System.Int32 serviceCode)
+		{
+			return data.load(accountNumber, countryCode, serviceCode);
+		}
+		
+		virtual public MinimumChargeCollection lookUpMinimumCharge(System.String accountNumber, System.String countryCode, System.Int32 serviceCode, System.Int32 zoneNum)
+		{
+			return data.lookUpMinimumCharge(accountNumber, countryCode, serviceCode, zoneNum);
+		}
+	}
+}

@@ -1,0 +1,28 @@
+using com.priravik.rate.ground.Entities;
+
+namespace com.priravik.rate.ground.dao
+{
+	/// <summary>
+	/// Delegates to data, which has to be set before either call.
+	/// </summary>
+	public class MultiWeightEnabledDataComponent
+	{
+		public MultiWeightEnabledDataAccessInterface data;
+		private DataAccessHelper helper;
+
+		/// <exception cref="com.priravik.rate.RatingException"></exception>
+		public virtual MultiWeightEnabledCollection load()
+		{
+			MultiWeightEnabledCollection obj = data.load();
+			return obj;
+		}
+
+		/// <exception cref="com.priravik.rate.RatingException"></exception>
+		public virtual MultiWeightEnabledCollection lookUpMultiWeightEnabled(string accountNumber)
+		{
+			MultiWeightEnabledCollection obj = data.lookUpMultiWeightEnabled(accountNumber);
+			return obj;
+		}
+
+	}
+}

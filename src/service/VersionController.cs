@@ -1,0 +1,143 @@
+namespace com.priravik.rate.service
+{
+	using System;
+	using com.priravik.rate.smartpost.wrapper;
+	/// <summary>
+	/// Maps feature names to the versions that enable them, checked against one emulated version.
+	/// </summary>
+	public class VersionController
+	{
+		public const string EXPRESS_LETTER_BUMPING = "express.offline.letter.bumping"
+			;
+
+		public const string NEW_OPA_ODA = "express.offline.opaOda";
+
+		public const string GROUND_MWT_REENGINEERING = "ground.mwt_reengineering";
+
+		public const string GROUND_NEW_AHS = "ground.newahs";
+
+		public const string EXPRESS_INTL_FUEL = "express.offline.intl.add_surcharges"
+			;
+
+		public const string EXPRESS_AHS_DIM = "express.ahs.dim";
+
+		public const string EXPRESS_AHS_WEIGHT = "express.ahs.weight";
+
+		public const string EXPRESS_DRYICESURCHARGE = "express.dryIceSurcharge";
+
+		/// <summary>
+		/// Has the same value as EXPRESS_DRYICESURCHARGE, so both names check the same feature.
+		/// </summary>
+		public const string EXPRESS_DRYICESURCHARGER = "express.dryIceSurcharge";
+
+		public const string EXPRESS_OFFINE_IEF_MIN_CUST_TBL = "express.ief.min.cust.tbl"
+			;
+
+		public const string OFFLINE_EARNED_DISCOUNT = "offline.earned.discount";
+
+		public const string OFFLINE_MULTIPLIER = "offline.multiplier";
+
+		public const string EXPRESS_OFFLINE_FAKE_SHIPMENT_RATE = "express.offline.fake.shipment.rate"
+			;
+
+		public const string EXPRESS_OFFLINE_DECIMAL_PACKAGE_BILLING_WEIGHT = "express.offline.decimalizedPackageBillingWeight"
+			;
+
+		public const string EXPRESS_OFFLINE_RATESCALEWEIGHTUOM = "express.offline.ratescaleWeightUOM"
+			;
+
+		public const string EXPRESS_OFFLINE_NINE_DIGIT_METERS = "express.offline.nineDigitMeters"
+			;
+
+		public const string EXPRESS_OFFLINE_INTRAMX = "express.offline.intraMx"
+			;
+
+		public const string SMARTPOST = "smartpost";
+
+		public const string EXPRESS_OFFLINE_DIM_DIVISOR_ZONESEG = "offline.dimDevisor.plc2010"
+			;
+
+		private static com.priravik.rate.service.VersionController singleton;
+
+		private static java.util.Properties properties;
+
+		private static readonly string[][] control;
+
+
+		private static string emulatedVersion;
+
+		private const string EMULATED_VERSION_KEY = "emulated.version"
+			;
+
+		public const string DAS_TIERS_PLC_2010 = "dastiers.plc2010"
+			;
+
+		public const string GROUND_EXTRA_SERVICE = "ground.extraservice"
+			;
+
+		public const string EXPRESS_BOX_TUBE_MBW = "express.offline.box.tube.mbw"
+			;
+
+		public const string EXPRESS_OFFLINE_SWM_APWM_PLC2010 = "express.offline.apwm.swm"
+			;
+
+		public const string SMARTPOST_ED = "smartpost.ed";
+
+		public const string RETAIL_RATES_PLC2010 = "retail.rates.plc2010"
+			;
+
+		public const string EXPRESS_OFFLINE_CRSV_CALCULATE_WAIVERS = "express.offline.calculate.waivers"
+			;
+
+		public const string GROUND_FUEL = "ground.discounted.fuel"
+			;
+
+		public const string GROUND_NEW_TAX = "ground.new.tax"
+			;
+
+		public static string getEmulatedVersion()
+		{
+			return com.priravik.rate.service.VersionController.emulatedVersion;
+		}
+
+		private VersionController()
+		{
+		}
+
+		public static bool isEnabled(string feature)
+		{
+			for (int i = 0; i < com.priravik.rate.service.VersionController.control.Length; i++
+				)
+			{
+				string[] entry = com.priravik.rate.service.VersionController.control[i];
+				// A feature may appear in several entries; all of them are searched until a
+				// matching version is found.
+				if (entry[0].Equals((System.Object)feature))
+				{
+					// Index 0 holds the feature name and the rest hold versions, compared ignoring
+					// case.
+					for (int j = 1; j < entry.Length; j++)
+						if (entry[j].Equals(com.priravik.rate.service.VersionController.emulatedVersion
+							, StringComparison.OrdinalIgnoreCase))
+							return true;
+				}
+			}
+			// An unknown feature, or no version match, leaves the feature disabled.
+			return false;
+		}
+
+		[com.ms.vjsharp.cor.JavaFlags(4227077)]
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+		public virtual object MemberwiseClone()
+		{
+			com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+			return base.MemberwiseClone();
+		}
+
+		[com.ms.vjsharp.cor.JavaFlags(4227073)]
+		public override string ToString()
+		{
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+		}
+	}
+}
