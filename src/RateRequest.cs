@@ -1,6 +1,5 @@
 using System;
 using com.priravik.rate;
-using com.priravik.rate.express.util;
 using com.priravik.rate.express.Entities;
 using com.priravik.rate.express.DataAccess;
 using com.priravik.rate.express.DataComponents;
@@ -8,7 +7,6 @@ using com.priravik.rate.util;
 using com.ms.vjsharp;
 
 using com.ms.vjsharp.cor;
-using com.ms.vjsharp.io;
 using com.ms.vjsharp.lang;
 using com.ms.vjsharp.util;
 using java.io;
@@ -207,6 +205,13 @@ namespace com.priravik.rate {
 			}//end catch
 			return cloned_object;
 		}//end MemberwiseClone
+
+		/// <summary>
+		/// ICloneable: the same deep copy as MemberwiseClone.
+		/// </summary>
+		public virtual Object Clone() {
+			return MemberwiseClone();
+		}
 		/* Getters and Setters for Quick Pack Services */
 		public virtual string getDeliveryDate() {
 			return deliveryDate;

@@ -20,6 +20,21 @@ public class RatingException : java.lang.Exception
 
     private const long serialVersionUID = 1;
 
+    public RatingException(string msg)
+        : this(new string[] { msg })
+    {
+    }
+
+    public RatingException(int errorCode, string msg)
+        : this(new int[] { errorCode }, new string[] { msg })
+    {
+    }
+
+    public RatingException(int errorCode, string msg, System.Exception cause)
+        : this(new int[] { errorCode }, new string[] { msg }, toJavaException(cause))
+    {
+    }
+
     /// <summary>
     /// The base message is the first entry of msgs, or empty when msgs is null or empty.
     /// </summary>
@@ -55,6 +70,17 @@ public class RatingException : java.lang.Exception
         rootCause = cause;
     }
 
+
+    /// <summary>
+    /// .NET exceptions (e.g. System.IO.IOException from the file readers) are kept as the cause
+    /// through a java.lang.Exception carrying their text.
+    /// </summary>
+    private static java.lang.Exception toJavaException(System.Exception cause)
+    {
+        if (cause == null || cause is java.lang.Exception)
+            return (java.lang.Exception) cause;
+        return new java.lang.Exception(cause.ToString());
+    }
 
     /// <summary>
     /// Pads both arrays to the longer length so every code has a message and every message a code.
@@ -148,7 +174,7 @@ public class RatingException : java.lang.Exception
 
     [com.ms.vjsharp.cor.JavaFlags(4227077)]
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
-    public override object MemberwiseClone()
+    public virtual new object MemberwiseClone()
     {
         com.ms.vjsharp.lang.ObjectImpl.clone(this);
         return (base.MemberwiseClone());

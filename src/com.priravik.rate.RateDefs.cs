@@ -1416,9 +1416,31 @@ namespace com.priravik.rate
         public const int TAX_SUB_TYPE_NET_CHRG_INCLUDING_TAXES = 1;
 
         /// <summary>
+        /// Ground tax sub-type codes as GroundSurcharger switches on them: a percentage of net
+        /// freight, or of net freight plus surcharges and the taxes already applied.
+        /// </summary>
+        public const int GROUND_TAX_TYPE_PERCENTAGE_ON_NET = TAX_SUB_TYPE_NET_CHRG;
+
+        public const int GROUND_TAX_TYPE_PERCENTAGE_ON_NET_PLUS_SURCHARGES = TAX_SUB_TYPE_NET_CHRG_INCLUDING_TAXES;
+
+        /// <summary>
         /// A public, writable, shared java.util.HashMap from vjslib. HashMap is not synchronized,
         /// so concurrent writes while other threads read need outside locking.
         /// </summary>
         public static java.util.HashMap GROUND_TAX_DESCRIPTION_MAP;
+
+        /// <summary>
+        /// Static tables: the intra-Canada remote-area surcharge codes (the ground engine's own
+        /// list) by the zone's surcharge code 1-4, and the tax descriptions by tax type code as the
+        /// ground engine names them.
+        /// </summary>
+        static RateDefs()
+        {
+            SCACA_ARRAY = new string[] { "", "SCACAA0K", "SCACAA0P", "SCACAA0R", "SCACAA2V" };
+            GROUND_TAX_DESCRIPTION_MAP = new java.util.HashMap();
+            GROUND_TAX_DESCRIPTION_MAP.put("SCAHST", "Harmonized Sales Tax");
+            GROUND_TAX_DESCRIPTION_MAP.put("SCAQST", "Quebec Provincial Sales Tax");
+            GROUND_TAX_DESCRIPTION_MAP.put("SCAGST", "Goods And Services Tax");
+        }
     }
 }

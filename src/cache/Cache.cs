@@ -36,6 +36,9 @@ namespace com.priravik.rate.cache {
         }
 
 
+        private com.priravik.rate.cache.Cache.CacheCleanerThread cct;
+
+
         public Cache(System.String cacheName) : base(cacheName) {
             cct = null;
         }

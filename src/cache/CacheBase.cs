@@ -137,6 +137,45 @@ namespace com.priravik.rate.cache{
 				{
 				this.parent = parent;
 			}
+			
+			/// <summary>
+			/// One cleaning pass: drops every entry that hasExpired says is out of time, then, when
+			/// the cache holds more than maxCachedQuantity entries (UNLIMITED_SIZE means no limit),
+			/// drops the least recently accessed ones until it fits.
+			/// </summary>
+			public virtual void run()
+			{
+				System.Int64 now = java.lang.System.currentTimeMillis();
+				lock (parent.cacheMap)
+				{
+					System.Object[] keys = parent.lruCacheMap.keySet().toArray();
+					for (int i = 0; i < keys.Length; i++)
+					{
+						if (((CachedObject) parent.lruCacheMap.get(keys[i])).hasExpired(now))
+						{
+							logger.debug("cache(" + parent.name + ") key: '" + keys[i] + "' expired.");
+							parent.lruCacheMap.remove(keys[i]);
+						}
+					}
+					while (parent.maxCachedQuantity != UNLIMITED_SIZE && parent.lruCacheMap.size() > parent.maxCachedQuantity)
+					{
+						System.Object oldestKey = null;
+						System.Int64 oldest = System.Int64.MaxValue;
+						keys = parent.lruCacheMap.keySet().toArray();
+						for (int i = 0; i < keys.Length; i++)
+						{
+							System.Int64 accessed = ((CachedObject) parent.lruCacheMap.get(keys[i])).getTimeLastAccesses();
+							if (oldestKey == null || accessed < oldest)
+							{
+								oldestKey = keys[i];
+								oldest = accessed;
+							}
+						}
+						logger.debug("cache(" + parent.name + ") key: '" + oldestKey + "' dropped (cache full).");
+						parent.lruCacheMap.remove(oldestKey);
+					}
+				}
+			}
 		}
 		/// <summary>
 		/// All times are in milliseconds, matching java.lang.System.currentTimeMillis.
@@ -224,6 +263,39 @@ namespace com.priravik.rate.cache{
 		public virtual void  removeMultiple(System.String keyPattern)
 		{
 			removeMultiple(keyPattern, false);
+		}
+		
+		/// <summary>
+		/// Removes every entry whose key contains keyPattern (lower-cased like the keys), e.g.
+		/// "/ground/shared/" drops all tables cached from that folder. force is passed on to
+		/// remove.
+		/// </summary>
+		public virtual void  removeMultiple(System.String keyPattern, bool force)
+		{
+			System.String pattern = keyPattern.ToLower();
+			java.util.ArrayList matches = new java.util.ArrayList();
+			lock (cacheMap)
+			{
+				java.util.Iterator it = lruCacheMap.keySet().iterator();
+				while (it.hasNext())
+				{
+					System.Object key = it.next();
+					if (key is System.String && ((System.String) key).IndexOf(pattern, System.StringComparison.Ordinal) != -1)
+						matches.add(key);
+				}
+			}
+			for (int i = 0; i < matches.size(); i++)
+				remove(matches.get(i), force);
+		}
+		
+		/// <summary>
+		/// The inner put: stores the wrapper under the (already lower-cased) key and returns the
+		/// entry it replaced, or null.
+		/// </summary>
+		private System.Object put(System.Object key, CachedObject cachedObject)
+		{
+			logger.debug("cache(" + name + ") put '" + key + "'");
+			return cacheMap.put(key, cachedObject);
 		}
 		
 		/// <summary>

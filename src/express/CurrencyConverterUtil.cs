@@ -14,7 +14,7 @@ namespace com.priravik.rate.express
 	public class CurrencyConverterUtil
 	{
 		
-		private static Logger logger;
+		private static Logger logger = Logger.getLogger(typeof(CurrencyConverterUtil).FullName);
 		
 		public long ratedRatio = 1;
 		public System.String tableCurrency = "";

@@ -10,8 +10,8 @@ namespace com.priravik.rate.express {
         public com.priravik.rate.express.Entities.Customer customerTable;
         public com.priravik.rate.express.Entities.ZoneSegment zoneSegmentTable;
         public bool usOutBound;
-        public com.priravik.rate.express.Location origin;
-        public com.priravik.rate.express.Location destination;
+        public com.priravik.rate.Location origin;
+        public com.priravik.rate.Location destination;
         public long lesserDivisor;
         public long greaterDivisor;
         public long dimWeight;
@@ -34,7 +34,7 @@ namespace com.priravik.rate.express {
         }
         
         
-        public DimWeight(com.priravik.rate.express.Location origin, com.priravik.rate.express.Location destination, com.priravik.rate.express.Entities.Customer customerTable, com.priravik.rate.express.Entities.ZoneSegment zoneSegmentTable) : base() {
+        public DimWeight(com.priravik.rate.Location origin, com.priravik.rate.Location destination, com.priravik.rate.express.Entities.Customer customerTable, com.priravik.rate.express.Entities.ZoneSegment zoneSegmentTable) : base() {
             {
                 this.customerTable = null;
                 this.zoneSegmentTable = null;
@@ -62,7 +62,7 @@ namespace com.priravik.rate.express {
         }
         
         
-        public DimWeight(com.priravik.rate.express.Location origin, com.priravik.rate.express.Location destination, com.priravik.rate.express.Entities.Customer customerTable) : base() {
+        public DimWeight(com.priravik.rate.Location origin, com.priravik.rate.Location destination, com.priravik.rate.express.Entities.Customer customerTable) : base() {
             {
                 this.customerTable = null;
                 zoneSegmentTable = null;
@@ -283,13 +283,13 @@ namespace com.priravik.rate.express {
             }
         }
         
-        public virtual void calcDimWeight(com.priravik.rate.express.UserPackage up, int serviceType) {calcDimWeight(up, serviceType, false); }
+        public virtual void calcDimWeight(com.priravik.rate.UserPackage up, int serviceType) {calcDimWeight(up, serviceType, false); }
         
         
         
-        public virtual void calcDimWeight(com.priravik.rate.express.UserPackage up, int serviceType, bool isMps) {
+        public virtual void calcDimWeight(com.priravik.rate.UserPackage up, int serviceType, bool isMps) {
             mps = isMps;
-            com.priravik.rate.express.Dimension d = up.getDimension();
+            com.priravik.rate.Dimension d = up.getDimension();
             // Volume is filled from the dimensions only when it was left at zero, and that change
             // is written back to the package's dimension.
             if (d.getVolume() == 0) d.setVolume(d.getLength() * d.getWidth() * d.getHeight());
@@ -347,16 +347,16 @@ namespace com.priravik.rate.express {
             int internalService = com.priravik.rate.util.Text.parseInt(args[9]);
             string accountNumber = args[10];
             string meterNumber = args[11];
-            com.priravik.rate.express.Location origin = new com.priravik.rate.express.Location(originCountryCode, originZip);
+            com.priravik.rate.Location origin = new com.priravik.rate.Location(originZip, originCountryCode);
             origin.setStateOrProvinceCode("");
-            com.priravik.rate.express.Location destination = new com.priravik.rate.express.Location(destCountryCode, destZip);
+            com.priravik.rate.Location destination = new com.priravik.rate.Location(destZip, destCountryCode);
             destination.setStateOrProvinceCode("");
             // The Dimension arguments are passed as length, height, width.
-            com.priravik.rate.express.UserPackage up = new com.priravik.rate.express.UserPackage(new com.priravik.rate.Weight(packageWeight, weightType), new com.priravik.rate.express.Dimension("", length, height, width));
+            com.priravik.rate.UserPackage up = new com.priravik.rate.UserPackage(new com.priravik.rate.Weight(packageWeight, weightType), new com.priravik.rate.Dimension("", length, height, width));
             com.priravik.rate.cache.Cache cache = new com.priravik.rate.cache.Cache("test");
             com.priravik.rate.service.DataAccessHelper helper = new com.priravik.rate.service.DataAccessHelper("./data/express", cache);
-            com.priravik.rate.express.Entities.Customer customerTable = (com.priravik.rate.express.Entities.Customer)(new com.priravik.rate.express.DataComponents.CustomerDataComponent(helper)).load(meterNumber, accountNumber, "CUST");
-            com.priravik.rate.express.Entities.ZoneSegment zoneSegmentTable = (com.priravik.rate.express.Entities.ZoneSegment)(new com.priravik.rate.express.DataComponents.ZoneSegmentDataComponent(helper)).load(meterNumber, accountNumber, "ZONESEG");
+            com.priravik.rate.express.Entities.Customer customerTable = (com.priravik.rate.express.Entities.Customer)(new com.priravik.rate.express.DataComponents.CustomerDataComponent(helper)).load(meterNumber, accountNumber, "cust");
+            com.priravik.rate.express.Entities.ZoneSegment zoneSegmentTable = (com.priravik.rate.express.Entities.ZoneSegment)(new com.priravik.rate.express.DataComponents.ZoneSegmentDataComponent(helper)).load(meterNumber, accountNumber, "zoneseg");
             DimWeight dimWeight = new DimWeight(origin, destination, customerTable, zoneSegmentTable);
             int originalInternalService = internalService;
             // The input service is changed to its international code before it is rated.

@@ -1318,7 +1318,7 @@ namespace com.priravik.rate.express
 		private RateRequest request;
 		private Rate perPackageRate;
 		private Rate bundledPackageRate;
-		private static com.priravik.rate.logging.Logger logger;
+		private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(typeof(DomesticBundleRater).FullName);
 		private java.util.ArrayList bundleList;
 		private DomesticRateWork drw;
 		private bool protectedCustomer;

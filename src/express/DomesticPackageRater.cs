@@ -59,7 +59,30 @@ namespace com.priravik.rate.express
 		private com.priravik.rate.express.Entities.DasTable _das;
 		public ExpressEngine expressEngine;
 		public com.priravik.rate.service.DataAccessHelper dah;
-		public static com.priravik.rate.logging.Logger logger;
+		public static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(typeof(DomesticPackageRater).FullName);
+		
+		/// <summary> Opens the customer's tables for the meter. A list request (account 999999999)
+		/// reads the customer, surcharge, earned discount and rate scale matrix tables of the
+		/// list meter 9999999; fuel and zone segment always come from the shipper's meter.
+		/// </summary>
+		public DomesticPackageRater(System.String accountNumber, System.String meterNumber, com.priravik.rate.service.DataAccessHelper dah, ExpressEngine expressEngine)
+		{
+			this.dah = dah;
+			this.expressEngine = expressEngine;
+			System.String tableMeter = System.String.Equals(accountNumber, "999999999") ? "9999999" : meterNumber;
+			Util util = new Util(dah, accountNumber, meterNumber, logger);
+
+			_fuel = (com.priravik.rate.express.Entities.Fuel) util.openTable("FUEL.tbl", java.lang.Class.FromType(typeof(DataComponents.FuelDataComponent)), true, 502);
+			_zoneSeg = (com.priravik.rate.express.Entities.ZoneSegment) util.openTable("ZONESEG.tbl", java.lang.Class.FromType(typeof(DataComponents.ZoneSegmentDataComponent)), false, 1004);
+			_cust = (com.priravik.rate.express.Entities.Customer) util.openTable("CUST.tbl", java.lang.Class.FromType(typeof(DataComponents.CustomerDataComponent)), true, 502, tableMeter);
+			_surCharge = (com.priravik.rate.express.Entities.Surcharge) util.openTable("SURCG.tbl", java.lang.Class.FromType(typeof(DataComponents.SurchargeDataComponent)), true, 502, tableMeter);
+			_rs = (com.priravik.rate.express.Entities.Rsmatrix) util.openTable("RSMATRIX.tbl", java.lang.Class.FromType(typeof(DataComponents.RsmatrixDataComponent)), true, 1030, tableMeter);
+			_ed = (com.priravik.rate.express.Entities.EarnedDiscount) util.openTable("EDDOM.tbl", java.lang.Class.FromType(typeof(DataComponents.EarnedDiscountDataComponent)), false, 1049, tableMeter);
+			// The delivery area zip list is shared by all meters and lies in the data directory.
+			_das = (com.priravik.rate.express.Entities.DasTable) util.openTable("DasTable", java.lang.Class.FromType(typeof(DataComponents.DasTableDataComponent)), false, 0, "");
+			if (_das == null)
+				_das = (com.priravik.rate.express.Entities.DasTable) util.openTable("DasTable.txt.tbl", java.lang.Class.FromType(typeof(DataComponents.DasTableDataComponent)), false, 0, "");
+		}
 		
 		/* (non-Javadoc)
 		* @see ExpressRater#getInternalSvcType(String) 
@@ -879,6 +902,73 @@ namespace com.priravik.rate.express
 			return getSinglePieceRate(billedWeight , drw, false);
 		}
 		
+		/// <summary> Rates one piece at the billed weight: the freight on the rate scale, the
+		/// surcharges, the declared value and fuel surcharges and the surcharge caps, and fills
+		/// the response. drw must hold the zone and the rate table (getZone, getRateScale).
+		/// </summary>
+		/// <param name="isHeavyWeight">true rates the piece on the heavy weight rate scale, as the
+		/// bundle rater does for the whole bundle weight; false lets the weight and the rating
+		/// scheme choose the scale. Without a heavy weight rate the primary scale is used.
+		/// </param>
+		public virtual RateResponse getSinglePieceRate(Weight billedWeight , DomesticRateWork drw, bool isHeavyWeight)
+		{
+			UserPackage[] userPk = drw.request.getUserPackages();
+			int pkgCount = userPk[0].getPackageCount();
+
+			// Hold at location (special service 1) on any package makes the shipment HAL.
+			for (int p = 0; p < userPk.Length; p++)
+			{
+				System.String[] ss = userPk[p].getSpecialServices();
+				for (int i = 0; ss != null && i < ss.Length; i++)
+				{
+					if (Text.parseInt(ss[i]) == 1)
+						drw.isItHAL = true;
+				}
+			}
+
+			System.String rateScaleType = isHeavyWeight ? "HWT" : getRateScaleType(billedWeight, drw);
+			PackageRate pr = null;
+			if (System.String.Equals(rateScaleType, "HWT"))
+			{
+				pr = getRateOnHWTRateScale(drw.drt.getHvywtDetails(), billedWeight, pkgCount, drw);
+				if (pr != null)
+					pr = getDeficitBillingRate(pr, pkgCount, drw);
+			}
+			if (pr == null)
+			{
+				rateScaleType = "PRIMARY";
+				pr = getRateOnPrimaryRateScale(drw.drt.getDetails(), billedWeight, pkgCount, drw);
+			}
+			drw.zr.rateScaleType = rateScaleType;
+
+			SurchargeData dsd = new SurchargeData(this);
+			dsd.billedWeight = pr.getBillingWeight();
+			dsd.ratedWeight = billedWeight;
+			dsd.RatingScheme = drw.zr.ratingScheme;
+			dsd.request = drw.request;
+			dsd.internalSvcType = drw.internalSvcType;
+			dsd.meterNumber = drw.meterNumber;
+			dsd.accntNumber = drw.accntNumber;
+			dsd.isItHAL = drw.isItHAL;
+			dsd.isItPR = drw.isItPRShipment;
+			dsd.RateScaleType = rateScaleType;
+			Surcharge[] surcharges = getSurcharges(dsd);
+			if (surcharges == null)
+				surcharges = new Surcharge[0];
+			pr.setSurcharges(surcharges);
+
+			double declaredAmt = userPk[0].getDeclaredValue();
+			double declValueChargeAmt = getDeclaredValueCharge(_surCharge, declaredAmt, pr.getBillingWeight(), drw);
+
+			FuelData fd = getFuelSurcharge(pr.getBaseCharge() - pr.sumDiscounts() - pr.getRebate(), pr.getBillingWeight(),
+				drw.request.getOrigin().getCountryCode(), drw, surcharges);
+			appendDVCAndFuelSurcharge(pr, declaredAmt, declValueChargeAmt, fd.surChrAmt);
+
+			applyCaps(pr, drw);
+
+			return fillResponse(declValueChargeAmt, fd, pr, drw.zr, drw.drt, drw);
+		}
+		
 		/// <summary> Looks up the surcharge detail for the given surcharge code and returns
 		/// its amount after the waivers are applied.
 		/// </summary>
@@ -1044,6 +1134,28 @@ namespace com.priravik.rate.express
 
 			return svcChargeAmt;
 
+		}
+
+		/// <summary> An Alaska or Hawaii destination zip is rural when the meter's station table
+		/// does not list it as a metro zip.
+		/// </summary>
+		private bool checkIfAKHZipIsRural(System.String destSOPC, System.String destPostalCode, System.String accntNumber, System.String meterNumber)
+		{
+			if (!System.String.Equals(destSOPC, "AK", StringComparison.OrdinalIgnoreCase) &&
+				!System.String.Equals(destSOPC, "HI", StringComparison.OrdinalIgnoreCase))
+				return false;
+
+			if (_stn == null)
+				_stn = (com.priravik.rate.express.Entities.Station) new Util(dah, accntNumber, meterNumber, logger).openTable("STATION.tbl", java.lang.Class.FromType(typeof(DataComponents.StationDataComponent)), true, 1031);
+
+			int zip = Text.parseInt(destPostalCode);
+			java.util.Iterator it = _stn.getDetailRecords().iterator();
+			while (it.hasNext())
+			{
+				if (((Station_dtl) it.next()).getMetroZipcode() == zip)
+					return false;
+			}
+			return true;
 		}
 
 		/// <summary> This method will return the waiver for the service that is sent in as one of the 

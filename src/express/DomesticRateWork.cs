@@ -47,7 +47,7 @@ namespace com.priravik.rate.express
 		private Rsmatrix _rs = null;
 		private Station _stn = null;
 		private Mileage _mile = null;
-		private static Logger logger;
+		private static Logger logger = Logger.getLogger(typeof(DomesticRateWork).FullName);
 		private bool isListRate = false;
 
 		public DomesticRateWork(RateRequest request)
@@ -158,6 +158,28 @@ namespace com.priravik.rate.express
 			}
 			x.displayZone = Text.getFirstChar(hexZone);
 			zr = x;
+		}
+
+		/// <summary>
+		/// Loads into drt the rate table of the rate scale that getZone found: for scheme 'R' the
+		/// scale at zone - 1, otherwise the scale of the matched entry. The table is named service
+		/// plus scale (services 3 and 4 use the tables of service 01) and is read from the same
+		/// meter as RSMATRIX. The primary scale is the one in use until the rater picks HWT.
+		/// </summary>
+		public virtual void getRateScale()
+		{
+			string ratescale;
+			if (zr.ratingScheme == 'R')
+			{
+				ratescale = ((Rsmatrix_Repo) _rs_dtl).getRatescales()[zr.zone - 1];
+			} else
+			{
+				ratescale = zr.rsOtherEntry.getRatescale();
+			}
+			int svc = (internalSvcType == 3 || internalSvcType == 4) ? 1 : internalSvcType;
+			string tableName = ((svc < 10) ? "0" : "") + svc + ratescale;
+			drt = (DomesticRateTable) util.openTable(tableName, Class.FromType(typeof(DomesticRateTableDataComponent)), true, 502, isListRate ? "9999999" : meterNumber);
+			zr.rateScaleType = "PRIMARY";
 		}
 
 		/// <summary>

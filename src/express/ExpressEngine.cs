@@ -54,7 +54,7 @@ namespace com.priravik.rate.express
 	[System.Obsolete(null, false)]
 	public class ExpressEngine : com.priravik.rate.service.Rater
 	{
-		private static com.priravik.rate.logging.Logger logger;
+		private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(typeof(ExpressEngine).FullName);
 		
 		public com.priravik.rate.service.DataAccessHelper dah;
 		
@@ -118,6 +118,7 @@ namespace com.priravik.rate.express
 			this.dah = dah;
 			this.groundEngine = groundEngine;
 			initIndexTable();
+			ExpressRounding.initialize(dah);
 		}
 		
 		[System.Obsolete(null, false)]

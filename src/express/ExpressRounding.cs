@@ -3,7 +3,6 @@ using com.ms.vjsharp;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using com.ms.vjsharp.util;
-using com.ms.vjsharp.io;
 using java.math;
 using java.lang;
 using com.priravik.rate;
@@ -201,6 +200,78 @@ namespace com.priravik.rate.express
 			temp0 = ExpressRounding.longExp10(temp0, numImpliedDecimals, numReturnedImpliedDecimals);
 			
 			return temp0;
+		}
+		
+		/// <summary> round method: rounds an amount with numImpliedDecimals implied decimals by the
+		/// rule of the round table (round.tbl in the data directory) for the currency type, and
+		/// returns it with the rule's decimal places (the input's when the rule has none). With no
+		/// rule for the currency type it rounds half up and returns two implied decimals.
+		/// </summary>
+		public static long round(long number, int numImpliedDecimals, System.String currencyType)
+		{
+			com.priravik.rate.express.Entities.Round_dtl rule = null;
+			com.priravik.rate.express.Entities.Round rnd = getRoundTable();
+			if (rnd != null && currencyType != null)
+			{
+				com.priravik.rate.express.Entities.Round_dtl[] dtlArr = rnd.getDetailRecords().toArray();
+				for (int i = 0; dtlArr != null && i < dtlArr.Length; i++)
+				{
+					if (System.String.Compare(currencyType, dtlArr[i].getCurrencyType(), true) == 0)
+					{
+						rule = dtlArr[i];
+						break;
+					}
+				}
+			}
+			
+			long temp0 = number;
+			if (rule == null)
+			{
+				temp0 = ExpressRounding.longExp10(temp0, numImpliedDecimals, 3);
+				temp0 = ExpressRounding.roundNumber(temp0, 1, 5);
+				return ExpressRounding.longExp10(temp0, 3, 2);
+			}
+			
+			int returnDecimals = rule.getReturnDecimalPlaces();
+			if (returnDecimals == 0)
+				returnDecimals = numImpliedDecimals;
+			
+			// one extra digit to round on
+			temp0 = ExpressRounding.longExp10(temp0, numImpliedDecimals, returnDecimals + 1);
+			int position = rule.getDecimalPos() + returnDecimals + 1;
+			char method = (position < 0) ? 'X' : rule.getRoundingMethod();
+			switch (method)
+			{
+				case 'N': 
+					temp0 = ExpressRounding.roundNumber(temp0, position, 5);
+					break;
+				case 'U': 
+					temp0 = ExpressRounding.roundNumber(temp0, position, 9);
+					break;
+				case 'D': 
+					temp0 = ExpressRounding.roundNumber(temp0, position, 0);
+					break;
+				case 'H': 
+					temp0 = ExpressRounding.roundHalf(temp0, position);
+					break;
+			}
+			return ExpressRounding.longExp10(temp0, returnDecimals + 1, returnDecimals);
+		}
+		
+		/// <summary> The round table of the data directory, or null when there is none.
+		/// </summary>
+		private static com.priravik.rate.express.Entities.Round getRoundTable()
+		{
+			if (dah == null)
+				return null;
+			try
+			{
+				return new com.priravik.rate.express.DataComponents.RoundDataComponent(dah).load("", "", "round");
+			}
+			catch (RatingException)
+			{
+				return null;
+			}
 		}
 		
 		/// <summary> roundNumber method

@@ -131,7 +131,8 @@ namespace com.priravik.rate.express
 					{
 						System.String subProgramSectionNumber = headerLine[i - 1];
 						
-						System.String outputFile = zoneDirectory.FullName + "/" + subProgramSectionNumber + tableExtension;
+						// Table files are kept under lower-case names, as the raters open them.
+						System.String outputFile = zoneDirectory.FullName + "/" + subProgramSectionNumber.ToLower() + tableExtension;
 						System.IO.StreamWriter dos = new System.IO.StreamWriter(outputFile);
 						dos.WriteLine(tableHeader);
 						

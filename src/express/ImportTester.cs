@@ -4,7 +4,7 @@ namespace com.priravik.rate.express
 {
 	/// <summary>
 	/// Small command-line driver that loads one domestic rate table through a DataAccessHelper
-	/// rooted at ./data.
+	/// rooted at the installation's express data directory (run from the installation root).
 	/// </summary>
 	public class ImportTester 
 	{
@@ -24,7 +24,8 @@ namespace com.priravik.rate.express
 			com.priravik.rate.express.DataComponents.DomesticRateTableDataComponent dtc = new com.priravik.rate.express.DataComponents.DomesticRateTableDataComponent(dah);
 			// The second argument is passed as an empty string; the file name carries the .tbl
 			// extension itself.
-			dtc.load(meter, "", "0208753.tbl");
+			com.priravik.rate.express.Entities.DomesticRateTable drt = dtc.load(meter, "", "0208753.tbl");
+			java.lang.System.@out.println("0208753 of meter " + meter + ": account " + drt.getAccountNumber() + ", " + drt.getStartDate() + "-" + drt.getEndDate() + ", " + drt.getDetails().getWeightBreak().size() + " weight breaks, loaded in " + (java.lang.System.currentTimeMillis() - stime) + " ms");
 		}
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/Exception;")]
 		public static void  main(System.String[] args)
@@ -38,7 +39,7 @@ namespace com.priravik.rate.express
 			if (args.Length == 1)
 				meter = args[0];
 			com.priravik.rate.cache.Cache cache = new com.priravik.rate.cache.Cache("test");
-			System.String dataDirectory = "./data";
+			System.String dataDirectory = "c:/crsDotNet/data/express";
 			com.priravik.rate.service.DataAccessHelper dah = new com.priravik.rate.service.DataAccessHelper(dataDirectory, cache);
 			ImportTester tester = new ImportTester(dah);
 			tester.test(meter);

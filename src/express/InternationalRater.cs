@@ -23,8 +23,23 @@ namespace com.priravik.rate.express
 		private EarnedDiscount _ed;
 		private Util util;
 		private DataAccessHelper dah;
-		private static Logger logger;
+		private static Logger logger = Logger.getLogger(typeof(InternationalRater).FullName);
 		private static readonly int[] internalToDllServiceConversionTable;
+
+		/// <summary>
+		/// The DLL sends the PriraVik service code, so an internal international code turns back
+		/// into the lowest code that ServiceConversionTable.getInternational maps to it.
+		/// </summary>
+		static InternationalRater()
+		{
+			internalToDllServiceConversionTable = new int[100];
+			for (int code = internalToDllServiceConversionTable.Length - 1; code > 0; code--)
+			{
+				int internalCode = ServiceConversionTable.getInternational(code);
+				if (internalCode > 0 && internalCode < internalToDllServiceConversionTable.Length)
+					internalToDllServiceConversionTable[internalCode] = code;
+			}
+		}
 		private CurrencyConverterUtil ccu;
 
 		/// <exception cref="com.priravik.rate.RatingException"></exception>
@@ -1731,6 +1746,27 @@ namespace com.priravik.rate.express
 				}
 			}
 			return null;
+		}
+
+		/// <summary>
+		/// The early bird amount of the destination's postal band. BANDPOST lists the countries and
+		/// the amount of each band (band 1 first); the country's postal table, e.g. CAPOST, gives the
+		/// band of the postal code. 0 when the country is not listed or no band covers the code.
+		/// </summary>
+		///<exception cref="com.priravik.rate.RatingException"></exception>
+		private long getEarlyBirdBandAmount(InternationalRateWork irw)
+		{
+			BandPostal bandPostal = (BandPostal) util.openTable("BANDPOST.tbl", java.lang.Class.FromType(typeof(BandPostalDataComponent)), true, 231);
+			String countryCode = irw.request.getDestination().getCountryCode();
+			if (!bandPostal.isCountryInList(countryCode))
+				return 0;
+
+			xxPost postal = (xxPost) util.openTable(countryCode + "POST.tbl", java.lang.Class.FromType(typeof(xxPostDataComponent)), true, 231);
+			int band = postal.getBandNumberFromPostalCode(irw.request.getDestination().getPostalCode());
+			long[] bandAmounts = bandPostal.getBandLine().getBandAmounts();
+			if (band <= 0 || bandAmounts == null || band > bandAmounts.Length)
+				return 0;
+			return bandAmounts[band - 1];
 		}
 
 		/// <summary>

@@ -1,12 +1,8 @@
 namespace com.priravik.rate.express;
 
-using RateRequest = com.priravik.rate.service.@internal.RateRequest;
-using RateResponse = com.priravik.rate.service.@internal.RateResponse;
-using UserPackage = com.priravik.rate.service.@internal.UserPackage;
 using DataAccessHelper = com.priravik.rate.service.DataAccessHelper;
 using ServiceConversionTable = com.priravik.rate.express.Entities.ServiceConversionTable;
 using RatingException = com.priravik.rate.RatingException;
-using Weight = com.priravik.rate.service.@internal.Weight;
 using com.priravik.rate.util;
 
 using System;
@@ -65,6 +61,7 @@ public class PuertoRicoRater : DomesticPackageRater
 		drw.getRateScale();
 		Weight wt = bwat.billedWeight;
 		
+		drw.bwt = bwat;
 		drw.ratedWeight = bwat.billedWeight;
 		drw.dimDivisor = bwat.dimDivisor;
 		return getSinglePieceRate(wt,drw);

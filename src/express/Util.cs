@@ -41,9 +41,45 @@ namespace com.priravik.rate.express
 		/// </exception>
 		public virtual System.Object openTable(System.String tableName, java.lang.Class dataComponentClass, bool mandatory, int errorCode)
 		{
-			// The five-argument overload, which takes the meter number, is defined elsewhere in
-			// this partial class.
+			// The five-argument overload takes the meter number.
 			return openTable(tableName, dataComponentClass, mandatory, errorCode, meterNumber);
+		}
+		
+		/// <summary> Gets a Table from the given meter directory ("" for the data directory itself).</summary>
+		/// <exception cref="RatingException">errorCode if a mandatory table cannot be loaded.
+		/// </exception>
+		public virtual System.Object openTable(System.String tableName, java.lang.Class dataComponentClass, bool mandatory, int errorCode, System.String meterNumber)
+		{
+			return openTable(tableName, java.lang.Class.ToType(dataComponentClass), mandatory, errorCode, meterNumber);
+		}
+		
+		public virtual System.Object openTable(System.String tableName, System.Type dataComponentClass, bool mandatory, int errorCode)
+		{
+			return openTable(tableName, dataComponentClass, mandatory, errorCode, meterNumber);
+		}
+		
+		/// <summary> Builds the data component with the helper and loads "meter/table" through it.
+		/// Table files are kept under lower-case names (as the importers write them) and the
+		/// loaders add ".tbl", so "CUST.tbl", "CUST" and "cust" are one file and one cache entry,
+		/// "meter/cust". A table that cannot be loaded gives null when it is optional.
+		/// </summary>
+		public virtual System.Object openTable(System.String tableName, System.Type dataComponentClass, bool mandatory, int errorCode, System.String meterNumber)
+		{
+			System.String name = tableName.ToLower();
+			if (name.EndsWith(".tbl"))
+				name = name.Substring(0, name.Length - 4);
+			try
+			{
+				System.Object component = System.Activator.CreateInstance(dataComponentClass, new System.Object[] { dah });
+				System.Reflection.MethodInfo load = dataComponentClass.GetMethod("load", new System.Type[] { typeof(System.String), typeof(System.String), typeof(System.String) });
+				return load.Invoke(component, new System.Object[] { meterNumber, accountNumber, name });
+			}
+			catch (System.Reflection.TargetInvocationException e)
+			{
+				if (!mandatory)
+					return null;
+				throw new RatingException(errorCode, "Missing Rating Table " + meterNumber + "/" + name + ": " + e.InnerException.Message);
+			}
 		}
 		
 		public virtual System.String getMeterNumber()

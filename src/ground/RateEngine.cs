@@ -5,7 +5,7 @@ using com.priravik.rate.logging;
 using com.priravik.rate.util;
 namespace com.priravik.rate.ground {
     public partial class RateEngine: com.priravik.rate.service.Rater {
-        private static com.priravik.rate.logging.Logger logger= null;
+        private static com.priravik.rate.logging.Logger logger= com.priravik.rate.logging.Logger.getLogger(typeof(RateEngine).FullName);
         private System.String transId= "";
         private DataAccessHelper helper= null;
         public static System.String listRateTableCode;
@@ -933,7 +933,7 @@ namespace com.priravik.rate.ground {
                 if (doNotAdd == false) addlHandlingSpecialServices.add(ahsSpclSrvc);
             }
             if (addlHandlingSpecialServices.size() > 0) {
-                java.util.ArrayList tempSplSrvcs= new java.util.ArrayList(java.util.Arrays.asList(up.getSpecialServices()));
+                java.util.ArrayList tempSplSrvcs= up.getSpecialServices() != null ? new java.util.ArrayList(java.util.Arrays.asList(up.getSpecialServices())) : new java.util.ArrayList();
                 tempSplSrvcs.addAll(addlHandlingSpecialServices);
                 up.setSpecialServices((System.String[])tempSplSrvcs.toArray(new System.String[0]));
             }
@@ -1789,12 +1789,32 @@ namespace com.priravik.rate.ground {
             System.String now= (new java.text.SimpleDateFormat("yyyyMMdd")).format(java.util.Calendar.getInstance().getTime());
             // Static tables are reloaded at most once per calendar day unless forced. The check
             // sits under a lock so concurrent requests reload once.
-            lock (lastDataRefresh ){
+            lock (typeof(RateEngine)){
                 if (force || !now.Equals(lastDataRefresh)) {
                     lastDataRefresh = now;
                     this.updateStaticFuelPct();
                     this.updateListRateCode();
                     this.updateStaticData();
+                }
+            }
+        }
+        /// <summary>
+        /// Reads the static fuel percent, used when no discounted list fuel applies, from the first
+        /// line of GroundFuel.txt in the data directory, e.g. "7.25". A missing or unreadable file
+        /// keeps the percent in force.
+        /// </summary>
+        private void updateStaticFuelPct() {
+            java.io.BufferedReader reader= null;
+            try {
+                reader = new java.io.BufferedReader(new java.io.FileReader(helper.getDataDirectory() + "/" + FUEL_PCT_FILENAME));
+                fuelPct = Text.parseDouble(reader.readLine(), fuelPct);
+                logger.debug(transId, "Got static ground fuel pct: " + fuelPct);
+            } catch (java.io.IOException) {
+                logger.warn(transId, "Static ground fuel pct could not be loaded, using " + fuelPct, 1012);
+            } finally {
+                try {
+                    if (reader != null) reader.close();
+                } catch (java.io.IOException) {
                 }
             }
         }
@@ -2037,7 +2057,7 @@ namespace com.priravik.rate.ground {
         public virtual DllHeader implementRates(System.String meter, System.String account, System.String date, char type, System.String dllComponentFilename) {
             DllHeader header= null;
             com.priravik.rate.service.ImportMeter importer= new com.priravik.rate.service.ImportMeter(type, helper.getDataDirectory(), helper.getCache());
-            importer.importMeter(meter, account, date, type, dllComponentFilename);
+            header = importer.importMeter(meter, account, date, type, dllComponentFilename);
             if (header.getFileType().Equals("080")|| header.getFileType().Equals("082")|| header.getFileType().Equals("120")|| header.getFileType().Equals("122")) {
                 this.implementRates(account, helper);
                 helper.getCache().removeMultiple("/ground/");

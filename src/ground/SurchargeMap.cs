@@ -23,8 +23,52 @@ namespace com.priravik.rate.ground {
         public const string CAP_TYPE_INDIRECT_SIG = "INDIRECT_SIG";
         public const string CAP_TYPE_DIRECT_SIG = "DIRECT_SIG";
         public const string CAP_TYPE_ADULT_SIG = "ADULT_SIG";
-        private static com.priravik.rate.logging.Logger logger;
-        private static readonly string[][] surchargeTable;
+        private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(typeof(SurchargeMap).FullName);
+        /// <summary>
+        /// One row per surcharge code the rater names: country (or "*"), operating company (or
+        /// "*"), code, description, type, modifier, amount1, amount2, FHD premium type, drop-off
+        /// flag, the extra-service fields giving amount1 and amount2, and the cap type.
+        /// </summary>
+        private static readonly string[][] surchargeTable = new string[][] {
+            new string[] { "US", "*", "USRS", "RESIDENTIAL DELIVERY", "1", "RESI", "0", "0", "", "Y", "RESIDENTIAL_RATE", "*", "" },
+            new string[] { "CA", "*", "CARS", "RESIDENTIAL DELIVERY", "1", "RESI", "0", "0", "", "Y", "RESIDENTIAL_RATE", "*", "" },
+            new string[] { "US", "H", "SFHDUSRS", "HOME DELIVERY RESIDENTIAL", "0", "", "0", "0", "", "Y", "RESIDENTIAL_RATE", "*", "" },
+            new string[] { "*", "*", "SOS3", "OVERSIZE 3", "0", "", "0", "0", "", "Y", "OVERSIZED_RATE", "*", "" },
+            new string[] { "US", "*", "USHAZMAT", "HAZARDOUS MATERIALS", "1", "", "0", "0", "", "Y", "HAZ_MAT_RATE", "*", "" },
+            new string[] { "US", "*", "USCOD", "COLLECT ON DELIVERY", "1", "", "0", "0", "", "Y", "COD_RATE", "*", "COD" },
+            new string[] { "US", "*", "USCODC", "COLLECT ON DELIVERY TO CANADA", "1", "", "0", "0", "", "Y", "COD_RATE", "*", "COD" },
+            new string[] { "CA", "*", "CACODU", "COLLECT ON DELIVERY TO US", "1", "", "0", "0", "", "Y", "COD_RATE", "*", "COD" },
+            new string[] { "US", "*", "USCODCASH", "CASH COLLECT ON DELIVERY", "1", "CASHC", "0", "0", "", "Y", "CASH_COD_PCT_MIN", "CASH_COD_PCT_RATE", "CASH_COD" },
+            new string[] { "US", "*", "USCODCASHC", "CASH COLLECT ON DELIVERY TO CANADA", "1", "CASHC", "0", "0", "", "Y", "CASH_COD_PCT_MIN", "CASH_COD_PCT_RATE", "CASH_COD" },
+            new string[] { "CA", "*", "CACODCASHU", "CASH COLLECT ON DELIVERY TO US", "1", "CASHC", "0", "0", "", "Y", "CASH_COD_PCT_MIN", "CASH_COD_PCT_RATE", "CA_CASH_COD" },
+            new string[] { "US", "*", "USANAC", "ADDITIONAL HANDLING", "1", "", "0", "0", "", "Y", "SPECIAL_PKG_RATE", "*", "" },
+            new string[] { "CA", "*", "CAANAC", "ADDITIONAL HANDLING", "1", "", "0", "0", "", "Y", "SPECIAL_PKG_RATE", "*", "" },
+            new string[] { "US", "H", "USFHDANAC", "ADDITIONAL HANDLING", "1", "", "0", "0", "", "Y", "SPECIAL_PKG_RATE", "*", "" },
+            new string[] { "US", "*", "USAHSDIM", "ADDITIONAL HANDLING DIMENSIONS", "1", "", "0", "0", "", "Y", "AHS_DIM_AMT", "*", "" },
+            new string[] { "CA", "*", "CAAHSDIM", "ADDITIONAL HANDLING DIMENSIONS", "1", "", "0", "0", "", "Y", "AHS_DIM_AMT", "*", "" },
+            new string[] { "US", "H", "USFHDAHSDIM", "ADDITIONAL HANDLING DIMENSIONS", "1", "", "0", "0", "", "Y", "AHS_DIM_AMT", "*", "" },
+            new string[] { "US", "*", "USAHSWGT", "ADDITIONAL HANDLING WEIGHT", "1", "", "0", "0", "", "Y", "AHS_WEIGHT_AMT", "*", "" },
+            new string[] { "CA", "*", "CAAHSWGT", "ADDITIONAL HANDLING WEIGHT", "1", "", "0", "0", "", "Y", "AHS_WEIGHT_AMT", "*", "" },
+            new string[] { "US", "H", "USFHDAHSWGT", "ADDITIONAL HANDLING WEIGHT", "1", "", "0", "0", "", "Y", "AHS_WEIGHT_AMT", "*", "" },
+            new string[] { "*", "*", "SOCPU_SD_CSRV_RESI", "ON CALL PICKUP", "1", "", "0", "0", "", "Y", "OCL_PU_SMDA_CUS_SVC_AMT", "*", "" },
+            new string[] { "*", "*", "SOCPU_SD_CSRV_COMM", "ON CALL PICKUP", "1", "", "0", "0", "", "Y", "OCL_PU_SMDA_CUS_SVC_AMT", "*", "" },
+            new string[] { "*", "*", "SOCPU_SD_AUTO_RESI", "ON CALL PICKUP", "1", "", "0", "0", "", "Y", "OCL_PU_SMDA_AUTO_AMT", "*", "" },
+            new string[] { "*", "*", "SOCPU_SD_AUTO_COMM", "ON CALL PICKUP", "1", "", "0", "0", "", "Y", "OCL_PU_SMDA_AUTO_AMT", "*", "" },
+            new string[] { "*", "*", "SOCPU_FD_CSRV_RESI", "ON CALL PICKUP", "1", "", "0", "0", "", "Y", "OCL_PU_FUT_DAY_CUS_SVC_AMT", "*", "" },
+            new string[] { "*", "*", "SOCPU_FD_CSRV_COMM", "ON CALL PICKUP", "1", "", "0", "0", "", "Y", "OCL_PU_FUT_DAY_CUS_SVC_AMT", "*", "" },
+            new string[] { "*", "*", "SOCPU_FD_AUTO_RESI", "ON CALL PICKUP", "1", "", "0", "0", "", "Y", "OCL_PU_FUT_DAY_AUTO_AMT", "*", "" },
+            new string[] { "*", "*", "SOCPU_FD_AUTO_COMM", "ON CALL PICKUP", "1", "", "0", "0", "", "Y", "OCL_PU_FUT_DAY_AUTO_AMT", "*", "" },
+            new string[] { "US", "*", "SUSAK", "ALASKA DELIVERY", "0", "", "0", "0", "", "Y", "ALASKA_UNDER_70_R", "ALASKA_OVER_70", "" },
+            new string[] { "US", "*", "SUSHI", "HAWAII DELIVERY", "0", "", "0", "0", "", "Y", "HAWAII_RATE", "HAWAII_RATE", "" },
+            new string[] { "US", "*", "SHIHI", "INTRA OAHU DELIVERY", "0", "", "0", "0", "", "Y", "INTRA_OAHU", "*", "" },
+            new string[] { "US", "*", "SUSCA", "REMOTE CANADA DELIVERY", "0", "", "0", "0", "", "Y", "LABRADOR_UNDER_70", "LABRADOR_OVER_70", "" },
+            new string[] { "US", "*", "SUSDAS", "DELIVERY AREA SURCHARGE", "0", "", "0", "0", "", "Y", "COMML_DAS_RATE", "RESIDENTIAL_RURAL_RATE", "" },
+            new string[] { "CA", "*", "SCACAA0K", "REMOTE AREA SURCHARGE", "0", "", "0", "0", "", "Y", "INTRA_CANADA_ZONE6_A", "*", "" },
+            new string[] { "CA", "*", "SCACAA0P", "REMOTE AREA SURCHARGE", "0", "", "0", "0", "", "Y", "INTRA_CANADA_ZONE6_B", "*", "" },
+            new string[] { "CA", "*", "SCACAA0R", "REMOTE AREA SURCHARGE", "0", "", "0", "0", "", "Y", "INTRA_CANADA_ZONE6_C", "*", "" },
+            new string[] { "CA", "*", "SCACAA2V", "REMOTE AREA SURCHARGE", "0", "", "0", "0", "", "Y", "INTRA_CANADA_ZONE6_D", "*", "" },
+            new string[] { "*", "*", "SCEF", "CLEARANCE ENTRY FEE", "0", "", "0", "0", "", "Y", "*", "*", "" },
+        };
 
         [JavaFlags(25)]
         public static SurchargeMap.SurchargeMapEntry getSurchargeInfo(string countryCode, string companyCode, string surchargeCode) {
@@ -345,7 +389,7 @@ namespace com.priravik.rate.ground {
             Iterator entries = sd.rawData.entrySet().iterator();
             while (entries.hasNext()) {
                 Map.Entry entry = (Map.Entry)entries.next();
-                esc = __n214b0f1c28eed475ce67c68b.genCastToString(entry.getKey());
+                esc = (string) entry.getKey();
                 GroundExtraService ges = (GroundExtraService)entry.getValue();
                 // The longer codes such as ADDRCORR2 and ADDRCORRM are tested with exact equality,
                 // so their order against ADDRCORR does not matter. The same holds for CCOD_PCTM

@@ -10,6 +10,53 @@ namespace com.priravik.rate.logging
 			private bool doLogging;
 			private System.String name;
 			
+			/// <summary>
+			/// No log file is named by any configuration (initLogger and configure read none), so
+			/// logFilename stays null and the lines go to the standard error stream.
+			/// </summary>
+			public XLogger(Logger parent) : this(parent, "")
+			{
+			}
+			
+			public XLogger(Logger parent, System.String name)
+			{
+				this.name = name;
+				this.logFilename = null;
+				this.doLogging = true;
+			}
+			
+			/// <summary>
+			/// One line per call: time, logger name and text; appended to logFilename when it is
+			/// set, otherwise written to standard error.
+			/// </summary>
+			public virtual void  log(System.String s)
+			{
+				if (!doLogging)
+					return;
+				write(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss,fff", System.Globalization.CultureInfo.InvariantCulture) + " " + name + " - " + s);
+			}
+			
+			/// <summary>
+			/// The text line is followed by the exception with its stack trace.
+			/// </summary>
+			public virtual void  log(System.String s, java.lang.Exception e)
+			{
+				log(s);
+				if (doLogging && e != null)
+					write(e.ToString());
+			}
+			
+			private void  write(System.String text)
+			{
+				lock (typeof(XLogger))
+				{
+					if (logFilename != null)
+						System.IO.File.AppendAllText(logFilename, text + System.Environment.NewLine);
+					else
+						System.Console.Error.WriteLine(text);
+				}
+			}
+			
 			public virtual void  log(java.lang.Exception e)
 			{
 				// Only the exception message is logged here, so the stack trace is not passed on.
@@ -41,6 +88,11 @@ namespace com.priravik.rate.logging
         
 		public static void  initLogger(System.String propertyFile, System.String statsLoggerFile)
 		{
+		}
+		
+		public static Logger getInstance(System.String name)
+		{
+			return getLogger(name);
 		}
 		
 		public static Logger getLogger(System.String name)
@@ -110,6 +162,11 @@ namespace com.priravik.rate.logging
 		public virtual void  debug(System.String s)
 		{
 			logger.log(s);
+		}
+		
+		public virtual void  debug(System.Object o)
+		{
+			logger.log(o == null ? "null" : o.ToString());
 		}
 		
 		public virtual void  debug(System.String trace, System.String s)

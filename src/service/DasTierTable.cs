@@ -95,6 +95,36 @@ namespace com.priravik.rate.service
 			loadDasTierInfo(onlineMode);
 		}
 
+		/// <summary>
+		/// Reads directory/das_postal_tier.tbl: an optional "default~version~" line, then rows
+		/// postal~groundTier~expressTier. Each postal code's byte packs the ground tier in the low four
+		/// bits and the express tier in the high four, as lookupDasTier reads them.
+		/// </summary>
+		[JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
+		private void loadDasTierInfo(bool onlineMode)
+		{
+			String filename = directory + "/das_postal_tier.tbl";
+			sbyte[] tiers = new sbyte[100000];
+			try
+			{
+				BufferedReader reader = new BufferedReader(new FileReader(filename));
+				String line;
+				while ((line = reader.readLine()) != null)
+				{
+					if (line.Trim().Length == 0 || line.StartsWith("default"))
+						continue;
+					String[] fields = Text.split(line, '~', 3);
+					tiers[Text.parseInt(fields[0])] = (sbyte) ((Text.parseInt(fields[1]) & 15) | (Text.parseInt(fields[2]) << 4));
+				}
+				reader.close();
+			}
+			catch (System.Exception e)
+			{
+				throw new RatingException(224, RateDefs.ERROR_224 + ": " + filename, e);
+			}
+			dasTiers = tiers;
+		}
+
 		[JavaFlags(0x408005), JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public virtual object MemberwiseClone()
 		{

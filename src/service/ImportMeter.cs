@@ -10,7 +10,7 @@ using com.priravik.rate.cache;
 using com.priravik.rate.service;
 using com.priravik.rate.util;
 using ArrayList = java.util.ArrayList;
-using DataAccessHelper = com.priravik.rate.express.DataAccessHelper;
+using DataAccessHelper = com.priravik.rate.service.DataAccessHelper;
 using Logger = com.priravik.rate.logging.Logger;
 namespace com.priravik.rate.service
 {
@@ -30,7 +30,7 @@ namespace com.priravik.rate.service
         public const int TYPE_SP_RATE = 83;
         public const int TYPE_SP_STATIC_DATA = 87;
         public const int TYPE_SP_EARNED_DISCOUNT_DATA = 65;
-        private static Logger logger;
+        private static Logger logger = Logger.getLogger(typeof(ImportMeter).FullName);
         /// <summary>
         /// These offsets describe the nine-digit meter header and are overwritten per file by
         /// setForNineDigitMeters or setForSevenDigitMeters once the header is read.

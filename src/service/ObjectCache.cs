@@ -93,6 +93,7 @@ namespace com.priravik.rate.service
 			e.setPriority(priority);
 			e.setObjectId(key);
 			e.setObject(o);
+			cache.put(key, e);
 		}
 		public ObjectCache()
 		{

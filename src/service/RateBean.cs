@@ -60,7 +60,7 @@ namespace com.priravik.rate.service
 		private static java.lang.Boolean dasTierTableSync = new java.lang.Boolean(false);
 		
 		/// <summary> the logger</summary>
-		private static com.priravik.rate.logging.Logger logger;
+		private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(typeof(RateBean).FullName);
 		
 		public static Rater offlineGroundEngine;
 		
@@ -456,6 +456,142 @@ namespace com.priravik.rate.service
 			getRate(shipmentSelections);
 		}
 		
+		/// <summary> The properties file that RateBean() reads.</summary>
+		public const System.String PROPERTIES_FILE = "c:/crsDotNet/properties/rating.properties.net";
+
+		/// <summary> Loads the properties file at path, then does what RateBean(Properties) does.</summary>
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
+		public RateBean(System.String path) : this(loadProperties(path))
+		{
+		}
+
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
+		private static java.util.Properties loadProperties(System.String path)
+		{
+			java.util.Properties props = new java.util.Properties();
+			try
+			{
+				java.io.FileInputStream input = new java.io.FileInputStream(path);
+				props.load(input);
+				input.close();
+			}
+			catch (System.Exception e)
+			{
+				throw new RatingException(212, RateDefs.ERROR_212 + ": " + path, e);
+			}
+			return props;
+		}
+
+		/// <summary> Sets up the feature flags, the caches, the data helpers and the engines
+		/// from the properties.
+		/// </summary>
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
+		private void init()
+		{
+			if (properties == null)
+				properties = loadProperties(PROPERTIES_FILE);
+			VersionController.init(properties);
+			mode = properties.getProperty("rate.mode", "offline");
+			c2c = new C2cHelper(properties);
+			cache = new com.priravik.rate.cache.Cache("rating");
+			groundCache = new com.priravik.rate.cache.Cache("ground");
+			expressCache = new com.priravik.rate.cache.Cache("express");
+			smartpostCache = new com.priravik.rate.cache.Cache("smartpost");
+			expressDataDirectory = properties.getProperty("express.data.directory", "c:/crsDotNet/data/express");
+			dah = new DataAccessHelper(expressDataDirectory, expressCache);
+			gdah = new com.priravik.rate.ground.dao.DataAccessHelper(properties.getProperty("ground.data.directory", "c:/crsDotNet/data/ground"), groundCache);
+			smartpostDah = new com.priravik.rate.ground.dao.DataAccessHelper(properties.getProperty("smartpost.data.directory", "c:/crsDotNet/data/smartpost"), smartpostCache);
+			groundEngine = new com.priravik.rate.ground.RateEngine(gdah, properties);
+			offlineGroundEngine = groundEngine;
+			expressEngine = new com.priravik.rate.express.ExpressEngine(dah, (com.priravik.rate.ground.RateEngine) groundEngine);
+		}
+
+		/// <summary> Makes the request whole, then rates it: online through c2c, SmartPost through the
+		/// rewritten express engine with the SmartPost data, every other service through its engine.
+		/// </summary>
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
+		private RateResponse timedGetRate(RateRequest request)
+		{
+			if (mode.Equals("online", StringComparison.OrdinalIgnoreCase))
+				return c2c.getRate(new com.priravik.rate.service.@internal.RateRequest(request)).toExternal();
+			if (request.getShipmentSummary() != null && (request.getUserPackages() == null || request.getUserPackages().Length == 0))
+				request.setUserPackages(transformSummaryToPackageList(request.getShipmentSummary()));
+			if (request.getService() == null)
+				request.setService("");
+			if (request.getBaseServiceCd() == null)
+				request.setBaseServiceCd("");
+			if (request.getRateType() == null)
+				request.setRateType("");
+			if (request.getMeterNumber() == null)
+				request.setMeterNumber("");
+			request.setMeterNumber(stripLeadingZeros(request.getMeterNumber()));
+			if (request.getService().StartsWith("SP"))
+				return new com.priravik.rate.express.rewrite.ExpressEngine().getRate(smartpostDah, new com.priravik.rate.service.@internal.RateRequest(request)).toExternal();
+			return getRateEngine(request, dah).getRate(request);
+		}
+
+		public virtual System.String getVersion()
+		{
+			return Version.getVersion();
+		}
+
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
+		public virtual System.String getZone(RateRequest request)
+		{
+			return getRateEngine(request, dah).getZone(request);
+		}
+
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
+		public virtual bool getIsServiceDimmable(RateRequest request)
+		{
+			return getRateEngine(request, dah).getIsServiceDimmable(request);
+		}
+
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
+		public virtual bool getMultiWeightEnabled(System.String accountNumber)
+		{
+			return ((com.priravik.rate.ground.RateEngine) groundEngine).getMultiWeightEnabled(gdah, accountNumber);
+		}
+
+		/// <summary> Imports each ground data bundle (a zip) into the ground data directory, then puts
+		/// the new tables in force for every account.
+		/// </summary>
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
+		public virtual void loadData(System.String[] filenames, System.String meter)
+		{
+			for (int i = 0; i < filenames.Length; i++)
+				com.priravik.rate.ground.ImportData.doImport(filenames[i], gdah.getDataDirectory());
+			groundEngine.implementRates(meter, "*", gdah);
+		}
+
+		/// <summary> A request counts for retail unless its rate type contains "01".</summary>
+		public static bool isPrimaryRateRetail(RateRequest request)
+		{
+			return request.getRateType() == null || request.getRateType().IndexOf("01", StringComparison.Ordinal) < 0;
+		}
+
+		/// <summary> A request is a primary list rate when its rate type is exactly "01".</summary>
+		public static bool isPrimaryRateList(RateRequest request)
+		{
+			return "01".Equals(request.getRateType());
+		}
+
+		/// <summary> Loads the DAS tier table from the express data directory; a table that cannot
+		/// be loaded is logged with the caller and gives null, which the raters treat as no tiers.
+		/// </summary>
+		private static DasTierTable loadDasTierTable(System.String caller)
+		{
+			try
+			{
+				return new DasTierTable(expressDataDirectory, groundOnline);
+			}
+			catch (RatingException e)
+			{
+				logger.warn("(" + caller + ") " + e.getMessage(), e);
+				return null;
+			}
+		}
+
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual System.Object MemberwiseClone()

@@ -13,6 +13,22 @@ namespace com.priravik.rate.service
 		/// </summary>
 		private static readonly String[][] twoByTwoToCombo;
 
+		/// <summary>
+		/// The combined codes the code itself names: the priority service "01" with its packagings,
+		/// package 01, pak 02 (CPK), box 03, tube 04 (the box/tube minimum billing weights of
+		/// InternalPackageRate; services 3 and 4 rate on the tables of service 1) and letter 06 (OL).
+		/// </summary>
+		static TwoByTwoUtil()
+		{
+			twoByTwoToCombo = new String[][] {
+				new String[] { "01", "01", "01", "Priority Overnight" },
+				new String[] { "02", "01", "02", "Priority Pak" },
+				new String[] { "03", "01", "03", "Priority Overnight Box" },
+				new String[] { "04", "01", "04", "Priority Overnight Tube" },
+				new String[] { "06", "01", "06", "Priority Overnight Letter" }
+			};
+		}
+
 		// this is the main interface method to get combocd for a comboCd
 		// returns null, if the comboCd is not valid
 		public static String[] get2X2(String comboCd)

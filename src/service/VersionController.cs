@@ -1,7 +1,6 @@
 namespace com.priravik.rate.service
 {
 	using System;
-	using com.priravik.rate.smartpost.wrapper;
 	/// <summary>
 	/// Maps feature names to the versions that enable them, checked against one emulated version.
 	/// </summary>
@@ -61,10 +60,33 @@ namespace com.priravik.rate.service
 
 		private static java.util.Properties properties;
 
-		private static readonly string[][] control;
+		/// <summary>
+		/// The program's own version, the first comma-separated part of Version.getVersion().
+		/// </summary>
+		private static readonly string OWN_VERSION = Version.getVersion().Split(',')[0];
+
+		/// <summary>
+		/// Each row is a feature followed by the versions that have it: every feature declared here
+		/// is on for the program's own version, and off when an older version is emulated.
+		/// </summary>
+		private static readonly string[][] control = new string[][] {
+			new string[] { EXPRESS_LETTER_BUMPING, OWN_VERSION }, new string[] { NEW_OPA_ODA, OWN_VERSION },
+			new string[] { GROUND_MWT_REENGINEERING, OWN_VERSION }, new string[] { GROUND_NEW_AHS, OWN_VERSION },
+			new string[] { EXPRESS_INTL_FUEL, OWN_VERSION }, new string[] { EXPRESS_AHS_DIM, OWN_VERSION },
+			new string[] { EXPRESS_AHS_WEIGHT, OWN_VERSION }, new string[] { EXPRESS_DRYICESURCHARGE, OWN_VERSION },
+			new string[] { EXPRESS_OFFINE_IEF_MIN_CUST_TBL, OWN_VERSION }, new string[] { OFFLINE_EARNED_DISCOUNT, OWN_VERSION },
+			new string[] { OFFLINE_MULTIPLIER, OWN_VERSION }, new string[] { EXPRESS_OFFLINE_FAKE_SHIPMENT_RATE, OWN_VERSION },
+			new string[] { EXPRESS_OFFLINE_DECIMAL_PACKAGE_BILLING_WEIGHT, OWN_VERSION },
+			new string[] { EXPRESS_OFFLINE_RATESCALEWEIGHTUOM, OWN_VERSION }, new string[] { EXPRESS_OFFLINE_NINE_DIGIT_METERS, OWN_VERSION },
+			new string[] { EXPRESS_OFFLINE_INTRAMX, OWN_VERSION }, new string[] { SMARTPOST, OWN_VERSION },
+			new string[] { EXPRESS_OFFLINE_DIM_DIVISOR_ZONESEG, OWN_VERSION }, new string[] { DAS_TIERS_PLC_2010, OWN_VERSION },
+			new string[] { GROUND_EXTRA_SERVICE, OWN_VERSION }, new string[] { EXPRESS_BOX_TUBE_MBW, OWN_VERSION },
+			new string[] { EXPRESS_OFFLINE_SWM_APWM_PLC2010, OWN_VERSION }, new string[] { SMARTPOST_ED, OWN_VERSION },
+			new string[] { RETAIL_RATES_PLC2010, OWN_VERSION }, new string[] { EXPRESS_OFFLINE_CRSV_CALCULATE_WAIVERS, OWN_VERSION },
+			new string[] { GROUND_FUEL, OWN_VERSION }, new string[] { GROUND_NEW_TAX, OWN_VERSION } };
 
 
-		private static string emulatedVersion;
+		private static string emulatedVersion = OWN_VERSION;
 
 		private const string EMULATED_VERSION_KEY = "emulated.version"
 			;
@@ -102,6 +124,17 @@ namespace com.priravik.rate.service
 
 		private VersionController()
 		{
+		}
+
+		/// <summary>
+		/// Takes the emulated version from the properties (key emulated.version); without it the
+		/// program's own version is emulated.
+		/// </summary>
+		public static void init(java.util.Properties props)
+		{
+			properties = props;
+			singleton = new com.priravik.rate.service.VersionController();
+			emulatedVersion = props.getProperty(EMULATED_VERSION_KEY, OWN_VERSION);
 		}
 
 		public static bool isEnabled(string feature)

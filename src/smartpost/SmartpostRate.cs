@@ -10,6 +10,15 @@ namespace com.priravik.rate.smartpost
 	using CustomerProfile = com.priravik.rate.smartpost.Entities.CustomerProfile;
 	using CustomerProfileCollection = com.priravik.rate.smartpost.Entities.CustomerProfileCollection;
 	using CustomerProfileDataComponent = com.priravik.rate.smartpost.dao.CustomerProfileDataComponent;
+	using RateRequest = com.priravik.rate.service.@internal.RateRequest;
+	using Customer = com.priravik.rate.express.Entities.Customer;
+	using ZipToZone = com.priravik.rate.smartpost.Entities.ZipToZone;
+	using HubDetail = com.priravik.rate.smartpost.Entities.HubDetail;
+	using HubConfigCollection = com.priravik.rate.smartpost.Entities.HubConfigCollection;
+	using HubDetailCollection = com.priravik.rate.smartpost.Entities.HubDetailCollection;
+	using ZipToZoneDataComponent = com.priravik.rate.smartpost.dao.ZipToZoneDataComponent;
+	using HubConfigDataComponent = com.priravik.rate.smartpost.dao.HubConfigDataComponent;
+	using HubDetailDataComponent = com.priravik.rate.smartpost.dao.HubDetailDataComponent;
 	
 	public class SmartpostRate : ExpressRate
 	{
@@ -26,6 +35,9 @@ namespace com.priravik.rate.smartpost
 		private const char RATE_FROM_HUB = 'H';
 		private const char RATE_FROM_DISTRIBUTION_CENTER = 'D';
 		private const char RATE_FROM_PICKUP_LOCATION = 'P';
+		// Postal type of the smartpost_zip_zone rows; the binary copy of that table gives every row
+		// this type (smartpost.dao.file.ZipToZoneDataAccess.load).
+		private const System.String ZIP_ZONE_POSTAL_TYPE = "600";
 		//logger
 		public Logger logger = null;
 		//Data Access Helper
@@ -79,6 +91,86 @@ namespace com.priravik.rate.smartpost
 					return (zone + 300);
 				}
 			return zone;
+		}
+		
+		/// <summary>
+		/// Rate of a SmartPost request: the internal service code of the SP service, the shipper's
+		/// customer profile for the origin country (the list profile when the shipper has none),
+		/// and the zone from the place the profile rates from to the destination zip.
+		/// </summary>
+		/// <exception cref="RatingException">no customer profile (924), no matching hub (202) or
+		/// no zone for the zip pair (905)
+		/// </exception>
+		public SmartpostRate(RateRequest request, com.priravik.rate.express.Util util, char transType, Customer customer):base(request, util, transType, customer)
+		{
+			dah = (DataAccessHelper) util.dah;
+			logger = util.logger;
+			internalServiceCode = setInternalServiceCode(request.service);
+			
+			CustomerProfileCollection custPCol = CustomerProfileDataComponent.getInstance(dah).loadByAccountNumberAndShipCountryCode(request.shipperAccountNumber, request.origin.countryCode);
+			if (custPCol.size() > 0)
+				customerProfile = custPCol.get(0);
+			else
+				customerProfile = getListCustomerProfile();
+			
+			int originZip;
+			switch (Text.getFirstChar(customerProfile.getRateFromFlag()))
+			{
+				case RATE_FROM_HUB: 
+					originZip = getRateFromHub().getHubZip();
+					break;
+				
+				case RATE_FROM_DISTRIBUTION_CENTER: 
+					originZip = customerProfile.getOriginZip();
+					break;
+				
+				case RATE_FROM_PICKUP_LOCATION: 
+				default: 
+					originZip = parseZip(request.origin.postalCode);
+					break;
+			}
+			
+			ZipToZone zipToZone = ZipToZoneDataComponent.getInstance(dah).findZone(ZIP_ZONE_POSTAL_TYPE, originZip, parseZip(request.destination.postalCode));
+			if (zipToZone == null)
+				throw new RatingException(905, RateDefs.ERROR_905);
+			zone = zipToZone.getZoneNum();
+		}
+		
+		/// <summary>
+		/// The first hub of the shipper's hub configuration (only the request's hub when it names
+		/// one) that the master hub table holds on the ship date.
+		/// </summary>
+		private HubDetail getRateFromHub()
+		{
+			HubConfigCollection hubConfigs = HubConfigDataComponent.getInstance(dah).loadByAccountNumber(request.shipperAccountNumber);
+			HubDetailCollection hubs = HubDetailDataComponent.getInstance(dah).load();
+			for (int i = 0; i < hubConfigs.size(); i++)
+			{
+				int[] hubIds = hubConfigs.get(i).getHubIds();
+				if (hubIds == null)
+					continue;
+				for (int j = 0; j < hubIds.Length; j++)
+				{
+					if (request.hubId != 0 && request.hubId != hubIds[j])
+						continue;
+					HubDetail hub = hubs.findByShipDateAndHubNumber(request.shipDate, hubIds[j]);
+					if (hub != null)
+						return hub;
+				}
+			}
+			throw new RatingException(202, RateDefs.ERROR_202);
+		}
+		
+		/// <summary>
+		/// The five-digit zip of a postal code ("44130-1234" gives 44130), 0 when it is not numeric.
+		/// </summary>
+		private static int parseZip(System.String postalCode)
+		{
+			if (postalCode == null)
+				return 0;
+			if (postalCode.Length > 5)
+				postalCode = postalCode.Substring(0, 5);
+			return Text.parseInt(postalCode);
 		}
 		
 		public SmartpostRate(ExpressRate o):base(o)

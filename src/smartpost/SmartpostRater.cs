@@ -77,7 +77,7 @@ namespace com.priravik.rate.smartpost{
             //Smartpost does not have aditionals
 		}
 		
-		public override void  applyShipmentSurcharges(InternalPackageRate pr, System.Collections.Hashtable shipmentSurcharges)
+		public override void  applyShipmentSurcharges(InternalPackageRate pr, java.util.Hashtable shipmentSurcharges)
 		{
             //Smartpost does not have surcharges
 		}
@@ -91,7 +91,7 @@ namespace com.priravik.rate.smartpost{
 		/// Each package is surcharged on its own; loadRateScale must run first, or surcharger is
 		/// still null.
 		/// </summary>
-		public override void  applySurcharges(InternalPackageRate[] ipr, System.Collections.Hashtable shipmentSurcharges)
+		public override void  applySurcharges(InternalPackageRate[] ipr, java.util.Hashtable shipmentSurcharges)
 		{
 			for (int i = 0; i < ipr.Length; i++)
 				surcharger.applySurcharges(ipr[i], shipmentSurcharges);

@@ -4,7 +4,6 @@ using com.priravik.rate.express.Entities;
 using com.priravik.rate.logging;
 using com.priravik.rate.express.rewrite;
 using com.priravik.rate.service;
-using com.priravik.rate.service.@internal;
 using com.priravik.rate.smartpost.dao;
 using com.priravik.rate.smartpost.Entities;
 using com.priravik.rate.util;
@@ -12,6 +11,7 @@ using com.priravik.rate.express.DataAccess;
 
 namespace com.priravik.rate.smartpost
 {
+	using com.priravik.rate.service.@internal;
 	/// <summary> SmartpostSurcharger, currently handles simple in-memory surcharges only.
 	/// More complicated ones (such as fuel and dimensional) aren't wrapped in this class.
 	/// </summary>
@@ -112,7 +112,7 @@ namespace com.priravik.rate.smartpost
 			Surcharge retSurcharge = null;
 			// If the shipper's account has no fuel row for the ship date, the fallback account
 			// number "000000000" is used.
-			Fuel recFuel = fuel_dao.loadByAccountNumber(rater.request.shipperAccountNumber).findByShipDate(rater.request.shipDate);
+			com.priravik.rate.smartpost.Entities.Fuel recFuel = fuel_dao.loadByAccountNumber(rater.request.shipperAccountNumber).findByShipDate(rater.request.shipDate);
 			if (recFuel == null)
 				recFuel = fuel_dao.loadByAccountNumber("000000000").findByShipDate(rater.request.shipDate);
 			if (recFuel != null)

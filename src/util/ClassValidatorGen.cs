@@ -194,12 +194,46 @@ namespace com.priravik.rate.util
 			return newString;
 		}		
 
+		/// <summary>
+		/// Writes &lt;genDir&gt;/&lt;package path&gt;/&lt;genClass&gt;.java: the header, one validate method for
+		/// the named class and for every class of its package reached from it, then the footer.
+		/// A genClass without a package goes into the package of the validated class.
+		/// </summary>
+		public virtual void printGeneratedClass(System.String className)
+		{
+			System.String packageName = className.LastIndexOf('.') < 0 ? "" : className.Substring(0, className.LastIndexOf('.'));
+			System.String generatedPackageName = generatedClassName.LastIndexOf('.') < 0 ? packageName : generatedClassName.Substring(0, generatedClassName.LastIndexOf('.'));
+			System.String shortName = getShortClassName(generatedClassName);
+			System.String dir = generatedSrcDir + "/" + charSub('.', '/', generatedPackageName);
+			System.IO.Directory.CreateDirectory(dir);
+			System.IO.FileStream fos = new System.IO.FileStream(dir + "/" + shortName + ".java", System.IO.FileMode.Create);
+			try
+			{
+				printClassHeader(shortName, generatedPackageName, packageName, fos);
+				objectsToInit.Add(className);
+				while (objectsToInit.Count > 0)
+				{
+					System.String name = (System.String) objectsToInit[0];
+					objectsToInit.RemoveAt(0);
+					if (objectsAlreadyInited.Contains(name))
+						continue;
+					System.Type type = System.Type.GetType(name, true);
+					printInitializerMethod(System.Activator.CreateInstance(type), packageName, fos);
+				}
+				printClassFooter(fos);
+			}
+			finally
+			{
+				fos.Close();
+			}
+		}
+		
 		public static void main(System.String[] args)
 		{
 			// All three options are required; getOptions returning null leads to printing usage
 			// and quitting.
 			GetOpt arg = new GetOpt(new System.String[]{"!className:s", "!genDir:s", "!genClass:s"});
-			System.Collections.Hashtable v = arg.getOptions(args);
+			java.util.Hashtable v = arg.getOptions(args);
 			
 			if (v == null)
 			{
@@ -207,9 +241,9 @@ namespace com.priravik.rate.util
 				return ;
 			}
 			
-			System.String className = (System.String) v["className"];
-			System.String generatedSrcDir = (System.String) v["genDir"];
-			System.String generatedClassName = (System.String) v["genClass"];
+			System.String className = (System.String) v.get("className");
+			System.String generatedSrcDir = (System.String) v.get("genDir");
+			System.String generatedClassName = (System.String) v.get("genClass");
 			
 			ClassValidatorGen initializerGen = new ClassValidatorGen(generatedSrcDir, generatedClassName);
 			

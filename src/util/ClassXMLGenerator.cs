@@ -1,6 +1,5 @@
 using System;
 using com.ms.vjsharp.@lang;
-using com.ms.vjsharp.@text;
 using com.ms.vjsharp.cor;
 using java.io;
 using java.lang.reflect;

@@ -1,8 +1,6 @@
 using System;
 namespace com.priravik.rate.util
 {
-	using com.priravik.rate.request;
-	using com.priravik.rate.@delegate;
 	using System.Resources;
 	/// <summary>
 	/// Turns rate objects into indented text for logs. Every converter has the same contract: a

@@ -1,5 +1,3 @@
-using com.priravik.rate.express.lib.rate.fdrrate;
-using com.priravik.rate.express.lib.rate.fdrrate.soapobject;
 namespace com.priravik.rate.util
 {
 	/// <summary>

@@ -1,7 +1,6 @@
 namespace com.priravik.rate.util;
 
 using System;
-using com.priravik.rate.express.Entities;
 
 /// <summary>
 /// Static helpers that rewrite a rate's summary fields after its package rates have been set or

@@ -92,6 +92,55 @@ namespace com.priravik.rate.util{
 			return (parseInt(s, 0));
 		}
 		
+		/// <summary>
+		/// The two-argument parsers return the default for null, blank or unparsable text;
+		/// surrounding blanks are ignored.
+		/// </summary>
+		public static double parseDouble(System.String s, double defaultDouble)
+		{
+			double d;
+			if (s != null && System.Double.TryParse(s.Trim(), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out d))
+				return d;
+			return defaultDouble;
+		}
+		
+		public static short parseShort(System.String s, short defaultShort)
+		{
+			short n;
+			if (s != null && System.Int16.TryParse(s.Trim(), System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out n))
+				return n;
+			return defaultShort;
+		}
+		
+		public static long parseLong(System.String s, long defaultLong)
+		{
+			long n;
+			if (s != null && System.Int64.TryParse(s.Trim(), System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out n))
+				return n;
+			return defaultLong;
+		}
+		
+		public static int parseInt(System.String s, int defaultInt)
+		{
+			int n;
+			if (s != null && System.Int32.TryParse(s.Trim(), System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out n))
+				return n;
+			return defaultInt;
+		}
+		
+		/// <summary>
+		/// Invariant text that the parsers above read back to the same value.
+		/// </summary>
+		public static System.String valueOf(double d)
+		{
+			return System.Convert.ToString(d, System.Globalization.CultureInfo.InvariantCulture);
+		}
+		
+		public static System.String valueOf(int i)
+		{
+			return System.Convert.ToString(i, System.Globalization.CultureInfo.InvariantCulture);
+		}
+		
 		public static bool parseBoolean(System.String s)
 		{
 			return (parseBoolean(s, false));

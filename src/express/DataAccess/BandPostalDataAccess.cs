@@ -5,7 +5,7 @@ namespace com.priravik.rate.express.DataAccess
 	public partial class BandPostalDataAccess
 	{
 		private service.DataAccessHelper helper;
-		private static int MAX_NUMBER_OF_FIELDS;
+		private static int MAX_NUMBER_OF_FIELDS = 3;
 		//constructors
 		public BandPostalDataAccess(service.DataAccessHelper helper)
 		{
@@ -85,6 +85,17 @@ namespace com.priravik.rate.express.DataAccess
 		public override string ToString()
 		{
 			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
+		}
+
+		// Record fields: startDate~endDate~accountNumber
+		public virtual Entities.BandPostal handleFields(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.BandPostal entity = new Entities.BandPostal();
+			entity.setStartDate(fields[0]);
+			entity.setEndDate(fields[1]);
+			entity.setAccountNumber(fields[2]);
+			return entity;
 		}
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using som.middleware.util;
 using com.priravik.rate;
 using com.priravik.rate.service;
 
@@ -8,7 +7,7 @@ namespace com.priravik.rate.express.DataAccess
 {
 	public partial class CountryDataAccess
 	{
-		private static int MAX_NUMBER_OF_FIELDS;
+		private static int MAX_NUMBER_OF_FIELDS = 4;
 		
 		private DataAccessHelper helper = null;
 		
@@ -92,6 +91,18 @@ namespace com.priravik.rate.express.DataAccess
 		public override System.String ToString()
 		{
 			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
+		}
+
+		// Record fields: startDate~endDate~accountNumber~regionCode
+		public virtual Entities.Country dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.Country entity = new Entities.Country();
+			entity.setStartDate(fields[0]);
+			entity.setEndDate(fields[1]);
+			entity.setAccountNumber(fields[2]);
+			entity.setRegionCode(fields[3]);
+			return entity;
 		}
 	}
 }

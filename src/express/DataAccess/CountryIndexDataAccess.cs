@@ -9,7 +9,7 @@ namespace com.priravik.rate.express.DataAccess
 	{
 		
 		private com.priravik.rate.service.DataAccessHelper helper;
-		private static int MAX_NUMBER_OF_FIELDS;
+		private static int MAX_NUMBER_OF_FIELDS = 7;
 		
 		public CountryIndexDataAccess(com.priravik.rate.service.DataAccessHelper helper)
 		{
@@ -96,6 +96,21 @@ namespace com.priravik.rate.express.DataAccess
 		public  override string ToString()
 		{
 			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
+		}
+
+		// Record fields: startDate~endDate~accountNumber~nUnknown~cpkWeightLimit~cpkWeightTypeLbKg~ratingCurrency
+		public virtual Entities.CountryIndex dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.CountryIndex entity = new Entities.CountryIndex();
+			entity.setStartDate(fields[0]);
+			entity.setEndDate(fields[1]);
+			entity.setAccountNumber(fields[2]);
+			entity.setNUnknown(com.priravik.rate.util.Text.getFirstChar(fields[3]));
+			entity.setCpkWeightLimit(com.priravik.rate.util.Text.parseInt(fields[4]));
+			entity.setCpkWeightTypeLbKg(com.priravik.rate.util.Text.getFirstChar(fields[5]));
+			entity.setRatingCurrency(fields[6]);
+			return entity;
 		}
 	}
 }

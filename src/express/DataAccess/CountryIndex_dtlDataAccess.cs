@@ -45,5 +45,35 @@ namespace com.priravik.rate.express.DataAccess
 			this.helper = null;
 			this.helper = helper;
 		}
+
+		// Record fields: countryCode~ipRatescale~cpkRatescale~olRatescale~iesRatescale~ipfsRatescale~filRatescale~fipRatescale~fiRatescale~_10kgBox~_25kgBox~hvywtDiscFlag~docDiscFalg~ieRatescale~iefAtaRatescale~iefDtaRatescale~iefAtdRatescale~iefDtdRatescale~ipfAtaRatescale~ipfDtaRatescale~ipfAtdRatescale~ipfDtdRatescale
+		public static Entities.CountryIndex_dtl dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.CountryIndex_dtl entity = new Entities.CountryIndex_dtl();
+			entity.setCountryCode(fields[0]);
+			entity.setIpRatescale(fields[1]);
+			entity.setCpkRatescale(fields[2]);
+			entity.setOlRatescale(fields[3]);
+			entity.setIesRatescale(fields[4]);
+			entity.setIpfsRatescale(fields[5]);
+			entity.setFilRatescale(fields[6]);
+			entity.setFipRatescale(fields[7]);
+			entity.setFiRatescale(fields[8]);
+			entity.set_10kgBox(fields[9]);
+			entity.set_25kgBox(fields[10]);
+			entity.setHvywtDiscFlag(com.priravik.rate.util.Text.getFirstChar(fields[11]));
+			entity.setDocDiscFalg(com.priravik.rate.util.Text.getFirstChar(fields[12]));
+			entity.setIeRatescale(fields[13]);
+			entity.setIefAtaRatescale(fields[14]);
+			entity.setIefDtaRatescale(fields[15]);
+			entity.setIefAtdRatescale(fields[16]);
+			entity.setIefDtdRatescale(fields[17]);
+			entity.setIpfAtaRatescale(fields[18]);
+			entity.setIpfDtaRatescale(fields[19]);
+			entity.setIpfAtdRatescale(fields[20]);
+			entity.setIpfDtdRatescale(fields[21]);
+			return entity;
+		}
 	}
 }

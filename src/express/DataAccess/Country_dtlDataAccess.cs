@@ -15,7 +15,7 @@ namespace com.priravik.rate.express.DataAccess
 	{
 		private DataAccessHelper helper = null;
 		
-		private static int MAX_NUMBER_OF_FIELDS;
+		private static int MAX_NUMBER_OF_FIELDS = 9;
 		
 		public Country_dtlDataAccess(DataAccessHelper helper)
 		{
@@ -33,6 +33,23 @@ namespace com.priravik.rate.express.DataAccess
 		public override String ToString()
 		{
 			return ObjectImpl.jloToString(this);
+		}
+
+		// Record fields: countryCode~countryName~currencyCode~ipdServiceFlag~countryLevelFlag~ipfsServiceFlag~iesServiceFlag~iedServiceFlag~iefServiceFlag
+		public static Entities.Country_dtl dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.Country_dtl entity = new Entities.Country_dtl();
+			entity.setCountryCode(fields[0]);
+			entity.setCountryName(fields[1]);
+			entity.setCurrencyCode(fields[2]);
+			entity.setIpdServiceFlag(com.priravik.rate.util.Text.getFirstChar(fields[3]));
+			entity.setCountryLevelFlag(com.priravik.rate.util.Text.getFirstChar(fields[4]));
+			entity.setIpfsServiceFlag(com.priravik.rate.util.Text.getFirstChar(fields[5]));
+			entity.setIesServiceFlag(com.priravik.rate.util.Text.getFirstChar(fields[6]));
+			entity.setIedServiceFlag(com.priravik.rate.util.Text.getFirstChar(fields[7]));
+			entity.setIefServiceFlag(com.priravik.rate.util.Text.getFirstChar(fields[8]));
+			return entity;
 		}
 	}
 }

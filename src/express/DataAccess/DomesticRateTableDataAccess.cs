@@ -15,7 +15,7 @@ namespace com.priravik.rate.express.DataAccess {
 		//---------------------------------------------------------------
 		private com.priravik.rate.service.DataAccessHelper helper;
 		/// <summary>
-		/// This field is not read by any method shown here.
+		/// dllImport pads each record to this many fields.
 		/// </summary>
 		private static int MAX_NUMBER_OF_FIELDS = 90;
 		
@@ -129,6 +129,17 @@ namespace com.priravik.rate.express.DataAccess {
 		public override System.String ToString()
 		{
 			return ObjectImpl.jloToString(this);
+		}
+
+		// Record fields: serviceType~serviceType2~primaryRatescale~hvywtRatescale~startDate~endDate~accountNumber~... (the detail row; only dates and account are read here)
+		public virtual Entities.DomesticRateTable dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.DomesticRateTable entity = new Entities.DomesticRateTable();
+			entity.setStartDate(fields[4]);
+			entity.setEndDate(fields[5]);
+			entity.setAccountNumber(fields[6]);
+			return entity;
 		}
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using com.priravik.rate;
-using com.priravik.rate.express.util;
 using com.priravik.rate.express.Entities;
 using com.priravik.rate.express.DataAccess;
 using com.priravik.rate.express.DataComponents;
@@ -20,9 +19,9 @@ namespace com.priravik.rate.express.DataAccess {
 
         private DataAccessHelper helper;
         /// <summary>
-        /// The helper and MAX_NUMBER_OF_FIELDS are kept, though no member here reads them.
+        /// dllImport pads each record to MAX_NUMBER_OF_FIELDS fields.
         /// </summary>
-        private static int MAX_NUMBER_OF_FIELDS;
+        private static int MAX_NUMBER_OF_FIELDS = 7;
 
 		// -------------
 		// Constructor
@@ -45,6 +44,21 @@ namespace com.priravik.rate.express.DataAccess {
 		[JavaFlags(4227073)]
 		public override string ToString() {
 			return ObjectImpl.jloToString(this);
+		}
+
+		// Record fields: wgtBreak~accumAmt~increment~ratingType~primaryDiscMethod~alternateDiscMethod~hubDiscMethod
+		public static Entities.DomesticRateTable_weightBreak dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.DomesticRateTable_weightBreak entity = new Entities.DomesticRateTable_weightBreak();
+			entity.setWgtBreak(com.priravik.rate.util.Text.parseLong(fields[0]));
+			entity.setAccumAmt(com.priravik.rate.util.Text.parseLong(fields[1]));
+			entity.setIncrement(com.priravik.rate.util.Text.parseLong(fields[2]));
+			entity.setRatingType(com.priravik.rate.util.Text.getFirstChar(fields[3]));
+			entity.setPrimaryDiscMethod(com.priravik.rate.util.Text.getFirstChar(fields[4]));
+			entity.setAlternateDiscMethod(com.priravik.rate.util.Text.getFirstChar(fields[5]));
+			entity.setHubDiscMethod(com.priravik.rate.util.Text.getFirstChar(fields[6]));
+			return entity;
 		}
 	}//end DomesticRateTable_weightBreakDataAccess
 

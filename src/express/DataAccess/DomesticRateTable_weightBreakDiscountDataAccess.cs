@@ -88,5 +88,14 @@ namespace com.priravik.rate.express.DataAccess
 		{
 			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
+
+		// Record fields: discountId~min1~max1~min2~max2... (SpecialTables.handleDiscountMinMaxWeightBreak reads the pairs)
+		public static Entities.DomesticRateTable_weightBreakDiscount dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.DomesticRateTable_weightBreakDiscount entity = new Entities.DomesticRateTable_weightBreakDiscount();
+			entity.setDiscountId(fields[0]);
+			return entity;
+		}
 	}
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using com.priravik.rate;
-using com.priravik.rate.express.util;
 using com.priravik.rate.express.Entities;
 using com.priravik.rate.express.DataAccess;
 using com.priravik.rate.express.DataComponents;
@@ -9,7 +8,6 @@ using com.priravik.rate.service;
 using com.ms.vjsharp;
 
 using com.ms.vjsharp.cor;
-using com.ms.vjsharp.io;
 using com.ms.vjsharp.lang;
 using com.ms.vjsharp.util;
 
@@ -20,7 +18,7 @@ namespace com.priravik.rate.express.DataAccess {
     public partial class DomesticRateTable_zoneDiscountInfoDataAccess {
 
         private DataAccessHelper helper;
-        private static int MAX_NUMBER_OF_FIELDS;
+        private static int MAX_NUMBER_OF_FIELDS = 2;
 
 		// -------------
 		// Constructor
@@ -103,6 +101,23 @@ namespace com.priravik.rate.express.DataAccess {
 		[JavaFlags(4227073)]
 		public override string ToString() {
 			return ObjectImpl.jloToString(this);
+		}
+
+		// The first line of a zone file, ZONE~zoneNumber~minCharge...; handleMinCharge fills the
+		// minimum charges.
+		public virtual DomesticRateTable_zoneDiscountInfo handle(string line)
+		{
+			return dllImport(line);
+		}
+
+		// Record fields: zoneID(ZONE)~zoneNumber~minCharge... (SpecialTables.handleMinCharge reads the charges)
+		public static Entities.DomesticRateTable_zoneDiscountInfo dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.DomesticRateTable_zoneDiscountInfo entity = new Entities.DomesticRateTable_zoneDiscountInfo();
+			entity.setZoneID(fields[0]);
+			entity.setZoneNumber(com.priravik.rate.util.Text.parseLong(fields[1]));
+			return entity;
 		}
 	}//end DomesticRateTable_zoneDiscountInfoDataAccess
 

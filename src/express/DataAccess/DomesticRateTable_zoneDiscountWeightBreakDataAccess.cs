@@ -2,7 +2,6 @@ namespace com.priravik.rate.express.DataAccess
 {
 	using com.priravik.rate;
 	using com.priravik.rate.express.Entities;
-	using com.priravik.rate.express.SpecialTables;
 	using com.priravik.rate.service;
 	using com.ms.vjsharp.cor;
 	using com.ms.vjsharp.lang;
@@ -11,7 +10,7 @@ namespace com.priravik.rate.express.DataAccess
 	public partial class DomesticRateTable_zoneDiscountWeightBreakDataAccess
 	{
 		private DataAccessHelper helper = null;
-		private static int MAX_NUMBER_OF_FIELDS;
+		private static int MAX_NUMBER_OF_FIELDS = 4;
 
 		public DomesticRateTable_zoneDiscountWeightBreakDataAccess(DataAccessHelper helper)
 		{
@@ -49,8 +48,8 @@ namespace com.priravik.rate.express.DataAccess
 					st = br.readLine();
 				dRTzdWB = dllImport(st);
 				java.util.ArrayList al = new java.util.ArrayList();
-				// The first data line builds the result through dllImport and also stays the first
-				// element of the lines passed to handleDiscountAmtWeight.
+				// The first data line builds the result through dllImport, and its fields are
+				// passed to handleDiscountAmtWeight, as SpecialTables does for each row.
 				al.add(st);
 				while (br.ready())
 				{
@@ -59,7 +58,7 @@ namespace com.priravik.rate.express.DataAccess
 						break;
 					al.add(st);
 				}
-				SpecialTables.handleDiscountAmtWeight(dRTzdWB, (System.String[]) al.toArray(new System.String[0]));
+				SpecialTables.handleDiscountAmtWeight(dRTzdWB, com.priravik.rate.util.Text.split((System.String) al.get(0), '~'));
 			}
 			catch (java.io.IOException ex)
 			{
@@ -88,6 +87,18 @@ namespace com.priravik.rate.express.DataAccess
 		public override System.String ToString()
 		{
 			return ObjectImpl.jloToString(this);
+		}
+
+		// Record fields: discountType~discountMethod~defaultDiscount~rebateAmount~amount1~amount2... (SpecialTables.handleDiscountAmtWeight reads the amounts)
+		public static Entities.DomesticRateTable_zoneDiscountWeightBreak dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.DomesticRateTable_zoneDiscountWeightBreak entity = new Entities.DomesticRateTable_zoneDiscountWeightBreak();
+			entity.setDiscountType(fields[0]);
+			entity.setDiscountMethod(com.priravik.rate.util.Text.getFirstChar(fields[1]));
+			entity.setDefaultDiscount(com.priravik.rate.util.Text.parseLong(fields[2]));
+			entity.setRebateAmount(com.priravik.rate.util.Text.parseLong(fields[3]));
+			return entity;
 		}
 	}
 }

@@ -7,7 +7,7 @@ using com.priravik.rate.service;
 namespace com.priravik.rate.express.DataAccess {
     public partial class EarnedDiscountDataAccess {
         private DataAccessHelper helper = null;
-        private static int MAX_NUMBER_OF_FIELDS;
+        private static int MAX_NUMBER_OF_FIELDS = 4;
 
         public EarnedDiscountDataAccess(DataAccessHelper helper) {
             this.helper = helper;
@@ -56,5 +56,17 @@ namespace com.priravik.rate.express.DataAccess {
 
             return dis;
         }
+
+		// Record fields: accountNumber~startDate~endDate~edEnabledFlag
+		public virtual Entities.EarnedDiscount dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.EarnedDiscount entity = new Entities.EarnedDiscount();
+			entity.setAccountNumber(fields[0]);
+			entity.setStartDate(fields[1]);
+			entity.setEndDate(fields[2]);
+			entity.setEdEnabledFlag(com.priravik.rate.util.Text.getFirstChar(fields[3]));
+			return entity;
+		}
     }
 }

@@ -121,5 +121,12 @@ namespace com.priravik.rate.express.DataAccess
         {
             return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
+
+		// Record fields: no header fields; each later line is a EuroConv_dtl record
+		public virtual Entities.EuroConv dllImport(System.String line)
+		{
+			Entities.EuroConv entity = new Entities.EuroConv();
+			return entity;
+		}
 	}
 }

@@ -13,7 +13,7 @@ namespace com.priravik.rate.express.DataAccess
 	public partial class FuelDataAccess:System.Object
 	{
 		private DataAccessHelper helper;
-		private static int MAX_NUMBER_OF_FIELDS;
+		private static int MAX_NUMBER_OF_FIELDS = 3;
 		
 		public FuelDataAccess(DataAccessHelper helper)
 		{
@@ -82,6 +82,17 @@ namespace com.priravik.rate.express.DataAccess
 			{
 			}
 			return fuel;
+		}
+
+		// Record fields: accountNumber~startDate~endDate
+		public virtual Entities.Fuel dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.Fuel entity = new Entities.Fuel();
+			entity.setAccountNumber(fields[0]);
+			entity.setStartDate(fields[1]);
+			entity.setEndDate(fields[2]);
+			return entity;
 		}
 	}
 }

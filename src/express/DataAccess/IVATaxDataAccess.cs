@@ -13,7 +13,7 @@ namespace com.priravik.rate.express.DataAccess
 	{
 		private DataAccessHelper helper = null;
 		
-		private static int MAX_NUMBER_OF_FIELDS;
+		private static int MAX_NUMBER_OF_FIELDS = 1;
 		
 		public IVATaxDataAccess(DataAccessHelper helper)
 		{
@@ -90,6 +90,15 @@ namespace com.priravik.rate.express.DataAccess
 		public override String ToString()
 		{
 			return ObjectImpl.jloToString(this);
+		}
+
+		// Record fields: nonBorderTaxPct
+		public static Entities.IVATax dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.IVATax entity = new Entities.IVATax();
+			entity.setNonBorderTaxPct(com.priravik.rate.util.Text.parseLong(fields[0]));
+			return entity;
 		}
 	}
 }

@@ -12,7 +12,7 @@ namespace com.priravik.rate.express.DataAccess
 		/// <summary>
 		/// Static, so the value is shared by every instance rather than kept per object.
 		/// </summary>
-		private static int MAX_NUMBER_OF_FIELDS;
+		private static int MAX_NUMBER_OF_FIELDS = 5;
 		
 		public IntlRateTable_hubBreakDataAccess(DataAccessHelper helper)
 		{
@@ -30,5 +30,17 @@ namespace com.priravik.rate.express.DataAccess
         {
             return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
         }
+
+		// Record fields: HUB~dollDisc~percentDisc~dollReb~pctReb
+		public static Entities.IntlRateTable_hubBreak dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.IntlRateTable_hubBreak entity = new Entities.IntlRateTable_hubBreak();
+			entity.setDollDisc(com.priravik.rate.util.Text.parseLong(fields[1]));
+			entity.setPercentDisc(com.priravik.rate.util.Text.parseLong(fields[2]));
+			entity.setDollReb(com.priravik.rate.util.Text.parseLong(fields[3]));
+			entity.setPctReb(com.priravik.rate.util.Text.parseLong(fields[4]));
+			return entity;
+		}
 	} //End of class definition 'IntlRateTable_hubBreakDataAccess'
 } //End of package definition 'com.priravik.rate.express.DataAccess'

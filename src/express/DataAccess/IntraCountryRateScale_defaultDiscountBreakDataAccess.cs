@@ -1,5 +1,4 @@
 using System;
-using som.middleware.util;
 using com.priravik.rate;
 using com.priravik.rate.service;
 
@@ -7,7 +6,7 @@ namespace com.priravik.rate.express.DataAccess
 {
 	public class IntraCountryRateScale_defaultDiscountBreakDataAccess
 	{
-		private static int MAX_NUMBER_OF_FIELDS;
+		private static int MAX_NUMBER_OF_FIELDS = 13;
 		
 		private DataAccessHelper helper = null;
 		
@@ -31,6 +30,27 @@ namespace com.priravik.rate.express.DataAccess
 		public override System.String ToString()
 		{
 			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
+		}
+
+		// Record fields: beginWeight~endWeight~dollarDiscount~pctDiscount~dollarRebate~pctRebate~minimumCharge~HWDollarDiscount~HWPctDiscount~HWDollarRebate~HWPctRebate~HWMinimumCharge~discWeightMin
+		public static Entities.IntraCountryRateScale_defaultDiscountBreak dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.IntraCountryRateScale_defaultDiscountBreak entity = new Entities.IntraCountryRateScale_defaultDiscountBreak();
+			entity.setBeginWeight(com.priravik.rate.util.Text.parseLong(fields[0]));
+			entity.setEndWeight(com.priravik.rate.util.Text.parseLong(fields[1]));
+			entity.setDollarDiscount(com.priravik.rate.util.Text.parseLong(fields[2]));
+			entity.setPctDiscount(com.priravik.rate.util.Text.parseLong(fields[3]));
+			entity.setDollarRebate(com.priravik.rate.util.Text.parseLong(fields[4]));
+			entity.setPctRebate(com.priravik.rate.util.Text.parseLong(fields[5]));
+			entity.setMinimumCharge(com.priravik.rate.util.Text.parseLong(fields[6]));
+			entity.setHWDollarDiscount(com.priravik.rate.util.Text.parseLong(fields[7]));
+			entity.setHWPctDiscount(com.priravik.rate.util.Text.parseLong(fields[8]));
+			entity.setHWDollarRebate(com.priravik.rate.util.Text.parseLong(fields[9]));
+			entity.setHWPctRebate(com.priravik.rate.util.Text.parseLong(fields[10]));
+			entity.setHWMinimumCharge(com.priravik.rate.util.Text.parseLong(fields[11]));
+			entity.setDiscWeightMin(com.priravik.rate.util.Text.parseLong(fields[12]));
+			return entity;
 		}
 	}
 }

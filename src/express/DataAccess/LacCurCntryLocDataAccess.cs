@@ -84,5 +84,12 @@ namespace com.priravik.rate.express.DataAccess
 			}
 			return header;
 		}
+
+		// Record fields: no header fields; each later line is a LacCurCntryLoc_dtl record
+		public virtual Entities.LacCurCntryLoc dllImport(System.String line)
+		{
+			Entities.LacCurCntryLoc entity = new Entities.LacCurCntryLoc();
+			return entity;
+		}
 	}
 }

@@ -13,7 +13,7 @@ namespace com.priravik.rate.express.DataAccess
 		/// helper is stored but never read in this class.
 		/// </summary>
 		private com.priravik.rate.service.DataAccessHelper helper = null;
-		private static int MAX_NUMBER_OF_FIELDS;
+		private static int MAX_NUMBER_OF_FIELDS = 2;
 		public LacCurCntryLoc_dtlDataAccess(com.priravik.rate.service.DataAccessHelper helper)
 		{
 			this.helper = helper;
@@ -30,5 +30,15 @@ namespace com.priravik.rate.express.DataAccess
         {
             return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
+
+		// Record fields: currencyType~countryCode
+		public static Entities.LacCurCntryLoc_dtl dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.LacCurCntryLoc_dtl entity = new Entities.LacCurCntryLoc_dtl();
+			entity.setCurrencyType(fields[0]);
+			entity.setCountryCode(fields[1]);
+			return entity;
+		}
     }
 }

@@ -45,5 +45,36 @@ namespace com.priravik.rate.express.DataAccess
 			this.helper = null;
 			this.helper = helper;
 		}
+
+		// Record fields: countryCode~locId~ipRatescale~cpkRatescale~olRatescale~iesRatescale~ipfsRatescale~filRatescale~fipRatescale~fiRatescale~_10kgBox~_25kgBox~hvywtDiscFlag~docDiscFalg~ieRatescale~iefAtaRatescale~iefDtaRatescale~iefAtdRatescale~iefDtdRatescale~ipfAtaRatescale~ipfDtaRatescale~ipfAtdRatescale~ipfDtdRatescale
+		public static Entities.LocationId_dtl dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.LocationId_dtl entity = new Entities.LocationId_dtl();
+			entity.setCountryCode(fields[0]);
+			entity.setLocId(fields[1]);
+			entity.setIpRatescale(fields[2]);
+			entity.setCpkRatescale(fields[3]);
+			entity.setOlRatescale(fields[4]);
+			entity.setIesRatescale(fields[5]);
+			entity.setIpfsRatescale(fields[6]);
+			entity.setFilRatescale(fields[7]);
+			entity.setFipRatescale(fields[8]);
+			entity.setFiRatescale(fields[9]);
+			entity.set_10kgBox(fields[10]);
+			entity.set_25kgBox(fields[11]);
+			entity.setHvywtDiscFlag(com.priravik.rate.util.Text.getFirstChar(fields[12]));
+			entity.setDocDiscFalg(com.priravik.rate.util.Text.getFirstChar(fields[13]));
+			entity.setIeRatescale(fields[14]);
+			entity.setIefAtaRatescale(fields[15]);
+			entity.setIefDtaRatescale(fields[16]);
+			entity.setIefAtdRatescale(fields[17]);
+			entity.setIefDtdRatescale(fields[18]);
+			entity.setIpfAtaRatescale(fields[19]);
+			entity.setIpfDtaRatescale(fields[20]);
+			entity.setIpfAtdRatescale(fields[21]);
+			entity.setIpfDtdRatescale(fields[22]);
+			return entity;
+		}
 	}
 }

@@ -10,7 +10,7 @@ namespace com.priravik.rate.express.DataAccess
 	public class MileageDataAccess
 	{
 		private DataAccessHelper helper = null;
-		private static int MAX_NUMBER_OF_FIELDS;
+		private static int MAX_NUMBER_OF_FIELDS = 3;
 
 		public MileageDataAccess(DataAccessHelper helper)
 		{
@@ -76,6 +76,17 @@ namespace com.priravik.rate.express.DataAccess
 			} catch ( IOException ) {}
 
 			return (rv);
+		}
+
+		// Record fields: accountNumber~startDate~endDate
+		public virtual Entities.Mileage dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.Mileage entity = new Entities.Mileage();
+			entity.setAccountNumber(fields[0]);
+			entity.setStartDate(fields[1]);
+			entity.setEndDate(fields[2]);
+			return entity;
 		}
 	}
 }

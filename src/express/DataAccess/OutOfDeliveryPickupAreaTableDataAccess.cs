@@ -14,7 +14,7 @@ namespace com.priravik.rate.express.DataAccess
 	public partial class OutOfDeliveryPickupAreaTableDataAccess
 	{
 		private DataAccessHelper helper = null;
-		private static int MAX_NUMBER_OF_FIELDS;
+		private static int MAX_NUMBER_OF_FIELDS = 3;
 
 		public OutOfDeliveryPickupAreaTableDataAccess(DataAccessHelper helper)
 		{
@@ -72,6 +72,17 @@ namespace com.priravik.rate.express.DataAccess
 			{
 			}
 			return outOfDeliveryPickupAreaTable;
+		}
+
+		// Record fields: accountNumber~startDate~endDate
+		public virtual Entities.OutOfDeliveryPickupAreaTable dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.OutOfDeliveryPickupAreaTable entity = new Entities.OutOfDeliveryPickupAreaTable();
+			entity.setAccountNumber(fields[0]);
+			entity.setStartDate(fields[1]);
+			entity.setEndDate(fields[2]);
+			return entity;
 		}
 	}
 }

@@ -42,5 +42,15 @@ namespace com.priravik.rate.express.DataAccess
 		{
 			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
+
+		// Record fields: startPostal~endPostal
+		public static Entities.OutOfDeliveryPickupAreaTable_dtl dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.OutOfDeliveryPickupAreaTable_dtl entity = new Entities.OutOfDeliveryPickupAreaTable_dtl();
+			entity.setStartPostal(fields[0]);
+			entity.setEndPostal(fields[1]);
+			return entity;
+		}
 	}
 }

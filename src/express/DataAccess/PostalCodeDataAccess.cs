@@ -9,7 +9,7 @@ namespace com.priravik.rate.express.DataAccess
 	public partial class PostalCodeDataAccess
 	{
 		private DataAccessHelper helper = null;
-		private static int MAX_NUMBER_OF_FIELDS;
+		private static int MAX_NUMBER_OF_FIELDS = 6;
 		
 		
 		public PostalCodeDataAccess(DataAccessHelper helper)
@@ -87,6 +87,20 @@ namespace com.priravik.rate.express.DataAccess
 			}
 			
 			return value_Renamed;
+		}
+
+		// Record fields: startDate~endDate~accountNumber~cpWeightLimit~cpkWeightTypeLbKg~ratingCurrency
+		public virtual Entities.PostalCode loadRecord(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.PostalCode entity = new Entities.PostalCode();
+			entity.setStartDate(fields[0]);
+			entity.setEndDate(fields[1]);
+			entity.setAccountNumber(fields[2]);
+			entity.setCpWeightLimit(com.priravik.rate.util.Text.parseLong(fields[3]));
+			entity.setCpkWeightTypeLbKg(com.priravik.rate.util.Text.getFirstChar(fields[4]));
+			entity.setRatingCurrency(fields[5]);
+			return entity;
 		}
 	}
 }

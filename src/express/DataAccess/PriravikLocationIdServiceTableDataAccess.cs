@@ -88,5 +88,16 @@ namespace com.priravik.rate.express.DataAccess
 		{
 			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
+
+		// Record fields: accountNumber~startDate~endDate
+		public virtual Entities.PriravikLocationIdServiceTable dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.PriravikLocationIdServiceTable entity = new Entities.PriravikLocationIdServiceTable();
+			entity.setAccountNumber(fields[0]);
+			entity.setStartDate(fields[1]);
+			entity.setEndDate(fields[2]);
+			return entity;
+		}
 	}
 }

@@ -15,7 +15,7 @@ namespace com.priravik.rate.express.DataAccess
 	public partial class ProvinceServiceTableDataAccess
 	{
 		private DataAccessHelper helper;
-		private static int MAX_NUMBER_OF_FIELDS;
+		private static int MAX_NUMBER_OF_FIELDS = 3;
 		
 		public ProvinceServiceTableDataAccess(DataAccessHelper helper)
 		{
@@ -87,6 +87,17 @@ namespace com.priravik.rate.express.DataAccess
 				// do nothing
 			}
 			return header;
+		}
+
+		// Record fields: accountNumber~startDate~endDate
+		public virtual Entities.ProvinceServiceTable dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.ProvinceServiceTable entity = new Entities.ProvinceServiceTable();
+			entity.setAccountNumber(fields[0]);
+			entity.setStartDate(fields[1]);
+			entity.setEndDate(fields[2]);
+			return entity;
 		}
 	}
 }

@@ -7,7 +7,7 @@ namespace com.priravik.rate.express.DataAccess
     public partial class RSLocationIdServiceDataAccess
     {
         DataAccessHelper helper = null;
-        private static int MAX_NUMBER_OF_FIELDS;
+        private static int MAX_NUMBER_OF_FIELDS = 3;
 
         public RSLocationIdServiceDataAccess(DataAccessHelper helper)
         {
@@ -71,5 +71,16 @@ namespace com.priravik.rate.express.DataAccess
             }
             return rsLocationIdService;
         }
+
+		// Record fields: accountNumber~startDate~endDate
+		public virtual Entities.RSLocationIdService dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.RSLocationIdService entity = new Entities.RSLocationIdService();
+			entity.setAccountNumber(fields[0]);
+			entity.setStartDate(fields[1]);
+			entity.setEndDate(fields[2]);
+			return entity;
+		}
     }
 }

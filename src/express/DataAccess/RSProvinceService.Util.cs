@@ -7,7 +7,7 @@ namespace com.priravik.rate.express.DataAccess {
 	
 	public partial class RSProvinceServiceDataAccess {
         private DataAccessHelper helper;
-        private static int MAX_NUMBER_OF_FIELDS;
+        private static int MAX_NUMBER_OF_FIELDS = 3;
 
         public RSProvinceServiceDataAccess(DataAccessHelper helper)
         {
@@ -57,6 +57,17 @@ namespace com.priravik.rate.express.DataAccess {
 			catch (java.io.IOException e) {
 			}
 			return rec;
+		}
+
+		// Record fields: accountNumber~startDate~endDate
+		public virtual Entities.RSProvinceService dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.RSProvinceService entity = new Entities.RSProvinceService();
+			entity.setAccountNumber(fields[0]);
+			entity.setStartDate(fields[1]);
+			entity.setEndDate(fields[2]);
+			return entity;
 		}
 	}
 }

@@ -1,8 +1,6 @@
 namespace com.priravik.rate.express.DataAccess
 {
 	using Dataset				= System.Data.DataSet;
-	using SqlConnection			= System.Data.SqlClient.SqlConnection;
-	using SqlDataAdapter		= System.Data.SqlClient.SqlDataAdapter;
 	using DataRow				= System.Data.DataRow;
 	using DataTable				= System.Data.DataTable;
 	
@@ -11,10 +9,6 @@ namespace com.priravik.rate.express.DataAccess
 	using DataAccessHelper		= com.priravik.rate.service.DataAccessHelper;
 	
 	using ArrayList				= java.util.ArrayList;
-	using PriraVikException		= com.priravik.rate.util.PriraVikException;
-	using Debug					= com.priravik.rate.util.Debug;
-	using DatabaseManager		= com.priravik.rate.util.DatabaseManager;
-	using Config				= com.priravik.rate.util.Config;
 	
 	/// <summary>
 	/// Holds the DataAccessHelper passed in; no queries are made by the code shown here.
@@ -26,14 +20,27 @@ namespace com.priravik.rate.express.DataAccess
 		private DataAccessHelper helper = null;
 		
 		/// <summary>
-		/// Static, so it is shared by every instance and stays zero unless assigned.
+		/// Static, so it is shared by every instance.
 		/// </summary>
-		private static int MAX_NUMBER_OF_FIELDS;
+		private static int MAX_NUMBER_OF_FIELDS = 5;
 		
 		public Round_dtlDataAccess(DataAccessHelper helper)
 		{
 			// The helper is stored as given, so a null helper is kept as null.
 			this.helper = helper;
+		}
+
+		// Record fields: currencyType~decimalPos~returnDecimalPlaces~roundingMethod~decimalPosAfterRounding
+		public static Entities.Round_dtl dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.Round_dtl entity = new Entities.Round_dtl();
+			entity.setCurrencyType(fields[0]);
+			entity.setDecimalPos(com.priravik.rate.util.Text.parseShort(fields[1]));
+			entity.setReturnDecimalPlaces(com.priravik.rate.util.Text.parseShort(fields[2]));
+			entity.setRoundingMethod(com.priravik.rate.util.Text.getFirstChar(fields[3]));
+			entity.setDecimalPosAfterRounding(com.priravik.rate.util.Text.parseShort(fields[4]));
+			return entity;
 		}
 	}
 }

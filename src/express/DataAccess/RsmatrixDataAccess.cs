@@ -4,7 +4,7 @@ using System.IO;
 namespace com.priravik.rate.express.DataAccess {
 	public partial class RsmatrixDataAccess {
 		private com.priravik.rate.service.DataAccessHelper helper = null;
-		private static int MAX_NUMBER_OF_FIELDS;
+		private static int MAX_NUMBER_OF_FIELDS = 11;
 		public RsmatrixDataAccess(com.priravik.rate.service.DataAccessHelper helper)  {
 			this.helper = helper;
 		}
@@ -64,6 +64,25 @@ namespace com.priravik.rate.express.DataAccess {
 			
 			return Entity;
 			
+		}
+
+		// Record fields: accountNumber~startDate~endDate~serviceFlags~_200Unknown~_050Unknown~currencyCode~gsaFlag~shipMinimum~purpleMinimum~hwtFlag
+		public virtual Entities.Rsmatrix dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.Rsmatrix entity = new Entities.Rsmatrix();
+			entity.setAccountNumber(fields[0]);
+			entity.setStartDate(fields[1]);
+			entity.setEndDate(fields[2]);
+			entity.setServiceFlags(fields[3]);
+			entity.set_200Unknown(com.priravik.rate.util.Text.parseInt(fields[4]));
+			entity.set_050Unknown(com.priravik.rate.util.Text.parseInt(fields[5]));
+			entity.setCurrencyCode(fields[6]);
+			entity.setGsaFlag(com.priravik.rate.util.Text.getFirstChar(fields[7]));
+			entity.setShipMinimum(com.priravik.rate.util.Text.parseInt(fields[8]));
+			entity.setPurpleMinimum(com.priravik.rate.util.Text.parseInt(fields[9]));
+			entity.setHwtFlag(com.priravik.rate.util.Text.getFirstChar(fields[10]));
+			return entity;
 		}
 	}
 }

@@ -6,6 +6,8 @@ using com.priravik.rate.util;
 
 namespace com.priravik.rate.express.DataAccess
 {
+	using Surcharge = com.priravik.rate.express.Entities.Surcharge;
+
 	public partial class SpecialTables
 	{
 		/// <summary>
@@ -131,8 +133,8 @@ namespace com.priravik.rate.express.DataAccess
 									dzList.add(zdInfo);
 									isInZoneDisc = false;
 								}
-								else
-									zwList = new java.util.ArrayList();
+								// Each zone group gets its own list of weight breaks.
+								zwList = new java.util.ArrayList();
 								zdInfo = DomesticRateTable_zoneDiscountInfoDataAccess.dllImport(records[index]);
 
 								handleMinCharge(zdInfo, new System.String[]{records[index]});
@@ -540,6 +542,55 @@ namespace com.priravik.rate.express.DataAccess
 				t.setDetailRecord(detailRecord);
 			}
 			
+		}
+
+		/// <summary>
+		/// Discount rows: discountId~min1~max1~min2~max2~... ; each min/max pair is one discount
+		/// weight break, so offset n (1-based) is the pair at fields 2n-1 and 2n.
+		/// </summary>
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
+		public static void  handleDiscountMinMaxWeightBreak(DomesticRateTable_weightBreakDiscount t, System.String[] records)
+		{
+			// The first record is the discount row itself; the entity holds one row.
+			System.String[] parts = Text.split(com.ms.vjsharp.lang.StringImpl.trim(records[0]), '~');
+			long[] weightBreakMin = new long[(parts.Length - 1) / 2];
+			long[] weightBreakMax = new long[(parts.Length - 1) / 2];
+			for (int i = 0; i < weightBreakMin.Length; i++)
+			{
+				weightBreakMin[i] = Text.parseLong(parts[2 * i + 1]);
+				weightBreakMax[i] = Text.parseLong(parts[2 * i + 2]);
+			}
+			t.setWeightBreakMin(weightBreakMin);
+			t.setWeightBreakMax(weightBreakMax);
+		}
+
+		/// <summary>
+		/// Zone rows: ZONE~zoneNumber~minCharge1~minCharge2~... ; the minimum charges follow the
+		/// discount weight breaks in order.
+		/// </summary>
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
+		public static void  handleMinCharge(DomesticRateTable_zoneDiscountInfo t, System.String[] records)
+		{
+			// The first record is the zone line itself; later records are its weight breaks.
+			System.String[] parts = Text.split(com.ms.vjsharp.lang.StringImpl.trim(records[0]), '~');
+			long[] minCharge = new long[System.Math.Max(parts.Length - 2, 0)];
+			for (int i = 0; i < minCharge.Length; i++)
+				minCharge[i] = Text.parseLong(parts[i + 2]);
+			t.setMinCharge(minCharge);
+		}
+
+		/// <summary>
+		/// Takes the fields of one zone weight-break row,
+		/// discountType~discountMethod~defaultDiscount~rebateAmount~amount1~amount2~... ; the
+		/// amounts follow the discount weight breaks in order.
+		/// </summary>
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
+		public static void  handleDiscountAmtWeight(DomesticRateTable_zoneDiscountWeightBreak t, System.String[] parts)
+		{
+			long[] discountAmounts = new long[System.Math.Max(parts.Length - 4, 0)];
+			for (int i = 0; i < discountAmounts.Length; i++)
+				discountAmounts[i] = Text.parseLong(parts[i + 4]);
+			t.setDiscountAmounts(discountAmounts);
 		}
 
 		public SpecialTables()

@@ -11,7 +11,7 @@ using System;
 /// </summary>
     public partial class StationDataAccess
     {
-        private static int MAX_NUMBER_OF_FIELDS;
+        private static int MAX_NUMBER_OF_FIELDS = 4;
         private DataAccessHelper helper;
 
         /// <summary>
@@ -90,5 +90,17 @@ using System;
 
         	return station;
     	}
+
+		// Record fields: accountNumber~startDate~endDate~version
+		public virtual Entities.Station dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.Station entity = new Entities.Station();
+			entity.setAccountNumber(fields[0]);
+			entity.setStartDate(fields[1]);
+			entity.setEndDate(fields[2]);
+			entity.setVersion(com.priravik.rate.util.Text.parseInt(fields[3]));
+			return entity;
+		}
 	}
 }

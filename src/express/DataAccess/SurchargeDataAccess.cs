@@ -14,7 +14,7 @@ namespace com.priravik.rate.express.DataAccess
 	{
 		private DataAccessHelper helper;
 		
-		private static int MAX_NUMBER_OF_FIELDS;
+		private static int MAX_NUMBER_OF_FIELDS = 5;
 		
 
 		public SurchargeDataAccess(DataAccessHelper helper)
@@ -81,6 +81,19 @@ namespace com.priravik.rate.express.DataAccess
 			}
 			
 			return surcharge;
+		}
+
+		// Record fields: accountNumber~startDate~endDate~productFlags~matContractedInd
+		public virtual Entities.Surcharge dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.Surcharge entity = new Entities.Surcharge();
+			entity.setAccountNumber(fields[0]);
+			entity.setStartDate(fields[1]);
+			entity.setEndDate(fields[2]);
+			entity.setProductFlags(fields[3]);
+			entity.setMatContractedInd(com.priravik.rate.util.Text.getFirstChar(fields[4]));
+			return entity;
 		}
     }
 }

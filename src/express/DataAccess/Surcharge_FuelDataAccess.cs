@@ -1,6 +1,5 @@
 using System;
 using com.priravik.rate;
-using com.priravik.rate.express.util;
 using com.priravik.rate.express.Entities;
 using com.priravik.rate.express.DataAccess;
 using com.priravik.rate.express.DataComponents;
@@ -19,10 +18,10 @@ namespace com.priravik.rate.express.DataAccess {
 
         private DataAccessHelper helper;
         /// <summary>
-        /// The helper is kept for table loading, but no method here reads it or
-        /// MAX_NUMBER_OF_FIELDS.
+        /// The helper is kept for table loading; dllImport pads each record to
+        /// MAX_NUMBER_OF_FIELDS fields.
         /// </summary>
-        private static int MAX_NUMBER_OF_FIELDS;
+        private static int MAX_NUMBER_OF_FIELDS = 5;
 
 		// -------------
 		// Constructor
@@ -45,6 +44,19 @@ namespace com.priravik.rate.express.DataAccess {
 		[JavaFlags(4227073)]
 		public override string ToString() {
 			return ObjectImpl.jloToString(this);
+		}
+
+		// Record fields: surchargeCode~productCode~surchargeAmount~discountWaiverPercent~billedWeight
+		public static Entities.Surcharge_Fuel dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.Surcharge_Fuel entity = new Entities.Surcharge_Fuel();
+			entity.setSurchargeCode(com.priravik.rate.util.Text.parseInt(fields[0]));
+			entity.setProductCode(com.priravik.rate.util.Text.parseInt(fields[1]));
+			entity.setSurchargeAmount(com.priravik.rate.util.Text.parseInt(fields[2]));
+			entity.setDiscountWaiverPercent(com.priravik.rate.util.Text.parseInt(fields[3]));
+			entity.setBilledWeight(com.priravik.rate.util.Text.parseInt(fields[4]));
+			return entity;
 		}
 	}//end Surcharge_FuelDataAccess
 

@@ -1,6 +1,5 @@
 using System;
 using com.priravik.rate;
-using com.priravik.rate.express.util;
 using com.priravik.rate.express.Entities;
 using com.priravik.rate.express.DataAccess;
 using com.priravik.rate.express.DataComponents;
@@ -19,9 +18,9 @@ namespace com.priravik.rate.express.DataAccess {
 
         private DataAccessHelper helper;
         /// <summary>
-        /// The stored helper and MAX_NUMBER_OF_FIELDS are not read by any member here.
+        /// dllImport pads each record to MAX_NUMBER_OF_FIELDS fields.
         /// </summary>
-        private static int MAX_NUMBER_OF_FIELDS;
+        private static int MAX_NUMBER_OF_FIELDS = 6;
 
 		// -------------
 		// Constructor
@@ -43,6 +42,20 @@ namespace com.priravik.rate.express.DataAccess {
 		[JavaFlags(4227073)]
 		public override string ToString() {
 			return ObjectImpl.jloToString(this);
+		}
+
+		// Record fields: surchargeCode~productCode~surchargeAmount~discountWaiverPercent~perPoundCharge~notUsed1~productWaiverPercent...
+		public static Entities.Surcharge_InsidePickupAndDelivery_IDGADG dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.Surcharge_InsidePickupAndDelivery_IDGADG entity = new Entities.Surcharge_InsidePickupAndDelivery_IDGADG();
+			entity.setSurchargeCode(com.priravik.rate.util.Text.parseInt(fields[0]));
+			entity.setProductCode(com.priravik.rate.util.Text.parseInt(fields[1]));
+			entity.setSurchargeAmount(com.priravik.rate.util.Text.parseInt(fields[2]));
+			entity.setDiscountWaiverPercent(com.priravik.rate.util.Text.parseInt(fields[3]));
+			entity.setPerPoundCharge(com.priravik.rate.util.Text.parseInt(fields[4]));
+			entity.setNotUsed1(fields[5]);
+			return entity;
 		}
 	}//end Surcharge_InsidePickupAndDelivery_IDGADGDataAccess
 

@@ -8,7 +8,7 @@ namespace com.priravik.rate.express.DataAccess
 	public partial class ZoneSegmentDataAccess
 	{
 		private DataAccessHelper helper = null;
-		private static int MAX_NUMBER_OF_FIELDS;
+		private static int MAX_NUMBER_OF_FIELDS = 9;
 
 		public ZoneSegmentDataAccess(DataAccessHelper helper)
 		{
@@ -86,6 +86,23 @@ namespace com.priravik.rate.express.DataAccess
 			}
 
 			return (dbObj);
+		}
+
+		// Record fields: accountNumber~startDate~endDate~domesticDimDivisor~heavyWghtDimDivisor~puertoRicoDimDivisor~intlDimDivisor~lessthanCCFootdomesticDimDivisor~lessthanCCFootpuertoRicoDimDivisor
+		public virtual Entities.ZoneSegment dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.ZoneSegment entity = new Entities.ZoneSegment();
+			entity.setAccountNumber(fields[0]);
+			entity.setStartDate(fields[1]);
+			entity.setEndDate(fields[2]);
+			entity.setDomesticDimDivisor(com.priravik.rate.util.Text.parseInt(fields[3]));
+			entity.setHeavyWghtDimDivisor(com.priravik.rate.util.Text.parseInt(fields[4]));
+			entity.setPuertoRicoDimDivisor(com.priravik.rate.util.Text.parseInt(fields[5]));
+			entity.setIntlDimDivisor(com.priravik.rate.util.Text.parseInt(fields[6]));
+			entity.setLessthanCCFootdomesticDimDivisor(com.priravik.rate.util.Text.parseInt(fields[7]));
+			entity.setLessthanCCFootpuertoRicoDimDivisor(com.priravik.rate.util.Text.parseInt(fields[8]));
+			return entity;
 		}
 	}
 }

@@ -8,7 +8,7 @@ namespace com.priravik.rate.express.DataAccess
     public partial class xxPostDataAccess
     {
         private DataAccessHelper helper = null;
-	    private static int MAX_NUMBER_OF_FIELDS;	
+	    private static int MAX_NUMBER_OF_FIELDS = 8;	
 	
 	    public xxPostDataAccess(DataAccessHelper helper)
         {
@@ -75,5 +75,21 @@ namespace com.priravik.rate.express.DataAccess
 	
             return xxPost;
 	    }
+
+		// Record fields: startDate~endDate~accountNumber~customerPackingEnabled~envelopEnabled~pakEnabled~box10KgEnabled~box25KgEnabled
+		public virtual Entities.xxPost dllImport(System.String line)
+		{
+			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+			Entities.xxPost entity = new Entities.xxPost();
+			entity.setStartDate(fields[0]);
+			entity.setEndDate(fields[1]);
+			entity.setAccountNumber(fields[2]);
+			entity.setCustomerPackingEnabled(com.priravik.rate.util.Text.getFirstChar(fields[3]));
+			entity.setEnvelopEnabled(com.priravik.rate.util.Text.getFirstChar(fields[4]));
+			entity.setPakEnabled(com.priravik.rate.util.Text.getFirstChar(fields[5]));
+			entity.setBox10KgEnabled(com.priravik.rate.util.Text.getFirstChar(fields[6]));
+			entity.setBox25KgEnabled(com.priravik.rate.util.Text.getFirstChar(fields[7]));
+			return entity;
+		}
     }
 }

@@ -3,7 +3,6 @@ using com.ms.vjsharp;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using com.ms.vjsharp.util;
-using com.ms.vjsharp.io;
 using com.priravik.rate.service;
 using com.priravik.rate.express.DataAccess;
 using com.priravik.rate.express.Entities;

@@ -51,7 +51,7 @@ namespace com.priravik.rate.express.DataComponents
 			// Locking on the helper makes the cache check and fill one step, so a table is read
 			// from disk only once per key.
 			Object lockObject = helper;
-			__n3dd5e814ad6b667eca28007b.Enter(lockObject);
+			Monitor.Enter(lockObject);
 			try
 			{
 				table = (DomesticRateTable) helper.getCache().get(key);

@@ -52,7 +52,7 @@ namespace com.priravik.rate.express.DataComponents
 			// The lookup and the insert share the helper lock, so concurrent callers do not load
 			// the same file twice.
 			Object lockObject = helper;
-			__n3dd5e814ad6b667eca28007b.Enter(lockObject);
+			Monitor.Enter(lockObject);
 			try
 			{
 				table = (DomesticRateTable_zoneDiscountWeightBreak) helper.getCache().get(key);

@@ -2,10 +2,6 @@ namespace com.priravik.rate.express.DataComponents
 {
 	using RatingException = com.priravik.rate.RatingException;
 	using EuroConv_dtlDataAccess = com.priravik.rate.express.DataAccess.EuroConv_dtlDataAccess;
-	using Entity = com.priravik.rate.ground.entity.Entity;
-	using Precondition = com.priravik.rate.ground.precondition.Precondition;
-	using Rg_euroconv = com.priravik.rate.rg.entities.Rg_euroconv;
-	using rgdata_map = com.priravik.rate.rg.masterdata.rg_table_data_map;
 	using DataAccessHelper = com.priravik.rate.service.DataAccessHelper;
 	
 	/// <summary>

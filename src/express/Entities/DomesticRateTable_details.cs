@@ -1,8 +1,8 @@
 using System;
-using com.priravik.rate.service.@internal;
 
 namespace com.priravik.rate.express.Entities
 {
+	using com.priravik.rate.service.@internal;
 
 
 	[com.ms.vjsharp.cor.JavaInterfaces("1;java/io/Serializable;")]

@@ -52,6 +52,11 @@ namespace com.priravik.rate.express.Entities
 		{
 			return (DomesticRateTable_weightBreakDiscount)theList.get(index);
 		}
+		public virtual System.Collections.IEnumerator GetEnumerator()
+		{
+			return toArray().GetEnumerator();
+		}
+
 		public virtual void remove(int index)
 		{
 			theList.remove(index);

@@ -67,6 +67,11 @@ namespace com.priravik.rate.express.Entities
             return (DomesticRateTable_zoneDiscountWeightBreak)(theList.get(index));
         }
 
+        public virtual System.Collections.IEnumerator GetEnumerator()
+        {
+            return toArray().GetEnumerator();
+        }
+
         public virtual void remove(int index)
         {
             theList.remove(index);

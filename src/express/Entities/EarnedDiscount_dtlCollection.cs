@@ -3,7 +3,6 @@ namespace com.priravik.rate.express.Entities
 	using System;
 	using ArrayList			    = java.util.ArrayList;
 	using Iterator				= java.util.Iterator;
-	using Debug				    = com.priravik.rate.util.Debug;
 	
 	
 	/// <summary> 

@@ -21,10 +21,10 @@ namespace com.priravik.rate.express.Entities
 		/// </summary>
 		virtual public bool isCountryExcluded(System.String countryCode)
 		{
-			System.Collections.IEnumerator itr = excludes.iterator();
-			while (itr.MoveNext())
+			java.util.Iterator itr = excludes.iterator();
+			while (itr.hasNext())
 			{
-				Fuel_exclude tmp = (Fuel_exclude) itr.Current;
+				Fuel_exclude tmp = (Fuel_exclude) itr.next();
 				if (System.String.Equals(tmp.getExcludeCountry(), countryCode, System.StringComparison.OrdinalIgnoreCase))
 					return true;
 			}
@@ -104,10 +104,10 @@ namespace com.priravik.rate.express.Entities
 		virtual public long getNonFixedPct(System.String originCountry, char transType)
 		{
 			long fuelPct = 0L;
-			System.Collections.IEnumerator itr = detail.iterator();
-			while (itr.MoveNext())
+			java.util.Iterator itr = detail.iterator();
+			while (itr.hasNext())
 			{
-				Fuel_dtl dtlRecord = (Fuel_dtl) itr.Current;
+				Fuel_dtl dtlRecord = (Fuel_dtl) itr.next();
 				if (System.String.Equals(dtlRecord.getOriginCountry(), originCountry, System.StringComparison.OrdinalIgnoreCase))
 				{
 					if (dtlRecord.getFuelType() == transType)

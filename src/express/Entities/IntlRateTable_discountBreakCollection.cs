@@ -1,10 +1,7 @@
 using System;
-using com.ms.lang.impl;
 using System.ComponentModel;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
-using com.ms.lang.reflect;
-using com.ms.lang;
 using java.lang;
 using java.io;
 using java.util;

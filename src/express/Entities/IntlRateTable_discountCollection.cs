@@ -91,6 +91,16 @@ namespace com.priravik.rate.express.Entities
 
         public virtual DomesticRateTable_zoneDiscountInfo get(int index) => (DomesticRateTable_zoneDiscountInfo) theList.get(index);
 
+        public virtual DomesticRateTable_zoneDiscountInfo this[int index]
+        {
+            get { return get(index); }
+        }
+
+        public virtual System.Collections.IEnumerator GetEnumerator()
+        {
+            return toArray().GetEnumerator();
+        }
+
         public virtual void remove(int index) => theList.remove(index);
 
         public virtual DomesticRateTable_zoneDiscountInfo[] toArray()

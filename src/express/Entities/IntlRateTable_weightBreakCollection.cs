@@ -3,7 +3,6 @@ using com.ms.vjsharp;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using com.ms.vjsharp.util;
-using com.ms.vjsharp.io;
 using java.io;
 using java.util;
 using java.lang;
@@ -50,6 +49,24 @@ namespace com.priravik.rate.express.Entities
                 return ObjectImpl.jloToString(this);
             }
         }// End of class
+		/// <summary>
+		/// Returns the last break at or below realWeight, which is in tenths of a unit like the
+		/// billing weights (break values are multiplied by 10). A weight under the first break gets
+		/// the first break; an empty collection gives null.
+		/// </summary>
+		public virtual IntlRateTable_weightBreak getWeightBreak(long realWeight)
+		{
+			IntlRateTable_weightBreak weightBreak = null;
+			for (int j = 0; j < theList.size(); j++)
+			{
+				IntlRateTable_weightBreak next = (IntlRateTable_weightBreak) theList.get(j);
+				if (next.getWgtBreak() * 10L > realWeight && weightBreak != null)
+					break;
+				weightBreak = next;
+			}
+			return weightBreak;
+		}
+		
         public virtual IntlRateTable_weightBreak getWeightBreak(long realWeight, bool getNextStep)
 		{
 			IntlRateTable_weightBreak iWrkWgt = null;

@@ -8,6 +8,25 @@ namespace com.priravik.rate.express.Entities
 	public partial class IntraCountryRateScale : java.io.Serializable
 	{
 		/// <summary>
+		/// Returns the last break at or below realWeight, which is in tenths of a unit like the
+		/// billing weights (break values are multiplied by 10). A weight under the first break gets
+		/// the first break; no breaks give null.
+		/// </summary>
+		public virtual IntraCountryRateScale_weightBreak getWeightBreak(long realWeight)
+		{
+			IntraCountryRateScale_weightBreak weightBreak = null;
+			java.util.ArrayList wgtBreaks = getWeightBreaks().theList;
+			for (int j = 0; j < wgtBreaks.size(); j++)
+			{
+				IntraCountryRateScale_weightBreak next = (IntraCountryRateScale_weightBreak) wgtBreaks.get(j);
+				if (next.getWgtBreak() * 10L > realWeight && weightBreak != null)
+					break;
+				weightBreak = next;
+			}
+			return weightBreak;
+		}
+		
+		/// <summary>
 		/// Returns the break for realWeight. When getNextStep is set, it returns the break one
 		/// position higher instead. At the top break, the same break is returned.
 		/// </summary>

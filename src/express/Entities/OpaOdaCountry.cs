@@ -24,6 +24,38 @@ namespace com.priravik.rate.express.Entities
   	private System.String opaOdaType;
 
   	/// <summary>
+  	/// Parses a tilde-delimited record, e.g. FX~CA~ODA~20240101~20291231~3~Y~Y~Y~N~N. All stored
+  	/// text is upper-cased, and malformed input raises RatingException -49.
+  	/// </summary>
+  	// Record fields: companyCode~countryCode~opaOdaType~effectiveDate~expirationDate~postalLengthMatch~isIntl~intraCountry~postalActive~stateActive~allCountry
+  	public OpaOdaCountry(System.String dllString)
+  	{
+    	if (dllString == null) throw new RatingException(-49, "OpaOdaCountry: dllString was null");
+    	System.String[] dllFields = com.priravik.rate.util.Text.split(dllString, '~');
+    	if (dllFields.Length < 11) throw new RatingException(-49, "OpaOdaCountry: dllString did not contain all correct fields.");
+    	companyCode = dllFields[0].ToUpper();
+    	countryCode = dllFields[1].ToUpper();
+    	opaOdaType = dllFields[2].ToUpper();
+    	effectiveDate = dllFields[3].ToUpper();
+    	if (effectiveDate.Length != 8) throw new RatingException(-49, "OpaOdaCountry: effectiveDate not valid: " + effectiveDate);
+    	expirationDate = dllFields[4].ToUpper();
+    	postalLengthMatch = com.priravik.rate.util.Text.parseInt(dllFields[5]);
+    	isIntl = yesNo(dllFields[6], "isInternational");
+    	intraCountry = yesNo(dllFields[7], "isIntraCountry");
+    	postalActive = yesNo(dllFields[8], "isPostalActive");
+    	stateActive = yesNo(dllFields[9], "isStateActive");
+    	allCountry = yesNo(dllFields[10], "isAllCountry");
+  	}
+
+  	/// <summary> Only Y or N, in either case, is accepted. </summary>
+  	private static bool yesNo(System.String field, System.String name)
+  	{
+    	if (System.String.Equals(field, "Y", System.StringComparison.OrdinalIgnoreCase)) return true;
+    	if (System.String.Equals(field, "N", System.StringComparison.OrdinalIgnoreCase)) return false;
+    	throw new RatingException(-49, "OpaOdaCountry: " + name + " field invalid: " + field);
+  	}
+
+  	/// <summary>
   	/// Two entries are equal only when the key and every field are equal; a null argument gives
   	/// false, but an argument of another type throws at the cast instead.
   	/// </summary>

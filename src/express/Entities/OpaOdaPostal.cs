@@ -25,6 +25,42 @@ namespace com.priravik.rate.express.Entities
 		private System.String stateCode;
 		
 		/// <summary>
+		/// Parses a tilde-delimited record, e.g. FX~CA~ODA~01~IQALUIT~NU~X0A0A0~X0A9Z9~20240101~20291231~Y~Y~1.
+		/// The first four fields are the key, then city and state (the longer keys that the postal
+		/// index is built on). All stored text is upper-cased; malformed input raises
+		/// RatingException -50.
+		/// </summary>
+		// Record fields: companyCode~countryCode~opaOdaType~serviceType~cityName~stateCode~beginPostal~endPostal~effectiveDate~expirationDate~bu(intl)~bv(intraCountry)~tierLevel
+		public OpaOdaPostal(System.String dllString)
+		{
+			if (dllString == null) throw new RatingException(-50, "OpaOdaPostal: dllString was null");
+			System.String[] dllFields = com.priravik.rate.util.Text.split(dllString, '~');
+			if (dllFields.Length < 13) throw new RatingException(-50, "OpaOdaPostal: dllString did not contain all correct fields.");
+			companyCode = dllFields[0].ToUpper();
+			countryCode = dllFields[1].ToUpper();
+			opaOdaType = dllFields[2].ToUpper();
+			serviceType = dllFields[3].ToUpper();
+			cityName = dllFields[4].ToUpper();
+			stateCode = dllFields[5].ToUpper();
+			beginPostal = dllFields[6].ToUpper();
+			endPostal = dllFields[7].ToUpper();
+			effectiveDate = dllFields[8].ToUpper();
+			if (effectiveDate.Length != 8) throw new RatingException(-50, "OpaOdaPostal: effectiveDate not valid: " + effectiveDate);
+			expirationDate = dllFields[9].ToUpper();
+			bu = yesNo(dllFields[10], "isInternational");
+			bv = yesNo(dllFields[11], "isIntraCountry");
+			tierLevel = com.priravik.rate.util.Text.parseInt(dllFields[12]);
+		}
+
+		/// <summary> Only Y or N, in either case, is accepted. </summary>
+		private static bool yesNo(System.String field, System.String name)
+		{
+			if (System.String.Equals(field, "Y", System.StringComparison.OrdinalIgnoreCase)) return true;
+			if (System.String.Equals(field, "N", System.StringComparison.OrdinalIgnoreCase)) return false;
+			throw new RatingException(-50, "OpaOdaPostal: " + name + " field invalid: " + field);
+		}
+
+		/// <summary>
 		/// A non-OpaOdaPostal argument throws InvalidCastException rather than returning false. Any
 		/// null field in this record throws NullReferenceException. String comparisons ignore case
 		/// while the flags and tier must match exactly.

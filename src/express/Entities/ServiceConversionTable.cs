@@ -267,4 +267,50 @@ public class ServiceConversionTable
 	/// table that holds ServiceCodes
 	/// </summary>
 	private static int[][] table;
+
+	/// <summary>
+	/// Rows of external code and its internal code per column (Domestic, Intl, Canada, PR,
+	/// IntraMX); 0 = not offered. External codes are two digits, family then packaging (x1/x0
+	/// package, x2 pak, x3/x4 envelope, x6 letter): the codes the raters and surchargers test
+	/// on the request. Internal codes are the ones the raters switch on: domestic 1/2 priority
+	/// (3/4 rate on the priority scale), 16/18, 5/9 and 7/20 the package/pak pairs of bumpService,
+	/// 11/12/17 freight (requests 70/80/83); international 1 IP, 2 CPK, 6 OL, 7 IPF, 5 IES, 15/25
+	/// boxes, 41 IE, 61/62/66 FI, 86 IEF (PostalCode_dtl.getRateScaleByService); Canada and Mexico
+	/// the rate scale suffixes 0101..7070 (ExpressEngine.createIntraCountryTableList).
+	/// </summary>
+	static ServiceConversionTable()
+	{
+		int[][] rows = new int[][] {
+			//          ext   D   I   C   P   M
+			new int[] { 11,   1,  1,  1,  1,  1 },
+			new int[] { 12,   2,  2,  2,  2,  2 },
+			new int[] { 13,   3,  0,  0,  3,  0 },
+			new int[] { 14,   4,  0,  0,  4,  0 },
+			new int[] { 15,   0, 15,  0,  0,  0 },
+			new int[] { 16,   0,  6,  6,  0,  6 },
+			new int[] { 20,  16,  0,  0, 16,  0 },
+			new int[] { 22,  18,  0,  0, 18,  0 },
+			new int[] { 25,   0, 25,  0,  0,  0 },
+			new int[] { 30,   5,  5, 30,  5, 30 },
+			new int[] { 31,   5,  5,  0,  5,  0 },
+			new int[] { 32,   9,  0, 32,  9, 32 },
+			new int[] { 36,   0,  0, 36,  0, 36 },
+			new int[] { 41,   0, 41,  0,  0,  0 },
+			new int[] { 51,   7,  0, 51,  7, 51 },
+			new int[] { 52,  20,  0,  0, 20,  0 },
+			new int[] { 56,   0,  0, 56,  0, 56 },
+			new int[] { 61,   0, 61, 61,  0,  0 },
+			new int[] { 62,   0, 62, 62,  0,  0 },
+			new int[] { 66,   0, 66, 66,  0,  0 },
+			new int[] { 70,  11,  7, 70, 11, 70 },
+			new int[] { 80,  12,  0,  0, 12,  0 },
+			new int[] { 83,  17,  0,  0, 17,  0 },
+			new int[] { 86,   0, 86,  0,  0,  0 },
+		};
+		table = new int[rows[rows.Length - 1][0] + 1][];
+		for (int i = 0; i < table.Length; i++)
+			table[i] = new int[5];
+		foreach (int[] row in rows)
+			System.Array.Copy(row, 1, table[row[0]], 0, 5);
+	}
 }

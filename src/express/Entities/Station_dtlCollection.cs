@@ -20,7 +20,7 @@ namespace com.priravik.rate.express.Entities
         /**
          * iterator: Returns List object's iterator.
          */
-        public virtual List<Station_dtl>.Enumerator iterator() { return this.theList.GetEnumerator(); }
+        public virtual java.util.Iterator iterator() { return java.util.Arrays.asList(toArray()).iterator(); }
 
         /**
          * size: Returns List object's size.
@@ -70,7 +70,7 @@ namespace com.priravik.rate.express.Entities
 
             // Enumerating the list while it is being changed would throw, so stations should not
             // be added or removed during this lookup.
-            IEnumerator<Station_dtl> i = this.iterator();
+            IEnumerator<Station_dtl> i = this.theList.GetEnumerator();
             while (i.MoveNext())
             {
                 

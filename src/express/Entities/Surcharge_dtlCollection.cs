@@ -58,6 +58,11 @@ namespace com.priravik.rate.express.Entities
             return ((com.priravik.rate.express.Entities.Surcharge_dtl) theList.get(index));
         }
 
+        public virtual System.Collections.IEnumerator GetEnumerator()
+        {
+            return toArray().GetEnumerator();
+        }
+
         public virtual void remove(System.Int32 index)
         {
             theList.remove(index);

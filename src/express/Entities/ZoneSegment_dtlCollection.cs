@@ -59,6 +59,11 @@ public class ZoneSegment_dtlCollection : System.Object, java.io.Serializable
         // setter fails here, not when it is added.
         return (ZoneSegment_dtl)(theList.get(index));
     }
+    public virtual System.Collections.IEnumerator GetEnumerator()
+    {
+        return toArray().GetEnumerator();
+    }
+
     public virtual void  remove(int index)
     {
         theList.remove(index);

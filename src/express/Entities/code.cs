@@ -202,6 +202,11 @@ namespace com.priravik.rate.express.Entities
 			return (DomesticRateTable_weightBreak) theList.get(index);
 		}
 		
+		public virtual DomesticRateTable_weightBreak this[int index]
+		{
+			get { return get(index); }
+		}
+
 		public virtual void  remove(int index)
 		{
 			theList.remove(index);

@@ -1,7 +1,6 @@
 using System;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
-using com.ms.lang;
 using java.lang;
 using java.io;
 using com.priravik.rate;

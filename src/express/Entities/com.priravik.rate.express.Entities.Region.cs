@@ -1,9 +1,6 @@
 using System;
-using com.ms.lang.impl;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
-using com.ms.lang.reflect;
-using com.ms.lang;
 using java.lang;
 using java.io;
 using com.priravik.rate;

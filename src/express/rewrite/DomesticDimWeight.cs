@@ -1,9 +1,9 @@
 using System;
 using com.priravik.rate.express.Entities;
-using com.priravik.rate.service.@internal;
 
 namespace com.priravik.rate.express.rewrite
 {
+	using com.priravik.rate.service.@internal;
     /// <summary>
     /// Dimensional weight rating for one package. The divisor depends on the route (US-to-US,
     /// Puerto Rico, international, intra-Canada), the service type and whether the cubic volume is

@@ -15,7 +15,7 @@ namespace com.priravik.rate.express.rewrite
 	public class ExpressEngine
 	{
 		[JavaFlags(12)]
-		public static com.priravik.rate.logging.Logger logger;
+		public static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(typeof(ExpressEngine).FullName);
 		[JavaFlags(0)]
 		public Util util;
 		[JavaFlags(0)]

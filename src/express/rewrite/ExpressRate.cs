@@ -6,7 +6,6 @@ using com.priravik.rate.util;
 namespace com.priravik.rate.express.rewrite
 {
 	using Customer = com.priravik.rate.express.Entities.Customer;
-	using Package = com.priravik.rate.express.Entities.Package;
 	using ServiceConversionTable = com.priravik.rate.express.Entities.ServiceConversionTable;
 	using Rate = com.priravik.rate.service.@internal.Rate;
 	using RateRequest = com.priravik.rate.service.@internal.RateRequest;

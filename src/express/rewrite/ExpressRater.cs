@@ -2,10 +2,10 @@ using System;
 using System.Collections;
 using com.priravik.rate.express.Entities;
 using com.priravik.rate.express.DataComponents;
-using com.priravik.rate.service.@internal;
 
 namespace com.priravik.rate.express.rewrite
 {
+	using com.priravik.rate.service.@internal;
     public abstract partial class ExpressRater
     {
         public Util util = null;
@@ -114,6 +114,15 @@ namespace com.priravik.rate.express.rewrite
         }
 
         public virtual bool isList() => bh;
+
+        /// <summary>
+        /// True when the text is a whole number equal to the code, so "04" matches 4. Null or
+        /// non-numeric text matches no code.
+        /// </summary>
+        public virtual bool compareStringToInt(string s, int code)
+        {
+            return s != null && com.priravik.rate.util.Text.isAllNumeric(s.Trim()) && com.priravik.rate.util.Text.parseInt(s) == code;
+        }
 
         public virtual int getInternalServiceType() => com.priravik.rate.express.Entities.ServiceConversionTable.getInternalServiceType(getTransType(), request.service);
 

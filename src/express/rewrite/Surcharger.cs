@@ -1,5 +1,4 @@
 using com.priravik.rate.express.DataComponents;
-using com.priravik.rate.express.DataFacade;
 
 namespace com.priravik.rate.express.rewrite
 {

@@ -1,12 +1,9 @@
-using com.ms.lang.impl;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
-using com.ms.lang.reflect;
-using com.ms.lang;
-using com.priravik.rate.service.@internal;
 using java.lang;
 namespace com.priravik.rate.express.rewrite
 {
+	using com.priravik.rate.service.@internal;
     /// <summary>
     /// Base for dimensional-weight calculators. Callers run calcDimWeight first, then read the
     /// result with getDimWeight and the divisor with getDimDivisor.

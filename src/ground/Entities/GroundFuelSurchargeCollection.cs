@@ -13,9 +13,9 @@ namespace com.priravik.rate.ground.Entities{
 			theList = new System.Collections.ArrayList();
 		}
 
-		public virtual System.Collections.IEnumerator iterator()
+		public virtual java.util.Iterator iterator()
 		{
-			return theList.GetEnumerator();
+			return java.util.Arrays.asList(theList.ToArray()).iterator();
 		}
 
 		public virtual int size()

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using com.priravik.rate.ground.Entities;
-using MinimumCharge = com.priravik.rate.service.@internal.MinimumCharge;
+using MinimumCharge = com.priravik.rate.ground.Entities.MinimumCharge;
 namespace com.priravik.rate.ground.Entities
 {
 	
@@ -26,9 +26,9 @@ namespace com.priravik.rate.ground.Entities
 			return ;
 		}
 		
-		virtual public System.Collections.IEnumerator iterator()
+		virtual public java.util.Iterator iterator()
 		{
-			return theList.GetEnumerator();
+			return java.util.Arrays.asList(theList.ToArray()).iterator();
 		}
 		
 		virtual public int size()
@@ -100,7 +100,7 @@ namespace com.priravik.rate.ground.Entities
         virtual public MinimumChargeCollection lookUpMinimumCharge(System.String accountNumber, System.String countryCode, int serviceCode, int zoneNum)
         {
             MinimumChargeCollection mcc = new MinimumChargeCollection();
-            System.Collections.IEnumerator it = iterator();
+            System.Collections.IEnumerator it = theList.GetEnumerator();
             while (it.MoveNext())
             {
                 MinimumCharge mc = (MinimumCharge) it.Current;

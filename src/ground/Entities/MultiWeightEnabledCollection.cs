@@ -18,9 +18,9 @@ namespace com.priravik.rate.ground.Entities
 		
 		/// <returns>  Iterator
 		/// </returns>
-		virtual public IEnumerator iterator()
+		virtual public java.util.Iterator iterator()
 		{
-			return theList.GetEnumerator();
+			return java.util.Arrays.asList(theList.ToArray()).iterator();
 		}
 		
 		/// <returns>  int
@@ -95,7 +95,7 @@ namespace com.priravik.rate.ground.Entities
 		virtual public MultiWeightEnabledCollection lookUpMultiWeightEnabled(System.String accountNumber)
 		{
 			MultiWeightEnabledCollection returnValues = new MultiWeightEnabledCollection();
-			System.Collections.IEnumerator iter = iterator();
+			System.Collections.IEnumerator iter = theList.GetEnumerator();
 			
 			while (iter.MoveNext())
 			{

@@ -15,6 +15,13 @@ namespace com.priravik.rate.ground.dao
 		/// <summary> Placeholder for the helper class that figures out which dataSource type is chosen </summary>
 		private DataAccessHelper helper;
 
+		/// <summary> Uses the BaseDiscountDataAccess of the helper's data access package (flat files for helper type "ascii").</summary>
+		public BaseDiscountDataComponent(DataAccessHelper helper)
+		{
+			this.helper = helper;
+			data = (BaseDiscountDataAccessInterface) helper.getDataAccess("BaseDiscountDataAccess");
+		}
+
 		/// <description> Loads a collection of BaseDiscount objects. </description>
 		/// <exception cref="RatingException">
 		/// RatingException - This is the generic rating exception.
@@ -44,8 +51,8 @@ namespace com.priravik.rate.ground.dao
 		/// <description> Constructor to initialize dataSource to default choice. </description>
 		public BaseDiscountDataComponent()
 		{
-			data = new BaseDiscountDataAccessImpl();
-			helper = new DataAccessHelper();
+			helper = new DataAccessHelper(null, null);
+			data = new @file.BaseDiscountDataAccess(helper);
 		}
 	}
 }

@@ -5,12 +5,19 @@ namespace com.priravik.rate.ground.dao
 {
 	
 	/// <summary>
-	/// Hands every call straight to the data field. It must be set before use.
+	/// Hands every call straight to the data field, which the constructor sets from the helper.
 	/// </summary>
 	public class BaseRateDataComponent
 	{
 		public BaseRateDataAccessInterface data;
 		private DataAccessHelper helper;
+
+		/// <summary> Uses the BaseRateDataAccess of the helper's data access package (flat files for helper type "ascii").</summary>
+		public BaseRateDataComponent(DataAccessHelper helper)
+		{
+			this.helper = helper;
+			data = (BaseRateDataAccessInterface) helper.getDataAccess("BaseRateDataAccess");
+		}
 		
 		public virtual BaseRateCollection load(System.String originCountryCode, System.String destinationCountryCode, System.String ratingTableCode)
 		{

@@ -13,6 +13,13 @@ namespace com.priravik.rate.ground.dao
 		[com.ms.vjsharp.cor.JavaFlags(0)]
 		public com.priravik.rate.ground.dao.CanadianTaxDataAccessInterface data;
 		private com.priravik.rate.ground.dao.DataAccessHelper helper;
+
+		/// <summary> Uses the CanadianTaxDataAccess of the helper's data access package (flat files for helper type "ascii").</summary>
+		public CanadianTaxDataComponent(DataAccessHelper helper)
+		{
+			this.helper = helper;
+			data = (CanadianTaxDataAccessInterface) helper.getDataAccess("CanadianTaxDataAccess");
+		}
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		public virtual com.priravik.rate.ground.Entities.CanadianTaxCollection load()
 		{

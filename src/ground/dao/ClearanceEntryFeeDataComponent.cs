@@ -1,5 +1,6 @@
 using System;
 using com.ms.vjsharp.cor;
+using com.ms.vjsharp.lang;
 using com.priravik.rate;
 using com.priravik.rate.ground.Entities;
 
@@ -14,6 +15,13 @@ namespace com.priravik.rate.ground.dao
 		[JavaFlags(0)]
         public ClearanceEntryFeeDataAccessInterface data;
 		private DataAccessHelper helper;
+
+		/// <summary> Uses the ClearanceEntryFeeDataAccess of the helper's data access package (flat files for helper type "ascii").</summary>
+		public ClearanceEntryFeeDataComponent(DataAccessHelper helper)
+		{
+			this.helper = helper;
+			data = (ClearanceEntryFeeDataAccessInterface) helper.getDataAccess("ClearanceEntryFeeDataAccess");
+		}
 		
 		[JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		public virtual ClearanceEntryFeeCollection load()

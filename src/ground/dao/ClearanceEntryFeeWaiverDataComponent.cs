@@ -14,11 +14,16 @@ namespace com.priravik.rate.ground.dao
         public ClearanceEntryFeeWaiverDataAccessInterface data;
         private DataAccessHelper helper;
 
+        /// <summary> Uses the ClearanceEntryFeeWaiverDataAccess of the helper's data access package (flat files for helper type "ascii").</summary>
+        public ClearanceEntryFeeWaiverDataComponent(DataAccessHelper helper)
+        {
+            this.helper = helper;
+            data = (ClearanceEntryFeeWaiverDataAccessInterface) helper.getDataAccess("ClearanceEntryFeeWaiverDataAccess");
+        }
+
         [JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         public virtual ClearanceEntryFeeWaiverCollection load(string accountNumber)
         {
-            // data is never set in this class. It has to be assigned from outside before any call,
-            // or this throws.
             return data.load(accountNumber);
         }
 

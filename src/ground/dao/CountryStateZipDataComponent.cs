@@ -3,7 +3,7 @@ using System;
 
 namespace com.priravik.rate.ground.dao{
 	/// <summary>
-	/// Passes load straight through to the data field; data must be set first, or load throws.
+	/// Passes load straight through to the data field.
 	/// </summary>
 	public class CountryStateZipDataComponent : System.Object
 	{
@@ -20,5 +20,12 @@ namespace com.priravik.rate.ground.dao{
 
 		public CountryStateZipDataAccessInterface data = null;
 		private DataAccessHelper helper = null;
+
+		/// <summary> Uses the CountryStateZipDataAccess of the helper's data access package (flat files for helper type "ascii").</summary>
+		public CountryStateZipDataComponent(DataAccessHelper helper)
+		{
+			this.helper = helper;
+			data = (CountryStateZipDataAccessInterface) helper.getDataAccess("CountryStateZipDataAccess");
+		}
 	}
 }

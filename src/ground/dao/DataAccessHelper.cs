@@ -61,6 +61,36 @@ namespace com.priravik.rate.ground.dao
 			return onlineMode;
 		}
 
+		/// <summary>
+		/// Makes the data access object of the given class name for this helper. The class is taken
+		/// from dataAccessPackageName, or when that is unset from the helper type: the flat-file
+		/// package for "ascii", the database package otherwise. A table the database package has no
+		/// class for (ground extra service, clearance entry fee waiver) is read from its flat file.
+		/// Classes found are kept in classCache.
+		/// </summary>
+		public virtual System.Object getDataAccess(System.String className)
+		{
+			System.String packageName = dataAccessPackageName;
+			if (packageName == null)
+				packageName = helperType.Equals("ascii") ? "com.priravik.rate.ground.dao.file" : "com.priravik.rate.ground.dao.sybase";
+			System.String fullName = packageName + "." + className;
+			System.Type type;
+			lock (classCache)
+			{
+				type = (System.Type) classCache[fullName];
+				if (type == null)
+				{
+					type = typeof(DataAccessHelper).Assembly.GetType(fullName);
+					if (type == null)
+						type = typeof(DataAccessHelper).Assembly.GetType("com.priravik.rate.ground.dao.file." + className);
+					if (type == null)
+						throw new com.priravik.rate.RatingException(208, "Unable to access Ground data: no class " + fullName);
+					classCache[fullName] = type;
+				}
+			}
+			return System.Activator.CreateInstance(type, new System.Object[] { this });
+		}
+
 		// The Connection Pool works well for single threaded applications, in the
 		// case of multi-threaded, please override getConnection and implement your
 		// own access to the connection pool. A synchronized object factory or pool.
@@ -82,6 +112,15 @@ namespace com.priravik.rate.ground.dao
 				}
 			}
 			return c;
+		}
+		
+		/// <summary>
+		/// Opens a new connection to the helper's database url with its user and password.
+		/// </summary>
+		/// <exception cref="java.sql.SQLException">java.sql.SQLException</exception>
+		public virtual java.sql.Connection getNewConnection()
+		{
+			return java.sql.DriverManager.getConnection(dbUrl, dbUser, dbPwd);
 		}
 		
 		/// <summary>

@@ -5,8 +5,7 @@ using com.priravik.rate.ground.Entities;
 namespace com.priravik.rate.ground.dao
 {
 	/// <summary>
-	/// Exposes earned discount lookups and passes every call to the data field. That field is
-	/// public, and a caller must set it before the first load or lookup call.
+	/// Exposes earned discount lookups and passes every call to the data field.
 	/// </summary>
 	public  class EarnedDiscountDataComponent
 	{
@@ -14,6 +13,13 @@ namespace com.priravik.rate.ground.dao
 		 public EarnedDiscountDataAccessInterface data;
 		
 		private DataAccessHelper helper;
+
+		/// <summary> Uses the EarnedDiscountDataAccess of the helper's data access package (flat files for helper type "ascii").</summary>
+		public EarnedDiscountDataComponent(DataAccessHelper helper)
+		{
+			this.helper = helper;
+			data = (EarnedDiscountDataAccessInterface) helper.getDataAccess("EarnedDiscountDataAccess");
+		}
 		
 		
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]

@@ -7,6 +7,13 @@ namespace com.priravik.rate.ground.dao {
         public ExtraServiceDataAccessInterface data;
         private DataAccessHelper helper;
 
+        /// <summary> Uses the ExtraServiceDataAccess of the helper's data access package (flat files for helper type "ascii").</summary>
+        public ExtraServiceDataComponent(DataAccessHelper helper)
+        {
+            this.helper = helper;
+            data = (ExtraServiceDataAccessInterface) helper.getDataAccess("ExtraServiceDataAccess");
+        }
+
         /// <summary>
         /// Forwards straight to the injected data access; data must be assigned before any call or
         /// this throws.

@@ -11,6 +11,13 @@ namespace com.priravik.rate.ground.dao
 		public GroundCustomerProfileDataAccessInterface data;
 		private DataAccessHelper helper;
 
+		/// <summary> Uses the GroundCustomerProfileDataAccess of the helper's data access package (flat files for helper type "ascii").</summary>
+		public GroundCustomerProfileDataComponent(DataAccessHelper helper)
+		{
+			this.helper = helper;
+			data = (GroundCustomerProfileDataAccessInterface) helper.getDataAccess("GroundCustomerProfileDataAccess");
+		}
+
 		/// <exception cref="com.priravik.rate.RatingException"> 
 		/// </exception>
 		public virtual GroundCustomerProfileCollection load(String accountNumber, String shipCountryCode)

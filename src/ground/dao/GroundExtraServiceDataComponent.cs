@@ -3,7 +3,7 @@ using System;
 
 namespace com.priravik.rate.ground.dao{
 	/// <summary>
-	/// Passes both calls straight to data, which must be set first. The two methods take the same
+	/// Passes both calls straight to data. The two methods take the same
 	/// four codes in different orders.
 	/// </summary>
 	public class GroundExtraServiceDataComponent : System.Object
@@ -30,5 +30,12 @@ namespace com.priravik.rate.ground.dao{
 
 		public GroundExtraServiceDataAccessInterface data = null;
 		private DataAccessHelper helper = null;
+
+		/// <summary> Uses the GroundExtraServiceDataAccess of the helper's data access package (flat files for helper type "ascii").</summary>
+		public GroundExtraServiceDataComponent(DataAccessHelper helper)
+		{
+			this.helper = helper;
+			data = (GroundExtraServiceDataAccessInterface) helper.getDataAccess("GroundExtraServiceDataAccess");
+		}
 	}
 }

@@ -1,7 +1,7 @@
 using com.priravik.rate.ground.dao;
 using com.priravik.rate.ground.Entities;
 using System;
-using static com.priravik.rate.ground.dao.GroundFuelSurchargeDataAccess;
+using static com.priravik.rate.ground.dao.@file.GroundFuelSurchargeDataAccess;
 
 namespace com.priravik.rate.ground.dao
 {
@@ -15,6 +15,13 @@ namespace com.priravik.rate.ground.dao
         /// </summary>
         public GroundFuelSurchargeDataAccessInterface data;
         DataAccessHelper helper;
+
+        /// <summary> Uses the GroundFuelSurchargeDataAccess of the helper's data access package (flat files for helper type "ascii").</summary>
+        public GroundFuelSurchargeDataComponent(DataAccessHelper helper)
+        {
+            this.helper = helper;
+            data = (GroundFuelSurchargeDataAccessInterface) helper.getDataAccess("GroundFuelSurchargeDataAccess");
+        }
         /// <summary>
         /// Both methods pass straight through to the data field. It must be assigned before either
         /// is called.

@@ -4,13 +4,19 @@ namespace com.priravik.rate.ground.dao{
 	using com.priravik.rate.ground.Entities;
 	
 	/// <summary>
-	/// Passes calls through to data. data has to be assigned from outside, because nothing here
-	/// sets it.
+	/// Passes calls through to data.
 	/// </summary>
 	public class GroundListFuelDataComponent
 	{
 		public GroundListFuelDataAccessInterface data;
 		private DataAccessHelper helper = null;
+
+		/// <summary> Uses the GroundListFuelDataAccess of the helper's data access package (flat files for helper type "ascii").</summary>
+		public GroundListFuelDataComponent(DataAccessHelper helper)
+		{
+			this.helper = helper;
+			data = (GroundListFuelDataAccessInterface) helper.getDataAccess("GroundListFuelDataAccess");
+		}
 		
 		public virtual GroundListFuelCollection load()
 		{

@@ -18,6 +18,13 @@ namespace com.priravik.rate.ground.dao
 		/// <summary> Placeholder for the helper class that figures out which dataSource type is chosen </summary>
 		private DataAccessHelper helper;
 
+		/// <summary> Uses the GroundPostalInfoDataAccess of the helper's data access package (flat files for helper type "ascii").</summary>
+		public GroundPostalInfoDataComponent(DataAccessHelper helper)
+		{
+			this.helper = helper;
+			data = (GroundPostalInfoDataAccessInterface) helper.getDataAccess("GroundPostalInfoDataAccess");
+		}
+
 		/// <description> Loads a collection of GroundPostalInfo objects. </description>
 		/// <exception cref="RatingException">
 		/// RatingException - This is the generic rating exception.
@@ -45,9 +52,9 @@ namespace com.priravik.rate.ground.dao
 		/// <description> Constructor to initialize dataSource to default choice. </description>
 		public GroundPostalInfoDataComponent()
 		{
-			// Defaults to the standard implementation; helper is created but never read here.
-			data = new GroundPostalInfoDataAccessImpl();
-			helper = new DataAccessHelper();
+			// Defaults to the flat-file implementation, on a helper with no data directory set.
+			helper = new DataAccessHelper(null, null);
+			data = new @file.GroundPostalInfoDataAccess(helper);
 		}
 	}
 }

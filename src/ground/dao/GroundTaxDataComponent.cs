@@ -10,6 +10,13 @@ namespace com.priravik.rate.ground.dao
 		public GroundTaxDataAccessInterface data;
 		private DataAccessHelper helper;
 
+		/// <summary> Uses the GroundTaxDataAccess of the helper's data access package (flat files for helper type "ascii").</summary>
+		public GroundTaxDataComponent(DataAccessHelper helper)
+		{
+			this.helper = helper;
+			data = (GroundTaxDataAccessInterface) helper.getDataAccess("GroundTaxDataAccess");
+		}
+
 		/// <exception cref="com.priravik.rate.RatingException"></exception>
 		public virtual GroundTaxCollection load()
 		{

@@ -9,6 +9,13 @@ namespace com.priravik.rate.ground.dao
 		public InternationalZipToZoneDataAccessInterface data = null;
 		private DataAccessHelper helper = null;
 
+		/// <summary> Uses the InternationalZipToZoneDataAccess of the helper's data access package (flat files for helper type "ascii").</summary>
+		public InternationalZipToZoneDataComponent(DataAccessHelper helper)
+		{
+			this.helper = helper;
+			data = (InternationalZipToZoneDataAccessInterface) helper.getDataAccess("InternationalZipToZoneDataAccess");
+		}
+
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		public virtual InternationalZipToZoneCollection load(System.String originCountryCode, System.String destinationCountryCode)
 		{

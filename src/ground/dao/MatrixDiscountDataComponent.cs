@@ -4,8 +4,7 @@ using com.ms.vjsharp.lang;
 namespace com.priravik.rate.ground.dao
 {
 	/// <summary>
-	/// Passes matrix discount queries through to the data field unchanged; data must be set before
-	/// any call, because nothing here assigns it.
+	/// Passes matrix discount queries through to the data field unchanged.
 	/// </summary>
 	public class MatrixDiscountDataComponent
 	{
@@ -37,5 +36,12 @@ namespace com.priravik.rate.ground.dao
 		public MatrixDiscountDataAccessInterface data;
 
 		private DataAccessHelper helper;
+
+		/// <summary> Uses the MatrixDiscountDataAccess of the helper's data access package (flat files for helper type "ascii").</summary>
+		public MatrixDiscountDataComponent(DataAccessHelper helper)
+		{
+			this.helper = helper;
+			data = (MatrixDiscountDataAccessInterface) helper.getDataAccess("MatrixDiscountDataAccess");
+		}
 	}
 }

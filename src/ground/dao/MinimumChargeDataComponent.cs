@@ -13,10 +13,16 @@ namespace com.priravik.rate.ground.dao
 		
 		public MinimumChargeDataAccessInterface data;
 		private DataAccessHelper helper;
+
+		/// <summary> Uses the MinimumChargeDataAccess of the helper's data access package (flat files for helper type "ascii").</summary>
+		public MinimumChargeDataComponent(DataAccessHelper helper)
+		{
+			this.helper = helper;
+			data = (MinimumChargeDataAccessInterface) helper.getDataAccess("MinimumChargeDataAccess");
+		}
 		
 		/// <summary>
-		/// Delegates to the data field, which nothing in this class assigns, so it must be set
-		/// before any call.
+		/// Delegates to the data field.
 		/// </summary>
 		virtual public MinimumChargeCollection load(System.String accountNumber, System.String countryCode, System.Int32 serviceCode)
 		{

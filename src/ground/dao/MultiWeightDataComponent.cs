@@ -15,6 +15,13 @@ namespace com.priravik.rate.ground.dao
 		public MultiWeightDataAccessInterface data;
 		private DataAccessHelper helper;
 
+		/// <summary> Uses the MultiWeightDataAccess of the helper's data access package (flat files for helper type "ascii").</summary>
+		public MultiWeightDataComponent(DataAccessHelper helper)
+		{
+			this.helper = helper;
+			data = (MultiWeightDataAccessInterface) helper.getDataAccess("MultiWeightDataAccess");
+		}
+
         public virtual MultiWeightCollection load(String accountNumber, int serviceCode, String countryCode)
 		{
 			return data.load(accountNumber, serviceCode, countryCode);

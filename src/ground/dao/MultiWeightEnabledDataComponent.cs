@@ -10,6 +10,13 @@ namespace com.priravik.rate.ground.dao
 		public MultiWeightEnabledDataAccessInterface data;
 		private DataAccessHelper helper;
 
+		/// <summary> Uses the MultiWeightEnabledDataAccess of the helper's data access package (flat files for helper type "ascii").</summary>
+		public MultiWeightEnabledDataComponent(DataAccessHelper helper)
+		{
+			this.helper = helper;
+			data = (MultiWeightEnabledDataAccessInterface) helper.getDataAccess("MultiWeightEnabledDataAccess");
+		}
+
 		/// <exception cref="com.priravik.rate.RatingException"></exception>
 		public virtual MultiWeightEnabledCollection load()
 		{

@@ -34,16 +34,19 @@ namespace com.priravik.rate.ground.dao
 		/// <summary> This member is used to store OversizeExceptions data.</summary>
 		public OversizeExceptionsDataAccessInterface data;
 		
-		/// <summary>
-		/// No constructor here sets data or helper, so they stay null unless assigned from outside.
-		/// </summary>
 		private DataAccessHelper helper;
+
+		/// <summary> Uses the OversizeExceptionsDataAccess of the helper's data access package (flat files for helper type "ascii").</summary>
+		public OversizeExceptionsDataComponent(DataAccessHelper helper)
+		{
+			this.helper = helper;
+			data = (OversizeExceptionsDataAccessInterface) helper.getDataAccess("OversizeExceptionsDataAccess");
+		}
 		
 		/// <summary> Load an OversizeExceptionsCollection object for use.</summary>
 		public virtual OversizeExceptionsCollection load(System.String accountNumber)
 		{
-			// Delegates straight to data; if it has not been set this throws a
-			// NullReferenceException.
+			// Delegates straight to data.
 			return data.load(accountNumber);
 		}
 		

@@ -10,6 +10,13 @@ namespace com.priravik.rate.ground.dao
 		[JavaFlags(0)]
 		public ServiceLevelInfoDataAccessInterface data;
 		private DataAccessHelper helper;
+
+		/// <summary> Uses the ServiceLevelInfoDataAccess of the helper's data access package (flat files for helper type "ascii").</summary>
+		public ServiceLevelInfoDataComponent(DataAccessHelper helper)
+		{
+			this.helper = helper;
+			data = (ServiceLevelInfoDataAccessInterface) helper.getDataAccess("ServiceLevelInfoDataAccess");
+		}
 		
 		/// <summary> Load the data into memory<returns> the loaded service level information
 		/// </returns>
@@ -17,8 +24,7 @@ namespace com.priravik.rate.ground.dao
 		[JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		public virtual com.priravik.rate.ground.Entities.ServiceLevelInfoCollection load()
 		{
-			// Forwards to data with no caching here. data must be assigned before any call, or a
-			// NullReferenceException is thrown instead of a RatingException.
+			// Forwards to data with no caching here.
 			return data.load();
 		}
 		

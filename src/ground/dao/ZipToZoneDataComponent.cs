@@ -4,8 +4,7 @@ using RatingException = com.priravik.rate.RatingException;
 namespace com.priravik.rate.ground.dao
 {
 	/// <summary>
-	/// Delegates to whatever ZipToZoneDataAccessInterface has been assigned to data; every call
-	/// throws NullReferenceException if data was never set.
+	/// Delegates to the ZipToZoneDataAccessInterface the constructor takes from the helper.
 	/// </summary>
 	public class ZipToZoneDataComponent
 	{
@@ -13,6 +12,13 @@ namespace com.priravik.rate.ground.dao
 		[com.ms.vjsharp.cor.JavaFlags(0)]
 		public ZipToZoneDataAccessInterface data;
 		private DataAccessHelper helper;
+
+		/// <summary> Uses the ZipToZoneDataAccess of the helper's data access package (flat files for helper type "ascii").</summary>
+		public ZipToZoneDataComponent(DataAccessHelper helper)
+		{
+			this.helper = helper;
+			data = (ZipToZoneDataAccessInterface) helper.getDataAccess("ZipToZoneDataAccess");
+		}
 		
 		/// <summary> Determines which type of data access object to be used for
 		/// the zip to zone object.

@@ -1,5 +1,5 @@
 using System;
-using Wrapper = com.priravik.rate.service.Wrapper;
+using Wrapper = com.priravik.rate.service.@internal.Wrapper;
 namespace com.priravik.rate.service.@internal
 {
 	

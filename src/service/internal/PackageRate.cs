@@ -7,7 +7,7 @@ namespace com.priravik.rate.service.@internal
 	/// Internal mirror of the external package rate, with money held as longs; the constructors
 	/// copy to and from that form and toExternal converts back to doubles.
 	/// </summary>
-	public class PackageRate : com.ms.vjsharp.cor.Wrapper
+	public class PackageRate : Wrapper
 	{
 		
 		public com.priravik.rate.service.@internal.Discount[] rebates;
@@ -41,6 +41,14 @@ namespace com.priravik.rate.service.@internal
 		public long netFreight;
 		
 		public System.String rateMethod;
+		
+		/// <summary>
+		/// Weights the express rater sets and converts to the request's unit with the others;
+		/// manualBilledWeight is always present, extraWeight only when assessed.
+		/// </summary>
+		public com.priravik.rate.service.@internal.Weight manualBilledWeight = new com.priravik.rate.service.@internal.Weight();
+		
+		public com.priravik.rate.service.@internal.Weight extraWeight;
 		
 		public PackageRate()
 		{
@@ -82,14 +90,14 @@ namespace com.priravik.rate.service.@internal
 				this.id = o.getId();
 			// Amounts go through Wrapper.toImp into the long fields and come back through
 			// impToDouble in toExternal, so both directions must keep using this pair.
-			this.baseCharge = com.ms.vjsharp.cor.Wrapper.toImp(o.getBaseCharge());
-			this.netCharge = com.ms.vjsharp.cor.Wrapper.toImp(o.getNetCharge());
+			this.baseCharge = Wrapper.toImp(o.getBaseCharge());
+			this.netCharge = Wrapper.toImp(o.getNetCharge());
 			// A null weight leaves the fresh default Weight rather than null, so callers can
 			// always dereference the weight fields.
 			if (o.getDimWeight() != null)
 				this.dimWeight = new com.priravik.rate.service.@internal.Weight(o.getDimWeight());
-			this.totalFreightDiscount = com.ms.vjsharp.cor.Wrapper.toImp(o.getTotalFreightDiscount());
-			this.minimumCharge = com.ms.vjsharp.cor.Wrapper.toImp(o.getMinimumCharge());
+			this.totalFreightDiscount = Wrapper.toImp(o.getTotalFreightDiscount());
+			this.minimumCharge = Wrapper.toImp(o.getMinimumCharge());
 			this.discounts = new com.priravik.rate.service.@internal.Discount[o.getDiscounts().Length];
 			for (int i = 0; i < o.getDiscounts().Length; i++)
 				this.discounts[i] = new com.priravik.rate.service.@internal.Discount(o.getDiscounts()[i]);
@@ -99,13 +107,13 @@ namespace com.priravik.rate.service.@internal
 				this.billingWeight = new com.priravik.rate.service.@internal.Weight(o.getBillingWeight());
 			if (o.getOverSizeWeight() != null)
 				this.overSizeWeight = new com.priravik.rate.service.@internal.Weight(o.getOverSizeWeight());
-			this.rebate = com.ms.vjsharp.cor.Wrapper.toImp(o.getRebate());
+			this.rebate = Wrapper.toImp(o.getRebate());
 			if (o.getWeightMethod() != null)
 				this.weightMethod = o.getWeightMethod();
 			this.surcharges = new com.priravik.rate.service.@internal.Surcharge[o.getSurcharges().Length];
 			for (int i = 0; i < o.getSurcharges().Length; i++)
 				this.surcharges[i] = new com.priravik.rate.service.@internal.Surcharge(o.getSurcharges()[i]);
-			this.netFreight = com.ms.vjsharp.cor.Wrapper.toImp(o.getNetFreight());
+			this.netFreight = Wrapper.toImp(o.getNetFreight());
 		}
 		
 		/// <summary>
@@ -140,6 +148,9 @@ namespace com.priravik.rate.service.@internal
 			this.minChargeCode = o.minChargeCode;
 			this.billingWeight = new com.priravik.rate.service.@internal.Weight(o.billingWeight);
 			this.overSizeWeight = new com.priravik.rate.service.@internal.Weight(o.overSizeWeight);
+			this.manualBilledWeight = new com.priravik.rate.service.@internal.Weight(o.manualBilledWeight);
+			if (o.extraWeight != null)
+				this.extraWeight = new com.priravik.rate.service.@internal.Weight(o.extraWeight);
 			this.rebate = o.rebate;
 			this.weightMethod = o.weightMethod;
 			this.surcharges = new com.priravik.rate.service.@internal.Surcharge[o.surcharges.Length];
@@ -165,13 +176,13 @@ namespace com.priravik.rate.service.@internal
 			}
 			// Strings go through safeStringCopy rather than direct assignment when crossing to the
 			// external form.
-			_external.setId(com.ms.vjsharp.cor.Wrapper.safeStringCopy(this.id));
-			_external.setBaseCharge(com.ms.vjsharp.cor.Wrapper.impToDouble(this.baseCharge));
-			_external.setNetCharge(com.ms.vjsharp.cor.Wrapper.impToDouble(this.netCharge));
+			_external.setId(Wrapper.safeStringCopy(this.id));
+			_external.setBaseCharge(Wrapper.impToDouble(this.baseCharge));
+			_external.setNetCharge(Wrapper.impToDouble(this.netCharge));
 			if (this.dimWeight != null)
 				_external.setDimWeight(this.dimWeight.toExternal());
-			_external.setTotalFreightDiscount(com.ms.vjsharp.cor.Wrapper.impToDouble(this.totalFreightDiscount));
-			_external.setMinimumCharge(com.ms.vjsharp.cor.Wrapper.impToDouble(this.minimumCharge));
+			_external.setTotalFreightDiscount(Wrapper.impToDouble(this.totalFreightDiscount));
+			_external.setMinimumCharge(Wrapper.impToDouble(this.minimumCharge));
 			if (this.discounts != null)
 			{
 				com.priravik.rate.Discount[] externalDiscounts = new com.priravik.rate.Discount[this.discounts.Length];
@@ -179,13 +190,13 @@ namespace com.priravik.rate.service.@internal
 					externalDiscounts[i] = this.discounts[i].toExternal();
 				_external.setDiscounts(externalDiscounts);
 			}
-			_external.setMinChargeCode(com.ms.vjsharp.cor.Wrapper.safeStringCopy(this.minChargeCode));
+			_external.setMinChargeCode(Wrapper.safeStringCopy(this.minChargeCode));
 			if (this.billingWeight != null)
 				_external.setBillingWeight(this.billingWeight.toExternal());
 			if (this.overSizeWeight != null)
 				_external.setOverSizeWeight(this.overSizeWeight.toExternal());
-			_external.setRebate(com.ms.vjsharp.cor.Wrapper.impToDouble(this.rebate));
-			_external.setWeightMethod(com.ms.vjsharp.cor.Wrapper.safeStringCopy(this.weightMethod));
+			_external.setRebate(Wrapper.impToDouble(this.rebate));
+			_external.setWeightMethod(Wrapper.safeStringCopy(this.weightMethod));
 			if (this.surcharges != null)
 			{
 				com.priravik.rate.Surcharge[] externalSurcharges = new com.priravik.rate.Surcharge[this.surcharges.Length];
@@ -193,7 +204,7 @@ namespace com.priravik.rate.service.@internal
 					externalSurcharges[i] = this.surcharges[i].toExternal();
 				_external.setSurcharges(externalSurcharges);
 			}
-			_external.setNetFreight(com.ms.vjsharp.cor.Wrapper.impToDouble(this.netFreight));
+			_external.setNetFreight(Wrapper.impToDouble(this.netFreight));
 			return _external;
 		}
 	}

@@ -107,14 +107,14 @@ namespace com.priravik.rate.smartpost.Entities
 		[JavaFlags(0x408005), JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]		
 		public virtual object MemberwiseClone()
 		{
-			ObjectImpl.clone(this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 		
 		[JavaFlags(0x408001)]
 		public override string ToString()
 		{
-			return ObjectImpl.jloToString(this);
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 	}
 }

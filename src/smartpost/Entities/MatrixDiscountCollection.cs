@@ -5,7 +5,6 @@ namespace com.priravik.rate.smartpost.Entities
 	
 	using ArrayList			    = java.util.ArrayList;
 	using Iterator				= java.util.Iterator;
-	using Debug				    = com.priravik.rate.util.Debug;
 	
 	
 	/// <summary> 

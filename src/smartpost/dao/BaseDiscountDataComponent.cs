@@ -22,6 +22,41 @@ namespace com.priravik.rate.smartpost.dao
             }
         }
 
+        /// <summary>
+        /// Reads through the flat-file BaseDiscountDataAccess for helper type "ascii", else through the sql one.
+        /// </summary>
+        public BaseDiscountDataComponent(com.priravik.rate.ground.dao.DataAccessHelper dah)
+        {
+            this.dah = dah;
+            if (dah.getHelperType().Equals("ascii"))
+                dao = new com.priravik.rate.smartpost.dao.@file.BaseDiscountDataAccess(dah);
+            else
+                dao = new com.priravik.rate.smartpost.dao.sql.BaseDiscountDataAccess(dah);
+        }
+
+        /// <summary>
+        /// Base discounts of the account for the product and origin country, cached in the helper's
+        /// cache.
+        /// </summary>
+        public virtual com.priravik.rate.smartpost.Entities.BaseDiscountCollection loadByAccountNumberAndProductCodeAndOriginCountryCode(String accountNumber, String productCode, String originCountryCode)
+        {
+            String key = "smartpost_base_discount-" + accountNumber + "-" + productCode + "-" + originCountryCode;
+            com.priravik.rate.smartpost.Entities.BaseDiscountCollection col = (com.priravik.rate.smartpost.Entities.BaseDiscountCollection) dah.getCache().get(key);
+            if (col == null)
+            {
+                try
+                {
+                    col = dao.loadByAccountNumberAndProductCodeAndOriginCountryCode(accountNumber, productCode, originCountryCode);
+                }
+                catch (java.io.IOException e)
+                {
+                    throw new com.priravik.rate.RatingException(208, "Unable to access SmartPost data", e);
+                }
+                dah.getCache().put(key, col);
+            }
+            return col;
+        }
+
         public virtual System.Object MemberwiseClone()
         {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);

@@ -12,7 +12,7 @@ namespace com.priravik.rate.smartpost.dao
 	public partial class CustomerProfileDataComponent
 	{
 		[EditorBrowsable(EditorBrowsableState.Never), JavaFlags(0x800a)]
-        private static java.lang.Class cc;
+        private static java.lang.Class cc = java.lang.Class.FromType(typeof(CustomerProfileDataComponent));
 		private DataAccessHelper dah;
 		private CustomerProfileDataAccessInterface dao;
 		private static CustomerProfileDataComponent singleton;
@@ -23,7 +23,7 @@ namespace com.priravik.rate.smartpost.dao
 			// Same pattern as the other singletons: the first call creates the instance under the
 			// class-level lock, and later calls return it unchanged.
 			Object lockObject = cc;
-			__n3dd5e814ad6b667eca28007b.Enter(lockObject);
+			Monitor.Enter(lockObject);
 			try
 			{
 				// Later calls pass a helper that is never used, because the instance was built
@@ -38,6 +38,41 @@ namespace com.priravik.rate.smartpost.dao
 			}
 		}
 		
+		/// <summary>
+		/// Reads through the flat-file CustomerProfileDataAccess for helper type "ascii", else through the sql one.
+		/// </summary>
+		public CustomerProfileDataComponent(DataAccessHelper dah)
+		{
+			this.dah = dah;
+			if (dah.getHelperType().Equals("ascii"))
+				dao = new com.priravik.rate.smartpost.dao.@file.CustomerProfileDataAccess(dah);
+			else
+				dao = new com.priravik.rate.smartpost.dao.sql.CustomerProfileDataAccess(dah);
+		}
+
+		/// <summary>
+		/// Customer profiles of the account for the ship country, cached in the helper's cache.
+		/// </summary>
+		[JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
+		public virtual com.priravik.rate.smartpost.Entities.CustomerProfileCollection loadByAccountNumberAndShipCountryCode(String accountNumber, String shipCountryCode)
+		{
+			String key = "smartpost_customer_profile-" + accountNumber + "-" + shipCountryCode;
+			com.priravik.rate.smartpost.Entities.CustomerProfileCollection col = (com.priravik.rate.smartpost.Entities.CustomerProfileCollection) dah.getCache().get(key);
+			if (col == null)
+			{
+				try
+				{
+					col = dao.loadByAccountNumberAndShipCountryCode(accountNumber, shipCountryCode);
+				}
+				catch (java.io.IOException e)
+				{
+					throw new com.priravik.rate.RatingException(208, "Unable to access SmartPost data", e);
+				}
+				dah.getCache().put(key, col);
+			}
+			return col;
+		}
+
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), JavaFlags(0x408005)]		
 		public virtual Object MemberwiseClone()
 		{

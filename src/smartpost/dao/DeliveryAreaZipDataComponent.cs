@@ -10,7 +10,7 @@ public partial class DeliveryAreaZipDataComponent
 {
     [EditorBrowsable(EditorBrowsableState.Never)]
     [com.ms.vjsharp.cor.JavaFlags(32778)]
-	private static java.lang.Class bs;
+    private static java.lang.Class bs = java.lang.Class.FromType(typeof(DeliveryAreaZipDataComponent));
     private DataAccessHelper dah;
     private DeliveryAreaZipDataAccessInterface dao;
     private static DeliveryAreaZipDataComponent singleton;
@@ -34,6 +34,18 @@ public partial class DeliveryAreaZipDataComponent
         {
            System.Threading.Monitor.Exit(lockObject);
         }
+    }
+
+    /// <summary>
+    /// Reads through the flat-file DeliveryAreaZipDataAccess for helper type "ascii", else through the sql one.
+    /// </summary>
+    public DeliveryAreaZipDataComponent(DataAccessHelper dah)
+    {
+        this.dah = dah;
+        if (dah.getHelperType().Equals("ascii"))
+            dao = new com.priravik.rate.smartpost.dao.@file.DeliveryAreaZipDataAccess(dah);
+        else
+            dao = new com.priravik.rate.smartpost.dao.sql.DeliveryAreaZipDataAccess(dah);
     }
 
     [com.ms.vjsharp.cor.JavaFlags(4227077)]

@@ -23,5 +23,40 @@ namespace com.priravik.rate.smartpost.dao
                 return singleton;
             }
         }
+
+        /// <summary>
+        /// Reads through the flat-file ExtraServiceDataAccess for helper type "ascii", else through the sql one.
+        /// </summary>
+        public ExtraServiceDataComponent(com.priravik.rate.ground.dao.DataAccessHelper dah)
+        {
+            this.dah = dah;
+            if (dah.getHelperType().Equals("ascii"))
+                dao = new com.priravik.rate.smartpost.dao.@file.ExtraServiceDataAccess(dah);
+            else
+                dao = new com.priravik.rate.smartpost.dao.sql.ExtraServiceDataAccess(dah);
+        }
+
+        /// <summary>
+        /// Extra services of the extra service table for the country pair, cached in the helper's
+        /// cache.
+        /// </summary>
+        public virtual com.priravik.rate.smartpost.Entities.ExtraServiceCollection loadByExtraServiceTableAndOriginCountryCodeAndDestinationCountryCode(int extraServiceTable, System.String originCountryCode, System.String destinationCountryCode)
+        {
+            System.String key = "smartpost_extra_service-" + extraServiceTable + "-" + originCountryCode + "-" + destinationCountryCode;
+            com.priravik.rate.smartpost.Entities.ExtraServiceCollection col = (com.priravik.rate.smartpost.Entities.ExtraServiceCollection) dah.getCache().get(key);
+            if (col == null)
+            {
+                try
+                {
+                    col = dao.loadByExtraServiceTableAndOriginCountryCodeAndDestinationCountryCode(extraServiceTable, originCountryCode, destinationCountryCode);
+                }
+                catch (java.io.IOException e)
+                {
+                    throw new com.priravik.rate.RatingException(208, "Unable to access SmartPost data", e);
+                }
+                dah.getCache().put(key, col);
+            }
+            return col;
+        }
     }
 }

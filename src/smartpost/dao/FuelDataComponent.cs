@@ -24,5 +24,39 @@ namespace com.priravik.rate.smartpost.dao
                 return singleton;
             }
         }
+
+        /// <summary>
+        /// Reads through the flat-file FuelDataAccess for helper type "ascii", else through the sql one.
+        /// </summary>
+        public FuelDataComponent(DataAccessHelper dah)
+        {
+            this.dah = dah;
+            if (dah.getHelperType().Equals("ascii"))
+                dao = new com.priravik.rate.smartpost.dao.@file.FuelDataAccess(dah);
+            else
+                dao = new com.priravik.rate.smartpost.dao.sql.FuelDataAccess(dah);
+        }
+
+        /// <summary>
+        /// Fuel surcharge rows of the account, cached in the helper's cache.
+        /// </summary>
+        public virtual com.priravik.rate.smartpost.Entities.FuelCollection loadByAccountNumber(System.String accountNumber)
+        {
+            System.String key = "smartpost_fuel_surcharge-" + accountNumber;
+            com.priravik.rate.smartpost.Entities.FuelCollection col = (com.priravik.rate.smartpost.Entities.FuelCollection) dah.getCache().get(key);
+            if (col == null)
+            {
+                try
+                {
+                    col = dao.loadByAccountNumber(accountNumber);
+                }
+                catch (java.io.IOException e)
+                {
+                    throw new com.priravik.rate.RatingException(208, "Unable to access SmartPost data", e);
+                }
+                dah.getCache().put(key, col);
+            }
+            return col;
+        }
     }
 }

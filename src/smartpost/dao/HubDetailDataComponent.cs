@@ -19,6 +19,40 @@ namespace com.priravik.rate.smartpost.dao
 			}
 		}
 
+		/// <summary>
+		/// Reads through the flat-file HubDetailDataAccess for helper type "ascii", else through the sql one.
+		/// </summary>
+		public HubDetailDataComponent(DataAccessHelper dah)
+		{
+			this.dah = dah;
+			if (dah.getHelperType().Equals("ascii"))
+				dao = new com.priravik.rate.smartpost.dao.@file.HubDetailDataAccess(dah);
+			else
+				dao = new com.priravik.rate.smartpost.dao.sql.HubDetailDataAccess(dah);
+		}
+
+		/// <summary>
+		/// All hubs of the master hub table, cached in the helper's cache.
+		/// </summary>
+		public virtual HubDetailCollection load()
+		{
+			System.String key = "smartpost_master_hub";
+			HubDetailCollection col = (HubDetailCollection) dah.getCache().get(key);
+			if (col == null)
+			{
+				try
+				{
+					col = dao.load();
+				}
+				catch (java.io.IOException e)
+				{
+					throw new com.priravik.rate.RatingException(208, "Unable to access SmartPost data", e);
+				}
+				dah.getCache().put(key, col);
+			}
+			return col;
+		}
+
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
 		public virtual object MemberwiseClone()

@@ -11,7 +11,7 @@ namespace com.priravik.rate.smartpost.dao
 {
     public partial class MinimumChargeDataComponent
     {
-        [JavaFlags(32778)] [EditorBrowsable(EditorBrowsableState.Never)] private static Class classLiteral;
+        [JavaFlags(32778)] [EditorBrowsable(EditorBrowsableState.Never)] private static Class classLiteral = Class.FromType(typeof(MinimumChargeDataComponent));
         private DataAccessHelper dah;
         private MinimumChargeDataAccessInterface dao;
         private static MinimumChargeDataComponent singleton;
@@ -41,6 +41,41 @@ namespace com.priravik.rate.smartpost.dao
             }
         }
 
+        /// <summary>
+        /// Reads through the flat-file MinimumChargeDataAccess for helper type "ascii", else through the sql one.
+        /// </summary>
+        public MinimumChargeDataComponent(DataAccessHelper dah)
+        {
+            this.dah = dah;
+            if (dah.getHelperType().Equals("ascii"))
+                dao = new com.priravik.rate.smartpost.dao.@file.MinimumChargeDataAccess(dah);
+            else
+                dao = new com.priravik.rate.smartpost.dao.sql.MinimumChargeDataAccess(dah);
+        }
+
+        /// <summary>
+        /// Minimum charges of the account for the product and origin country, cached in the
+        /// helper's cache.
+        /// </summary>
+        public virtual com.priravik.rate.smartpost.Entities.MinimumChargeCollection loadByAccountNumberAndProductCodeAndOriginCountryCode(System.String accountNumber, System.String productCode, System.String originCountryCode)
+        {
+            System.String key = "smartpost_minimum_charge-" + accountNumber + "-" + productCode + "-" + originCountryCode;
+            com.priravik.rate.smartpost.Entities.MinimumChargeCollection col = (com.priravik.rate.smartpost.Entities.MinimumChargeCollection) dah.getCache().get(key);
+            if (col == null)
+            {
+                try
+                {
+                    col = dao.loadByAccountNumberAndProductCodeAndOriginCountryCode(accountNumber, productCode, originCountryCode);
+                }
+                catch (java.io.IOException e)
+                {
+                    throw new com.priravik.rate.RatingException(208, "Unable to access SmartPost data", e);
+                }
+                dah.getCache().put(key, col);
+            }
+            return col;
+        }
+
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         [JavaFlags(4227077)]
         public virtual object MemberwiseClone()
@@ -55,7 +90,7 @@ namespace com.priravik.rate.smartpost.dao
 
     public partial class OversizeExceptionsDataComponent
     {
-        [JavaFlags(32778)] [EditorBrowsable(EditorBrowsableState.Never)] private static Class classLiteral;
+        [JavaFlags(32778)] [EditorBrowsable(EditorBrowsableState.Never)] private static Class classLiteral = Class.FromType(typeof(OversizeExceptionsDataComponent));
         private DataAccessHelper dah;
         private OversizeExceptionsDataAccessInterface dao;
         private static OversizeExceptionsDataComponent singleton;
@@ -80,6 +115,40 @@ namespace com.priravik.rate.smartpost.dao
             {
                 Monitor.Exit(obj);
             }
+        }
+
+        /// <summary>
+        /// Reads through the flat-file OversizeExceptionsDataAccess for helper type "ascii", else through the sql one.
+        /// </summary>
+        public OversizeExceptionsDataComponent(DataAccessHelper dah)
+        {
+            this.dah = dah;
+            if (dah.getHelperType().Equals("ascii"))
+                dao = new com.priravik.rate.smartpost.dao.@file.OversizeExceptionsDataAccess(dah);
+            else
+                dao = new com.priravik.rate.smartpost.dao.sql.OversizeExceptionsDataAccess(dah);
+        }
+
+        /// <summary>
+        /// Oversize and balloon weight rows of the account, cached in the helper's cache.
+        /// </summary>
+        public virtual com.priravik.rate.smartpost.Entities.OversizeExceptionsCollection loadByAccountNumber(System.String accountNumber)
+        {
+            System.String key = "smartpost_bal_ovr_exception-" + accountNumber;
+            com.priravik.rate.smartpost.Entities.OversizeExceptionsCollection col = (com.priravik.rate.smartpost.Entities.OversizeExceptionsCollection) dah.getCache().get(key);
+            if (col == null)
+            {
+                try
+                {
+                    col = dao.loadByAccountNumber(accountNumber);
+                }
+                catch (java.io.IOException e)
+                {
+                    throw new com.priravik.rate.RatingException(208, "Unable to access SmartPost data", e);
+                }
+                dah.getCache().put(key, col);
+            }
+            return col;
         }
 
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]

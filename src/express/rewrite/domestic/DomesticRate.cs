@@ -1,10 +1,10 @@
 using System;
-using com.priravik.rate.service.@internal;
 using com.ms.vjsharp.lang;
 using java.util;
 
 namespace com.priravik.rate.express.rewrite.domestic
 {
+	using com.priravik.rate.service.@internal;
 	using System;
     using Customer = com.priravik.rate.express.Entities.Customer;
     using DomesticRateTable = com.priravik.rate.express.Entities.DomesticRateTable;
@@ -22,8 +22,7 @@ namespace com.priravik.rate.express.rewrite.domestic
     using Station = com.priravik.rate.express.Entities.Station;
     using Station_dtl = com.priravik.rate.express.Entities.Station_dtl;
     using Station_dtlCollection = com.priravik.rate.express.Entities.Station_dtlCollection;
-    using DomesticRateTableCollection = com.priravik.rate.express.Entities.collections.DomesticRateTableCollection;
-    using DomesticRateTableCollectionUtil = com.priravik.rate.express.Entities.collections.DomesticRateTableCollectionUtil;
+    using DomesticRateTableCollection = com.priravik.rate.express.Entities.DomesticRateTableCollection;
     using MileageDataComponent = com.priravik.rate.express.DataComponents.MileageDataComponent;
     using RsmatrixDataComponent = com.priravik.rate.express.DataComponents.RsmatrixDataComponent;
     using StationDataComponent = com.priravik.rate.express.DataComponents.StationDataComponent;
@@ -250,6 +249,74 @@ namespace com.priravik.rate.express.rewrite.domestic
 			else
 				displayString = System.Convert.ToString(zone & 0xFFFFFFFF, 16);
 			displayZone = Text.getFirstChar(displayString);
+		}
+		
+		/// <summary>
+		/// Zone for a repo ('R') matrix. Puerto Rico, Alaska and Hawaii lanes come first and take
+		/// the metro zone when the (destination, or for outbound lanes origin) zip is an HPA metro.
+		/// List rates take the ground zone; all other lanes the mileage table.
+		/// </summary>
+		private int findZoneForRepo()
+		{
+			int zone = 0;
+			bool isHPAMetro = this.isHPAMetro(destZip);
+			bool isHPAMetroOrigin = this.isHPAMetro(origZip);
+			if (southbound_PR)
+				zone = (!isHPAMetro) ? 18 : 17;
+			else if (northbound_PR || intra_PR)
+				zone = (!isHPAMetro) ? 20 : 19;
+			else if (intra_AK)
+				zone = (!isHPAMetro) ? 15 : 13;
+			else if (intra_HI)
+				zone = (!isHPAMetro) ? 12 : 10;
+			else if (inbound_AK)
+				zone = (!isHPAMetro) ? 11 : 9;
+			else if (inbound_HI)
+				zone = (!isHPAMetro) ? 12 : 10;
+			else if (outbound_AK)
+				zone = (!isHPAMetroOrigin) ? 15 : 13;
+			else if (outbound_HI)
+				zone = (!isHPAMetroOrigin) ? 16 : 14;
+			else if (((System.Object) request.rateType != null && StringImpl.indexOf(request.rateType, "01") > -1) || isList)
+				zone = getZoneForListRate();
+			else
+				zone = findZoneInMileage();
+			return zone;
+		}
+		
+		/// <summary>
+		/// List rates are zoned by the ground engine's zip-to-zone table.
+		/// </summary>
+		private int getZoneForListRate()
+		{
+			com.priravik.rate.RateRequest rr = new com.priravik.rate.RateRequest();
+			rr.setOrigin(new com.priravik.rate.Location(origZip, "US"));
+			rr.setDestination(new com.priravik.rate.Location(destZip, "US"));
+			return java.lang.Integer.parseInt(groundEngine.getZone(rr));
+		}
+		
+		/// <summary>
+		/// Opens the rate table named by the two-digit service code followed by the rate scale, for
+		/// example "05" + "08753". Services 3 and 4 use the tables of service 1, as the importer
+		/// lists them. The table is read from the same meter as rsmatrix and must cover the ship
+		/// date; except for list rates it must belong to the account.
+		/// </summary>
+		public virtual DomesticRateTable loadRateTable(System.String ratescale, Util util)
+		{
+			int svc = internalServiceCode;
+			if (svc == 3 || svc == 4)
+				svc = 1;
+			System.String tableName = ((svc < 10) ? "0" : "") + svc + ratescale;
+			System.String meterNumber = (isList) ? "9999999" : util.meterNumber;
+			DomesticRateTable table = (DomesticRateTable) util.openTable(tableName, java.lang.Class.FromType(typeof(com.priravik.rate.express.DataComponents.DomesticRateTableDataComponent)), true, 202, meterNumber);
+			util.logger.debug(" loading Domestic Table " + tableName + " for meterNbr:" + meterNumber);
+			if (StringImpl.compareTo(table.getStartDate(), request.shipDate) > 0)
+				throw new RatingException(504, "Early rate in rate table" + " Ship Date is less earlier for meterNbr:" + meterNumber + " for " + tableName);
+			if (StringImpl.compareTo(table.getEndDate(), request.shipDate) < 0)
+				throw new RatingException(503, "Rate Expired Date in Rate Table" + " Ship Date is older for meterNbr:" + meterNumber + " for " + tableName);
+			if (isList == false && !(StringImpl.equals(util.accountNumber, table.getAccountNumber())))
+				throw new RatingException(201, "Account Number is missing or invalid.");
+			return table;
 		}
 		
 		private short findHPAZone(char stateSwitch, System.String destZip)

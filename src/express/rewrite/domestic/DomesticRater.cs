@@ -10,12 +10,11 @@ namespace com.priravik.rate.express.rewrite.domestic
 	using ServiceConversionTable = com.priravik.rate.express.Entities.ServiceConversionTable;
 	using DasTableDataComponent = com.priravik.rate.express.DataComponents.DasTableDataComponent;
 	using ZoneSegmentDataComponent = com.priravik.rate.express.DataComponents.ZoneSegmentDataComponent;
-	using Customer = com.priravik.rate.service.Customer;
+	using Customer = com.priravik.rate.express.Entities.Customer;
 	using DasTierTable = com.priravik.rate.service.DasTierTable;
-	using OriginAndDestination = com.priravik.rate.service.OriginAndDestination;
 	using RateBean = com.priravik.rate.service.RateBean;
 	using VersionController = com.priravik.rate.service.VersionController;
-	using InternalPackageRate = com.priravik.rate.service.@internal.InternalPackageRate;
+	using InternalPackageRate = com.priravik.rate.express.rewrite.InternalPackageRate;
 	using PackageRate = com.priravik.rate.service.@internal.PackageRate;
 	using Surcharge = com.priravik.rate.service.@internal.Surcharge;
 	using UserPackage = com.priravik.rate.service.@internal.UserPackage;
@@ -32,7 +31,16 @@ namespace com.priravik.rate.express.rewrite.domestic
         public DomesticRate rs = null;
         public DasTierTable dasTierTable = null;
         protected internal DomesticSurcharger surcharger = null;
-        private static readonly object[] paramountInfo;
+        /// <summary>
+        /// Commit code, origin (OPA) surcharge code, destination (ODA) surcharge code, as the express
+        /// engine's paramount codes: H1, H2 and H3 take no surcharge.
+        /// </summary>
+        private static readonly object[] paramountInfo = {
+            "H0", "1016", "1017",
+            "H4", "1018", "1019",
+            "H5", "1020", "1021",
+            "H6", "1025", "1026",
+            "H7", "1027", "1030" };
 
         public DomesticRater(Util util, com.priravik.rate.service.@internal.RateRequest request) : base(util, request)
         {

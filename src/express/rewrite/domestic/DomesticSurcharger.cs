@@ -139,7 +139,23 @@ namespace com.priravik.rate.express.rewrite.domestic
 
 		public char declaredValueRateType = 'P';
 
-		private static readonly int[] surchargeMap;
+		/// <summary>
+		/// The same code/type pairs as the express engine's SurchargeMap.
+		/// </summary>
+		private static readonly int[] surchargeMap = com.priravik.rate.express.SurchargeMap.surchargeMap;
+
+		/// <summary>
+		/// Surcharge types held in surchargeMap, as a bundle spreads them over its packages (the
+		/// express engine's type numbers): 0 by weight, 1 percent (by weight only when capped), 2
+		/// per piece (by count), 3 by declared value, 4 percent discount (left as is), 5 COD (by
+		/// weight). A code missing from the map has type 0.
+		/// </summary>
+		public const int POOLED_PIECE = 0;
+		public const int PERCENT = 1;
+		public const int PIECE = 2;
+		public const int DECLARED_VALUE = 3;
+		public const int PERCENT_DISCOUNT = 4;
+		public const int COD = 5;
 
 		/// <summary>
 		/// The bh flag selects the table-open call that takes an extra key argument.
@@ -411,7 +427,7 @@ namespace com.priravik.rate.express.rewrite.domestic
 		}
 
 		public virtual com.priravik.rate.service.@internal.Surcharge getFuelSurcharge(java.util.ArrayList surcharges, 
-			com.priravik.rate.express.rewrite.domestic.InternalPackageRate ipr)
+			com.priravik.rate.express.rewrite.InternalPackageRate ipr)
 		{
 			return getFuelSurcharge(surcharges, ipr.netFreight, ipr.billingWeight.amount);
 		}
@@ -555,14 +571,14 @@ namespace com.priravik.rate.express.rewrite.domestic
 		}
 
 		private void addSurcharge(SurchargeList sl, int dllCode, int surchargeCode, 
-			com.priravik.rate.express.rewrite.domestic.InternalPackageRate pr)
+			com.priravik.rate.express.rewrite.InternalPackageRate pr)
 		{
 			long amount = getSurchargeAmount(pr, dllCode);
 			sl.add(surchargeCode, amount);
 		}
 
 		private void addSurcharge(SurchargeList sl, int dllCode, int surchargeCode, 
-			com.priravik.rate.express.rewrite.domestic.InternalPackageRate pr, long shipmentWeight)
+			com.priravik.rate.express.rewrite.InternalPackageRate pr, long shipmentWeight)
 		{
 			long amount = getSurchargeAmount(pr, dllCode, shipmentWeight);
 			sl.add(surchargeCode, amount);
@@ -571,7 +587,7 @@ namespace com.priravik.rate.express.rewrite.domestic
 		/// <summary>
 		/// A single package is rated with its own billing weight as the shipment weight.
 		/// </summary>
-		public virtual void applySurcharges(com.priravik.rate.express.rewrite.domestic.InternalPackageRate pr, java.util.Hashtable existingShipmentSurcharges, bool isHWT)
+		public virtual void applySurcharges(com.priravik.rate.express.rewrite.InternalPackageRate pr, java.util.Hashtable existingShipmentSurcharges, bool isHWT)
 		{
 			applySurcharges(pr, existingShipmentSurcharges, isHWT, false, pr.billingWeight.amount);
 		}
@@ -580,7 +596,7 @@ namespace com.priravik.rate.express.rewrite.domestic
 		/// Total billing weight is summed before any package is rated, because the Alaska and
 		/// Hawaii per-weight charges use the whole shipment's weight.
 		/// </summary>
-		public virtual void applySurcharges(com.priravik.rate.express.rewrite.domestic.InternalPackageRate[] ipr, java.util.Hashtable shipmentSurcharges)
+		public virtual void applySurcharges(com.priravik.rate.express.rewrite.InternalPackageRate[] ipr, java.util.Hashtable shipmentSurcharges)
 		{
 			long num = 0L;
 			for (int i = 0; i < ipr.Length; i++)
@@ -598,7 +614,7 @@ namespace com.priravik.rate.express.rewrite.domestic
 		/// are not part of pr.surcharges. Services are processed in the order they are given. An
 		/// OPA code met earlier changes whether a later inside pickup (1002) is charged.
 		/// </summary>
-		public virtual void applySurcharges(com.priravik.rate.express.rewrite.domestic.InternalPackageRate pr, java.util.Hashtable existingShipmentSurcharges, bool isHWT, bool skipFuelAndDeclaredValue, long shipmentWeight)
+		public virtual void applySurcharges(com.priravik.rate.express.rewrite.InternalPackageRate pr, java.util.Hashtable existingShipmentSurcharges, bool isHWT, bool skipFuelAndDeclaredValue, long shipmentWeight)
 		{
 			SurchargeList surchargeList = new SurchargeList(this, shipmentSurchargeMode: false);
 			SurchargeList sl = new SurchargeList(this, existingShipmentSurcharges);

@@ -3,7 +3,6 @@ using System;
 namespace com.priravik.rate.express.rewrite.foreign
 {
 	using com.priravik.rate.express.Entities;
-	using com.priravik.rate.express.rewrite.base_Renamed;
 	using com.priravik.rate.service.@internal;
 	using com.priravik.rate.util;
 

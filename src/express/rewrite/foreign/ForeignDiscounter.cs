@@ -1,9 +1,9 @@
 using System;
 using java.util;
-using com.priravik.rate.service.@internal;
 using com.priravik.rate.express.Entities;
 
 namespace com.priravik.rate.express.rewrite.foreign{
+	using com.priravik.rate.service.@internal;
 
 	
 	/// <summary>
@@ -175,7 +175,7 @@ namespace com.priravik.rate.express.rewrite.foreign{
 				// this all-zero floor lets any real start date win the first comparison.
 				System.String thisDate = "00000000";
 				
-				int dllSrvCd = InternationalRater.getDllServiceCode(this.rate.internalServiceCode);
+				int dllSrvCd = com.priravik.rate.express.InternationalRater.getDllServiceCode(this.rate.internalServiceCode);
 					
 				for(int j = 0; j < ed.getDetailRecords().size(); j++)
 				{

@@ -3,7 +3,6 @@ using com.priravik.rate.express.DataAccess;
 using com.priravik.rate.express.Entities;
 using com.priravik.rate.ground.dao;
 using com.priravik.rate.service;
-using com.priravik.rate.service.@internal;
 using java.io;
 using java.lang;
 using java.sql;
@@ -14,6 +13,7 @@ using com.priravik.rate.express.DataComponents;
 
 namespace com.priravik.rate.express.rewrite.foreign
 {
+	using com.priravik.rate.service.@internal;
 	/// <summary>
 	/// Base for foreign rating: moves overweight letters and paks up a service, rates primary and
 	/// alternate, keeps the cheaper and applies discounts and surcharges.

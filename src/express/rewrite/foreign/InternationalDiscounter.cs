@@ -1,5 +1,4 @@
 using System;
-using com.priravik.rate.service.@internal;
 using com.priravik.rate.logging;
 using com.priravik.rate.express.DataAccess;
 using com.priravik.rate.express.Entities;
@@ -10,6 +9,7 @@ using java.util;
 
 namespace com.priravik.rate.express.rewrite.foreign
 {
+	using com.priravik.rate.service.@internal;
 	
 	/// <summary>
 	/// Applies the international express discounts to one package rate: the tariffed minimum-charge
@@ -161,6 +161,57 @@ namespace com.priravik.rate.express.rewrite.foreign
 		public override void  applyMinimumCharge()
 		{
 			applyMinimumCharge(intlRate.rateTable.getMinimumCharge());
+		}
+		
+		/// <summary>
+		/// Documents paks and letters with a 100-200 minimum get only the tariffed minimum-charge
+		/// discount. Otherwise the table's discount break for the billing weight applies: on the
+		/// base charge for bracket rates, per unit of weight for heavyweight rates; frozen IPF
+		/// packages add the IPFS amounts. The earned discount comes last. The collected discounts
+		/// and rebates are then written to the package rate.
+		/// </summary>
+		[JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
+		public override void  applyDiscounts()
+		{
+			long minCharge = 0;
+			discountMethod = com.priravik.rate.RateDefs.IPERCENT_DISCOUNT_METHOD;
+			if (intlRate.docDiscount && (intlRate.internalServiceCode == com.priravik.rate.RateDefs.CPK || intlRate.internalServiceCode == com.priravik.rate.RateDefs.OL))
+			{
+				minCharge = intlRate.rateTable.get_100_200Minimum();
+				if (minCharge != 0)
+					discountMethod = com.priravik.rate.RateDefs.MIN_CHARGE_DISCOUNT;
+			}
+			
+			if (discountMethod == com.priravik.rate.RateDefs.MIN_CHARGE_DISCOUNT)
+			{
+				applyMinimumChargeDiscount(minCharge);
+			}
+			else if (intlRate.rateTable.getDiscount() != null && pkgRate.baseCharge > 0)
+			{
+				DiscountBreak db = new DiscountBreak(intlRate.rateTable.getDiscount().getDiscountBreaks().getDiscountBreak(pkgRate.billingWeight.amount));
+				if (StringImpl.equals(pkgRate.rateMethod, "" + com.priravik.rate.RateDefs.BRACKET_WEIGHT_METHOD))
+				{
+					applyBracketDiscount(db, intlRate.currencyCode);
+				}
+				else
+				{
+					discountMethod = com.priravik.rate.RateDefs.UNIT_DISCOUNT_METHOD;
+					bool nextStep = StringImpl.equals(pkgRate.rateMethod, "" + com.priravik.rate.RateDefs.HW_NEXTSTEP_WEIGHT_METHOD);
+					IntlRateTable_weightBreak weightBreak = intlRate.rateTable.getWeightBreaks().getWeightBreak(pkgRate.billingWeight.amount, nextStep);
+					if (weightBreak != null)
+						applyUnitDiscount(db, weightBreak.getIncrement(), intlRate.currencyCode);
+				}
+				if (intlRate.internalServiceCode == com.priravik.rate.RateDefs.IPF && intlRate.frozen)
+					applyIPFSDiscounts();
+			}
+			
+			applyEarnedDiscount(intlRate.edTable, intlRate.currencyCode);
+			
+			pkgRate.discounts = (com.priravik.rate.service.@internal.Discount[]) discounts.toArray(new com.priravik.rate.service.@internal.Discount[0]);
+			pkgRate.rebates = (com.priravik.rate.service.@internal.Discount[]) rebates.toArray(new com.priravik.rate.service.@internal.Discount[0]);
+			pkgRate.rebate = 0;
+			for (int i = 0; i < pkgRate.rebates.Length; i++)
+				pkgRate.rebate += pkgRate.rebates[i].amount;
 		}
 	}
 }

@@ -331,6 +331,40 @@ namespace com.priravik.rate.express.rewrite.foreign
 			// Runs after every surcharge has been added to the list.
 			setSurchargesToPackageRate();
 		}
+		/// <summary>
+		/// Early bird services (57, 58, 59, 65, 67) carry the band amount of the destination postal
+		/// code times the table's waiver, which is scaled by 10000. BANDPOST lists the countries and
+		/// the amount of each band; the country's postal table (e.g. CAPOST) gives the band.
+		/// </summary>
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
+		private void  applyEarlyBirdSurcharge()
+		{
+			switch(Text.parseInt(intlRate.request.service))
+			{
+				case 57: 
+				case 58: 
+				case 59: 
+				case 65: 
+				case 67: 
+					long bandAmount = 0;
+					System.String countryCode = intlRate.request.destination.countryCode;
+					BandPostal bandPostal = (BandPostal) intlRate.util.openTable("BANDPOST.tbl", java.lang.Class.FromType(typeof(com.priravik.rate.express.DataComponents.BandPostalDataComponent)), true, 231);
+					if(bandPostal.isCountryInList(countryCode))
+					{
+						xxPost postal = (xxPost) intlRate.util.openTable(countryCode + "POST.tbl", java.lang.Class.FromType(typeof(com.priravik.rate.express.DataComponents.xxPostDataComponent)), true, 231);
+						int band = postal.getBandNumberFromPostalCode(intlRate.request.destination.postalCode);
+						long[] bandAmounts = bandPostal.getBandLine().getBandAmounts();
+						if(band > 0 && bandAmounts != null && band <= bandAmounts.Length)
+							bandAmount = bandAmounts[band - 1];
+					}
+					com.priravik.rate.service.@internal.Surcharge sur = new com.priravik.rate.service.@internal.Surcharge();
+					sur.amount = bandAmount * intlRate.rateTable.getEbWaiver() / 10000;
+					sur.code = "" + com.priravik.rate.RateDefs.SUR_EARLYBIRD;
+					sur.description = "Early Bird Surcharge";
+					surcharges.add(sur);
+					break;
+			}
+		}
 		/* this is used to check if there is DG services applied*/
 		private bool shipmentHasDG(com.priravik.rate.service.@internal.UserPackage[] upa)
 		{

@@ -1,11 +1,11 @@
 using System;
 using com.priravik.rate.express.Entities;
 using com.priravik.rate.express.DataComponents;
-using com.priravik.rate.service.@internal;
 using com.priravik.rate.service;
 
 namespace com.priravik.rate.express.rewrite.foreign
 {
+	using com.priravik.rate.service.@internal;
 	/// <summary>
 	/// Rates extra charges for shipments within Canada on top of the base charge computed by the
 	/// shared intra-country surcharger, and ends by writing the collected surcharges back to the

@@ -58,5 +58,37 @@ namespace com.priravik.rate.express.rewrite.foreign {
 
 
         public override void applyMinimumCharge() { applyMinimumCharge(intraCaRate.rateTable.getMinimumCharge()); }
+
+
+        /// <summary>
+        /// The scale's discount break for the billing weight applies, with the flat discount held
+        /// to the table's maximum: on the base charge for bracket, letter and pak rates, per unit
+        /// of weight for heavyweight rates. The earned discount comes last. The collected
+        /// discounts and rebates are then written to the package rate.
+        /// </summary>
+        /// <exception cref="com.priravik.rate.RatingException"></exception>
+        public override void applyDiscounts() {
+            com.priravik.rate.express.Entities.IntraCountryRateScale table = intraCaRate.rateTable;
+            com.priravik.rate.express.Entities.IntraCountryRateScale_discountBreak discountBreak = table.getDiscountBreak(pkgRate.billingWeight.amount);
+            if (discountBreak != null && pkgRate.baseCharge > 0) {
+                com.priravik.rate.express.Entities.DiscountBreak db = new com.priravik.rate.express.Entities.DiscountBreak(discountBreak, pkgRate.billingWeight.amount);
+                db.dollarDiscount = getFlatDiscount(pkgRate.billingWeight.toExternal(), db.dollarDiscount);
+                string rateMethod = pkgRate.rateMethod;
+                if (rateMethod.Equals("" + com.priravik.rate.RateDefs.HW_BASE_WEIGHT_METHOD) || rateMethod.Equals("" + com.priravik.rate.RateDefs.HW_NEXTSTEP_WEIGHT_METHOD) || rateMethod.Equals("" + com.priravik.rate.RateDefs.UNIT_WEIGHT_METHOD)) {
+                    discountMethod = com.priravik.rate.RateDefs.UNIT_DISCOUNT_METHOD;
+                    com.priravik.rate.express.Entities.IntraCountryRateScale_weightBreak weightBreak = table.getWeightBreak(pkgRate.billingWeight.amount, rateMethod.Equals("" + com.priravik.rate.RateDefs.HW_NEXTSTEP_WEIGHT_METHOD));
+                    if (weightBreak != null) applyUnitDiscount(db, weightBreak.getIncrement(), intraCaRate.currencyCode);
+                }
+                else {
+                    discountMethod = com.priravik.rate.RateDefs.IPERCENT_DISCOUNT_METHOD;
+                    applyBracketDiscount(db, intraCaRate.currencyCode);
+                }
+            }
+            applyEarnedDiscount(intraCaRate.edTable, intraCaRate.currencyCode);
+            pkgRate.discounts = (com.priravik.rate.service.@internal.Discount[])discounts.toArray(new com.priravik.rate.service.@internal.Discount[0]);
+            pkgRate.rebates = (com.priravik.rate.service.@internal.Discount[])rebates.toArray(new com.priravik.rate.service.@internal.Discount[0]);
+            pkgRate.rebate = 0;
+            for (int i = 0; i < pkgRate.rebates.Length; i++) pkgRate.rebate += pkgRate.rebates[i].amount;
+        }
     }
 }

@@ -2,13 +2,11 @@ using System;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using com.priravik.rate.express.rewrite.foreign;
-using com.ms.lang.reflect;
-using com.ms.lang;
 using java.lang;
 using com.priravik.rate.express.Entities;
-using com.priravik.rate.service.@internal;
 namespace com.priravik.rate.express.rewrite.foreign
 {
+	using com.priravik.rate.service.@internal;
     /// <summary>
     /// Rates a domestic shipment. It resolves a rate scale name for the destination, then loads
     /// that scale's table and checks it against the ship date and account.

@@ -42,7 +42,7 @@ public abstract class IntraCountryRater : ForeignRater
 		}
 	}/*validateRequest*/
 
-	protected internal override InternalPackageRate calculateAlternateRate(ForeignRate rs, InternalPackageRate pr)
+	public override InternalPackageRate calculateAlternateRate(ForeignRate rs, InternalPackageRate pr)
 	{
 		InternalPackageRate alt = new InternalPackageRate(pr);
 		// Heavyweight base times 10 gives the same units as billingWeight.amount; for example a

@@ -1,11 +1,11 @@
 using com.priravik.rate.express.Entities;
 using com.priravik.rate.express.rewrite;
 using com.priravik.rate.service;
-using com.priravik.rate.service.@internal;
 using com.priravik.rate.util;
 
 namespace com.priravik.rate.express.rewrite.foreign
 {
+	using com.priravik.rate.service.@internal;
 	public abstract class IntraCountrySurcharger : ForeignSurcharger
 	{
 		public IntraCountryRate intraCountryRate;

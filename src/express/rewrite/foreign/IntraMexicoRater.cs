@@ -1,8 +1,8 @@
 using System;
-using com.priravik.rate.service.@internal;
 using com.priravik.rate;
 
 namespace com.priravik.rate.express.rewrite.foreign{
+	using com.priravik.rate.service.@internal;
 
 	
 	public class IntraMexicoRater:IntraCountryRater

@@ -7,9 +7,9 @@ using com.priravik.rate.express.rewrite.foreign;
 using com.priravik.rate.logging;
 using com.priravik.rate.service;
 using com.priravik.rate.util;
-using Surcharge = com.priravik.rate.service.@internal.Surcharge;
 namespace com.priravik.rate.express.rewrite.foreign
 {
+	using Surcharge = com.priravik.rate.service.@internal.Surcharge;
     public class IntraMexicoSurcharger : IntraCountrySurcharger
     {
         private IVATax ivaTax;

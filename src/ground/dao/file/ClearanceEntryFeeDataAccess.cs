@@ -129,8 +129,8 @@ namespace com.priravik.rate.ground.dao.file
 			{
 				try
 				{
-					java.io.FileOutputStream out_Renamed = new java.io.FileOutputStream(filename);
-					saveBinary(c, out_Renamed);
+					java.io.FileOutputStream fileOut = new java.io.FileOutputStream(filename);
+					saveBinary(c, fileOut);
 				}
 				catch (java.io.IOException e)
 				{

@@ -9,7 +9,7 @@ namespace com.priravik.rate.ground.dao.@file
 	[com.ms.vjsharp.cor.JavaInterfaces("1;com/priravik/rate/ground/dao/EarnedDiscountDataAccessInterface;")]
 	public class EarnedDiscountDataAccess : com.priravik.rate.ground.dao.@file.FileDataAccessBase, com.priravik.rate.ground.dao.EarnedDiscountDataAccessInterface
 	{
-		public EarnedDiscountDataAccess(com.priravik.rate.ground.dao.@file.DataAccessHelper helper)
+		public EarnedDiscountDataAccess(com.priravik.rate.ground.dao.DataAccessHelper helper)
 			: base(helper)
 		{
 		}

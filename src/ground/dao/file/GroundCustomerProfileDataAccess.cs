@@ -42,6 +42,54 @@ public partial class GroundCustomerProfileDataAccess : FileDataAccessBase, Groun
         return fileload(filename, true);
     }
 
+    /// <summary>
+    /// Reads the text table, whose header line names the columns, and keeps a binary copy beside
+    /// it ("name.txt.bin"). The binary copy is read instead when it is newer than the text file.
+    /// A missing text file gives an empty collection.
+    /// </summary>
+    public virtual GroundCustomerProfileCollection fileload(string filename, bool binary) {
+        GroundCustomerProfileCollection c = new GroundCustomerProfileCollection();
+        if (!filename.ToLower().EndsWith(".txt", StringComparison.Ordinal)) filename = filename + ".txt";
+        if (binary) {
+            File binaryFile = new File(filename + ".bin");
+            if (binaryFile.exists() && new File(filename).lastModified() < binaryFile.lastModified()) return loadBinary(filename);
+        }
+        BufferedReader fr = null;
+        try {
+            fr = new BufferedReader(new FileReader(filename));
+            string[] columnNames = Text.split(fr.readLine(), '~');
+            while (fr.ready()) {
+                string[] fields = Text.split(fr.readLine(), '~');
+                GroundCustomerProfile profile = new GroundCustomerProfile();
+                profile.setAccountNumber(getValueFromFile(columnNames, fields, "account_number"));
+                profile.setCustomerType(getValueFromFile(columnNames, fields, "customer_type"));
+                profile.setShipCountryCode(getValueFromFile(columnNames, fields, "ship_country_code"));
+                profile.setBillCountryCode(getValueFromFile(columnNames, fields, "bill_country_code"));
+                profile.setNationalCountryCode(getValueFromFile(columnNames, fields, "national_country_code"));
+                profile.setRatingTableCode(getValueFromFile(columnNames, fields, "rating_table_code"));
+                profile.setExtraServiceCode(getValueFromFile(columnNames, fields, "extra_service_code"));
+                profile.setFhdExtraServiceCode(getValueFromFile(columnNames, fields, "fhd_extra_service_code"));
+                profile.setDomesticDimDivisor(Text.parseInt(getValueFromFile(columnNames, fields, "dom_dim_divsr")));
+                profile.setInternationalDimDivisor(Text.parseInt(getValueFromFile(columnNames, fields, "intl_dim_divsr")));
+                profile.setOsDimFlag(getValueFromFile(columnNames, fields, "os_dim_flg"));
+                profile.setDomesticDimThreshold(Text.parseInt(getValueFromFile(columnNames, fields, "dom_dim_thrsh")));
+                profile.setInternationalDimThreshold(Text.parseInt(getValueFromFile(columnNames, fields, "intl_dim_thrsh")));
+                c.add(profile);
+            }
+        } catch (FileNotFoundException fnfe) {
+            return c;
+        } catch (IOException e) {
+            throw new com.priravik.rate.RatingException(208, "Unable to access Ground data", e);
+        } finally {
+            try {
+                if (fr != null) fr.close();
+            } catch (IOException ignore) {
+            }
+        }
+        if (binary) saveBinary(c, filename);
+        return c;
+    }
+
     public virtual void save(GroundCustomerProfileCollection c, string filename) {
         save(c, filename, true);
     }

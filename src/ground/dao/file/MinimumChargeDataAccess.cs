@@ -12,7 +12,7 @@ namespace com.priravik.rate.ground.dao.file
 	[com.ms.vjsharp.cor.JavaSignature("MjsMETOwz0e7mQ5Ww42oSLyQC0T0fC4NwFW8GR2JY3fxWRwHTdaqHQIHMa2AADi3RSI0ca4BDI0Gk8g8Rok9RIiX5NLNBlW4vEhRSA0Qru9WKU1f0zrTeR7ArtLULC0Yy2QrtymujVJjGLwtqAVdkzUcCxmKITe0Iq3S0+PFrIGPXD0WkQT242ZA0+u7pC9PqNObhjAwZQpGEctwk5LK5oSSrE92xO653JYKDvsNRqlmnTbGQ34DAsEt8f/irmtEoH8tIcb0wSK2f0XgMiEwuwUjzGAD0oM5Lrim8RLOtLp50SnsxrRLsQDBZbYCYvHLFMx8oKdULjsyEABaCAgANlsfkFMD4lzsO/uiUITkd869ABU7")]
 	public class MinimumChargeDataAccess : FileDataAccessBase, MinimumChargeDataAccessInterface
 	{
-		public MinimumChargeDataAccess( com.priravik.rate.service.DataAccessHelper helper):base(helper)
+		public MinimumChargeDataAccess( com.priravik.rate.ground.dao.DataAccessHelper helper):base(helper)
 		{
 		}
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]

@@ -16,7 +16,7 @@ namespace com.priravik.rate.ground.dao.@file
 	[com.ms.vjsharp.cor.JavaInterfaces("1;com/priravik/rate/ground/dao/OversizeExceptionsDataAccessInterface;")]
 	public class OversizeExceptionsDataAccess : com.priravik.rate.ground.dao.@file.FileDataAccessBase, com.priravik.rate.ground.dao.OversizeExceptionsDataAccessInterface
 	{
-		public OversizeExceptionsDataAccess(com.priravik.rate.service.DataAccessHelper helper) : base(helper)
+		public OversizeExceptionsDataAccess(com.priravik.rate.ground.dao.DataAccessHelper helper) : base(helper)
 		{
 		}
 

@@ -8,7 +8,7 @@ namespace com.priravik.rate.ground.dao.sybase
 	/// </summary>
 	public class ClearanceEntryFeeDataAccess : com.priravik.rate.ground.dao.ClearanceEntryFeeDataAccessInterface
 	{
-		public ClearanceEntryFeeDataAccess(com.priravik.rate.ground.dao.sybase.DataAccessHelper helper)
+		public ClearanceEntryFeeDataAccess(com.priravik.rate.ground.dao.DataAccessHelper helper)
 		{
 			this.helper = null;
 			this.helper = helper;

@@ -13,7 +13,7 @@ namespace com.priravik.rate.ground.dao.sybase
 		/// The helper supplies and takes back connections, and every query method returns its
 		/// connection to it.
 		/// </summary>
-		public ExtraServiceDataAccess(com.priravik.rate.ground.dao.sybase.DataAccessHelper helper)
+		public ExtraServiceDataAccess(com.priravik.rate.ground.dao.DataAccessHelper helper)
 		{
 			this.helper = null;
 			this.helper = helper;

@@ -19,47 +19,46 @@ namespace com.priravik.rate.ground.dao.sybase
 		}
 
         /// <summary>
-        /// Loads the whole table. The flags are read with GetBoolean here, while
+        /// Loads the whole table. The flags are read with getBoolean here, while
         /// lookUpGroundPostalInfo reads the same columns as "Y" strings, so these reads depend on
         /// what the provider returns for those columns.
         /// </summary>
         public virtual Entities.GroundPostalInfoCollection load()
         {
-            System.Data.IDbConnection con = null;
-            System.Data.IDbCommand stmt = null;
-            System.Data.IDataReader rs = null;
+            java.sql.Connection con = null;
+            java.sql.PreparedStatement stmt = null;
+            java.sql.ResultSet rs = null;
             Entities.GroundPostalInfoCollection gpiCol;
             Entities.GroundPostalInfo gpi;
             try
             {
                 con = helper.getConnection();
-                stmt = con.CreateCommand();
-                stmt.CommandText = "select cntry_cd,pstl_cd,ads_elig_flg,cartage_elig_flg,rural_flg,sat_del_elig_flg,usps_elig_flg,mbg_elig_flg,fhd_prem_svc_flg,ak_urban_flg,hi_urban_flg,intra_oahu_flg from ground_postal_info ";
+                stmt = con.prepareStatement("select cntry_cd,pstl_cd,ads_elig_flg,cartage_elig_flg,rural_flg,sat_del_elig_flg,usps_elig_flg,mbg_elig_flg,fhd_prem_svc_flg,ak_urban_flg,hi_urban_flg,intra_oahu_flg from ground_postal_info ");
                 gpiCol = new Entities.GroundPostalInfoCollection();
-                rs = stmt.ExecuteReader();
+                rs = stmt.executeQuery();
                 gpi = null;
-                while (rs.Read())
+                while (rs.next())
                 {
                     gpi = new Entities.GroundPostalInfo();
-                    gpi.setCountryCode(rs.GetString(0));
+                    gpi.setCountryCode(rs.getString(1));
                     // The postal code is read as an int, so the column must hold numeric codes.
-                    gpi.setPostalCode(rs.GetInt32(1));
-                    gpi.setAdsEligible(rs.GetBoolean(2));
-                    gpi.setCartageEligible(rs.GetBoolean(3));
-                    gpi.setRural(rs.GetBoolean(4));
-                    gpi.setSatDeliveryEligible(rs.GetBoolean(5));
-                    gpi.setUspsEligible(rs.GetBoolean(6));
-                    gpi.setMbgEligible(rs.GetBoolean(7));
-                    gpi.setFhdPremiumSvcEligible(rs.GetBoolean(8));
-                    gpi.setAkUrban(rs.GetBoolean(9));
-                    gpi.setHiUrban(rs.GetBoolean(10));
-                    gpi.setIntraOahu(rs.GetBoolean(11));
+                    gpi.setPostalCode(rs.getInt(2));
+                    gpi.setAdsEligible(rs.getBoolean(3));
+                    gpi.setCartageEligible(rs.getBoolean(4));
+                    gpi.setRural(rs.getBoolean(5));
+                    gpi.setSatDeliveryEligible(rs.getBoolean(6));
+                    gpi.setUspsEligible(rs.getBoolean(7));
+                    gpi.setMbgEligible(rs.getBoolean(8));
+                    gpi.setFhdPremiumSvcEligible(rs.getBoolean(9));
+                    gpi.setAkUrban(rs.getBoolean(10));
+                    gpi.setHiUrban(rs.getBoolean(11));
+                    gpi.setIntraOahu(rs.getBoolean(12));
                     gpiCol.add(gpi);
                 }
             }
-            catch (System.Data.Common.DbException se)
+            catch (java.sql.SQLException se)
             {
-                throw new com.priravik.rate.RatingException(208, se.Message);
+                throw new com.priravik.rate.RatingException(208, se.getMessage());
             }
             finally
             {
@@ -67,9 +66,9 @@ namespace com.priravik.rate.ground.dao.sybase
                 {
                     try
                     {
-                        rs.Close();
+                        rs.close();
                     }
-                    catch (System.Data.Common.DbException se_0)
+                    catch (java.sql.SQLException se_0)
                     {
                     }
                 }
@@ -77,14 +76,14 @@ namespace com.priravik.rate.ground.dao.sybase
                 {
                     try
                     {
-                        stmt.Dispose();
+                        stmt.close();
                     }
-                    catch (System.Data.Common.DbException se_1)
+                    catch (java.sql.SQLException se_1)
                     {
                     }
                 }
                 if (con != null)
-                    helper.putConnection((System.Data.IDbConnection)con);
+                    helper.putConnection(con);
             }
 
             return gpiCol;
@@ -97,49 +96,43 @@ namespace com.priravik.rate.ground.dao.sybase
         public virtual Entities.GroundPostalInfoCollection lookUpGroundPostalInfo(System.String countryCode, int postalCode)
         {
             Entities.GroundPostalInfoCollection col = new Entities.GroundPostalInfoCollection();
-            System.Data.IDbConnection con = null;
-            System.Data.IDbCommand stmt = null;
-            System.Data.IDataReader rs = null;
+            java.sql.Connection con = null;
+            java.sql.PreparedStatement stmt = null;
+            java.sql.ResultSet rs = null;
             Entities.GroundPostalInfo gpi;
             try
             {
                 con = helper.getConnection();
-                stmt = con.CreateCommand();
-                // Uses positional ? markers, so the parameters must be added in this order:
-                // country, then postal code.
-                stmt.CommandText = "select cntry_cd,pstl_cd,ads_elig_flg,cartage_elig_flg,rural_flg,sat_del_elig_flg,usps_elig_flg,mbg_elig_flg,fhd_prem_svc_flg,ak_urban_flg,hi_urban_flg,intra_oahu_flg from ground_postal_info WHERE cntry_cd = ? AND pstl_cd = ?";
-                System.Data.IDbDataParameter countryParam = stmt.CreateParameter();
-                countryParam.Value = countryCode;
-                stmt.Parameters.Add(countryParam);
-                System.Data.IDbDataParameter postalParam = stmt.CreateParameter();
-                postalParam.Value = postalCode;
-                stmt.Parameters.Add(postalParam);
+                // Uses positional ? markers: 1 is the country, 2 the postal code.
+                stmt = con.prepareStatement("select cntry_cd,pstl_cd,ads_elig_flg,cartage_elig_flg,rural_flg,sat_del_elig_flg,usps_elig_flg,mbg_elig_flg,fhd_prem_svc_flg,ak_urban_flg,hi_urban_flg,intra_oahu_flg from ground_postal_info WHERE cntry_cd = ? AND pstl_cd = ?");
+                stmt.setString(1, countryCode);
+                stmt.setInt(2, postalCode);
                 col = new Entities.GroundPostalInfoCollection();
-                rs = stmt.ExecuteReader();
+                rs = stmt.executeQuery();
                 gpi = null;
-                while (rs.Read())
+                while (rs.next())
                 {
                     gpi = new Entities.GroundPostalInfo();
-                    gpi.setCountryCode(rs.GetString(0));
-                    gpi.setPostalCode(rs.GetInt32(1));
+                    gpi.setCountryCode(rs.getString(1));
+                    gpi.setPostalCode(rs.getInt(2));
                     // Only an exact "Y" counts as true; "y", a padded value or anything else reads
                     // as false.
-                    gpi.setAdsEligible(rs.GetString(2) == "Y");
-                    gpi.setCartageEligible(rs.GetString(3) == "Y");
-                    gpi.setRural(rs.GetString(4) == "Y");
-                    gpi.setSatDeliveryEligible(rs.GetString(5) == "Y");
-                    gpi.setUspsEligible(rs.GetString(6) == "Y");
-                    gpi.setMbgEligible(rs.GetString(7) == "Y");
-                    gpi.setFhdPremiumSvcEligible(rs.GetString(8) == "Y");
-                    gpi.setAkUrban(rs.GetString(9) == "Y");
-                    gpi.setHiUrban(rs.GetString(10) == "Y");
-                    gpi.setIntraOahu(rs.GetString(11) == "Y");
+                    gpi.setAdsEligible(rs.getString(3) == "Y");
+                    gpi.setCartageEligible(rs.getString(4) == "Y");
+                    gpi.setRural(rs.getString(5) == "Y");
+                    gpi.setSatDeliveryEligible(rs.getString(6) == "Y");
+                    gpi.setUspsEligible(rs.getString(7) == "Y");
+                    gpi.setMbgEligible(rs.getString(8) == "Y");
+                    gpi.setFhdPremiumSvcEligible(rs.getString(9) == "Y");
+                    gpi.setAkUrban(rs.getString(10) == "Y");
+                    gpi.setHiUrban(rs.getString(11) == "Y");
+                    gpi.setIntraOahu(rs.getString(12) == "Y");
                     col.add(gpi);
                 }
             }
-            catch (System.Data.Common.DbException se)
+            catch (java.sql.SQLException se)
             {
-                throw new com.priravik.rate.RatingException(208, se.Message);
+                throw new com.priravik.rate.RatingException(208, se.getMessage());
             }
             finally
             {
@@ -147,9 +140,9 @@ namespace com.priravik.rate.ground.dao.sybase
                 {
                     try
                     {
-                        rs.Close();
+                        rs.close();
                     }
-                    catch (System.Data.Common.DbException se_0)
+                    catch (java.sql.SQLException se_0)
                     {
                     }
                 }
@@ -157,14 +150,14 @@ namespace com.priravik.rate.ground.dao.sybase
                 {
                     try
                     {
-                        stmt.Dispose();
+                        stmt.close();
                     }
-                    catch (System.Data.Common.DbException se_1)
+                    catch (java.sql.SQLException se_1)
                     {
                     }
                 }
                 if (con != null)
-                    helper.putConnection((System.Data.IDbConnection)con);
+                    helper.putConnection(con);
             }
 
             return col;

@@ -33,6 +33,17 @@ public partial class HubConfigDataAccess:FileDataAccessBase, HubConfigDataAccess
 		return theCollection;
 	}
 
+	/// <returns> the hub configuration of the account read from its text table
+	/// </returns>
+	[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/io/IOException;")]
+	public virtual HubConfigCollection importTextByAccountNumber(System.String accountNumber)
+	{
+		System.String fileName = new java.lang.StringBuffer().append(dah.getDataDirectory()).append("/").append(accountNumber).append("/smartpost_hub_config_tbl").ToString();
+		HubConfigCollection theCollection = new HubConfigCollection();
+		theCollection.setHubConfigList(importText(fileName));
+		return theCollection;
+	}
+
 	[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/io/IOException;")]
 	public virtual void saveByAccountNumber(HubConfigCollection col, System.String accountNumber)
 	{

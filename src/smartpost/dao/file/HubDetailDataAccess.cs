@@ -1,13 +1,10 @@
 using System;
 using java.lang;
 using java.io;
-using com.priravik.rate.smartpost.storage;
 using com.priravik.rate.ground.Entities;
 using com.priravik.rate.smartpost.dao;
 using com.priravik.rate.smartpost.Entities;
 using com.priravik.rate.ground.dao;
-using com.priravik.rate.zone;
-using com.priravik.framework.util;
 using com.priravik.rate.ground.dao.file;
 using com.ms.vjsharp.cor;
 

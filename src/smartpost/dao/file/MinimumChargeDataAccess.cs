@@ -9,7 +9,7 @@ namespace com.priravik.rate.smartpost.dao.@file {
 	/// <summary> <p>MinimumChargeDataAccess</p>
 	/// </summary>
 	[JavaInterfaces("1;com/priravik/rate/smartpost/dao/MinimumChargeDataAccessInterface;")]
-	public class MinimumChargeDataAccess:FileDataAccessBase, MinimumChargeDataAccessInterface
+	public class MinimumChargeDataAccess:FileDataAccessBase, com.priravik.rate.smartpost.dao.MinimumChargeDataAccessInterface
 	{
 		/// <summary> Constructor for the MinimumChargeDataAccess object</summary>
 		/// <param name="dah">data access helper</param>

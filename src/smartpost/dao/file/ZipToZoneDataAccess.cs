@@ -41,7 +41,7 @@ namespace com.priravik.rate.smartpost.dao.file
             this.findGetMethods();
         }
 
-        private static com.priravik.rate.logging.Logger logger;
+        private static com.priravik.rate.logging.Logger logger = com.priravik.rate.logging.Logger.getLogger(typeof(ZipToZoneDataAccess).FullName);
 
         /// <summary>
         /// Returns the table from the binary copy when it is at least as new as the text file.

@@ -11,22 +11,40 @@ using JavaIoIOException = java.io.IOException;
 
 namespace com.priravik.rate.smartpost.dao.sql
 {
-	// This class is a placeholder only, since there is currently no SQL-based
-	// data implementation available for this component.  Its data operations throw a
-	// RuntimeException when invoked.
+	// Reads the earned discounts from the smartpost_earned_discount table. Its import, save
+	// and export operations throw a RuntimeException when invoked.
 	[JavaInterfaces("1;com/priravik/rate/smartpost/dao/EarnedDiscountDataAccessInterface;")]
 	public class EarnedDiscountDataAccess : EarnedDiscountDataAccessInterface
 	{
-		/// <summary>
-		/// The helper is stored but never read by any method here, since every data operation
-		/// throws before touching it.
-		/// </summary>
 		private com.priravik.rate.ground.dao.DataAccessHelper dah;
 
 		public EarnedDiscountDataAccess(com.priravik.rate.ground.dao.DataAccessHelper dah)
 		{
 			this.dah = null;
 			this.dah = dah;
+		}
+
+		/// <summary> Rows of smartpost_earned_discount for the account, product and discount code.</summary>
+		[JavaThrownExceptions("1;java/io/IOException;")]
+		public virtual JavaRateEarnedDiscountsEntitiesEarnedDiscounts loadByAccountNumberAndProductCodeAndDiscountCode(string accountNumber,string productCode,string discountCode)
+		{
+			JavaRateEarnedDiscountsEntitiesEarnedDiscounts col = new JavaRateEarnedDiscountsEntitiesEarnedDiscounts();
+			col.setEarnedDiscountList(SqlQuery.select(dah, "select account_nbr, product_cd, discount_cd, discount_pct, discount_amt, start_dt, end_dt, last_update_tmstp from smartpost_earned_discount where account_nbr = ? and product_cd = ? and discount_cd = ?", new object[]{accountNumber, productCode, discountCode}, new SqlQuery.RowReader(read)));
+			return col;
+		}
+
+		private static object read(java.sql.ResultSet rs)
+		{
+			com.priravik.rate.smartpost.Entities.EarnedDiscount ed = new com.priravik.rate.smartpost.Entities.EarnedDiscount();
+			ed.setAccountNumber(rs.getString(1));
+			ed.setProductCode(rs.getString(2));
+			ed.setDiscountCode(rs.getString(3));
+			ed.setDiscountPct(rs.getInt(4));
+			ed.setDiscountAmt(rs.getInt(5));
+			ed.setStartDate(rs.getString(6));
+			ed.setEndDate(rs.getString(7));
+			ed.setLastUpdate(rs.getString(8));
+			return ed;
 		}
 
 		/// <summary>

@@ -6,9 +6,9 @@ namespace com.priravik.rate.smartpost.dao.sql
 {
 	
 	/// <summary>
-	/// Every operation throws java.lang.RuntimeException, whatever the table number or country
-	/// codes, so callers get an unchecked exception instead of an empty collection or a silent
-	/// no-op. The helper passed in is only stored.
+	/// Loads read the smartpost_extra_service table. Every import, save and export operation
+	/// throws java.lang.RuntimeException, whatever the table number or country codes, so callers
+	/// get an unchecked exception instead of an empty collection or a silent no-op.
 	/// </summary>
 	public class ExtraServiceDataAccess : ExtraServiceDataAccessInterface
 	{
@@ -16,6 +16,38 @@ namespace com.priravik.rate.smartpost.dao.sql
 		{
 			this.dah = null;
 			this.dah = dah;
+		}
+
+		private const System.String SELECT = "select extra_svc_tbl_cd, origin_country_cd, destination_country_cd, extra_svc_cd, extra_svc_amt, start_dt, end_dt, last_update_tmstp from smartpost_extra_service";
+
+		/// <summary> All rows of smartpost_extra_service.</summary>
+		public virtual ExtraServiceCollection load()
+		{
+			ExtraServiceCollection col = new ExtraServiceCollection();
+			col.setExtraServiceList(SqlQuery.select(dah, SELECT, new System.Object[0], new SqlQuery.RowReader(read)));
+			return col;
+		}
+
+		/// <summary> Rows of smartpost_extra_service for the extra service table and country pair.</summary>
+		public virtual ExtraServiceCollection loadByExtraServiceTableAndOriginCountryCodeAndDestinationCountryCode(int extraServiceTable, System.String originCountryCode, System.String destinationCountryCode)
+		{
+			ExtraServiceCollection col = new ExtraServiceCollection();
+			col.setExtraServiceList(SqlQuery.select(dah, SELECT + " where extra_svc_tbl_cd = ? and origin_country_cd = ? and destination_country_cd = ?", new System.Object[]{extraServiceTable, originCountryCode, destinationCountryCode}, new SqlQuery.RowReader(read)));
+			return col;
+		}
+
+		private static System.Object read(java.sql.ResultSet rs)
+		{
+			ExtraService es = new ExtraService();
+			es.setExtraServiceTable(rs.getInt(1));
+			es.setOriginCountryCode(rs.getString(2));
+			es.setDestinationCountryCode(rs.getString(3));
+			es.setExtraServiceType(rs.getString(4));
+			es.setAmount(rs.getInt(5));
+			es.setStartDate(rs.getString(6));
+			es.setEndDate(rs.getString(7));
+			es.setLastUpdate(rs.getString(8));
+			return es;
 		}
 		public virtual ExtraServiceCollection  importText()
 		{

@@ -9,8 +9,8 @@ using java.util;
 namespace com.priravik.rate.smartpost.dao.sql
 {
 	/// <summary>
-	/// This SQL layer implements the interface only to refuse every operation. Callers must use
-	/// another data access implementation for import, save or export.
+	/// This SQL layer only loads; it refuses import, save and export. Callers must use another
+	/// data access implementation for those.
 	/// </summary>
 	[JavaInterfaces("1;com/priravik/rate/smartpost/dao/FuelDataAccessInterface;")]
 	public class FuelDataAccess : FuelDataAccessInterface
@@ -20,6 +20,26 @@ namespace com.priravik.rate.smartpost.dao.sql
 		public FuelDataAccess(DataAccessHelper dah)
 		{
 			this.dah = dah;
+		}
+
+		/// <summary> Rows of smartpost_fuel_surcharge for the account.</summary>
+		/// <exception cref="java.io.IOException">Thrown: java/io/IOException</exception>
+		public virtual FuelCollection loadByAccountNumber(System.String accountNumber)
+		{
+			FuelCollection col = new FuelCollection();
+			col.setFuelList(SqlQuery.select(dah, "select account_nbr, discount_pct, start_dt, end_dt, last_update_tmstp from smartpost_fuel_surcharge where account_nbr = ?", new System.Object[]{accountNumber}, new SqlQuery.RowReader(read)));
+			return col;
+		}
+
+		private static System.Object read(java.sql.ResultSet rs)
+		{
+			Fuel f = new Fuel();
+			f.setAccountNumber(rs.getString(1));
+			f.setFuelPercentage(rs.getInt(2));
+			f.setStartDate(rs.getString(3));
+			f.setEndDate(rs.getString(4));
+			f.setLastUpdate(rs.getString(5));
+			return f;
 		}
 		/// <exception cref="java.io.IOException">Thrown: java/io/IOException</exception>
 		public virtual FuelCollection importTextByAccountNumber(System.String accountNumber)

@@ -9,9 +9,6 @@ namespace com.priravik.rate.smartpost.dao.sql {
 	[JavaInterfaces("1;com/priravik/rate/smartpost/dao/HubDetailDataAccessInterface;")]
 	public class HubDetailDataAccess : HubDetailDataAccessInterface
 	{
-		/// <summary>
-		/// Held for the life of the object; no method shown here reads it.
-		/// </summary>
 		private DataAccessHelper dah;
 		
 		/// <summary> Construct Hub Detail Data Access Object</summary>
@@ -20,6 +17,33 @@ namespace com.priravik.rate.smartpost.dao.sql {
 		{
 			this.dah = null;
 			this.dah = dah;
+		}
+
+		/// <summary> Load all Hub Detail elements</summary>
+		/// <returns> every row of smartpost_master_hub
+		/// </returns>
+		[JavaThrownExceptions("1;java/io/IOException;")]
+		public virtual HubDetailCollection load()
+		{
+			HubDetailCollection col = new HubDetailCollection();
+			col.setHubDetailList(SqlQuery.select(dah, "select hub_nm, state_cd, hub_id_cd, hub_postal_cd, hub_nbr, location_id_cd, abbr_hub_nm, start_dt, end_dt, last_update_tmstp from smartpost_master_hub", new System.Object[0], new SqlQuery.RowReader(read)));
+			return col;
+		}
+
+		private static System.Object read(java.sql.ResultSet rs)
+		{
+			HubDetail hd = new HubDetail();
+			hd.setHubName(rs.getString(1));
+			hd.setStateCode(rs.getString(2));
+			hd.setHubId(rs.getString(3));
+			hd.setHubZip(rs.getInt(4));
+			hd.setHubNumber(rs.getInt(5));
+			hd.setLocationId(rs.getString(6));
+			hd.setHubAbbreviation(rs.getString(7));
+			hd.setStartDate(rs.getString(8));
+			hd.setEndDate(rs.getString(9));
+			hd.setLastUpdate(rs.getString(10));
+			return hd;
 		}
 		
 		/// <summary> Import Hub Detail Data</summary>

@@ -19,6 +19,28 @@ namespace com.priravik.rate.smartpost.dao.sql{
 		{
 			this.dah = dah;
 		}
+
+		/// <summary>
+		/// Rows of smartpost_bal_ovr_exception for the account.
+		/// </summary>
+		public virtual OversizeExceptionsCollection loadByAccountNumber(System.String accountNumber)
+		{
+			OversizeExceptionsCollection col = new OversizeExceptionsCollection();
+			col.setOversizeExceptionsList(SqlQuery.select(dah, "select account_nbr, oversize_type_cd, oversize_wgt, start_dt, end_dt, last_update_tmstp from smartpost_bal_ovr_exception where account_nbr = ?", new System.Object[]{accountNumber}, new SqlQuery.RowReader(read)));
+			return col;
+		}
+
+		private static System.Object read(java.sql.ResultSet rs)
+		{
+			OversizeExceptions oe = new OversizeExceptions();
+			oe.setAccountNumber(rs.getString(1));
+			oe.setType(rs.getString(2));
+			oe.setWeight(rs.getInt(3));
+			oe.setStartDate(rs.getString(4));
+			oe.setEndDate(rs.getString(5));
+			oe.setLastUpdate(rs.getString(6));
+			return oe;
+		}
 		
 		public virtual OversizeExceptionsCollection importTextByAccountNumber(System.String accountNumber)
 		{

@@ -23,6 +23,42 @@ namespace com.priravik.rate.smartpost.dao.sql
             this.dah = dah;
         }
 
+        private const string SELECT = "select postal_type_cd, origin_postal_cd, max_destination_postal_cd, min_destination_postal_cd, zone_nbr, surcharge_cd from smartpost_zip_zone";
+
+        /// <summary>
+        /// All rows of smartpost_zip_zone.
+        /// </summary>
+        [JavaThrownExceptions("1;java/io/IOException;")]
+        public virtual ZipToZoneCollection load()
+        {
+            ZipToZoneCollection col = new ZipToZoneCollection();
+            col.setZipToZoneList(SqlQuery.select(dah, SELECT, new object[0], new SqlQuery.RowReader(read)));
+            return col;
+        }
+
+        /// <summary>
+        /// The first row of the postal type and origin whose inclusive destination range holds the
+        /// destination, or null.
+        /// </summary>
+        [JavaThrownExceptions("1;java/io/IOException;")]
+        public virtual ZipToZone findZone(string postalType, int originZip, int destinationZip)
+        {
+            java.util.ArrayList list = SqlQuery.select(dah, SELECT + " where postal_type_cd = ? and origin_postal_cd = ? and min_destination_postal_cd <= ? and max_destination_postal_cd >= ?", new object[]{postalType, originZip, destinationZip, destinationZip}, new SqlQuery.RowReader(read));
+            return list.size() > 0 ? (ZipToZone) list.get(0) : null;
+        }
+
+        private static object read(java.sql.ResultSet rs)
+        {
+            ZipToZone ztz = new ZipToZone();
+            ztz.setType(rs.getString(1));
+            ztz.setOriginZip(rs.getInt(2));
+            ztz.setDestinationZipHigh(rs.getInt(3));
+            ztz.setDestinationZipLow(rs.getInt(4));
+            ztz.setZoneNum(rs.getInt(5));
+            ztz.setSurchargeCode(rs.getInt(6));
+            return ztz;
+        }
+
         [JavaThrownExceptions("1;java/io/IOException;")]
         public virtual ZipToZoneCollection importText()
         {

@@ -1,0 +1,11 @@
+namespace com.priravik.rate.service
+{
+	/// <summary>
+	/// Special service code ANER, one of the accessorials the ground engine copies to every package
+	/// of a shipment when one package carries it.
+	/// </summary>
+	public class ANER
+	{
+		public const System.String __CODE = "ANER";
+	}
+}

@@ -1,0 +1,257 @@
+using System;
+using System.IO;
+using com.priravik.rate;
+using com.priravik.rate.cache;
+using com.priravik.rate.logging;
+using com.priravik.rate.service;
+using com.priravik.rate.util;
+using Xunit;
+
+namespace Crs.Tests
+{
+    public class CoreTests
+    {
+        private static PackageRate pkg(double net, double freight, double surcharge, double billed, string uom)
+        {
+            PackageRate p = new PackageRate();
+            p.setNetCharge(net);
+            p.setNetFreight(freight);
+            p.setSurcharges(new Surcharge[] { new Surcharge("FUEL", "Fuel", surcharge) });
+            p.setBillingWeight(new Weight(billed, uom));
+            return p;
+        }
+
+        [Fact]
+        public void CachePutGetIgnoresKeyCaseAndRemoveMultipleDropsMatchingKeys()
+        {
+            Cache c = new Cache("test");
+            c.put("/data/ground/shared/BASE_RATE", "a");
+            c.put("/data/ground/shared/zip_to_zone", "b");
+            c.put("/data/ground/000000000/earned_discount", "c");
+            Assert.Equal("a", c.get("/data/ground/shared/base_rate"));
+
+            c.removeMultiple("/ground/SHARED/");
+
+            Assert.Null(c.get("/data/ground/shared/base_rate"));
+            Assert.Null(c.get("/data/ground/shared/zip_to_zone"));
+            Assert.Equal("c", c.get("/data/ground/000000000/earned_discount"));
+        }
+
+        [Fact]
+        public void CacheCleanerExpiresByTimeToLiveAndKeepsNeverExpiringEntries()
+        {
+            Cache c = new Cache("ttl", 10, 50, CacheBase.NEVER_EXPIRE, 0);
+            c.put("old", "x");
+            c.put("kept", "y", CacheBase.NEVER_EXPIRE);
+            System.Threading.Thread.Sleep(150);
+
+            new CacheBase.CacheCleaner(c).run();
+
+            Assert.Null(c.get("old"));
+            Assert.Equal("y", c.get("kept"));
+        }
+
+        [Fact]
+        public void CacheCleanerDropsLeastRecentlyUsedBeyondMaximum()
+        {
+            Cache c = new Cache("lru", 2, CacheBase.NEVER_EXPIRE, CacheBase.NEVER_EXPIRE, 0);
+            c.put("a", "1");
+            System.Threading.Thread.Sleep(5);
+            c.put("b", "2");
+            System.Threading.Thread.Sleep(5);
+            c.put("c", "3");
+            System.Threading.Thread.Sleep(5);
+            c.get("a");
+
+            new CacheBase.CacheCleaner(c).run();
+
+            Assert.Equal(2, c.howManyObjects());
+            Assert.Null(c.get("b"));
+        }
+
+        [Fact]
+        public void TextParsersFallBackToDefaults()
+        {
+            Assert.Equal(42, Text.parseInt(" 42 ", 7));
+            Assert.Equal(7, Text.parseInt("4x", 7));
+            Assert.Equal(0, Text.parseInt(null));
+            Assert.Equal(5L, Text.parseLong("", 5L));
+            Assert.Equal((short)3, Text.parseShort("abc", (short)3));
+            Assert.Equal(12.5, Text.parseDouble("12.5", 1.0));
+            Assert.Equal(1.0, Text.parseDouble("12,5x", 1.0));
+            Assert.Equal(0.075, Text.parseDouble(Text.valueOf(0.075)));
+        }
+
+        [Fact]
+        public void LoggerWritesOneLineWithNameAndText()
+        {
+            TextWriter saved = Console.Error;
+            StringWriter sw = new StringWriter();
+            Console.SetError(sw);
+            try
+            {
+                Logger.getLogger("crs.test.Logger").debug("hello log");
+                new RatingExceptionLogging().log();
+            }
+            finally
+            {
+                Console.SetError(saved);
+            }
+            string text = sw.ToString();
+            Assert.Contains("crs.test.Logger - hello log", text);
+            Assert.Contains("912 - bad weight", text);
+        }
+
+        private class RatingExceptionLogging
+        {
+            public void log()
+            {
+                LoggerUtil.GetLogger().error(new RatingException(912, "bad weight"));
+            }
+        }
+
+        [Fact]
+        public void ObjectPrinterPrintsRateResponseTree()
+        {
+            RateResponse rr = new RateResponse();
+            rr.setService("FXG");
+            rr.setActualRate(new Rate("PAYOR ACCOUNT", new PackageRate[] { pkg(12.5, 10, 2.5, 3, "LBS") }, null));
+
+            string s = rr.ToString();
+
+            Assert.StartsWith("RateResponse:\n  Service: FXG\n", s);
+            Assert.Contains("\n  ActualRate:\n", s);
+            Assert.Contains("\n    PackageRates[0]:\n      Id: \n", s);
+            Assert.Contains("\n      Surcharges[0]:\n        Description: Fuel\n        Amount: 2.5\n", s);
+        }
+
+        [Fact]
+        public void ScrubbersReplaceNulls()
+        {
+            RateRequest req = new RateRequest();
+            ObjectScrubber.scrubRateRequest(req);
+            Assert.Equal("", req.getShipperAccountNumber());
+            Assert.NotNull(req.getOrigin());
+            Assert.Equal("", req.getOrigin().getPostalCode());
+
+            RateResponse rr = new RateResponse();
+            rr.setRateList(new Rate[] { null });
+            RateResponseScrubber.scrubRateResponse(rr);
+            Assert.Equal("", rr.getService());
+            Assert.NotNull(rr.getRateList()[0]);
+            Assert.NotNull(rr.getActualRate());
+        }
+
+        [Fact]
+        public void RecalculatorSumsPackagesInFirstUnitAndSetsCurrency()
+        {
+            Rate r = new Rate("PAYOR ACCOUNT",
+                new PackageRate[] { pkg(12.5, 10, 2.5, 2, "LBS"), pkg(7, 6, 1, 1, "KGS") },
+                new Surcharge[] { new Surcharge("SHP", "Shipment", 4) });
+            RateResponse rr = new RateResponse();
+            rr.setRateList(new Rate[] { r });
+
+            Recalculator.fixAllRateTotals(rr);
+            Recalculator.fixAllRateCurrencyTypes(rr, "ca");
+
+            Assert.Equal(23.5, r.getTotalNetCharge(), 6);
+            Assert.Equal(7.5, r.getTotalSurcharges(), 6);
+            Assert.Equal(16, r.getTotalNetFreight(), 6);
+            Assert.Equal("LBS", r.getTotalBillingWeight().getUnitOfMeasure());
+            Assert.Equal(4.2, r.getTotalBillingWeight().getAmount(), 1);
+            Assert.Equal("CAD", r.getCurrencyCode());
+        }
+
+        [Fact]
+        public void CrsMessageHelperBuildsAndParsesMessages()
+        {
+            string m = CrsMessageHelper.createCrsMessage("E12", "Bad zip");
+            Assert.Equal("[E12]Bad zip", m);
+            Assert.Equal("E12", CrsMessageHelper.getMessageCode(" [ E12 ] Bad zip"));
+            Assert.Equal("Bad zip", CrsMessageHelper.getMessageText(m));
+            Assert.Equal("", CrsMessageHelper.getMessageCode("]x["));
+            Assert.Equal("]x[", CrsMessageHelper.getMessageText("]x["));
+        }
+
+        [Fact]
+        public void ConversionsBringResponseWeightsToTheInputUnit()
+        {
+            PackageRate p = pkg(1, 1, 0, 4.5, "KGS");
+            RateResponse rr = new RateResponse();
+            rr.setRateList(new Rate[] { new Rate("PAYOR ACCOUNT", new PackageRate[] { p }, null) });
+
+            Conversions.convertRateResponseWeightsToInputUOM(rr, new Weight(10, "LBS"));
+
+            Assert.Equal("LBS", p.getBillingWeight().getUnitOfMeasure());
+            Assert.Equal(10, p.getBillingWeight().getAmount());
+        }
+
+        [Fact]
+        public void RequestUtilSortsExpressLanes()
+        {
+            RateRequest r = new RateRequest();
+            r.setService("01");
+            r.setOrigin(new Location("44130", "US"));
+            r.setDestination(new Location("K1A0B1", "ca"));
+            Assert.True(RequestUtil.isExpressIntl(r));
+            Assert.False(RequestUtil.isExpressDomestic(r));
+            r.setService("FXG");
+            Assert.False(RequestUtil.isExpressIntl(r));
+        }
+
+        [Fact]
+        public void ResourceBundleHoldsTheRatingErrorMessages()
+        {
+            Assert.Equal(RateDefs.ERROR_212, Global.getResourceBundle().getString("ERROR_212"));
+        }
+
+        [Fact]
+        public void RateTablePrintersPrintTheSampleMetersScales()
+        {
+            string dir = AppContext.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "sample")))
+                dir = Path.GetDirectoryName(dir);
+            string meter = Path.Combine(dir, "sample", "c:", "crsDotNet", "data", "express", "750055");
+            DataAccessHelper dah = new DataAccessHelper(meter, new Cache("printer"));
+
+            string dom = DomRateTablePrinter.convertDomesticRateTableToString(
+                new com.priravik.rate.express.DataAccess.DomesticRateTableDataAccess(dah).load(Path.Combine(meter, "0108753.tbl")), "Table", 0);
+            string intl = IntlRateTablePrinter.convertIntlRateTableToString(
+                new com.priravik.rate.express.DataAccess.IntlRateTableDataAccess(dah).load(Path.Combine(meter, "i00010101.tbl")), "Table", 0);
+
+            Assert.StartsWith("Table:\n  Details:\n", dom);
+            Assert.Contains("    WeightBreak:\n      :\n        WgtBreak: 1\n        AccumAmt: 2500\n", dom);
+            Assert.StartsWith("Table:\n  TableName: I0001\n", intl);
+            Assert.Contains("  WeightBreaks:\n    :\n      WgtBreak: 1\n      AccumAmt: 4500\n", intl);
+        }
+
+        [Fact]
+        public void ClassXMLGeneratorWritesAPrinterMethod()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "crs-xmlgen-" + Guid.NewGuid() + ".txt");
+            java.io.FileOutputStream fos = new java.io.FileOutputStream(file);
+            new ClassXMLGenerator("com.priravik.rate", "Weight", Path.GetTempPath(), "gen", "P", null)
+                .printPrinterMethod(new Weight(1, "LBS"), "com.priravik.rate", fos);
+            fos.close();
+
+            string java = File.ReadAllText(file);
+            File.Delete(file);
+            Assert.StartsWith("  public static String convertWeightToString(Weight o, String fieldName, int level) {\n", java);
+            Assert.Contains("openingTag(\"Amount\") + String.valueOf(o.getAmount())", java);
+            Assert.Contains("if (o.getUnitOfMeasure() == null)\n      s += \"NULL\";", java);
+        }
+
+        [Fact]
+        public void ObjectCacheGetReturnsWhatPutStored()
+        {
+            ObjectCache oc = new ObjectCache();
+            oc.put("k", "v", 3);
+
+            ObjectCacheEntry e = oc.get("k");
+
+            Assert.Equal("v", e.getObject());
+            Assert.Equal(3, e.getPriority());
+            Assert.Null(oc.get("other"));
+        }
+    }
+}
