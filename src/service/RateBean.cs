@@ -516,6 +516,17 @@ namespace com.priravik.rate.service
 				return c2c.getRate(new com.priravik.rate.service.@internal.RateRequest(request)).toExternal();
 			if (request.getShipmentSummary() != null && (request.getUserPackages() == null || request.getUserPackages().Length == 0))
 				request.setUserPackages(transformSummaryToPackageList(request.getShipmentSummary()));
+			completeRequest(request);
+			if (request.getService().StartsWith("SP"))
+				return new com.priravik.rate.express.rewrite.ExpressEngine().getRate(smartpostDah, new com.priravik.rate.service.@internal.RateRequest(request)).toExternal();
+			return getRateEngine(request, dah).getRate(request);
+		}
+
+		/// <summary> Gives the fields that the engines read and a caller may leave unset the values
+		/// the code expects.
+		/// </summary>
+		private void completeRequest(RateRequest request)
+		{
 			if (request.getService() == null)
 				request.setService("");
 			if (request.getBaseServiceCd() == null)
@@ -525,9 +536,6 @@ namespace com.priravik.rate.service
 			if (request.getMeterNumber() == null)
 				request.setMeterNumber("");
 			request.setMeterNumber(stripLeadingZeros(request.getMeterNumber()));
-			if (request.getService().StartsWith("SP"))
-				return new com.priravik.rate.express.rewrite.ExpressEngine().getRate(smartpostDah, new com.priravik.rate.service.@internal.RateRequest(request)).toExternal();
-			return getRateEngine(request, dah).getRate(request);
 		}
 
 		public virtual System.String getVersion()
@@ -538,12 +546,14 @@ namespace com.priravik.rate.service
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		public virtual System.String getZone(RateRequest request)
 		{
+			completeRequest(request);
 			return getRateEngine(request, dah).getZone(request);
 		}
 
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		public virtual bool getIsServiceDimmable(RateRequest request)
 		{
+			completeRequest(request);
 			return getRateEngine(request, dah).getIsServiceDimmable(request);
 		}
 

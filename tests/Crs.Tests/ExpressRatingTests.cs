@@ -62,6 +62,51 @@ namespace Crs.Tests
         }
 
         [Fact]
+        public void PuertoRicoPackageIsRatedOnTheZoneOfItsLane()
+        {
+            // A copy of the sample tables whose repo row of service 1 names scale 08753 for every
+            // zone, so the Puerto Rico lane zones (17 to 20) find the sample rate table.
+            string dir = Path.Combine(Path.GetTempPath(), "crs-express-pr-" + Guid.NewGuid().ToString("N"));
+            foreach (string file in Directory.GetFiles(Path.Combine(sampleData, "express"), "*", SearchOption.AllDirectories))
+            {
+                string copy = Path.Combine(dir, Path.GetRelativePath(Path.Combine(sampleData, "express"), file));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy);
+            }
+            string rsmatrix = Path.Combine(dir, "750055", "rsmatrix.tbl");
+            string[] lines = File.ReadAllLines(rsmatrix);
+            for (int i = 0; i < lines.Length; i++)
+                if (lines[i].StartsWith("01~R~"))
+                    lines[i] = "01~R~20~" + string.Join("~", System.Linq.Enumerable.Repeat("08753", 20));
+            File.WriteAllLines(rsmatrix, lines);
+            var engine = new ExpressEngine(new DataAccessHelper(dir, new Cache("express-pr-tests")), null);
+
+            var r = new RateRequest();
+            r.setService("11");
+            r.setShipperAccountNumber("123456789");
+            r.setMeterNumber("750055");
+            r.setShipDate("20250115");
+            r.setRateType("");
+            r.setOrigin(new Location("", "OH", "44130", "US"));
+            // 00901 is a metro zip of the station table: southbound metro is zone 17
+            r.setDestination(new Location("", "PR", "00901", "US"));
+            var pkg = new UserPackage(new Weight(5.0, "LBS"), new Dimension("IN", 10, 10, 10));
+            pkg.setPackageCount(1);
+            r.setUserPackages(new UserPackage[] { pkg });
+
+            Rate rate = engine.getRate(r).getActualRate();
+
+            Assert.Equal("1", rate.getRateZone());
+            PackageRate p = rate.getPackageRates()[0];
+            Assert.Equal(6.0, p.getBillingWeight().getAmount());
+            Assert.Equal(6.0, p.getDimWeight().getAmount());
+            // no zone 17 discounts in 0108753
+            Assert.Equal(33.0, p.getBaseCharge());
+            Assert.Equal(33.0, p.getNetFreight(), 2);
+            Assert.Contains(p.getSurcharges(), s => s.getCode() == "24" && Math.Abs(s.getAmount() - 4.13) < 0.001);
+        }
+
+        [Fact]
         public void RoundingFollowsTheRoundTableRuleOfTheCurrencyType()
         {
             string dir = Path.Combine(Path.GetTempPath(), "crs-express-round-" + Guid.NewGuid().ToString("N"));

@@ -189,7 +189,7 @@ namespace Crs.Tests
             Assert.Equal(3000L, scale.getWeightBreak(80L).getAccumAmt());
             Assert.Equal("01", scale.getDiscount().getDiscountType());
             Assert.Equal(1500L, scale.getDiscount().getDiscountBreaks().get(1).getPctDiscount());
-            Assert.Equal(500L, ((IntraCountryRateScale_defaultDiscountBreak)scale.getDfltDiscount().getDfltDiscountWeightBreak().iterator().next()).getPctDiscount());
+            Assert.Equal(500L, scale.getDefaultDiscounts().getDiscountBreaks().get(0).getPctDiscount());
 
             var round = (Round)Open("ROUND.tbl", typeof(RoundDataComponent));
             Assert.Equal('U', round.getRoundingMethod());
