@@ -111,17 +111,24 @@ namespace Crs.Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "crs-express-round-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            File.WriteAllLines(Path.Combine(dir, "round.tbl"), new[] { "0~2~N~2", "USD~-2~2~U~2", "WKGH~-1~2~H~2" });
+            File.WriteAllLines(Path.Combine(dir, "round.tbl"), new[] { "0~2~N~2", "CHF~-2~2~U~2", "WKGH~-1~2~H~2" });
             ExpressRounding.initialize(new DataAccessHelper(dir, new Cache("express-round-tests")));
-
-            // no rule: half up to two decimals
-            Assert.Equal(1235L, ExpressRounding.round(12345L, 3, "XXX"));
-            Assert.Equal(1234L, ExpressRounding.round(12344L, 3, "null"));
-            // U rounds up to cents; the currency type matches without case
-            Assert.Equal(1235L, ExpressRounding.round(12341L, 3, "usd"));
-            // H lifts the tenths to the next half: 12.34 -> 12.50, 12.64 -> 13.00
-            Assert.Equal(1250L, ExpressRounding.round(1234L, 2, "WKGH"));
-            Assert.Equal(1300L, ExpressRounding.round(1264L, 2, "WKGH"));
+            try
+            {
+                // no rule: half up to two decimals
+                Assert.Equal(1235L, ExpressRounding.round(12345L, 3, "XXX"));
+                Assert.Equal(1234L, ExpressRounding.round(12344L, 3, "null"));
+                // U rounds up to cents; the currency type matches without case
+                Assert.Equal(1235L, ExpressRounding.round(12341L, 3, "chf"));
+                // H lifts the tenths to the next half: 12.34 -> 12.50, 12.64 -> 13.00
+                Assert.Equal(1250L, ExpressRounding.round(1234L, 2, "WKGH"));
+                Assert.Equal(1300L, ExpressRounding.round(1264L, 2, "WKGH"));
+            }
+            finally
+            {
+                // the sample data directory has no round table either
+                ExpressRounding.initialize(null);
+            }
         }
     }
 }

@@ -197,6 +197,22 @@ namespace Crs.Tests
         }
 
         [Fact]
+        public void OpaOdaCountryRowsAreFoundByTheirKeyAndDates()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "crs-express-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "country_tbl.tbl"),
+                "default~0000001~\nFX~CA~ODA~20240101~20291231~3~N~Y~Y~N~N\nFX~CA~OPA~20240101~20291231~0~Y~N~N~N~Y\n");
+            var helper = new OpaOdaHelper(new Cache("express-opaoda-tests"), com.priravik.rate.logging.Logger.getLogger(typeof(OpaOdaHelper).FullName), dir);
+            OpaOdaCountry oda = helper.getCountryFromTree("FX~CA~ODA", "20250601", false);
+            Assert.Equal(3, oda.getPostalLengthMatch());
+            Assert.True(oda.isPostalActive());
+            Assert.False(oda.isAllCountry());
+            Assert.Null(helper.getCountryFromTree("FX~CA~ODA", "20250601", true));
+            Assert.True(helper.getCountryFromTree("FX~CA~OPA", "20250601", true).isAllCountry());
+        }
+
+        [Fact]
         public void MissingOrShortTablesGiveTheCallersErrorCode()
         {
             Util util = NewUtil(dataDir);
