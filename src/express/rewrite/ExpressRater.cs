@@ -144,9 +144,10 @@ namespace com.priravik.rate.express.rewrite
                           503,
                           ("Rate Expired Date in Rate Table MeterNbr:" + request.meterNumber)
                        + " Error: shipDate is later than date in cust Object");
-                // The "999999999" account is exempt. Every other shipper account must equal the
+                // The list account (isList: "999999999", or "000000000" for SmartPost, which the
+                // engine's list pass uses) is exempt. Every other shipper account must equal the
                 // customer's account number.
-                if (!"999999999".Equals(request.shipperAccountNumber) &&
+                if (!isList() &&
                       !request.shipperAccountNumber.Equals(customer.getAccountNumber()))
                     throw new RatingException(
                           201,
