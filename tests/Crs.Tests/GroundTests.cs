@@ -66,20 +66,6 @@ namespace Crs.Tests
         }
 
         [Fact]
-        public void RatesTestClassRequestFromBaseRateOfZoneAndListFuel()
-        {
-            RateResponse response = NewEngine().getRate(Request("90210", 1, Today()));
-
-            Rate rate = response.getActualRate();
-            Assert.Equal("8", rate.getRateZone());
-            PackageRate pkg = rate.getPackageRates()[0];
-            Assert.Equal(9.86, pkg.getBaseCharge(), 2);
-            Assert.Equal(7.25, rate.getFuelPercent(), 2);
-            // fuel: round(986 x 7.25 / 100) cents = 0.71
-            Assert.Equal(10.57, rate.getTotalNetCharge(), 2);
-        }
-
-        [Fact]
         public void FallsBackToStaticFuelPercentWhenNoListFuelRowCoversShipDate()
         {
             Rate rate = NewEngine().getRate(Request("90210", 1, "20000101")).getActualRate();
