@@ -224,7 +224,7 @@ namespace com.priravik.rate.express
 				
 				case 'I':  {  // International
 						rater = new InternationalRater(acct, meter, dah, this);
-						
+						InternationalRater._transType = type;
 						break;
 					}
 				

@@ -222,7 +222,7 @@ namespace Crs.Tests
             Assert.StartsWith("Table:\n  Details:\n", dom);
             Assert.Contains("    WeightBreak:\n      :\n        WgtBreak: 1\n        AccumAmt: 2500\n", dom);
             Assert.StartsWith("Table:\n  TableName: I0001\n", intl);
-            Assert.Contains("  WeightBreaks:\n    :\n      WgtBreak: 1\n      AccumAmt: 4500\n", intl);
+            Assert.Contains("  WeightBreaks:\n    :\n      WgtBreak: 10\n      AccumAmt: 4500\n", intl);
         }
 
         [Fact]

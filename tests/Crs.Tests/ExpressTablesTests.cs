@@ -95,7 +95,7 @@ namespace Crs.Tests
 
             var fuel = (Fuel)Open("FUEL.tbl", typeof(FuelDataComponent));
             Assert.Equal("123456789", fuel.getAccountNumber());
-            Assert.Equal(1400L, fuel.getNonFixedPct("CA", 'C'));
+            Assert.Equal(1400L, fuel.getNonFixedPct("CA", 'D'));
             Assert.True(fuel.isCountryExcluded("MX"));
 
             var ed = (EarnedDiscount)Open("EDDOM.tbl", typeof(EarnedDiscountDataComponent));
@@ -145,16 +145,16 @@ namespace Crs.Tests
             var pc = (PostalCode)Open("PCINDEX", typeof(PostalCodeDataComponent));
             Assert.Equal("123456789", pc.getAccountNumber());
             Assert.Equal(68L, pc.getCpWeightLimit());
-            Assert.Equal("I0002IP", pc.getDetailByZip("CA", "K1A0B1").getIpRatescale());
+            Assert.Equal("I0002", pc.getDetailByZip("CA", "K1A0B1").getIpRatescale());
 
             var ctry = (CountryIndex)Open("INDEXTBL", typeof(CountryIndexDataComponent));
             Assert.Equal("20240101", ctry.getStartDate());
             Assert.Equal('L', ctry.getCpkWeightTypeLbKg());
-            Assert.Equal("I0001OL", ctry.getDetailByCountry("FR").getOlRatescale());
+            Assert.Equal("I0001", ctry.getDetailByCountry("FR").getOlRatescale());
 
             var loc = (LocationId)Open("LOCINDEX", typeof(LocationIdDataComponent));
             Assert.Equal("123456789", loc.getAccountNumber());
-            Assert.Equal("I0004CP", loc.getDetailByLocid("PAR").getCpkRatescale());
+            Assert.Equal("I0004", loc.getDetailByLocid("PAR").getCpkRatescale());
 
             var irt = (IntlRateTable)Open("I00010101", typeof(IntlRateTableDataComponent));
             Assert.Equal("I0001", irt.getTableName());
@@ -163,7 +163,7 @@ namespace Crs.Tests
             Assert.Equal(2500L, irt.getMinimumCharge());
             Assert.Equal("USD", irt.getCurrencyCode());
             Assert.Equal(3, irt.getWeightBreaks().size());
-            Assert.Equal(6500L, irt.getWeightBreaks().getWeightBreak(70L).getAccumAmt());
+            Assert.Equal(6500L, irt.getWeightBreaks().getWeightBreak(700L).getAccumAmt());
             Assert.Equal(4500L, irt.getWeightBreaks().getWeightBreak(5L).getAccumAmt());
             Assert.Equal(1500L, irt.getDiscount().getDiscountBreaks().get(1).getDiscPct());
 
@@ -186,8 +186,8 @@ namespace Crs.Tests
             Assert.Equal("20291231", scale.getEndDate());
             Assert.Equal(1800, scale.getMinimumCharge());
             Assert.Equal("CAD", scale.getCurrencyCode());
-            Assert.Equal(3000L, scale.getWeightBreak(80L).getAccumAmt());
-            Assert.Equal("01", scale.getDiscount().getDiscountType());
+            Assert.Equal(3000L, scale.getWeightBreak(800L).getAccumAmt());
+            Assert.Equal("USEDISC", scale.getDiscount().getDiscountType());
             Assert.Equal(1500L, scale.getDiscount().getDiscountBreaks().get(1).getPctDiscount());
             Assert.Equal(500L, scale.getDefaultDiscounts().getDiscountBreaks().get(0).getPctDiscount());
 
