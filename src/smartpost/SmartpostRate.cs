@@ -134,6 +134,7 @@ namespace com.priravik.rate.smartpost
 			if (zipToZone == null)
 				throw new RatingException(905, RateDefs.ERROR_905);
 			zone = zipToZone.getZoneNum();
+			rateZone = Text.valueOf(zone);
 		}
 		
 		/// <summary>

@@ -79,32 +79,33 @@ namespace Crs.Tests
             Assert.Null(rates.findBaseRate(5, "US", "US", 8, 'B', 100, "20081231"));
         }
 
-        private static void Write(string dir, string table, params string[] lines)
+        /// <summary> The shipped sample SmartPost installation (sample/c:/crsDotNet/data/smartpost).</summary>
+        private static readonly string sampleData = FindSampleData();
+
+        private static string FindSampleData()
         {
-            string path = Path.Combine(dir, table + ".txt");
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
-            File.WriteAllLines(path, lines);
+            string dir = AppContext.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "sample")))
+                dir = Path.GetDirectoryName(dir);
+            return Path.Combine(dir, "sample", "c:", "crsDotNet", "data");
         }
 
         /// <summary>
-        /// Shipper 123456789 rates from its hubs 5185 (open only in 2020) and 5303 (zip 44130);
-        /// 44130 to 902xx is zone 8. SmartpostRate takes its data through the singleton
-        /// DataComponents, so this is the one test that builds them.
+        /// Sample shipper 123456789 rates from its hubs 5185 (open only in 2020) and 5379 (zip
+        /// 44130); 44130 to 902xx is zone 8. SmartpostRate takes its data through the singleton
+        /// DataComponents, which keep the first helper they see, so every test that reaches them
+        /// uses the sample directory.
         /// </summary>
         [Fact]
         public void RateFromHubTakesTheZoneFromTheHubZipOrFailsWithError202()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "crs-smartpost-tests-" + Guid.NewGuid().ToString("N"));
-            Write(dir, "123456789/smartpost_customer_profile-US", "account_nbr~ship_country_cd~origin_postal_cd~rate_from_flg~sub_lb_flg~rate_tbl_cd~extra_svc_tbl_cd~last_update_tmstp", "123456789~US~0~H~Y~5~1~");
-            Write(dir, "123456789/smartpost_hub_config_tbl", "customername~hubids", "ACME~5185,5303");
-            Write(dir, "shared/smartpost_master_hub", "hub_nm~hub_postal_cd~hub_nbr~start_dt~end_dt", "Columbus~43217~5185~20200101~20201231", "Cleveland~44130~5303~20000101~20991231");
-            Write(dir, "shared/smartpost_zip_zone", "postal_type_cd~origin_postal_cd~max_destination_postal_cd~min_destination_postal_cd~zone_nbr~surcharge_cd", "600~44130~90299~90001~8~0");
+            string dir = Path.Combine(sampleData, "smartpost");
             var helper = NewHelper(dir);
             var util = new com.priravik.rate.express.Util(helper, "123456789", "1", com.priravik.rate.logging.Logger.getLogger("SmartpostTests"));
             var request = new com.priravik.rate.service.@internal.RateRequest();
             request.service = "SPPS";
             request.shipperAccountNumber = "123456789";
-            request.shipDate = "20100615";
+            request.shipDate = "20250615";
             request.origin = new com.priravik.rate.service.@internal.Location();
             request.origin.countryCode = "US";
             request.origin.postalCode = "10001";
@@ -119,6 +120,43 @@ namespace Crs.Tests
             request.hubId = 5185;
             var e = Assert.Throws<com.priravik.rate.RatingException>(() => new com.priravik.rate.smartpost.SmartpostRate(request, util, 'S', null));
             Assert.Contains(com.priravik.rate.RateDefs.ERROR_202, e.Message);
+        }
+
+        /// <summary>
+        /// SPPS through the public face: RateBean hands it to the rewritten express engine with the
+        /// sample SmartPost data. 44130 to 90210 is zone 8 of smartpost_zip_zone; 1 lb in zone 8 of
+        /// rate table 5 is 9.80; the shipper's base discount for product 006 (zones below 9) is
+        /// 10%, and the list account's fuel surcharge of 12.5% applies to the discounted freight.
+        /// </summary>
+        [Fact]
+        public void ParcelSelectIsRatedThroughRateBean()
+        {
+            var props = new java.util.Properties();
+            props.put("express.data.directory", Path.Combine(sampleData, "express"));
+            props.put("ground.data.directory", Path.Combine(sampleData, "ground"));
+            props.put("smartpost.data.directory", Path.Combine(sampleData, "smartpost"));
+            var bean = new com.priravik.rate.service.RateBean(props);
+
+            var r = new com.priravik.rate.RateRequest();
+            r.setService("SPPS");
+            r.setShipperAccountNumber("123456789");
+            r.setShipDate("20250615");
+            r.setCurrencyCode("USD");
+            r.setOrigin(new com.priravik.rate.Location("", "OH", "44130", "US"));
+            r.setDestination(new com.priravik.rate.Location("", "CA", "90210", "US"));
+            var pkg = new com.priravik.rate.UserPackage(new com.priravik.rate.Weight(1.0, "LBS"), new com.priravik.rate.Dimension("IN", 10, 8, 4));
+            pkg.setPackageCount(1);
+            r.setUserPackages(new com.priravik.rate.UserPackage[] { pkg });
+
+            com.priravik.rate.Rate rate = bean.getRate(r).getActualRate();
+
+            Assert.Equal("PAYOR ACCOUNT", rate.getRateType());
+            Assert.Equal("8", rate.getRateZone());
+            com.priravik.rate.PackageRate p = rate.getPackageRates()[0];
+            Assert.Equal(9.80, p.getBaseCharge(), 2);
+            Assert.Equal(8.82, p.getNetFreight(), 2);
+            Assert.Contains(p.getSurcharges(), s => s.getCode() == "SFUEL" && Math.Abs(s.getAmount() - 1.10) < 0.001);
+            Assert.Equal(9.92, rate.getTotalNetCharge(), 2);
         }
     }
 }

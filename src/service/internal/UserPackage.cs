@@ -21,8 +21,8 @@ namespace com.priravik.rate.service.@internal
 		}
 
 		/// <summary>
-		/// Converts from the external form. Null string and object fields keep the defaults set
-		/// above, but a null specialServices array or element throws.
+		/// Converts from the external form. Null string, object and array fields keep the defaults
+		/// set above; a null specialServices element throws.
 		/// </summary>
 		public UserPackage(com.priravik.rate.UserPackage o)
 		{
@@ -54,9 +54,10 @@ namespace com.priravik.rate.service.@internal
 
 
 			codAmount = Wrapper.toImp(o.getCodAmount());
-			specialServices = new String[o.getSpecialServices().Length];
+			if (o.getSpecialServices() != null)
+				specialServices = new String[o.getSpecialServices().Length];
 
-			for (int i = 0; i < o.getSpecialServices().Length; i++)
+			for (int i = 0; i < specialServices.Length; i++)
 				specialServices[i] = o.getSpecialServices()[i].Clone().ToString();
 		}
 
