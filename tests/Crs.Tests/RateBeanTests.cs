@@ -76,6 +76,35 @@ namespace Crs.Tests
         }
 
         [Fact]
+        public void LoadDataPutsAnImportedGroundBundleInForce()
+        {
+            string ground = Path.Combine(Path.GetTempPath(), "crs-loaddata-" + Guid.NewGuid().ToString("N"));
+            string source = Path.Combine(sampleDir, "c:", "crsDotNet", "data", "ground");
+            foreach (string file in Directory.GetFiles(source, "*.txt", SearchOption.AllDirectories))
+            {
+                string copy = Path.Combine(ground, Path.GetRelativePath(source, file));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy);
+            }
+            string bundle = Path.Combine(ground, "bundle.zip");
+            using (var zip = System.IO.Compression.ZipFile.Open(bundle, System.IO.Compression.ZipArchiveMode.Create))
+            {
+                using (var w = new StreamWriter(zip.CreateEntry("version.txt").Open()))
+                    w.Write("crsv1310");
+                using (var w = new StreamWriter(zip.CreateEntry("shared/zip_to_zone.txt").Open()))
+                    w.Write("orig_zip~dest_zip_low~dest_zip_high~zone\n441~900~961~5\n");
+            }
+            var props = new java.util.Properties();
+            props.put("ground.data.directory", ground);
+            var bean = new RateBean(props);
+            RateRequest request = TestClassRequest();
+
+            Assert.Equal("8", bean.getZone(request));
+            bean.loadData(new[] { bundle }, "");
+            Assert.Equal("5", bean.getZone(request));
+        }
+
+        [Fact]
         public void MissingPropertiesFileIsError212()
         {
             var e = Assert.Throws<RatingException>(() => new RateBean("/nonexistent/rating.properties"));
