@@ -27,11 +27,10 @@ namespace Crs.Tests
 
         private static I.RateResponse Rate(string destZip)
         {
-            // The bean sets the express data directory that the domestic rater's DAS tiers read;
-            // its ground engine gets an empty directory, which this path does not use.
+            // The bean sets the express data directory that the domestic rater's DAS tiers read.
             var props = new java.util.Properties();
             props.put("express.data.directory", Path.Combine(sampleData, "express"));
-            props.put("ground.data.directory", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "crs-rewrite-tests-" + Guid.NewGuid().ToString("N"))).FullName);
+            props.put("ground.data.directory", Path.Combine(sampleData, "ground"));
             new com.priravik.rate.service.RateBean(props);
 
             var r = new RateRequest();
