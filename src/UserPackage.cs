@@ -44,8 +44,8 @@ namespace com.priravik.rate
 		/// </context>
 		public UserPackage(UserPackage up)
 		{
-			// Throws when the source has no dimension or weight set.
-			dimension = new Dimension(up.dimension);
+			// Throws when the source has no weight set; a package without a dimension copies as one.
+			dimension = up.dimension == null ? null : new Dimension(up.dimension);
 			weight = new Weight(up.weight);
 			// The array is shared, so changing an element in one package changes it in the copy as
 			// well.

@@ -907,7 +907,7 @@ namespace com.priravik.rate.ground {
                 if (up.getDimension().getUnitOfMeasure() != null &&up.getDimension().getUnitOfMeasure().Equals("CM"))dimInches = Conversions.toCubicInches(dimInches);
             }
             int[] dims= new int[3];
-            Dimension dim= Conversions.toIn(up.getDimension());
+            Dimension dim= up.getDimension() != null ? Conversions.toIn(up.getDimension()) : new Dimension();
             dims[0] = dim.getHeight();
             dims[1] = dim.getWidth();
             dims[2] = dim.getLength();

@@ -105,6 +105,13 @@ namespace Crs.Tests
         }
 
         [Fact]
+        public void GroundDependencyCheckRatesItsWeightOnlyPackage()
+        {
+            // 44333 to 44333, 1 LBS without a dimension; a failure would throw
+            NewBean().checkDependenciesForGround();
+        }
+
+        [Fact]
         public void MissingPropertiesFileIsError212()
         {
             var e = Assert.Throws<RatingException>(() => new RateBean("/nonexistent/rating.properties"));
