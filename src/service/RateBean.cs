@@ -482,6 +482,20 @@ namespace com.priravik.rate.service
 			return props;
 		}
 
+		/// <summary> A ground or SmartPost helper over the tables in the directory, or, when the
+		/// property helper.type is other than ascii, over the database at db.url (as db.user with
+		/// db.password); tables without a database class are still read from the directory.
+		/// </summary>
+		private com.priravik.rate.ground.dao.DataAccessHelper newDataAccessHelper(System.String directory, com.priravik.rate.cache.Cache c)
+		{
+			System.String type = properties.getProperty("helper.type", "ascii");
+			if (type.Equals("ascii"))
+				return new com.priravik.rate.ground.dao.DataAccessHelper(directory, c);
+			com.priravik.rate.ground.dao.DataAccessHelper h = new com.priravik.rate.ground.dao.DataAccessHelper(directory, c, null, properties.getProperty("db.url"), properties.getProperty("db.user"), properties.getProperty("db.password"), true);
+			h.setHelperType(type);
+			return h;
+		}
+
 		/// <summary> Sets up the feature flags, the caches, the data helpers and the engines
 		/// from the properties.
 		/// </summary>
@@ -499,8 +513,8 @@ namespace com.priravik.rate.service
 			smartpostCache = new com.priravik.rate.cache.Cache("smartpost");
 			expressDataDirectory = properties.getProperty("express.data.directory", "c:/crsDotNet/data/express");
 			dah = new DataAccessHelper(expressDataDirectory, expressCache);
-			gdah = new com.priravik.rate.ground.dao.DataAccessHelper(properties.getProperty("ground.data.directory", "c:/crsDotNet/data/ground"), groundCache);
-			smartpostDah = new com.priravik.rate.ground.dao.DataAccessHelper(properties.getProperty("smartpost.data.directory", "c:/crsDotNet/data/smartpost"), smartpostCache);
+			gdah = newDataAccessHelper(properties.getProperty("ground.data.directory", "c:/crsDotNet/data/ground"), groundCache);
+			smartpostDah = newDataAccessHelper(properties.getProperty("smartpost.data.directory", "c:/crsDotNet/data/smartpost"), smartpostCache);
 			groundEngine = new com.priravik.rate.ground.RateEngine(gdah, properties);
 			offlineGroundEngine = groundEngine;
 			expressEngine = new com.priravik.rate.express.ExpressEngine(dah, (com.priravik.rate.ground.RateEngine) groundEngine);
