@@ -25,7 +25,7 @@ namespace Crs.Tests
             return Path.Combine(dir, "sample", "c:", "crsDotNet", "data");
         }
 
-        private static I.RateResponse Rate(string destZip)
+        private static I.RateResponse Rate(string destZip, double lbs = 1.0, com.priravik.rate.service.DataAccessHelper dah = null)
         {
             // The bean sets the express data directory that the domestic rater's DAS tiers read.
             var props = new java.util.Properties();
@@ -35,6 +35,7 @@ namespace Crs.Tests
 
             var r = new RateRequest();
             r.setService("11");
+            r.setCurrencyCode("USD");
             r.setShipperAccountNumber("123456789");
             r.setMeterNumber("750055");
             r.setShipDate("20250115");
@@ -43,24 +44,47 @@ namespace Crs.Tests
             r.setOrigin(new Location("", "OH", "44130", "US"));
             r.setDestination(new Location("", "DC", destZip, "US"));
             var pkg = new UserPackage();
-            pkg.setWeight(new Weight(1.0, "LBS"));
+            pkg.setWeight(new Weight(lbs, "LBS"));
             pkg.setPackageCount(1);
             pkg.setSpecialServices(new string[0]);
             r.setUserPackages(new UserPackage[] { pkg });
-            var dah = new com.priravik.rate.service.DataAccessHelper(Path.Combine(sampleData, "express"), new Cache("express-rewrite-tests"));
+            dah ??= new com.priravik.rate.service.DataAccessHelper(Path.Combine(sampleData, "express"), new Cache("express-rewrite-tests"));
             return new ExpressEngine().getRate(dah, new I.RateRequest(r));
         }
 
+        /// <summary>
+        /// 0108753's breaks are whole pounds (1, 2, 5, 10) and the billing weight hundredths: 3 lb
+        /// takes the 2 lb break, 27.00 (type P: its amount, no increment). The main engine, on the
+        /// same helper and so the same cached table afterwards, gives the same base.
+        /// </summary>
         [Fact]
-        public void DomesticPackageIsRatedFromTheRateTableOfItsMileageZone()
+        public void DomesticPackageIsRatedOnTheBreakOfItsWeightAsTheMainEngineDoes()
         {
-            I.Rate rate = Rate("20001").actualRate;
+            var dah = new com.priravik.rate.service.DataAccessHelper(Path.Combine(sampleData, "express"), new Cache("express-rewrite-tests"));
+            I.Rate rate = Rate("20500", 3.0, dah).actualRate;
 
             Assert.Equal("PAYOR ACCOUNT", rate.rateType);
             Assert.Equal("3", rate.rateZone);
             Assert.Equal("08753", rate.rateScale);
-            // first weight break of 0108753: 45.00
-            Assert.Equal(4500L, rate.packageRates[0].baseCharge);
+            Assert.Equal(300L, rate.packageRates[0].billingWeight.amount);
+            Assert.Equal(2700L, rate.packageRates[0].baseCharge);
+
+            var main = new com.priravik.rate.express.ExpressEngine(dah, null);
+            RateRequest r = new RateRequest();
+            r.setService("11");
+            r.setShipperAccountNumber("123456789");
+            r.setMeterNumber("750055");
+            r.setShipDate("20250115");
+            r.setRateType("");
+            r.setBaseServiceCd("");
+            r.setCurrencyCode("USD");
+            r.setOrigin(new Location("", "OH", "44130", "US"));
+            r.setDestination(new Location("", "DC", "20500", "US"));
+            var pkg = new UserPackage(new Weight(3.0, "LBS"), new Dimension("IN", 1, 1, 1));
+            pkg.setPackageCount(1);
+            pkg.setSpecialServices(new string[0]);
+            r.setUserPackages(new UserPackage[] { pkg });
+            Assert.Equal(27.0, main.getRate(r).getActualRate().getPackageRates()[0].getBaseCharge());
         }
 
         [Fact]

@@ -138,26 +138,28 @@ namespace com.priravik.rate.express.rewrite.domestic
           long mp_minimum_charge = 0;
           long mp_overage_charge = 0;
           int pr_bestBreak = 0;
+          // The table's weight breaks are whole pounds and the billing weight is in hundredths, so
+          // each break is scaled by 100 where the two meet.
           // Below the first weight break: pr_bestBreak is set to 1 so the decrement after the loop
           // selects break 0. Only primary pricing raises the billing weight to that break;
           // heavyweight pricing leaves it as is.
-          if (weightBreaks != null && (pr.billingWeight.amount < weightBreaks.get(0).getWgtBreak()))
+          if (weightBreaks != null && (pr.billingWeight.amount < weightBreaks.get(0).getWgtBreak() * 100))
           {
             pr_bestBreak = 1;
             if (isHWT == false)
             {
-              pr.billingWeight.amount = weightBreaks.get(0).getWgtBreak();
+              pr.billingWeight.amount = weightBreaks.get(0).getWgtBreak() * 100;
             }
           }
           else
           {
               pr_bestBreak = 0;
               // Stops at the first break heavier than the billing weight. After the decrement this
-              // picks the last break at or below it, so with breaks 0, 500 and 1000 and weight 700
-              // the loop ends at 2 and break 1 (500) is used.
+              // picks the last break at or below it, so with breaks 0, 5 and 10 and weight 700
+              // the loop ends at 2 and break 1 (5) is used.
               for (; weightBreaks != null && (pr_bestBreak < weightBreaks.size()); pr_bestBreak++)
               {
-                  if (weightBreaks.get(pr_bestBreak).getWgtBreak() <= pr.billingWeight.amount)
+                  if (weightBreaks.get(pr_bestBreak).getWgtBreak() * 100 <= pr.billingWeight.amount)
                   {
                       continue;
                   }
@@ -215,10 +217,10 @@ namespace com.priravik.rate.express.rewrite.domestic
           case 'P':
           case 'F':
             {
-              // Weights appear to be in hundredths. The overage is charged per whole unit above
+              // The billing weight is in hundredths. The overage is charged per whole unit above
               // the break, so the division by 100 truncates. For example, 1050 over a break of
-              // 1000 bills 0 extra units.
-              long weightOver = pr.billingWeight.amount - weightBreaks.get(pr_bestBreak).getWgtBreak();
+              // 10 bills 0 extra units.
+              long weightOver = pr.billingWeight.amount - weightBreaks.get(pr_bestBreak).getWgtBreak() * 100;
               if (weightOver < 0) {
                   weightOver = 0;
               }
