@@ -25,7 +25,7 @@ namespace Crs.Tests
             return Path.Combine(dir, "sample", "c:", "crsDotNet", "data");
         }
 
-        private static I.RateResponse Rate(string destZip, double lbs = 1.0, com.priravik.rate.service.DataAccessHelper dah = null)
+        private static I.RateResponse Rate(Location destination, double lbs = 1.0, com.priravik.rate.service.DataAccessHelper dah = null)
         {
             // The bean sets the express data directory that the domestic rater's DAS tiers read.
             var props = new java.util.Properties();
@@ -42,7 +42,7 @@ namespace Crs.Tests
             r.setRateType("");
             r.setBaseServiceCd("");
             r.setOrigin(new Location("", "OH", "44130", "US"));
-            r.setDestination(new Location("", "DC", destZip, "US"));
+            r.setDestination(destination);
             var pkg = new UserPackage();
             pkg.setWeight(new Weight(lbs, "LBS"));
             pkg.setPackageCount(1);
@@ -61,7 +61,7 @@ namespace Crs.Tests
         public void DomesticPackageIsRatedOnTheBreakOfItsWeightAsTheMainEngineDoes()
         {
             var dah = new com.priravik.rate.service.DataAccessHelper(Path.Combine(sampleData, "express"), new Cache("express-rewrite-tests"));
-            I.Rate rate = Rate("20500", 3.0, dah).actualRate;
+            I.Rate rate = Rate(new Location("", "DC", "20500", "US"), 3.0, dah).actualRate;
 
             Assert.Equal("PAYOR ACCOUNT", rate.rateType);
             Assert.Equal("3", rate.rateZone);
@@ -91,8 +91,28 @@ namespace Crs.Tests
         public void ZoneWithoutRateTableInTheMeterIsMissingTable()
         {
             // zip 443 is zone 5, whose scale 08755 has no table in the sample meter
-            RatingException e = Assert.Throws<RatingException>(() => Rate("44333"));
+            RatingException e = Assert.Throws<RatingException>(() => Rate(new Location("", "OH", "44333", "US")));
             Assert.Equal(202, e.getErrorCode());
+        }
+
+        /// <summary>
+        /// US to FR on the international path, which opens the meter's country table (cntrytbl):
+        /// indextbl names I0001 for FR, so service 1 reads i00010101, whose breaks are tenths of a
+        /// pound: 5 lb is the 50 break, 65.00; the W discount row from 0 lb gives 10% (6.50); fuel
+        /// of type I is 15% of 58.50 = 8.775, 8.78.
+        /// </summary>
+        [Fact]
+        public void InternationalPackageIsRatedFromTheCountryIndexScale()
+        {
+            I.Rate rate = Rate(new Location("", "", "75008", "FR"), 5.0).actualRate;
+
+            Assert.Equal("I00010101", rate.rateScale);
+            I.PackageRate p = rate.packageRates[0];
+            Assert.Equal(6500L, p.baseCharge);
+            Assert.Equal(650L, p.discounts[0].amount);
+            Assert.Equal(5850L, p.netFreight);
+            Assert.Equal(878L, System.Linq.Enumerable.Single(p.surcharges, s => s.code == "24").amount);
+            Assert.Equal(6728L, rate.totalNetCharge);
         }
     }
 }
