@@ -507,7 +507,8 @@ namespace com.priravik.rate.service
 		}
 
 		/// <summary> Makes the request whole, then rates it: online through c2c, SmartPost through the
-		/// rewritten express engine with the SmartPost data, every other service through its engine.
+		/// rewritten express engine with the SmartPost data, MX to MX (when express.offline.intraMx is
+		/// on) through it with the express data, every other service through its engine.
 		/// </summary>
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		private RateResponse timedGetRate(RateRequest request)
@@ -519,6 +520,9 @@ namespace com.priravik.rate.service
 			completeRequest(request);
 			if (request.getService().StartsWith("SP"))
 				return new com.priravik.rate.express.rewrite.ExpressEngine().getRate(smartpostDah, new com.priravik.rate.service.@internal.RateRequest(request)).toExternal();
+			// Intra-Mexico (with its IVA) is rated only by the rewritten express engine.
+			if (VersionController.isEnabled(VersionController.EXPRESS_OFFLINE_INTRAMX) && "MX".Equals(request.getOrigin().getCountryCode(), StringComparison.OrdinalIgnoreCase) && "MX".Equals(request.getDestination().getCountryCode(), StringComparison.OrdinalIgnoreCase))
+				return new com.priravik.rate.express.rewrite.ExpressEngine().getRate(dah, new com.priravik.rate.service.@internal.RateRequest(request)).toExternal();
 			return getRateEngine(request, dah).getRate(request);
 		}
 

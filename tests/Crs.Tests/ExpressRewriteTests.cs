@@ -114,5 +114,47 @@ namespace Crs.Tests
             Assert.Equal(878L, System.Linq.Enumerable.Single(p.surcharges, s => s.code == "24").amount);
             Assert.Equal(6728L, rate.totalNetCharge);
         }
+
+        /// <summary>
+        /// MX to MX through RateBean goes to the rewritten engine's intra-Mexico rater (the
+        /// program's own version has express.offline.intraMx on): the MX range of rspostal names
+        /// M001, so service 1 reads m0010101 (MXN; breaks in tenths of a pound, increment per
+        /// pound): 6 lb is the 5 lb break 250.00 plus one pound at 20.00 = 270.00. MX is excluded
+        /// from fuel. IVA (code 502) is the ivatax percent of the origin's postal range, 8% for
+        /// 22000-22999, else the 16% header: 43.20 from 06600, 21.60 from 22000.
+        /// </summary>
+        [Fact]
+        public void IntraMexicoIsRatedThroughRateBeanWithTheIvaOfItsOrigin()
+        {
+            var props = new java.util.Properties();
+            props.put("express.data.directory", Path.Combine(sampleData, "express"));
+            props.put("ground.data.directory", Path.Combine(sampleData, "ground"));
+            var bean = new com.priravik.rate.service.RateBean(props);
+            foreach (var (origin, iva) in new[] { ("06600", 43.20), ("22000", 21.60) })
+            {
+                var r = new RateRequest();
+                r.setService("11");
+                r.setShipperAccountNumber("123456789");
+                r.setMeterNumber("0750055");
+                r.setShipDate("20250115");
+                r.setOrigin(new Location("", "", origin, "MX"));
+                r.setDestination(new Location("", "", "64000", "MX"));
+                var pkg = new UserPackage(new Weight(6.0, "LBS"), new Dimension("IN", 10, 8, 4));
+                pkg.setPackageCount(1);
+                pkg.setSpecialServices(new string[0]);
+                r.setUserPackages(new UserPackage[] { pkg });
+
+                Rate rate = bean.getRate(r).getActualRate();
+
+                Assert.Equal("M0010101", rate.getRateScale());
+                Assert.Equal("MXN", rate.getCurrencyCode());
+                PackageRate p = rate.getPackageRates()[0];
+                Assert.Equal(270.0, p.getBaseCharge(), 2);
+                Assert.Equal(270.0, p.getNetFreight(), 2);
+                Assert.Equal("502", Assert.Single(p.getSurcharges()).getCode());
+                Assert.Equal(iva, p.getSurcharges()[0].getAmount(), 2);
+                Assert.Equal(270.0 + iva, rate.getTotalNetCharge(), 2);
+            }
+        }
     }
 }
