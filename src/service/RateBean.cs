@@ -540,6 +540,9 @@ namespace com.priravik.rate.service
 			if (request.getMeterNumber() == null)
 				request.setMeterNumber("");
 			request.setMeterNumber(stripLeadingZeros(request.getMeterNumber()));
+			// A blank ship date is today, as the ground and SmartPost code take it.
+			if (request.getShipDate() == null || request.getShipDate().Equals(""))
+				request.setShipDate(new java.text.SimpleDateFormat("yyyyMMdd").format(java.util.Calendar.getInstance().getTime()));
 		}
 
 		public virtual System.String getVersion()

@@ -158,5 +158,19 @@ namespace Crs.Tests
             Assert.Contains(p.getSurcharges(), s => s.getCode() == "SFUEL" && Math.Abs(s.getAmount() - 1.10) < 0.001);
             Assert.Equal(9.92, rate.getTotalNetCharge(), 2);
         }
+
+        /// <summary>
+        /// The SmartPost warm-up rates SPPS 44333 to 44333 from hub 5379 for the list account with
+        /// no ship date: RateBean takes today, which the CUST dates hold (a blank date failed 504).
+        /// </summary>
+        [Fact]
+        public void WarmUpRatesWithTodayForItsBlankShipDate()
+        {
+            var props = new java.util.Properties();
+            props.put("express.data.directory", Path.Combine(sampleData, "express"));
+            props.put("ground.data.directory", Path.Combine(sampleData, "ground"));
+            props.put("smartpost.data.directory", Path.Combine(sampleData, "smartpost"));
+            new com.priravik.rate.service.RateBean(props).checkDependenciesForSmartPost();
+        }
     }
 }
