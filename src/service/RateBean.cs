@@ -520,7 +520,7 @@ namespace com.priravik.rate.service
 			completeRequest(request);
 			if (request.getService().StartsWith("SP"))
 				return new com.priravik.rate.express.rewrite.ExpressEngine().getRate(smartpostDah, new com.priravik.rate.service.@internal.RateRequest(request)).toExternal();
-			// Intra-Mexico (with its IVA) is rated only by the rewritten express engine.
+			// The rewritten engine is the one that rates intra-Mexico, with its IVA.
 			if (VersionController.isEnabled(VersionController.EXPRESS_OFFLINE_INTRAMX) && "MX".Equals(request.getOrigin().getCountryCode(), StringComparison.OrdinalIgnoreCase) && "MX".Equals(request.getDestination().getCountryCode(), StringComparison.OrdinalIgnoreCase))
 				return new com.priravik.rate.express.rewrite.ExpressEngine().getRate(dah, new com.priravik.rate.service.@internal.RateRequest(request)).toExternal();
 			return getRateEngine(request, dah).getRate(request);

@@ -161,7 +161,7 @@ namespace Crs.Tests
 
         /// <summary>
         /// The SmartPost warm-up rates SPPS 44333 to 44333 from hub 5379 for the list account with
-        /// no ship date: RateBean takes today, which the CUST dates hold (a blank date failed 504).
+        /// no ship date: RateBean takes today, which the CUST dates hold.
         /// </summary>
         [Fact]
         public void WarmUpRatesWithTodayForItsBlankShipDate()
