@@ -521,7 +521,8 @@ namespace com.priravik.rate.service
 		}
 
 		/// <summary> Makes the request whole, then rates it: online through c2c, SmartPost through the
-		/// rewritten express engine with the SmartPost data, every other service through its engine.
+		/// rewritten express engine with the SmartPost data, MX to MX (when express.offline.intraMx is
+		/// on) through it with the express data, every other service through its engine.
 		/// </summary>
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		private RateResponse timedGetRate(RateRequest request)
@@ -533,6 +534,9 @@ namespace com.priravik.rate.service
 			completeRequest(request);
 			if (request.getService().StartsWith("SP"))
 				return new com.priravik.rate.express.rewrite.ExpressEngine().getRate(smartpostDah, new com.priravik.rate.service.@internal.RateRequest(request)).toExternal();
+			// The rewritten engine is the one that rates intra-Mexico, with its IVA.
+			if (VersionController.isEnabled(VersionController.EXPRESS_OFFLINE_INTRAMX) && "MX".Equals(request.getOrigin().getCountryCode(), StringComparison.OrdinalIgnoreCase) && "MX".Equals(request.getDestination().getCountryCode(), StringComparison.OrdinalIgnoreCase))
+				return new com.priravik.rate.express.rewrite.ExpressEngine().getRate(dah, new com.priravik.rate.service.@internal.RateRequest(request)).toExternal();
 			return getRateEngine(request, dah).getRate(request);
 		}
 
@@ -550,6 +554,9 @@ namespace com.priravik.rate.service
 			if (request.getMeterNumber() == null)
 				request.setMeterNumber("");
 			request.setMeterNumber(stripLeadingZeros(request.getMeterNumber()));
+			// A blank ship date is today, as the ground and SmartPost code take it.
+			if (request.getShipDate() == null || request.getShipDate().Equals(""))
+				request.setShipDate(new java.text.SimpleDateFormat("yyyyMMdd").format(java.util.Calendar.getInstance().getTime()));
 		}
 
 		public virtual System.String getVersion()

@@ -25,7 +25,7 @@ namespace Crs.Tests
             return Path.Combine(dir, "sample", "c:", "crsDotNet", "data");
         }
 
-        private static I.RateResponse Rate(string destZip)
+        private static I.RateResponse Rate(Location destination, double lbs = 1.0, com.priravik.rate.service.DataAccessHelper dah = null)
         {
             // The bean sets the express data directory that the domestic rater's DAS tiers read.
             var props = new java.util.Properties();
@@ -35,40 +35,126 @@ namespace Crs.Tests
 
             var r = new RateRequest();
             r.setService("11");
+            r.setCurrencyCode("USD");
             r.setShipperAccountNumber("123456789");
             r.setMeterNumber("750055");
             r.setShipDate("20250115");
             r.setRateType("");
             r.setBaseServiceCd("");
             r.setOrigin(new Location("", "OH", "44130", "US"));
-            r.setDestination(new Location("", "DC", destZip, "US"));
+            r.setDestination(destination);
             var pkg = new UserPackage();
-            pkg.setWeight(new Weight(1.0, "LBS"));
+            pkg.setWeight(new Weight(lbs, "LBS"));
             pkg.setPackageCount(1);
             pkg.setSpecialServices(new string[0]);
             r.setUserPackages(new UserPackage[] { pkg });
-            var dah = new com.priravik.rate.service.DataAccessHelper(Path.Combine(sampleData, "express"), new Cache("express-rewrite-tests"));
+            dah ??= new com.priravik.rate.service.DataAccessHelper(Path.Combine(sampleData, "express"), new Cache("express-rewrite-tests"));
             return new ExpressEngine().getRate(dah, new I.RateRequest(r));
         }
 
+        /// <summary>
+        /// 0108753's breaks are whole pounds (1, 2, 5, 10) and the billing weight hundredths: 3 lb
+        /// takes the 2 lb break, 27.00 (type P: its amount, no increment). The main engine, on the
+        /// same helper and so the same cached table afterwards, gives the same base.
+        /// </summary>
         [Fact]
-        public void DomesticPackageIsRatedFromTheRateTableOfItsMileageZone()
+        public void DomesticPackageIsRatedOnTheBreakOfItsWeightAsTheMainEngineDoes()
         {
-            I.Rate rate = Rate("20001").actualRate;
+            var dah = new com.priravik.rate.service.DataAccessHelper(Path.Combine(sampleData, "express"), new Cache("express-rewrite-tests"));
+            I.Rate rate = Rate(new Location("", "DC", "20500", "US"), 3.0, dah).actualRate;
 
             Assert.Equal("PAYOR ACCOUNT", rate.rateType);
             Assert.Equal("3", rate.rateZone);
             Assert.Equal("08753", rate.rateScale);
-            // first weight break of 0108753: 45.00
-            Assert.Equal(4500L, rate.packageRates[0].baseCharge);
+            Assert.Equal(300L, rate.packageRates[0].billingWeight.amount);
+            Assert.Equal(2700L, rate.packageRates[0].baseCharge);
+
+            var main = new com.priravik.rate.express.ExpressEngine(dah, null);
+            RateRequest r = new RateRequest();
+            r.setService("11");
+            r.setShipperAccountNumber("123456789");
+            r.setMeterNumber("750055");
+            r.setShipDate("20250115");
+            r.setRateType("");
+            r.setBaseServiceCd("");
+            r.setCurrencyCode("USD");
+            r.setOrigin(new Location("", "OH", "44130", "US"));
+            r.setDestination(new Location("", "DC", "20500", "US"));
+            var pkg = new UserPackage(new Weight(3.0, "LBS"), new Dimension("IN", 1, 1, 1));
+            pkg.setPackageCount(1);
+            pkg.setSpecialServices(new string[0]);
+            r.setUserPackages(new UserPackage[] { pkg });
+            Assert.Equal(27.0, main.getRate(r).getActualRate().getPackageRates()[0].getBaseCharge());
         }
 
         [Fact]
         public void ZoneWithoutRateTableInTheMeterIsMissingTable()
         {
             // zip 443 is zone 5, whose scale 08755 has no table in the sample meter
-            RatingException e = Assert.Throws<RatingException>(() => Rate("44333"));
+            RatingException e = Assert.Throws<RatingException>(() => Rate(new Location("", "OH", "44333", "US")));
             Assert.Equal(202, e.getErrorCode());
+        }
+
+        /// <summary>
+        /// US to FR on the international path, which opens the meter's country table (cntrytbl):
+        /// indextbl names I0001 for FR, so service 1 reads i00010101, whose breaks are tenths of a
+        /// pound: 5 lb is the 50 break, 65.00; the W discount row from 0 lb gives 10% (6.50); fuel
+        /// of type I is 15% of 58.50 = 8.775, 8.78.
+        /// </summary>
+        [Fact]
+        public void InternationalPackageIsRatedFromTheCountryIndexScale()
+        {
+            I.Rate rate = Rate(new Location("", "", "75008", "FR"), 5.0).actualRate;
+
+            Assert.Equal("I00010101", rate.rateScale);
+            I.PackageRate p = rate.packageRates[0];
+            Assert.Equal(6500L, p.baseCharge);
+            Assert.Equal(650L, p.discounts[0].amount);
+            Assert.Equal(5850L, p.netFreight);
+            Assert.Equal(878L, System.Linq.Enumerable.Single(p.surcharges, s => s.code == "24").amount);
+            Assert.Equal(6728L, rate.totalNetCharge);
+        }
+
+        /// <summary>
+        /// MX to MX through RateBean goes to the rewritten engine's intra-Mexico rater (the
+        /// program's own version has express.offline.intraMx on): the MX range of rspostal names
+        /// M001, so service 1 reads m0010101 (MXN; breaks in tenths of a pound, increment per
+        /// pound): 6 lb is the 5 lb break 250.00 plus one pound at 20.00 = 270.00. MX is excluded
+        /// from fuel. IVA (code 502) is the ivatax percent of the origin's postal range, 8% for
+        /// 22000-22999, else the 16% header: 43.20 from 06600, 21.60 from 22000.
+        /// </summary>
+        [Fact]
+        public void IntraMexicoIsRatedThroughRateBeanWithTheIvaOfItsOrigin()
+        {
+            var props = new java.util.Properties();
+            props.put("express.data.directory", Path.Combine(sampleData, "express"));
+            props.put("ground.data.directory", Path.Combine(sampleData, "ground"));
+            var bean = new com.priravik.rate.service.RateBean(props);
+            foreach (var (origin, iva) in new[] { ("06600", 43.20), ("22000", 21.60) })
+            {
+                var r = new RateRequest();
+                r.setService("11");
+                r.setShipperAccountNumber("123456789");
+                r.setMeterNumber("0750055");
+                r.setShipDate("20250115");
+                r.setOrigin(new Location("", "", origin, "MX"));
+                r.setDestination(new Location("", "", "64000", "MX"));
+                var pkg = new UserPackage(new Weight(6.0, "LBS"), new Dimension("IN", 10, 8, 4));
+                pkg.setPackageCount(1);
+                pkg.setSpecialServices(new string[0]);
+                r.setUserPackages(new UserPackage[] { pkg });
+
+                Rate rate = bean.getRate(r).getActualRate();
+
+                Assert.Equal("M0010101", rate.getRateScale());
+                Assert.Equal("MXN", rate.getCurrencyCode());
+                PackageRate p = rate.getPackageRates()[0];
+                Assert.Equal(270.0, p.getBaseCharge(), 2);
+                Assert.Equal(270.0, p.getNetFreight(), 2);
+                Assert.Equal("502", Assert.Single(p.getSurcharges()).getCode());
+                Assert.Equal(iva, p.getSurcharges()[0].getAmount(), 2);
+                Assert.Equal(270.0 + iva, rate.getTotalNetCharge(), 2);
+            }
         }
     }
 }
