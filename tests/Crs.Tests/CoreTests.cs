@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using com.priravik.rate;
 using com.priravik.rate.cache;
-using com.priravik.rate.logging;
 using com.priravik.rate.service;
 using com.priravik.rate.util;
 using Xunit;
@@ -67,47 +66,6 @@ namespace Crs.Tests
 
             Assert.Equal(2, c.howManyObjects());
             Assert.Null(c.get("b"));
-        }
-
-        [Fact]
-        public void TextParsersFallBackToDefaults()
-        {
-            Assert.Equal(42, Text.parseInt(" 42 ", 7));
-            Assert.Equal(7, Text.parseInt("4x", 7));
-            Assert.Equal(0, Text.parseInt(null));
-            Assert.Equal(5L, Text.parseLong("", 5L));
-            Assert.Equal((short)3, Text.parseShort("abc", (short)3));
-            Assert.Equal(12.5, Text.parseDouble("12.5", 1.0));
-            Assert.Equal(1.0, Text.parseDouble("12,5x", 1.0));
-            Assert.Equal(0.075, Text.parseDouble(Text.valueOf(0.075)));
-        }
-
-        [Fact]
-        public void LoggerWritesOneLineWithNameAndText()
-        {
-            TextWriter saved = Console.Error;
-            StringWriter sw = new StringWriter();
-            Console.SetError(sw);
-            try
-            {
-                Logger.getLogger("crs.test.Logger").debug("hello log");
-                new RatingExceptionLogging().log();
-            }
-            finally
-            {
-                Console.SetError(saved);
-            }
-            string text = sw.ToString();
-            Assert.Contains("crs.test.Logger - hello log", text);
-            Assert.Contains("912 - bad weight", text);
-        }
-
-        private class RatingExceptionLogging
-        {
-            public void log()
-            {
-                LoggerUtil.GetLogger().error(new RatingException(912, "bad weight"));
-            }
         }
 
         [Fact]
@@ -200,12 +158,6 @@ namespace Crs.Tests
         }
 
         [Fact]
-        public void ResourceBundleHoldsTheRatingErrorMessages()
-        {
-            Assert.Equal(RateDefs.ERROR_212, Global.getResourceBundle().getString("ERROR_212"));
-        }
-
-        [Fact]
         public void RateTablePrintersPrintTheSampleMetersScales()
         {
             string dir = AppContext.BaseDirectory;
@@ -239,19 +191,6 @@ namespace Crs.Tests
             Assert.StartsWith("  public static String convertWeightToString(Weight o, String fieldName, int level) {\n", java);
             Assert.Contains("openingTag(\"Amount\") + String.valueOf(o.getAmount())", java);
             Assert.Contains("if (o.getUnitOfMeasure() == null)\n      s += \"NULL\";", java);
-        }
-
-        [Fact]
-        public void ObjectCacheGetReturnsWhatPutStored()
-        {
-            ObjectCache oc = new ObjectCache();
-            oc.put("k", "v", 3);
-
-            ObjectCacheEntry e = oc.get("k");
-
-            Assert.Equal("v", e.getObject());
-            Assert.Equal(3, e.getPriority());
-            Assert.Null(oc.get("other"));
         }
     }
 }

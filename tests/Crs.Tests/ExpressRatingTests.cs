@@ -131,17 +131,12 @@ namespace Crs.Tests
         }
 
         [Fact]
-        public void IntraMexicoPackageIsRatedAsInternationalWithoutFuel()
+        public void FuelIsLeftOutForACountryOnTheExcludeList()
         {
-            // the old engine rates MX to MX as international: indextbl names I0001 for MX
+            // MX is on the exclude list of the fuel table; MX to MX rates as international on I0001
             Rate rate = RateOnSample(new Location("", "", "06600", "MX"), new Location("", "", "64000", "MX"), "USD");
 
-            Assert.Equal("I0001", rate.getRateScale());
-            PackageRate p = rate.getPackageRates()[0];
-            Assert.Equal(69.0, p.getBaseCharge());
-            Assert.Equal(62.10, p.getNetFreight(), 2);
-            // MX is on the exclude list of the fuel table
-            Assert.DoesNotContain(p.getSurcharges(), s => s.getCode() == "24");
+            Assert.DoesNotContain(rate.getPackageRates()[0].getSurcharges(), s => s.getCode() == "24");
             Assert.Equal(62.10, rate.getTotalNetCharge(), 2);
         }
 

@@ -107,8 +107,8 @@ namespace Crs.Tests
         [Fact]
         public void GroundDependencyCheckRatesItsWeightOnlyPackage()
         {
-            // 44333 to 44333, 1 LBS without a dimension; a failure would throw
-            NewBean().checkDependenciesForGround();
+            // 44333 to 44333, 1 LBS without a dimension: the check gives nothing, or the RatingException of a failure
+            Assert.Null(Record.Exception(() => NewBean().checkDependenciesForGround()));
         }
 
         [Fact]
