@@ -6,7 +6,6 @@ namespace Microsoft.VisualJ.Runtime
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
     public sealed class UidGeneratorAttribute : Attribute
     {
-        public UidGeneratorAttribute(int a, int b, int c) { Values = new[] { a, b, c }; }
-        public int[] Values { get; }
+        public UidGeneratorAttribute(int a, int b, int c) { }
     }
 }

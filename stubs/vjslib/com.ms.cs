@@ -108,22 +108,19 @@ namespace com.ms.vjsharp.cor
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
     public sealed class JavaFlagsAttribute : Attribute
     {
-        public JavaFlagsAttribute(int flags) { Flags = flags; }
-        public int Flags { get; }
+        public JavaFlagsAttribute(int flags) { }
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
     public sealed class JavaThrownExceptionsAttribute : Attribute
     {
-        public JavaThrownExceptionsAttribute(string exceptions) { Exceptions = exceptions; }
-        public string Exceptions { get; }
+        public JavaThrownExceptionsAttribute(string exceptions) { }
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
     public sealed class JavaInterfacesAttribute : Attribute
     {
-        public JavaInterfacesAttribute(string interfaces) { Interfaces = interfaces; }
-        public string Interfaces { get; }
+        public JavaInterfacesAttribute(string interfaces) { }
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
@@ -139,8 +136,7 @@ namespace com.ms.vjsharp.cor
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
     public sealed class JavaSignatureAttribute : Attribute
     {
-        public JavaSignatureAttribute(string signature) { Signature = signature; }
-        public string Signature { get; }
+        public JavaSignatureAttribute(string signature) { }
     }
 }
 
@@ -148,13 +144,9 @@ namespace com.ms.util
 {
     public class TextException : java.lang.Exception
     {
-        public TextException() { }
-        public TextException(string message) : base(message) { }
     }
 
     public class TokenizedException : TextException
     {
-        public TokenizedException() { }
-        public TokenizedException(string message) : base(message) { }
     }
 }

@@ -22,14 +22,12 @@ namespace java.io
 
     public class FileNotFoundException : IOException
     {
-        public FileNotFoundException() { }
         public FileNotFoundException(string message) : base(message) { }
     }
 
     public class EOFException : IOException
     {
         public EOFException() { }
-        public EOFException(string message) : base(message) { }
     }
 
     public interface Serializable
@@ -90,7 +88,6 @@ namespace java.io
         internal SysStream s;
         protected InputStream() { }
         internal InputStream(SysStream s) { this.s = s; }
-        public virtual int read() { return Io.Do(() => s.ReadByte()); }
         public virtual int read(sbyte[] b, int off, int len)
         {
             if (len == 0) return 0;
@@ -256,7 +253,6 @@ namespace java.io
         private readonly bool autoFlush;
         public PrintStream(OutputStream output) : base(output.s) { }
         internal PrintStream(SysStream console) : base(console) { autoFlush = true; }
-        public virtual void print(string str) { Write(str ?? "null"); }
         public virtual void println(string str) { Write((str ?? "null") + Environment.NewLine); }
         private void Write(string str)
         {
@@ -270,7 +266,6 @@ namespace java.io
     public abstract class Reader
     {
         internal TextReader r;
-        protected Reader() { }
         internal Reader(TextReader r) { this.r = r; }
         public virtual bool ready() { return Io.Do(() => r.Peek() >= 0); }
         public virtual void close() { Io.Do(() => r.Dispose()); }

@@ -39,37 +39,31 @@ namespace java.lang
 
     public class Error : Throwable
     {
-        public Error() { }
         public Error(string message) : base(message) { }
     }
 
     public class InternalError : Error
     {
-        public InternalError() { }
         public InternalError(string message) : base(message) { }
     }
 
     public class NullPointerException : RuntimeException
     {
         public NullPointerException() { }
-        public NullPointerException(string message) : base(message) { }
     }
 
     public class NegativeArraySizeException : RuntimeException
     {
         public NegativeArraySizeException() { }
-        public NegativeArraySizeException(string message) : base(message) { }
     }
 
     public class InterruptedException : Exception
     {
         public InterruptedException() { }
-        public InterruptedException(string message) : base(message) { }
     }
 
     public class ClassNotFoundException : Exception
     {
-        public ClassNotFoundException() { }
         public ClassNotFoundException(string message) : base(message) { }
     }
 

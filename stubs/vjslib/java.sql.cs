@@ -8,14 +8,12 @@ namespace java.sql
 {
     public class SQLException : java.lang.Exception
     {
-        public SQLException() { }
         public SQLException(string reason) : base(reason) { }
     }
 
     public interface Connection
     {
         PreparedStatement prepareStatement(string sql);
-        void close();
     }
 
     public interface Statement
@@ -129,7 +127,6 @@ namespace java.sql
         private readonly NpgsqlConnection c;
         internal PgConnection(NpgsqlConnection c) { this.c = c; }
         public PreparedStatement prepareStatement(string sql) { return new PgStatement(c, Sql.Positional(sql)); }
-        public void close() { Sql.Do(() => c.Dispose()); }
     }
 
     internal sealed class PgStatement : PreparedStatement

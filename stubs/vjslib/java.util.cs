@@ -47,23 +47,16 @@ namespace java.util
     {
         object get(int index);
         object set(int index, object o);
-        void add(int index, object o);
-        object remove(int index);
-        int indexOf(object o);
-        ListIterator listIterator();
     }
 
     public interface Map
     {
         int size();
-        bool isEmpty();
         bool containsKey(object key);
         object get(object key);
         object put(object key, object value);
         object remove(object key);
         void clear();
-        Set keySet();
-        Collection values();
         Set entrySet();
 
         public interface Entry
@@ -151,10 +144,9 @@ namespace java.util
     public abstract class AbstractList : AbstractCollection, List
     {
         public abstract object get(int index);
-        public virtual object set(int index, object o) { throw new NotSupported(); }
+        public abstract object set(int index, object o);
         public virtual void add(int index, object o) { throw new NotSupported(); }
         public virtual object remove(int index) { throw new NotSupported(); }
-        public override bool add(object o) { add(size(), o); return true; }
         public virtual int indexOf(object o)
         {
             int n = size();
@@ -164,10 +156,6 @@ namespace java.util
         }
         public override Iterator iterator() { return new Itr(this); }
         public virtual ListIterator listIterator() { return new Itr(this); }
-        public override void clear()
-        {
-            for (int i = size() - 1; i >= 0; i--) remove(i);
-        }
         public override bool Equals(object o)
         {
             if (o == this) return true;
@@ -226,15 +214,9 @@ namespace java.util
         public override int indexOf(object o) { return items.IndexOf(o); }
     }
 
-    public class Vector : AbstractList
+    // Named only in using aliases.
+    public class Vector
     {
-        private readonly List<object> items = new List<object>();
-        public Vector() { }
-        public override object get(int index) { lock (items) return items[index]; }
-        public override int size() { lock (items) return items.Count; }
-        public override object set(int index, object o) { lock (items) { object old = items[index]; items[index] = o; return old; } }
-        public override void add(int index, object o) { lock (items) items.Insert(index, o); }
-        public override object remove(int index) { lock (items) { object old = items[index]; items.RemoveAt(index); return old; } }
     }
 
     internal sealed class ArrayAsList : AbstractList
@@ -407,7 +389,6 @@ namespace java.util
         public Hashtable(int initialCapacity, float loadFactor) { core = new MapCore(global::System.Math.Max(0, initialCapacity)); }
         private static object NotNull(object o) { return o ?? throw new java.lang.NullPointerException(); }
         public virtual int size() { lock (this) return core.Count; }
-        public virtual bool isEmpty() { return size() == 0; }
         public virtual bool containsKey(object key) { lock (this) return core.ContainsKey(NotNull(key)); }
         public virtual object get(object key) { lock (this) return core.Get(NotNull(key)); }
         public virtual object put(object key, object value)
@@ -429,8 +410,7 @@ namespace java.util
     public class Properties : Hashtable
     {
         public Properties() { }
-        public virtual string getProperty(string key) { return get(key) as string; }
-        public virtual string getProperty(string key, string defaultValue) { return getProperty(key) ?? defaultValue; }
+        public virtual string getProperty(string key, string defaultValue) { return get(key) as string ?? defaultValue; }
 
         // Java's properties syntax: ISO-8859-1, '#'/'!' comments, key ends at '=', ':' or white space, '\' escapes and line continuation.
         public virtual void load(java.io.InputStream inStream)
@@ -526,14 +506,11 @@ namespace java.util
             private readonly Map m;
             internal SynchronizedMap(Map m) { this.m = m; }
             public int size() { lock (this) return m.size(); }
-            public bool isEmpty() { lock (this) return m.isEmpty(); }
             public bool containsKey(object key) { lock (this) return m.containsKey(key); }
             public object get(object key) { lock (this) return m.get(key); }
             public object put(object key, object value) { lock (this) return m.put(key, value); }
             public object remove(object key) { lock (this) return m.remove(key); }
             public void clear() { lock (this) m.clear(); }
-            public Set keySet() { lock (this) return m.keySet(); }
-            public Collection values() { lock (this) return m.values(); }
             public Set entrySet() { lock (this) return m.entrySet(); }
             public override bool Equals(object o) { lock (this) return o == this || m.Equals(o); }
             public override int GetHashCode() { lock (this) return m.GetHashCode(); }
@@ -570,12 +547,8 @@ namespace java.util
     public class Date
     {
         internal readonly long millis;
-        public Date() : this(global::System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds()) { }
         internal Date(long millis) { this.millis = millis; }
         internal global::System.DateTime Local { get { return global::System.DateTimeOffset.FromUnixTimeMilliseconds(millis).LocalDateTime; } }
-        public override bool Equals(object o) { return o is Date d && d.millis == millis; }
-        public override int GetHashCode() { return (int)(millis ^ (millis >> 32)); }
-        public override string ToString() { return new java.text.SimpleDateFormat("EEE MMM dd HH:mm:ss zzz yyyy").format(this); }
     }
 
     public abstract class Calendar
@@ -611,14 +584,6 @@ namespace java.util
 
     public abstract class ResourceBundle
     {
-        protected abstract object handleGetObject(string key);
-
-        public string getString(string key)
-        {
-            if (handleGetObject(key) is string s) return s;
-            throw new java.lang.RuntimeException("Can't find resource for bundle " + GetType().FullName + ", key " + key);
-        }
-
         // A manifest resource NAME.properties or NAME.resources in a loaded assembly, else a file NAME.properties (dots as folders, or flat).
         public static ResourceBundle getBundle(string baseName)
         {
@@ -661,7 +626,6 @@ namespace java.util
         {
             private readonly Properties props;
             internal PropertyResourceBundle(Properties props) { this.props = props; }
-            protected override object handleGetObject(string key) { return props.get(key); }
         }
     }
 }
