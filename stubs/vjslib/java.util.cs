@@ -584,7 +584,7 @@ namespace java.util
 
     public abstract class ResourceBundle
     {
-        // A manifest resource NAME.properties or NAME.resources in a loaded assembly, else a file NAME.properties (dots as folders, or flat).
+        // A manifest resource NAME.properties in a loaded assembly (the project embeds its bundle).
         public static ResourceBundle getBundle(string baseName)
         {
             var props = new Properties();
@@ -593,25 +593,7 @@ namespace java.util
                 if (asm.IsDynamic) continue;
                 using (var s = asm.GetManifestResourceStream(baseName + ".properties"))
                     if (s != null) { props.load(new java.io.ByteArrayInputStream(ReadAll(s))); return new PropertyResourceBundle(props); }
-                using (var s = asm.GetManifestResourceStream(baseName + ".resources"))
-                    if (s != null)
-                    {
-                        using (var r = new global::System.Resources.ResourceReader(s))
-                            foreach (global::System.Collections.DictionaryEntry e in r)
-                                if (e.Value != null) props.put(e.Key, e.Value);
-                        return new PropertyResourceBundle(props);
-                    }
             }
-            foreach (string dir in new[] { global::System.Environment.CurrentDirectory, global::System.AppContext.BaseDirectory })
-                foreach (string name in new[] { baseName.Replace('.', '/') + ".properties", baseName + ".properties" })
-                {
-                    string path = global::System.IO.Path.Combine(dir, name);
-                    if (global::System.IO.File.Exists(path))
-                    {
-                        props.load(new java.io.ByteArrayInputStream((sbyte[])(object)global::System.IO.File.ReadAllBytes(path)));
-                        return new PropertyResourceBundle(props);
-                    }
-                }
             throw new java.lang.RuntimeException("Can't find bundle for base name " + baseName);
         }
 
