@@ -15,7 +15,7 @@ namespace com.priravik.rate.express.DataAccess
 		/// <summary>
 		/// dllImport pads each record to this many fields.
 		/// </summary>
-		static int MAX_NUMBER_OF_FIELDS;
+		static int MAX_NUMBER_OF_FIELDS = 17;
 		
 		public PostalServiceTable_dtlDataAccess(DataAccessHelper helper)
 		{
