@@ -24,8 +24,7 @@ namespace com.priravik.rate.express
 			com.priravik.rate.express.DataComponents.DomesticRateTableDataComponent dtc = new com.priravik.rate.express.DataComponents.DomesticRateTableDataComponent(dah);
 			// The second argument is passed as an empty string; the file name carries the .tbl
 			// extension itself.
-			com.priravik.rate.express.Entities.DomesticRateTable drt = dtc.load(meter, "", "0208753.tbl");
-			java.lang.System.@out.println("0208753 of meter " + meter + ": account " + drt.getAccountNumber() + ", " + drt.getStartDate() + "-" + drt.getEndDate() + ", " + drt.getDetails().getWeightBreak().size() + " weight breaks, loaded in " + (java.lang.System.currentTimeMillis() - stime) + " ms");
+			dtc.load(meter, "", "0208753.tbl");
 		}
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/Exception;")]
 		public static void  main(System.String[] args)

@@ -14,7 +14,7 @@ namespace com.priravik.rate.express.DataAccess
 		private DataAccessHelper helper = null;
 		
 		/// <summary>
-		/// Keeps the caller's helper as given.
+		/// Keeps the caller's helper as given; no loading is done here.
 		/// </summary>
 		public DomesticRateTable_detailsDataAccess(DataAccessHelper helper)
 		{

@@ -2,7 +2,7 @@ using com.priravik.rate.express.Entities;
 namespace com.priravik.rate.express.DataAccess
 {
 	/// <summary>
-	/// Stores the helper; dllImport parses one detail row.
+	/// Only stores the helper; no queries are defined here.
 	/// </summary>
 	public class EuroConv_dtlDataAccess
 	{

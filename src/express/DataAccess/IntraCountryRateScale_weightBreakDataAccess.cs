@@ -3,7 +3,7 @@ using com.priravik.rate.service;
 namespace com.priravik.rate.express.DataAccess
 {
 	/// <summary>
-	/// Holds the helper. MAX_NUMBER_OF_FIELDS is static and shared by every instance.
+	/// Holds the helper only. MAX_NUMBER_OF_FIELDS is static and shared by every instance.
 	/// </summary>
 	public class IntraCountryRateScale_weightBreakDataAccess
 	{

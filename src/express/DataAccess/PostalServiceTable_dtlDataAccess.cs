@@ -5,8 +5,8 @@ using com.ms.vjsharp.cor;
 namespace com.priravik.rate.express.DataAccess
 {
 	/// <summary>
-	/// Wraps a DataAccessHelper for postal service table detail rows; dllImport parses one
-	/// detail row.
+	/// Wraps a DataAccessHelper for postal service table detail rows; it adds no reading or writing
+	/// of its own.
 	/// </summary>
 	public class PostalServiceTable_dtlDataAccess
 	{

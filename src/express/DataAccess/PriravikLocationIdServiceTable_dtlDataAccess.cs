@@ -4,7 +4,7 @@ using com.priravik.rate.util;
 using System;
 namespace com.priravik.rate.express.DataAccess{
 	/// <summary>
-	/// Stores the helper it is given; dllImport parses one detail row.
+	/// Only stores the helper it is given; no queries are defined here.
 	/// </summary>
 	public class PriravikLocationIdServiceTable_dtlDataAccess : System.Object
 	{

@@ -8,7 +8,7 @@ namespace com.priravik.rate.express.DataAccess
 	using DataAccessHelper = com.priravik.rate.service.DataAccessHelper;
 	
 	/// <summary>
-	/// Keeps the data helper; dllImport parses one region detail row.
+	/// Keeps only the data helper for region detail data access.
 	/// </summary>
 	public class Region_dtlDataAccess
 	{

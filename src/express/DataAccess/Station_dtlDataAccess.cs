@@ -6,7 +6,7 @@ using java.sql;
 namespace com.priravik.rate.express.DataAccess
 {
 	/// <summary>
-	/// Stores the helper; dllImport parses one detail row.
+	/// Only stores the helper; it exposes no queries.
 	/// </summary>
 	public class Station_dtlDataAccess
 	{

@@ -4,8 +4,8 @@ using Microsoft.VisualJ.Runtime;
 namespace com.priravik.rate.express.DataAccess
 {
 	/// <summary>
-	/// Holds a helper for Alaska and Hawaii surcharge data access; dllImport parses one
-	/// detail row.
+	/// Holds a helper for Alaska and Hawaii surcharge data access; this class has no loading
+	/// methods.
 	/// </summary>
 	[UidGenerator(1,0,4)]
 	[com.ms.vjsharp.cor.JavaSignature("MjsMETOw0EABD/IqMD04lf6AYAOiAMoEhL8qkUtXD9uyIMIEEOslMLaUaWigGcHiAAB7VoJWcrIIkHHK/4o2jTQemPBsAMUOanqVNu+bcXoFAUAHESlwQflLuGy8ROnUKo9HyqmtnxObsSUUYkguKpKAIG2Zix+TwBiU0D5E2z3vhCS1QpjatTH7cVNqqKUHKOptquEkOk2cvnewmTZL0ws9zGG/yB/fpbTUzFs1aAHoAvHaPY8rjZ+0Ka7da7kv895vrk+0aeTxN7H7vr4GgJ9MK/wU/9HenR0N9oKKgofFfE3x5o6TfMd2Lfdutk1QzJ5/HJeysvxH/odiVRMOylrCwhGssJgK+NOk2jd/rq1z/T5l5BZipMedRm+JV8Z/I=")]

@@ -7,7 +7,7 @@ namespace com.priravik.rate.express.DataAccess {
     /// </summary>
     public class Surcharge_DecValDataAccess {
         /// <summary>
-        /// Holds the helper; dllImport parses one declared-value surcharge row.
+        /// Holds only the helper; no declared-value surcharge operations are defined here.
         /// </summary>
         private DataAccessHelper helper = null;
         private static int MAX_NUMBER_OF_FIELDS = 6;

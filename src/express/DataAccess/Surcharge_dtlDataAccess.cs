@@ -3,7 +3,7 @@ using com.priravik.rate.service;
 
 namespace com.priravik.rate.express.DataAccess {
     /// <summary>
-    /// Holds the helper; dllImport parses one surcharge detail row.
+    /// Holds only the helper; no surcharge detail operations are defined here.
     /// </summary>
     public class Surcharge_dtlDataAccess {
         private DataAccessHelper helper = null;
