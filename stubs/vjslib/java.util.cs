@@ -410,7 +410,7 @@ namespace java.util
     public class Properties : Hashtable
     {
         public Properties() { }
-        public virtual string getProperty(string key, string defaultValue) { return get(key) as string ?? defaultValue; }
+        public virtual string getProperty(string key, string defaultValue = null) { return get(key) as string ?? defaultValue; }
 
         // Java's properties syntax: ISO-8859-1, '#'/'!' comments, key ends at '=', ':' or white space, '\' escapes and line continuation.
         public virtual void load(java.io.InputStream inStream)
