@@ -1170,9 +1170,9 @@ namespace com.priravik.rate.ground {
                 System.String cacheKey= null;
                 if (!helper.getOnlineMode()) {
                     // Offline lookups are cached per lane, operating company and extra-service
-                    // code. The clearance fees are stored with them, so later requests reuse the
-                    // first request's fees.
-                    cacheKey = helper.getDataDirectory() + "/shared/ground_extra_service" + "-" + originCountry + "-" + destCountry + "-" + companyCode + "-" + extraServiceCode + "-SPEEDUP";
+                    // code, and per customs currency, value, account and ship date, which pick
+                    // the clearance fee and waiver stored with them.
+                    cacheKey = helper.getDataDirectory() + "/shared/ground_extra_service" + "-" + originCountry + "-" + destCountry + "-" + companyCode + "-" + extraServiceCode + "-" + customsCurrency + "-" + customsValue + "-" + accountNumber + "-" + shipDate + "-SPEEDUP";
                     asd = (com.priravik.rate.ground.Entities.SurchargeData)helper.getCache().get(cacheKey);
                 }
                 if (asd == null) {

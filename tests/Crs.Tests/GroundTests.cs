@@ -3,6 +3,7 @@ using System.IO;
 using com.priravik.rate;
 using Xunit;
 using Cache = com.priravik.rate.cache.Cache;
+using RateBean = com.priravik.rate.service.RateBean;
 using DataAccessHelper = com.priravik.rate.ground.dao.DataAccessHelper;
 using RateEngine = com.priravik.rate.ground.RateEngine;
 
@@ -63,6 +64,202 @@ namespace Crs.Tests
         private static string Today()
         {
             return DateTime.Now.ToString("yyyyMMdd");
+        }
+
+        /// <summary>RateBean from the sample properties, run from sample/ as the start runs.</summary>
+        private static RateBean SampleBean()
+        {
+            Directory.SetCurrentDirectory(Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(groundSource)))));
+            return new RateBean("c:/crsDotNet/properties/rating.properties.net");
+        }
+
+        private static readonly string groundSource = FindSampleGround();
+
+        private static string FindSampleGround()
+        {
+            string dir = AppContext.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "sample")))
+                dir = Path.GetDirectoryName(dir);
+            return Path.Combine(dir, "sample", "c:", "crsDotNet", "data", "ground");
+        }
+
+        /// <summary>A request from account (000000000 is rated as a counter rate on 322235003), shipped 2025-01-15.</summary>
+        private static RateRequest Ship(string service, string account, string fromZip, string fromCC, string toZip, string toCC, params UserPackage[] pkgs)
+        {
+            var r = new RateRequest();
+            r.setService(service);
+            r.setOrigin(new Location(fromZip, fromCC));
+            r.setDestination(new Location(toZip, toCC));
+            r.setShipperAccountNumber(account);
+            r.setShipDate("20250115");
+            r.setUserPackages(pkgs);
+            return r;
+        }
+
+        private static UserPackage Pkg(double pounds, int l, int w, int h, params string[] specialServices)
+        {
+            var pkg = new UserPackage(new Weight(pounds, "LBS"), new Dimension("IN", l, w, h));
+            pkg.setPackageCount(1);
+            if (specialServices.Length > 0)
+                pkg.setSpecialServices(specialServices);
+            return pkg;
+        }
+
+        private static double Amount(Surcharge[] surcharges, string code)
+        {
+            return Array.Find(surcharges, s => s.getCode() == code).getAmount();
+        }
+
+        [Fact]
+        public void HomeDeliveryCarriesItsResidentialChargeAndHomeDeliveryFuel()
+        {
+            // FXH zone 8 rates zone 908: 9.40; opco H adds SFHDUSRS = H table RESIDENT 2.05 (no fuel
+            // on it); H list fuel 8.00% of 9.40 = 0.75
+            Rate rate = SampleBean().getRate(Ship("FXH", "000000000", "44130", "US", "90210", "US", Pkg(1, 1, 1, 1))).getActualRate();
+
+            Assert.Equal(2.05, Amount(rate.getPackageRates()[0].getSurcharges(), "SFHDUSRS"), 2);
+            Assert.Equal(8.0, rate.getFuelPercent(), 2);
+            Assert.Equal(12.20, rate.getTotalNetCharge(), 2);
+        }
+
+        [Fact]
+        public void GroundReturnIsRaisedToTheFivePoundZoneEightRate()
+        {
+            // FXGR zone 2 rates zone 202: 6.10, below the return minimum 208/5 lb = 12.85; fuel
+            // 7.25% of 12.85 = 0.93
+            Rate rate = SampleBean().getRate(Ship("FXGR", "000000000", "44130", "US", "44333", "US", Pkg(1, 1, 1, 1))).getActualRate();
+
+            Assert.True(rate.getMinimumChargeApplied());
+            Assert.Equal(12.85, rate.getTotalNetFreight(), 2);
+            Assert.Equal(13.78, rate.getTotalNetCharge(), 2);
+        }
+
+        [Fact]
+        public void InternationalGroundEachWayAddsClearanceFeeAndTax()
+        {
+            RateBean bean = SampleBean();
+            RateRequest toCanada = Ship("FXI", "000000000", "44130", "US", "M5V3L9", "CA", Pkg(1, 1, 1, 1));
+            toCanada.setDeclaredValueCurrencyCode("USD");
+            toCanada.setIntlCustomsValue(420);
+            RateRequest toUs = Ship("FXI", "000000000", "M5V3L9", "CA", "44130", "US", Pkg(1, 1, 1, 1));
+            toUs.setDeclaredValueCurrencyCode("CAD");
+            toUs.setIntlCustomsValue(200);
+
+            Assert.Equal("51", bean.getZone(toCanada));
+            Rate rate = bean.getRate(toCanada).getActualRate();
+            // zone 51: 15.20; fuel 7.25% = 1.10; fee band 250.01-2500 USD = 2.40; HST 13% of 15.20 = 1.98
+            Assert.Equal(2.40, Amount(rate.getShipmentSurcharges(), "SCEF"), 2);
+            Assert.Equal(1.98, Amount(rate.getShipmentSurcharges(), "SCAHST"), 2);
+            Assert.Equal(20.68, rate.getTotalNetCharge(), 2);
+            rate = bean.getRate(toUs).getActualRate();
+            // zone 51: 16.40; fuel 1.19; fee 4.00 + ceil(200.01/100) x 1.50 = 8.50, waived to 50% = 4.25;
+            // GST 5% of net plus surcharges 21.84 = 1.09
+            Assert.Equal(4.25, Amount(rate.getShipmentSurcharges(), "SCEF"), 2);
+            Assert.Equal(1.09, Amount(rate.getShipmentSurcharges(), "SCAGST"), 2);
+            Assert.Equal(22.93, rate.getTotalNetCharge(), 2);
+        }
+
+        [Fact]
+        public void DiscountedAccountIsRaisedToItsMinimumByShrinkingDiscounts()
+        {
+            // 9.86 less base 10% 0.99, matrix 5% 0.49 and earned 3% 0.30 is 8.08, under the minimum
+            // 9.25: the 1.17 shortfall takes earned, matrix and 0.38 of base; fuel WAIVER 25% of list
+            // 7.25% = 5.43% of 9.25 = 0.50
+            Rate rate = SampleBean().getRate(Ship("FXG", "123456789", "44130", "US", "90210", "US", Pkg(1, 1, 1, 1))).getActualRate();
+            PackageRate pkg = rate.getPackageRates()[0];
+
+            Assert.Equal("PAYOR ACCOUNT", rate.getRateType());
+            Assert.Equal(9.25, pkg.getNetFreight(), 2);
+            Assert.Equal(0.61, pkg.getTotalFreightDiscount(), 2);
+            Assert.Equal(5.43, rate.getFuelPercent(), 2);
+            Assert.Equal(9.75, rate.getTotalNetCharge(), 2);
+        }
+
+        [Fact]
+        public void MultiweightIsTheActualRateWhenCheaper()
+        {
+            RateBean bean = SampleBean();
+            RateRequest request = Ship("FXG", "123456789", "44130", "US", "90210", "US", Pkg(1, 1, 1, 1));
+            request.getUserPackages()[0].setPackageCount(3);
+            request.setRateType("02");
+
+            RateResponse response = bean.getRate(request);
+
+            Assert.True(bean.getMultiWeightEnabled("123456789"));
+            Assert.False(bean.getMultiWeightEnabled("322235003"));
+            // account rate: 3 x 9.75 = 29.25; multiweight: 3 lb x 2.55 = 7.65, raised to the tier's
+            // minimum 20.00, plus fuel 5.43% of 6.66, 6.67, 6.67 = 3 x 0.36
+            Assert.Equal(29.25, response.getRateList()[0].getTotalNetCharge(), 2);
+            Assert.Equal("MULTIWEIGHT", response.getActualRateIndicator());
+            Assert.Equal(21.08, response.getActualRate().getTotalNetCharge(), 2);
+        }
+
+        [Fact]
+        public void DeliveryAreaTierTakesItsGroundExtraServiceAmount()
+        {
+            // 10001 is ground DAS tier 1: GRDCOM1 2.20; zone 5: 7.02; fuel 7.25% = 0.16 + 0.51
+            Rate rate = SampleBean().getRate(Ship("FXG", "000000000", "44130", "US", "10001", "US", Pkg(1, 1, 1, 1))).getActualRate();
+
+            Assert.Equal(2.20, Amount(rate.getPackageRates()[0].getSurcharges(), "SUSDAS"), 2);
+            Assert.Equal(9.89, rate.getTotalNetCharge(), 2);
+        }
+
+        [Fact]
+        public void DimAndOversizeBilledWeightsAreRated()
+        {
+            RateBean bean = SampleBean();
+            // 20x20x20 = 8000 cu in / 194 gives 42 lb: 32.45 + fuel 7.25% 2.35
+            Rate dim = bean.getRate(Ship("FXG", "000000000", "44130", "US", "90210", "US", Pkg(3, 20, 20, 20))).getActualRate();
+            // account flag O: length plus girth 88 > 84 is OS1, billed at the account's OV1 25 lb:
+            // 22.30 less base 10% 2.23 and earned 3% 0.67 = 19.40 + fuel 5.43% 1.05
+            Rate oversize = bean.getRate(Ship("FXG", "123456789", "44130", "US", "90210", "US", Pkg(10, 40, 12, 12))).getActualRate();
+
+            Assert.Equal(42, dim.getTotalBillingWeight().getAmount());
+            Assert.Equal(34.80, dim.getTotalNetCharge(), 2);
+            Assert.Equal("OS1", oversize.getPackageRates()[0].getWeightMethod());
+            Assert.Equal(25, oversize.getTotalBillingWeight().getAmount());
+            Assert.Equal(20.45, oversize.getTotalNetCharge(), 2);
+        }
+
+        [Fact]
+        public void DeclaredValueIsChargedPerStartedHundredUpToTheServiceMaximum()
+        {
+            RateBean bean = SampleBean();
+            UserPackage pkg = Pkg(1, 1, 1, 1, "USDECVAL");
+            pkg.setDeclaredValue(350);
+
+            // 4 started hundreds x DECVAL 0.75 = 3.00 (over DECVALMIN 2.25); 9.86 + fuel 0.71
+            Rate rate = bean.getRate(Ship("FXG", "000000000", "44130", "US", "90210", "US", pkg)).getActualRate();
+            Assert.Equal(3.00, Amount(rate.getPackageRates()[0].getSurcharges(), "USDECVAL"), 2);
+            Assert.Equal(13.57, rate.getTotalNetCharge(), 2);
+            pkg.setDeclaredValue(60000);
+            var e = Assert.Throws<RatingException>(() => bean.getRate(Ship("FXG", "000000000", "44130", "US", "90210", "US", pkg)));
+            Assert.Equal(918, e.getErrorCode());
+        }
+
+        [Fact]
+        public void DomesticRateWithoutCustomsCurrencyPassesTheUsClearanceFeeRows()
+        {
+            // clrnc_entr_fee has a US row; a US to US request names no customs currency
+            Rate rate = SampleBean().getRate(Ship("FXG", "000000000", "44130", "US", "90210", "US", Pkg(1, 1, 1, 1))).getActualRate();
+
+            Assert.Empty(rate.getShipmentSurcharges());
+            Assert.Equal(10.57, rate.getTotalNetCharge(), 2);
+        }
+
+        [Fact]
+        public void EachRequestGetsTheClearanceFeeOfItsOwnCustomsBand()
+        {
+            RateBean bean = SampleBean();
+            RateRequest first = Ship("FXI", "000000000", "44130", "US", "M5V3L9", "CA", Pkg(1, 1, 1, 1));
+            first.setDeclaredValueCurrencyCode("USD");
+            first.setIntlCustomsValue(420);
+            RateRequest second = Ship("FXI", "000000000", "44130", "US", "M5V3L9", "CA", Pkg(1, 1, 1, 1));
+            second.setDeclaredValueCurrencyCode("USD");
+            second.setIntlCustomsValue(200);
+
+            Assert.Equal(2.40, Amount(bean.getRate(first).getActualRate().getShipmentSurcharges(), "SCEF"), 2);
+            Assert.Equal(1.80, Amount(bean.getRate(second).getActualRate().getShipmentSurcharges(), "SCEF"), 2);
         }
 
         [Fact]

@@ -351,7 +351,7 @@ namespace com.priravik.rate.ground.dao.file
 				// A fee matches on exact country and currency and on an amount within [minimum,
 				// maximum], with both ends included. For example, amount 100 matches a row whose
 				// range is 0 to 100.
-				if (destCountry.Equals(clearanceEntryFee.getDestCountry()) && customsCurrency.Equals(clearanceEntryFee.getCustomsCurrency()) && (cstms_amt >= clearanceEntryFee.getMinimum()) && (cstms_amt <= clearanceEntryFee.getMaximum()))
+				if (destCountry.Equals(clearanceEntryFee.getDestCountry()) && System.String.Equals(customsCurrency, clearanceEntryFee.getCustomsCurrency()) && (cstms_amt >= clearanceEntryFee.getMinimum()) && (cstms_amt <= clearanceEntryFee.getMaximum()))
 					clearanceEntryFeeCollection2.add(clearanceEntryFee);
 			}
 			// Every matching row is returned, and the result is empty when nothing matches.
