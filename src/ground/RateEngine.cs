@@ -113,7 +113,7 @@ namespace com.priravik.rate.ground {
             this.helper = dah;
             this.ratingProperties = props;
             logger.debug("Initializing Ground Rating");
-            if (dah.getHelperType().Equals("ascii")) listRateTableCode = "0000";
+            if (dah.getHelperType().Equals("ascii") && listRateTableCode == null) listRateTableCode = "0000";
             this.checkForDataRefresh(false);
             eigDisabled = System.String.Equals(props.getProperty("rating.eigDisabled", "false"), "true", System.StringComparison.OrdinalIgnoreCase);
             surcharger = new GroundSurcharger(helper);

@@ -137,6 +137,8 @@ namespace Crs.Tests
         [Fact]
         public void InternationalGroundEachWayAddsClearanceFeeAndTax()
         {
+            // a second bean the same day keeps the list table code (2010) that CA origins rate on
+            SampleBean();
             RateBean bean = SampleBean();
             RateRequest toCanada = Ship("FXI", "000000000", "44130", "US", "M5V3L9", "CA", Pkg(1, 1, 1, 1));
             toCanada.setDeclaredValueCurrencyCode("USD");
