@@ -16,14 +16,20 @@ namespace Crs.Tests
     /// </summary>
     public class GroundTests
     {
+        private static readonly string sampleDir = FindSample();
         private static readonly string groundDir = CopySampleGroundData();
 
-        private static string CopySampleGroundData()
+        private static string FindSample()
         {
             string dir = AppContext.BaseDirectory;
             while (!Directory.Exists(Path.Combine(dir, "sample")))
                 dir = Path.GetDirectoryName(dir);
-            string source = Path.Combine(dir, "sample", "c:", "crsDotNet", "data", "ground");
+            return Path.Combine(dir, "sample");
+        }
+
+        private static string CopySampleGroundData()
+        {
+            string source = Path.Combine(sampleDir, "c:", "crsDotNet", "data", "ground");
             string target = Path.Combine(Path.GetTempPath(), "crs-ground-tests-" + Guid.NewGuid().ToString("N"));
             foreach (string file in Directory.GetFiles(source, "*.txt", SearchOption.AllDirectories))
             {
@@ -69,18 +75,8 @@ namespace Crs.Tests
         /// <summary>RateBean from the sample properties, run from sample/ as the start runs.</summary>
         private static RateBean SampleBean()
         {
-            Directory.SetCurrentDirectory(Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(groundSource)))));
+            Directory.SetCurrentDirectory(sampleDir);
             return new RateBean("c:/crsDotNet/properties/rating.properties.net");
-        }
-
-        private static readonly string groundSource = FindSampleGround();
-
-        private static string FindSampleGround()
-        {
-            string dir = AppContext.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "sample")))
-                dir = Path.GetDirectoryName(dir);
-            return Path.Combine(dir, "sample", "c:", "crsDotNet", "data", "ground");
         }
 
         /// <summary>A request from account (000000000 is rated as a counter rate on 322235003), shipped 2025-01-15.</summary>
