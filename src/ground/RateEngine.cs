@@ -113,7 +113,7 @@ namespace com.priravik.rate.ground {
             this.helper = dah;
             this.ratingProperties = props;
             logger.debug("Initializing Ground Rating");
-            if (dah.getHelperType().Equals("ascii")) listRateTableCode = "0000";
+            if (dah.getHelperType().Equals("ascii") && listRateTableCode == null) listRateTableCode = "0000";
             this.checkForDataRefresh(false);
             eigDisabled = System.String.Equals(props.getProperty("rating.eigDisabled", "false"), "true", System.StringComparison.OrdinalIgnoreCase);
             surcharger = new GroundSurcharger(helper);
@@ -1170,9 +1170,9 @@ namespace com.priravik.rate.ground {
                 System.String cacheKey= null;
                 if (!helper.getOnlineMode()) {
                     // Offline lookups are cached per lane, operating company and extra-service
-                    // code. The clearance fees are stored with them, so later requests reuse the
-                    // first request's fees.
-                    cacheKey = helper.getDataDirectory() + "/shared/ground_extra_service" + "-" + originCountry + "-" + destCountry + "-" + companyCode + "-" + extraServiceCode + "-SPEEDUP";
+                    // code, and per customs currency, value, account and ship date, which pick
+                    // the clearance fee and waiver stored with them.
+                    cacheKey = helper.getDataDirectory() + "/shared/ground_extra_service" + "-" + originCountry + "-" + destCountry + "-" + companyCode + "-" + extraServiceCode + "-" + customsCurrency + "-" + customsValue + "-" + accountNumber + "-" + shipDate + "-SPEEDUP";
                     asd = (com.priravik.rate.ground.Entities.SurchargeData)helper.getCache().get(cacheKey);
                 }
                 if (asd == null) {
