@@ -66,8 +66,8 @@ namespace Crs.Tests
         [Fact]
         public void ZoneWithoutRateTableInTheMeterIsMissingTable()
         {
-            // zip 443 is zone 5, whose scale 08755 has no table in the sample meter
-            RatingException e = Assert.Throws<RatingException>(() => Rate("44333"));
+            // zip 902 is zone 9, for which the repo row of service 1 names no scale
+            RatingException e = Assert.Throws<RatingException>(() => Rate("90210"));
             Assert.Equal(202, e.getErrorCode());
         }
     }

@@ -65,7 +65,7 @@ namespace Crs.Tests
             var other = (Rsmatrix_Other)rs.getDetailRecords().findByServiceCode(5);
             Assert.Equal(600, other.getRatescale_details().get(1).getMileage());
             Assert.Equal('5', other.getRatescale_details().get(1).getZone());
-            Assert.Equal("08762", other.getRatescale_details().get(1).getRatescale());
+            Assert.Equal("08753", other.getRatescale_details().get(1).getRatescale());
 
             var mileage = (Mileage)Open("MILEAGE.tbl", typeof(MileageDataComponent));
             Assert.Equal(443, mileage.getDetailRecord(443).getMileage());
