@@ -1314,7 +1314,8 @@ namespace com.priravik.rate.express
 
 		private string accountNumber;
 		private string meterNumber;
-		private static int maxBundleSize;
+		// No table, CUST field or comment gives a package count (README): no count bound, the CUST bundle weights decide.
+		private static int maxBundleSize = int.MaxValue;
 		private RateRequest request;
 		private Rate perPackageRate;
 		private Rate bundledPackageRate;

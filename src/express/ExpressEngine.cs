@@ -176,6 +176,11 @@ namespace com.priravik.rate.express
 		{
 			throw new RatingException(999, "getZone() unimplemented.");
 		}
+
+		public override bool getIsServiceDimmable(RateRequest request)
+		{
+			return getRater(request).getIsServiceDimmable(request);
+		}
 		
 		public virtual int getDomesticZoneFromGroundEngine(System.String originZip, System.String destZip)
 		{

@@ -29,8 +29,10 @@ namespace com.priravik.rate.express
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		public virtual bool getIsServiceDimmable(RateRequest request)
 		{
-			
-			return false;
+			// Dimmable when the rater has a dim divisor for the service and the first package.
+			Dimension d = request.getUserPackages()[0].getDimension();
+			int svc = getInternalSvcType(request.getService(), request.getMeterNumber(), false);
+			return getDimDivisorFactor((long) d.getLength() * d.getWidth() * d.getHeight(), false, false, "LBS", svc, false, 'D') > 0;
 		}
 
 		/// <summary>

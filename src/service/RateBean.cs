@@ -536,6 +536,13 @@ namespace com.priravik.rate.service
 			if (request.getMeterNumber() == null)
 				request.setMeterNumber("");
 			request.setMeterNumber(stripLeadingZeros(request.getMeterNumber()));
+			if (request.getOrigin() != null && request.getOrigin().getStateOrProvinceCode() == null)
+				request.getOrigin().setStateOrProvinceCode("");
+			if (request.getDestination() != null && request.getDestination().getStateOrProvinceCode() == null)
+				request.getDestination().setStateOrProvinceCode("");
+			for (int i = 0; request.getUserPackages() != null && i < request.getUserPackages().Length; i++)
+				if (request.getUserPackages()[i] != null && request.getUserPackages()[i].getSpecialServices() == null)
+					request.getUserPackages()[i].setSpecialServices(new System.String[0]);
 		}
 
 		public virtual System.String getVersion()
@@ -554,7 +561,11 @@ namespace com.priravik.rate.service
 		public virtual bool getIsServiceDimmable(RateRequest request)
 		{
 			completeRequest(request);
-			return getRateEngine(request, dah).getIsServiceDimmable(request);
+			Rater engine = getRateEngine(request, dah);
+			// Ground bills dim weight where its rate of the request used a dim divisor.
+			if (engine == groundEngine)
+				return engine.getRate(request).getActualRate().getDimDivisor() > 0;
+			return engine.getIsServiceDimmable(request);
 		}
 
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]

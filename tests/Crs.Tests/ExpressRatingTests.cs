@@ -26,17 +26,25 @@ namespace Crs.Tests
             return Path.Combine(dir, "sample", "c:", "crsDotNet", "data");
         }
 
+        private static com.priravik.rate.service.RateBean Bean()
+        {
+            var props = new java.util.Properties();
+            props.put("express.data.directory", Path.Combine(sampleData, "express"));
+            props.put("ground.data.directory", Path.Combine(sampleData, "ground"));
+            return new com.priravik.rate.service.RateBean(props);
+        }
+
         /// <summary>
         /// Rates one 5 lb package of 10x10x10 in, service 11, account 123456789 on meter 0750055
         /// through a RateBean on the sample installation.
         /// </summary>
         private static Rate RateOnSample(Location origin, Location destination, string currency)
         {
-            var props = new java.util.Properties();
-            props.put("express.data.directory", Path.Combine(sampleData, "express"));
-            props.put("ground.data.directory", Path.Combine(sampleData, "ground"));
-            var bean = new com.priravik.rate.service.RateBean(props);
+            return Bean().getRate(Request(origin, destination, currency, 1)).getActualRate();
+        }
 
+        private static RateRequest Request(Location origin, Location destination, string currency, int packages)
+        {
             var r = new RateRequest();
             r.setService("11");
             r.setShipperAccountNumber("123456789");
@@ -45,12 +53,14 @@ namespace Crs.Tests
             r.setCurrencyCode(currency);
             r.setOrigin(origin);
             r.setDestination(destination);
-            var pkg = new UserPackage(new Weight(5.0, "LBS"), new Dimension("IN", 10, 10, 10));
-            pkg.setPackageCount(1);
-            // the international and intra-Canada raters read the special services unguarded
-            pkg.setSpecialServices(new string[0]);
-            r.setUserPackages(new UserPackage[] { pkg });
-            return bean.getRate(r).getActualRate();
+            var pkgs = new UserPackage[packages];
+            for (int i = 0; i < packages; i++)
+            {
+                pkgs[i] = new UserPackage(new Weight(5.0, "LBS"), new Dimension("IN", 10, 10, 10));
+                pkgs[i].setPackageCount(1);
+            }
+            r.setUserPackages(pkgs);
+            return r;
         }
 
         private static double Fuel(PackageRate p)
@@ -75,6 +85,100 @@ namespace Crs.Tests
             // fixed fuel of 12.50% on the discounted freight
             Assert.Equal(3.59, Fuel(p), 2);
             Assert.Equal(32.29, rate.getTotalNetCharge(), 2);
+        }
+
+        [Fact]
+        public void DomesticLanesRateOnTheScalesTheirRsmatrixRowsName()
+        {
+            var origin = new Location("", "OH", "44130", "US");
+            // zip 432 is mileage zone 5; the repo row of service 1 names 08755 for zone 5
+            Rate rate = RateOnSample(origin, new Location("", "OH", "43215", "US"), "USD");
+            Assert.Equal("5", rate.getRateZone());
+            Assert.Equal("08755", rate.getRateScale());
+            PackageRate p = rate.getPackageRates()[0];
+            // 6 lbs billed on the 5 lb break of 0108755 is 39.00; zone 5 takes 1.50 off and the
+            // earned discount 10% of 39.00: 33.60, fuel 12.5% 4.20
+            Assert.Equal(39.0, p.getBaseCharge());
+            Assert.Equal(33.60, p.getNetFreight(), 2);
+            Assert.Equal(37.80, rate.getTotalNetCharge(), 2);
+
+            // service 30 is internal 5, scheme Y: mileage 125 falls in the first entry (150, zone 2,
+            // scale 08753); 0508753 gives 33.00 and no zone discount, the earned 8% is 2.64,
+            // fuel 12.5% of 30.36 is 3.80
+            RateRequest r = Request(origin, new Location("", "NY", "12545", "US"), "USD", 1);
+            r.setService("30");
+            rate = Bean().getRate(r).getActualRate();
+            Assert.Equal("2", rate.getRateZone());
+            Assert.Equal(30.36, rate.getPackageRates()[0].getNetFreight(), 2);
+            Assert.Equal(34.16, rate.getTotalNetCharge(), 2);
+        }
+
+        [Fact]
+        public void ListRateTypeAddsTheRateOfTheListMeter()
+        {
+            RateRequest r = Request(new Location("", "OH", "44130", "US"), new Location("", "NY", "12545", "US"), "USD", 1);
+            r.setRateType("01");
+            Rate[] rates = Bean().getRate(r).getRateList();
+
+            // rate type 01 takes the zone from the ground table (441 to 100-149 is zone 5) for
+            // both passes; the list pass reads rsmatrix and 0108755 from 9999999, whose rows are
+            // the meter's: 39.00 less 1.50 and 10% is 33.60, plus fuel 4.20
+            Assert.Equal(2, rates.Length);
+            Assert.Equal("PAYOR ACCOUNT", rates[0].getRateType());
+            Assert.Equal("PAYOR LIST", rates[1].getRateType());
+            Assert.Equal("08755", rates[1].getRateScale());
+            Assert.Equal(37.80, rates[1].getTotalNetCharge(), 2);
+        }
+
+        [Fact]
+        public void ThreePackagesRateAsOneBundleCheaperThanTheirPackages()
+        {
+            RateResponse rr = Bean().getRate(Request(new Location("", "OH", "44130", "US"), new Location("", "NY", "12545", "US"), "USD", 3));
+            Rate bundle = rr.getActualRate();
+
+            // each package alone is 32.29 (see DomesticPackageIsRatedThroughRateBean)
+            Assert.Equal(96.87, rr.getRateList()[1].getTotalNetCharge(), 2);
+            // the bundle of 3 x 6 lbs: 45.00 for 10 lbs plus 8 x 2.50 is 65.00; 18 lbs is outside
+            // the discount breaks of zone 3, so its default 5.00 applies, then 10% earned (6.50):
+            // 53.50, and fuel 12.5% of each package's share (17.84, 17.83, 17.83) is 3 x 2.23
+            Assert.Equal("PAYOR ACCOUNT SHIPMENT", bundle.getRateType());
+            Assert.Equal(65.0, System.Linq.Enumerable.Sum(bundle.getPackageRates(), p => p.getBaseCharge()), 2);
+            Assert.Equal(53.50, bundle.getTotalNetFreight(), 2);
+            Assert.Equal(60.19, bundle.getTotalNetCharge(), 2);
+        }
+
+        [Fact]
+        public void NatbPackageFromCanadaIsRatedOnTheDomesticTables()
+        {
+            RateRequest r = Request(new Location("", "ON", "M5V2T6", "CA"), new Location("", "NY", "12545", "US"), "USD", 1);
+            r.getUserPackages()[0].setSpecialServices(new[] { "NATB" });
+            Rate rate = Bean().getRate(r).getActualRate();
+
+            // the cust flags allow NATB: the domestic lane of DomesticPackageIsRatedThroughRateBean
+            Assert.Equal("3", rate.getRateZone());
+            Assert.Equal("08753", rate.getRateScale());
+            Assert.Contains(rate.getPackageRates()[0].getSurcharges(), s => s.getCode() == "5000");
+            Assert.Equal(28.70, rate.getTotalNetFreight(), 2);
+            Assert.Equal(32.29, rate.getTotalNetCharge(), 2);
+        }
+
+        [Fact]
+        public void ServiceIsDimmableWhereTheRaterHasADimDivisor()
+        {
+            var bean = Bean();
+            // service 1 has the zone segment divisor 194 for a package under one cubic foot
+            Assert.True(bean.getIsServiceDimmable(Request(new Location("", "OH", "44130", "US"), new Location("", "NY", "12545", "US"), "USD", 1)));
+            // the international rater has no divisor of its own
+            Assert.False(bean.getIsServiceDimmable(Request(new Location("", "OH", "44130", "US"), new Location("", "", "75008", "FR"), "USD", 1)));
+        }
+
+        [Fact]
+        public void WarmUpChecksRateOnTheSampleMeterOfTheBlankAccount()
+        {
+            // blank account and no meter: meter folder 0, whose CUST account is blank
+            var bean = Bean();
+            bean.checkDependenciesForExpressDomestic();
+            bean.checkDependenciesForExpressIntl();
         }
 
         [Fact]
@@ -110,6 +214,18 @@ namespace Crs.Tests
             Assert.Equal(62.10, p.getNetFreight(), 2);
             // the US row of type I in the fuel table: 15% of 62.10, rounded half up
             Assert.Equal(9.32, Fuel(p), 2);
+            Assert.Equal(71.42, rate.getTotalNetCharge(), 2);
+        }
+
+        [Fact]
+        public void InboundInternationalPackageIsRatedOnTheUsIndexRow()
+        {
+            // indextbl names I0001 for US; the FR row of type I in the fuel table is 15%
+            Rate rate = RateOnSample(new Location("", "", "75008", "FR"), new Location("", "OH", "44130", "US"), "USD");
+
+            Assert.Equal("I0001", rate.getRateScale());
+            Assert.Equal(69.0, rate.getPackageRates()[0].getBaseCharge());
+            Assert.Equal(62.10, rate.getPackageRates()[0].getNetFreight(), 2);
             Assert.Equal(71.42, rate.getTotalNetCharge(), 2);
         }
 

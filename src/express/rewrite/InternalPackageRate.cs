@@ -40,7 +40,8 @@ namespace com.priravik.rate.express.rewrite {
         
         public int bundleNumber;
         
-        private static readonly int[] codesToIgnoreForMulitplier;
+        // The code names no code to ignore.
+        private static readonly int[] codesToIgnoreForMulitplier = new int[0];
         
         public virtual com.priravik.rate.service.@internal.Weight getUnRoundedRatedWeight() {
             return unRoundedRatedWeight;

@@ -36,10 +36,10 @@ public class DomesticBundleRater
     /// </summary>
     private static long half = 50000L;
     /// <summary>
-    /// Limits how many packages go in one bundle when bundles are split. It is only read in the
-    /// bundle builders, and nothing shown ever assigns it, so it keeps its default value there.
+    /// Limits how many packages go in one bundle when bundles are split. No table, CUST field or
+    /// comment gives a count (README): no count bound, the CUST bundle weights decide.
     /// </summary>
-    private static int maxBundleSize;
+    private static int maxBundleSize = int.MaxValue;
     private DomesticRater dr = null;
     private DomesticRate perPackageRate = null;
     private DomesticRate bundledPackageRate = null;
