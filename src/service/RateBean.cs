@@ -564,7 +564,7 @@ namespace com.priravik.rate.service
 			Rater engine = getRateEngine(request, dah);
 			// Ground bills dim weight where its rate of the request used a dim divisor.
 			if (engine == groundEngine)
-				return engine.getRate(request).getActualRate().getDimDivisor() > 0;
+				return getRate(request).getActualRate().getDimDivisor() > 0;
 			return engine.getIsServiceDimmable(request);
 		}
 
