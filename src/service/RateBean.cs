@@ -557,6 +557,13 @@ namespace com.priravik.rate.service
 			// A blank ship date is today, as the ground and SmartPost code take it.
 			if (request.getShipDate() == null || request.getShipDate().Equals(""))
 				request.setShipDate(new java.text.SimpleDateFormat("yyyyMMdd").format(java.util.Calendar.getInstance().getTime()));
+			if (request.getOrigin() != null && request.getOrigin().getStateOrProvinceCode() == null)
+				request.getOrigin().setStateOrProvinceCode("");
+			if (request.getDestination() != null && request.getDestination().getStateOrProvinceCode() == null)
+				request.getDestination().setStateOrProvinceCode("");
+			for (int i = 0; request.getUserPackages() != null && i < request.getUserPackages().Length; i++)
+				if (request.getUserPackages()[i] != null && request.getUserPackages()[i].getSpecialServices() == null)
+					request.getUserPackages()[i].setSpecialServices(new System.String[0]);
 		}
 
 		public virtual System.String getVersion()
@@ -575,7 +582,11 @@ namespace com.priravik.rate.service
 		public virtual bool getIsServiceDimmable(RateRequest request)
 		{
 			completeRequest(request);
-			return getRateEngine(request, dah).getIsServiceDimmable(request);
+			Rater engine = getRateEngine(request, dah);
+			// Ground bills dim weight where its rate of the request used a dim divisor.
+			if (engine == groundEngine)
+				return getRate(request).getActualRate().getDimDivisor() > 0;
+			return engine.getIsServiceDimmable(request);
 		}
 
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
