@@ -160,6 +160,37 @@ namespace Crs.Tests
         }
 
         /// <summary>
+        /// Two packages with a special service go through the multiplier's comparison and the
+        /// shipment summary: 1 lb is 9.92 as above; 2 lb in zone 8 is 11.40, less 10% = 10.26,
+        /// fuel 12.5% = 1.28, 11.54; the shipment is 21.46.
+        /// </summary>
+        [Fact]
+        public void TwoPackagesWithASpecialServiceAreSummedIntoTheShipment()
+        {
+            var props = new java.util.Properties();
+            props.put("express.data.directory", Path.Combine(sampleData, "express"));
+            props.put("ground.data.directory", Path.Combine(sampleData, "ground"));
+            props.put("smartpost.data.directory", Path.Combine(sampleData, "smartpost"));
+            var r = new com.priravik.rate.RateRequest();
+            r.setService("SPPS");
+            r.setShipperAccountNumber("123456789");
+            r.setShipDate("20250615");
+            r.setCurrencyCode("USD");
+            r.setOrigin(new com.priravik.rate.Location("", "OH", "44130", "US"));
+            r.setDestination(new com.priravik.rate.Location("", "CA", "90210", "US"));
+            var packages = new com.priravik.rate.UserPackage[2];
+            for (int i = 0; i < 2; i++)
+            {
+                packages[i] = new com.priravik.rate.UserPackage(new com.priravik.rate.Weight(i + 1.0, "LBS"), new com.priravik.rate.Dimension("IN", 10, 8, 4));
+                packages[i].setPackageCount(1);
+                packages[i].setSpecialServices(new[] { "2" });
+            }
+            r.setUserPackages(packages);
+
+            Assert.Equal(21.46, new com.priravik.rate.service.RateBean(props).getRate(r).getActualRate().getTotalNetCharge(), 2);
+        }
+
+        /// <summary>
         /// The SmartPost warm-up rates SPPS 44333 to 44333 from hub 5379 for the list account with
         /// no ship date: RateBean takes today, which the CUST dates hold.
         /// </summary>

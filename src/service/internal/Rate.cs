@@ -150,7 +150,7 @@ namespace com.priravik.rate.service.@internal
             currencyCode = string.Copy(o.currencyCode);
             fixedFuelIndicator = o.fixedFuelIndicator;
             totalNetFreight = o.totalNetFreight;
-            rateScale = string.Copy(o.rateScale);
+            if (o.rateScale != null) rateScale = string.Copy(o.rateScale);
             errorCode = o.errorCode;
             totalFreightDiscount = o.totalFreightDiscount;
 
