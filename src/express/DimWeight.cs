@@ -355,8 +355,8 @@ namespace com.priravik.rate.express {
             com.priravik.rate.UserPackage up = new com.priravik.rate.UserPackage(new com.priravik.rate.Weight(packageWeight, weightType), new com.priravik.rate.Dimension("", length, height, width));
             com.priravik.rate.cache.Cache cache = new com.priravik.rate.cache.Cache("test");
             com.priravik.rate.service.DataAccessHelper helper = new com.priravik.rate.service.DataAccessHelper("./data/express", cache);
-            com.priravik.rate.express.Entities.Customer customerTable = (com.priravik.rate.express.Entities.Customer)(new com.priravik.rate.express.DataComponents.CustomerDataComponent(helper)).load(meterNumber, accountNumber, "cust");
-            com.priravik.rate.express.Entities.ZoneSegment zoneSegmentTable = (com.priravik.rate.express.Entities.ZoneSegment)(new com.priravik.rate.express.DataComponents.ZoneSegmentDataComponent(helper)).load(meterNumber, accountNumber, "zoneseg");
+            com.priravik.rate.express.Entities.Customer customerTable = (com.priravik.rate.express.Entities.Customer)(new com.priravik.rate.express.DataComponents.CustomerDataComponent(helper)).load(meterNumber, accountNumber, "CUST");
+            com.priravik.rate.express.Entities.ZoneSegment zoneSegmentTable = (com.priravik.rate.express.Entities.ZoneSegment)(new com.priravik.rate.express.DataComponents.ZoneSegmentDataComponent(helper)).load(meterNumber, accountNumber, "ZONESEG");
             DimWeight dimWeight = new DimWeight(origin, destination, customerTable, zoneSegmentTable);
             int originalInternalService = internalService;
             // The input service is changed to its international code before it is rated.

@@ -131,8 +131,7 @@ namespace com.priravik.rate.express
 					{
 						System.String subProgramSectionNumber = headerLine[i - 1];
 						
-						// Table files are kept under lower-case names, as the raters open them.
-						System.String outputFile = zoneDirectory.FullName + "/" + subProgramSectionNumber.ToLower() + tableExtension;
+						System.String outputFile = zoneDirectory.FullName + "/" + subProgramSectionNumber + tableExtension;
 						System.IO.StreamWriter dos = new System.IO.StreamWriter(outputFile);
 						dos.WriteLine(tableHeader);
 						

@@ -59,9 +59,11 @@ namespace com.priravik.rate.express
 		}
 		
 		/// <summary> Builds the data component with the helper and loads "meter/table" through it.
-		/// Table files are kept under lower-case names (as the importers write them) and the
-		/// loaders add ".tbl", so "CUST.tbl", "CUST" and "cust" are one file and one cache entry,
-		/// "meter/cust". A table that cannot be loaded gives null when it is optional.
+		/// Table files are kept under lower-case names (as service/ImportMeter writes them and
+		/// implementRates renames them) and the loaders add ".tbl", so "CUST.tbl", "CUST" and
+		/// "cust" are one file and one cache entry, "meter/cust"; the loaders that open through
+		/// System.IO rather than java.io need the name as it is on disk. A table that cannot be
+		/// loaded gives null when it is optional.
 		/// </summary>
 		public virtual System.Object openTable(System.String tableName, System.Type dataComponentClass, bool mandatory, int errorCode, System.String meterNumber)
 		{

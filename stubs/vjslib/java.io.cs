@@ -49,10 +49,32 @@ namespace java.io
         internal static byte[] B(sbyte[] b) { return (byte[])(object)b; }
 
         // Paths written for Windows ('\' separators) work here too.
-        internal static string P(string path)
+        internal static string Sep(string path)
         {
             if (path == null) throw new java.lang.NullPointerException();
             return Path.DirectorySeparatorChar == '/' ? path.Replace('\\', '/') : path;
+        }
+
+        // As on the file system the J# runtime ran on, names ignore case: a path that does not exist as
+        // written names the entry (each directory on the way, then the last name) that differs only in case.
+        internal static string P(string path)
+        {
+            path = Sep(path);
+            if (Path.DirectorySeparatorChar != '/' || Path.Exists(path)) return path;
+            string dir = null;
+            foreach (string name in path.Split('/'))
+            {
+                string p = dir == null ? name : dir + "/" + name;
+                string parent = dir == null ? "." : dir.Length == 0 ? "/" : dir;
+                if (name.Length > 0 && name != "." && name != ".." && !Path.Exists(p) && Directory.Exists(parent))
+                {
+                    string match = Directory.EnumerateFileSystemEntries(parent).Select(Path.GetFileName)
+                        .Where(n => string.Equals(n, name, StringComparison.OrdinalIgnoreCase)).OrderBy(n => n, StringComparer.Ordinal).FirstOrDefault();
+                    if (match != null) p = dir == null ? match : dir + "/" + match;
+                }
+                dir = p;
+            }
+            return dir;
         }
 
         internal static IOException Wrap(System.Exception e)
@@ -334,10 +356,10 @@ namespace java.io
         public static readonly string separator = Path.DirectorySeparatorChar.ToString();
         private readonly string path;
 
-        public File(string pathname) { path = Normalize(Io.P(pathname)); }
+        public File(string pathname) { path = Normalize(Io.Sep(pathname)); }
         public File(File parent, string child)
         {
-            child = Io.P(child);
+            child = Io.Sep(child);
             path = parent == null ? Normalize(child) : Normalize(parent.path.EndsWith(separator) ? parent.path + child : parent.path + separator + child);
         }
 
@@ -351,21 +373,25 @@ namespace java.io
         internal string getPath() { return path; }
         public string getName() { int i = path.LastIndexOf(Path.DirectorySeparatorChar); return i < 0 ? path : path.Substring(i + 1); }
         public string getAbsolutePath() { return Path.IsPathRooted(path) ? path : Path.Combine(Environment.CurrentDirectory, path); }
-        public string getCanonicalPath() { return Io.Do(() => Path.GetFullPath(path)); }
-        public bool exists() { return System.IO.File.Exists(path) || Directory.Exists(path); }
-        public bool isDirectory() { return Directory.Exists(path); }
+        // The file system is reached through the name Io.P resolves; the path stays as written.
+        private string R { get { return Io.P(path); } }
+        public string getCanonicalPath() { return Io.Do(() => Path.GetFullPath(R)); }
+        public bool exists() { return Path.Exists(R); }
+        public bool isDirectory() { return Directory.Exists(R); }
         public long lastModified()
         {
-            if (!exists()) return 0;
-            DateTime t = isDirectory() ? Directory.GetLastWriteTimeUtc(path) : System.IO.File.GetLastWriteTimeUtc(path);
+            string r = R;
+            if (!Path.Exists(r)) return 0;
+            DateTime t = Directory.Exists(r) ? Directory.GetLastWriteTimeUtc(r) : System.IO.File.GetLastWriteTimeUtc(r);
             return new DateTimeOffset(t).ToUnixTimeMilliseconds();
         }
         public bool delete()
         {
+            string r = R;
             try
             {
-                if (System.IO.File.Exists(path)) { System.IO.File.Delete(path); return true; }
-                if (Directory.Exists(path)) { Directory.Delete(path, false); return true; }
+                if (System.IO.File.Exists(r)) { System.IO.File.Delete(r); return true; }
+                if (Directory.Exists(r)) { Directory.Delete(r, false); return true; }
             }
             catch (System.Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException) { }
             return false;
@@ -373,10 +399,11 @@ namespace java.io
         public File[] listFiles() { return listFiles(null); }
         public File[] listFiles(FilenameFilter filter)
         {
-            if (!Directory.Exists(path)) return null;
+            string r = R;
+            if (!Directory.Exists(r)) return null;
             try
             {
-                return Directory.GetFileSystemEntries(path).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal)
+                return Directory.GetFileSystemEntries(r).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal)
                     .Where(n => filter == null || filter.accept(this, n)).Select(n => new File(this, n)).ToArray();
             }
             catch (System.Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException) { return null; }
@@ -384,15 +411,16 @@ namespace java.io
         public bool mkdirs()
         {
             if (exists()) return false;
-            try { Directory.CreateDirectory(path); return true; }
+            try { Directory.CreateDirectory(R); return true; }
             catch (System.Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException) { return false; }
         }
         public bool renameTo(File dest)
         {
+            string r = R;
             try
             {
-                if (System.IO.File.Exists(path)) { System.IO.File.Move(path, dest.path, false); return true; }
-                if (Directory.Exists(path)) { Directory.Move(path, dest.path); return true; }
+                if (System.IO.File.Exists(r)) { System.IO.File.Move(r, dest.R, false); return true; }
+                if (Directory.Exists(r)) { Directory.Move(r, dest.R); return true; }
             }
             catch (System.Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException) { }
             return false;

@@ -69,13 +69,13 @@ namespace com.priravik.rate.ground.dao.file
 
 			if (binary)
 			{
-				FileInfo f2 = new FileInfo(filename + ".bin");
-				if (f2.Exists)
+				java.io.File f2 = new java.io.File(filename + ".bin");
+				if (f2.exists())
 				{
-					FileInfo f1 = new FileInfo(filename);
+					java.io.File f1 = new java.io.File(filename);
 					// The binary file is used only when it is strictly newer than the text file; a
 					// text file edited afterwards forces a reparse and a fresh binary.
-					if (f1.LastWriteTime.Ticks < f2.LastWriteTime.Ticks) return loadBinary(filename);
+					if (f1.lastModified() < f2.lastModified()) return loadBinary(filename);
 				}
 			}
 

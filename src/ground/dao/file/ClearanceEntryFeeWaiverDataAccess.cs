@@ -69,13 +69,13 @@ namespace com.priravik.rate.ground.dao.file
 			if (binary == true)
 			{
 				// then check for existence of binary
-				System.IO.FileInfo fb = new System.IO.FileInfo(filename + ".bin");
-				if (fb.Exists == true)
+				java.io.File fb = new java.io.File(filename + ".bin");
+				if (fb.exists() == true)
 				{
-					System.IO.FileInfo f = new System.IO.FileInfo(filename);
+					java.io.File f = new java.io.File(filename);
 					// The binary is used only if it is strictly newer than the text file;
 					// otherwise the text is parsed and the binary is rewritten.
-					if (f.LastWriteTime < fb.LastWriteTime) 
+					if (f.lastModified() < fb.lastModified()) 
 						return loadBinary(filename);
 				}
 			}

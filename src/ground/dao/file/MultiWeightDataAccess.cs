@@ -63,13 +63,13 @@ namespace com.priravik.rate.ground.dao.@file
 			{
 				binaryfile = filename + ".bin";
 				
-				System.IO.FileInfo f1 = new System.IO.FileInfo(binaryfile);
-				if (f1.Exists)
+				java.io.File f1 = new java.io.File(binaryfile);
+				if (f1.exists())
 				{
-					System.IO.FileInfo f2 = new System.IO.FileInfo(filename);
+					java.io.File f2 = new java.io.File(filename);
 					// The binary copy is used only when strictly newer than the text file; an
 					// equal or older stamp forces a reparse and rewrite.
-					if (f2.LastWriteTimeUtc < f1.LastWriteTimeUtc)
+					if (f2.lastModified() < f1.lastModified())
 						return loadBinary(filename);
 				}
 			}

@@ -56,15 +56,15 @@ namespace com.priravik.rate.ground.dao.file
 				//if there is, check that it is newer than the text file
 				//if it is newer, call LoadList_bin, otherwise continue
 				//with the text file load
-				System.IO.FileInfo fileBin = new System.IO.FileInfo(filename + ".bin");
+				java.io.File fileBin = new java.io.File(filename + ".bin");
 				
-				if (fileBin.Exists)
+				if (fileBin.exists())
 				{
-					System.IO.FileInfo textFile = new System.IO.FileInfo(filename);
+					java.io.File textFile = new java.io.File(filename);
 					
 					// The binary copy is used only when it is strictly newer than the text file;
 					// equal timestamps fall through to the text load.
-					if (textFile.LastWriteTimeUtc < fileBin.LastWriteTimeUtc)
+					if (textFile.lastModified() < fileBin.lastModified())
 						return loadBinary(filename);
 				}
 			}
