@@ -41,7 +41,7 @@ namespace com.priravik.rate.service
         private short DLL_FILE_TYPE_LEN = 3;
         private short DLL_DATE_START = 12;
         private short DLL_DATE_LEN = 8;
-        private short DLL_TOT_PIECES_START = 18;
+        private short DLL_TOT_PIECES_START = 20;
         private short DLL_TOT_PIECES_LEN = 3;
         private short DLL_SWVER_START = 23;
         private short DLL_SWVER_LEN = 8;
@@ -120,9 +120,11 @@ namespace com.priravik.rate.service
                     header.setTotalPieces(hdr.Substring(DLL_TOT_PIECES_START,
                         DLL_TOT_PIECES_LEN));
                     header.setDllDate(hdr.Substring(DLL_DATE_START, DLL_DATE_LEN));
-                    // Component types missing from supportedComponents give a null suffix, so file
-                    // names end in "null".
+                    // A component type missing from supportedComponents is refused before any table
+                    // is written.
                     suffix = tableType(header.getFileType());
+                    if (suffix == null)
+                        throw new RatingException(927, "Data component '" + header.getFileType() + "' not recognized.");
                 }
                 var c = '\0';
                 // Everything before the first '|' is skipped; for headed files this is the
@@ -343,8 +345,8 @@ namespace com.priravik.rate.service
             DLL_FILE_TYPE_LEN = 3;
             DLL_DATE_START = 10;
             DLL_DATE_LEN = 8;
-            // Total pieces stays at 18 in both layouts, so in the seven-digit layout it overlaps
-            // the end of the date field, which runs 10 to 17.
+            // Total pieces follows the date field, which runs 10 to 17 here and 12 to 19 in the
+            // nine-digit layout.
             DLL_TOT_PIECES_START = 18;
             DLL_TOT_PIECES_LEN = 3;
             DLL_SWVER_START = 21;
@@ -360,7 +362,7 @@ namespace com.priravik.rate.service
             DLL_FILE_TYPE_LEN = 3;
             DLL_DATE_START = 12;
             DLL_DATE_LEN = 8;
-            DLL_TOT_PIECES_START = 18;
+            DLL_TOT_PIECES_START = 20;
             DLL_TOT_PIECES_LEN = 3;
             DLL_SWVER_START = 23;
             DLL_SWVER_LEN = 8;
@@ -406,7 +408,8 @@ namespace com.priravik.rate.service
             ".uk_priority_delivery_time_cutoffs", "501",
             ".uk_economy_delivery_service_date_values", "cshipreg", ".cpress_surcharges", "cshiplis", ".rrate",
             "pship", ".resid", "oship", ".crs_priority_post_charges_table", "ivatax", ".ivatax",
-            "smartpost_extra_service", "smartpost_base_rate", "smartpost_hub_to_hub", "smartpost_list_fuel", "smartpost_das_postal", "smartpost_zip_zone"
+            "smartpost_extra_service", "smartpost_base_rate", "smartpost_hub_to_hub", "smartpost_list_fuel", "smartpost_das_postal", "smartpost_zip_zone",
+            "070", "070", "071", "071", "080", "080", "082", "082", "130", "131", "230", "231"
         };
         private void init(char type, String dataDirectory, Cache cache)
         {
