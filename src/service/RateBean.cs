@@ -563,15 +563,48 @@ namespace com.priravik.rate.service
 			return ((com.priravik.rate.ground.RateEngine) groundEngine).getMultiWeightEnabled(gdah, accountNumber);
 		}
 
-		/// <summary> Imports each ground data bundle (a zip) into the ground data directory, then puts
-		/// the new tables in force for every account.
+		/// <summary> Imports each file into the ground data directory and puts its tables in force:
+		/// a ground data bundle (a .zip) through ImportData, for every account; any other file is the
+		/// meter's downloaded rate file, whose header the ground engine's importer reads (the meter
+		/// number is the account its own tables go to).
 		/// </summary>
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		public virtual void loadData(System.String[] filenames, System.String meter)
 		{
+			System.String date = new java.text.SimpleDateFormat("yyyyMMdd").format(new java.util.GregorianCalendar().getTime());
 			for (int i = 0; i < filenames.Length; i++)
-				com.priravik.rate.ground.ImportData.doImport(filenames[i], gdah.getDataDirectory());
-			groundEngine.implementRates(meter, "*", gdah);
+			{
+				if (filenames[i].EndsWith(".zip", StringComparison.OrdinalIgnoreCase))
+				{
+					com.priravik.rate.ground.ImportData.doImport(filenames[i], gdah.getDataDirectory());
+					groundEngine.implementRates(meter, "*", gdah);
+				}
+				else
+				{
+					DllHeader header = ((com.priravik.rate.ground.RateEngine) groundEngine).implementRates(meter, meter, date, 'G', filenames[i]);
+					removeOnlyChangedFiles(groundCache, "/", header.getFilesFound());
+				}
+			}
+		}
+
+		/// <summary> Puts in force the tables a meter's import left as .new (or .fut) files and
+		/// removes the changed files, the imported table names (DllHeader.getFilesFound()), from the
+		/// caches: ground types (G, S) through the ground engine for every account folder, the
+		/// express types (D, I, C, E, X, Y, Z, O...) through the express engine, whose code is returned.
+		/// </summary>
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
+		public virtual int implementRates(System.String meter, System.String account, System.String date, char type, System.String[] files)
+		{
+			if (type == 'G' || type == 'S')
+			{
+				int code = groundEngine.implementRates(meter, "*", gdah);
+				removeOnlyChangedFiles(groundCache, "/", files);
+				return code;
+			}
+			meter = stripLeadingZeros(meter);
+			int result = expressEngine.implementRates(meter, account, dah, date, type);
+			removeOnlyChangedFiles(expressCache, meter + (type == 'Y' || type == 'Z' ? "_list/" : "/"), files);
+			return result;
 		}
 
 		/// <summary> A request counts for retail unless its rate type contains "01".</summary>
