@@ -131,7 +131,10 @@ namespace com.priravik.rate.express
 					{
 						System.String subProgramSectionNumber = headerLine[i - 1];
 						
-						System.String outputFile = zoneDirectory.FullName + "/" + subProgramSectionNumber + tableExtension;
+						// Written under the lower-case name: implementRates reads rsmatrix, pcindex and
+						// rspostal through loaders that open with System.IO, where java.io's case
+						// resolution does not reach.
+						System.String outputFile = zoneDirectory.FullName + "/" + subProgramSectionNumber.ToLower() + tableExtension;
 						System.IO.StreamWriter dos = new System.IO.StreamWriter(outputFile);
 						dos.WriteLine(tableHeader);
 						
