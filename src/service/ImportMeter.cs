@@ -409,7 +409,7 @@ namespace com.priravik.rate.service
             ".uk_economy_delivery_service_date_values", "cshipreg", ".cpress_surcharges", "cshiplis", ".rrate",
             "pship", ".resid", "oship", ".crs_priority_post_charges_table", "ivatax", ".ivatax",
             "smartpost_extra_service", "smartpost_base_rate", "smartpost_hub_to_hub", "smartpost_list_fuel", "smartpost_das_postal", "smartpost_zip_zone",
-            "070", "070", "071", "071", "080", "080", "082", "082", "130", "131", "230", "231"
+            "065", "065", "070", "070", "071", "071", "080", "080", "082", "082", "083", "083", "087", "087", "130", "131", "230", "231"
         };
         private void init(char type, String dataDirectory, Cache cache)
         {

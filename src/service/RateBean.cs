@@ -589,16 +589,18 @@ namespace com.priravik.rate.service
 
 		/// <summary> Puts in force the tables a meter's import left as .new (or .fut) files and
 		/// removes the changed files, the imported table names (DllHeader.getFilesFound()), from the
-		/// caches: ground types (G, S) through the ground engine for every account folder, the
-		/// express types (D, I, C, E, X, Y, Z, O...) through the express engine, whose code is returned.
+		/// caches: ground (G, S) and SmartPost (P, W, A) types through the ground engine for every
+		/// account folder of their data, the express types (D, I, C, E, X, Y, Z, O...) through the
+		/// express engine, whose code is returned.
 		/// </summary>
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		public virtual int implementRates(System.String meter, System.String account, System.String date, char type, System.String[] files)
 		{
-			if (type == 'G' || type == 'S')
+			if (type == 'G' || type == 'S' || type == 'P' || type == 'W' || type == 'A')
 			{
-				int code = groundEngine.implementRates(meter, "*", gdah);
-				removeOnlyChangedFiles(groundCache, "/", files);
+				bool ground = type == 'G' || type == 'S';
+				int code = groundEngine.implementRates(meter, "*", ground ? gdah : smartpostDah);
+				removeOnlyChangedFiles(ground ? groundCache : smartpostCache, "/", files);
 				return code;
 			}
 			meter = stripLeadingZeros(meter);

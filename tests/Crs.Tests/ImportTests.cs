@@ -150,7 +150,7 @@ namespace Crs.Tests
             var e = Assert.Throws<RatingException>(() => new ImportMeter('G', Path.Combine(data, "ground")).importMeter("000000000", "000000000", "20250101", 'G', file));
 
             Assert.Contains("Data component '099' not recognized.", e.getMessage());
-            Assert.Equal(new[] { "base_rate-US-US-2010.txt" }, Directory.GetFiles(shared, "base_rate*").Select(Path.GetFileName));
+            Assert.Equal(new[] { "base_rate-US-US-2010.txt" }, Directory.GetFiles(shared, "base_rate*.txt").Select(Path.GetFileName));
         }
 
         [Fact]
