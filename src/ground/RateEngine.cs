@@ -2037,7 +2037,8 @@ namespace com.priravik.rate.ground {
                     java.lang.StringBuffer sb= new java.lang.StringBuffer(outDat.getAbsolutePath());
                     // Builds the cache key from the path: backslashes become '/', any drive prefix
                     // up to ':' is removed, and the path is cut at the first '.'. For example,
-                    // C:\data\0\base.txt becomes /data/0/base.
+                    // C:\data\0\base.txt becomes /data/0/base. The readers' keys keep the drive, so
+                    // every key that holds this one is removed.
                     for (int k= 0; k < sb.length(); k++) {
                         char c= sb.charAt(k);
                         if (c == '\\') sb.setCharAt(k, '/'); else if (c == '.') {
@@ -2050,7 +2051,7 @@ namespace com.priravik.rate.ground {
                     }
                     System.String fixedUpPath= sb.ToString();
                     logger.debug("removing '"+fixedUpPath+ "' from ground cache.");
-                    dah.getCache().remove(fixedUpPath);
+                    dah.getCache().removeMultiple(fixedUpPath);
                 }
             }
         }

@@ -145,12 +145,15 @@ namespace Crs.Tests
         {
             string data = CopyOfSampleData();
             string shared = Path.Combine(data, "ground", "shared");
+            string[] before = Directory.GetFiles(shared);
+            string live = File.ReadAllText(Path.Combine(shared, "base_rate-US-US-2010.txt"));
             string file = MeterFile(data, "000000000099" + "20250101" + "001" + "GRND0001" + "Y", Table("base_rate-us-us-2010", new[] { "x" }));
 
             var e = Assert.Throws<RatingException>(() => new ImportMeter('G', Path.Combine(data, "ground")).importMeter("000000000", "000000000", "20250101", 'G', file));
 
             Assert.Contains("Data component '099' not recognized.", e.getMessage());
-            Assert.Equal(new[] { "base_rate-US-US-2010.txt" }, Directory.GetFiles(shared, "base_rate*.txt").Select(Path.GetFileName));
+            Assert.Equal(before, Directory.GetFiles(shared));
+            Assert.Equal(live, File.ReadAllText(Path.Combine(shared, "base_rate-US-US-2010.txt")));
         }
 
         [Fact]

@@ -78,7 +78,9 @@ namespace Crs.Tests
         [Fact]
         public void LoadDataPutsAnImportedGroundBundleInForce()
         {
-            string ground = Path.Combine(Path.GetTempPath(), "crs-loaddata-" + Guid.NewGuid().ToString("N"));
+            // a copy of the sample start: the data directory is the relative c:/crsDotNet/... path
+            string root = Path.Combine(Path.GetTempPath(), "crs-loaddata-" + Guid.NewGuid().ToString("N"));
+            string ground = Path.Combine(root, "c:", "crsDotNet", "data", "ground");
             string source = Path.Combine(sampleDir, "c:", "crsDotNet", "data", "ground");
             foreach (string file in Directory.GetFiles(source, "*.txt", SearchOption.AllDirectories))
             {
@@ -95,7 +97,8 @@ namespace Crs.Tests
                     w.Write("orig_zip~dest_zip_low~dest_zip_high~zone\n441~900~961~5\n");
             }
             var props = new java.util.Properties();
-            props.put("ground.data.directory", ground);
+            props.put("ground.data.directory", "c:/crsDotNet/data/ground");
+            Directory.SetCurrentDirectory(root);
             var bean = new RateBean(props);
             RateRequest request = TestClassRequest();
 
