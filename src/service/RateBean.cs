@@ -632,7 +632,8 @@ namespace com.priravik.rate.service
 			{
 				bool ground = type == 'G' || type == 'S';
 				int code = groundEngine.implementRates(meter, "*", ground ? gdah : smartpostDah);
-				removeOnlyChangedFiles(ground ? groundCache : smartpostCache, "/", files);
+				// The SmartPost DataComponents cache a table under its name alone.
+				removeOnlyChangedFiles(ground ? groundCache : smartpostCache, ground ? "/" : "", files);
 				return code;
 			}
 			meter = stripLeadingZeros(meter);
