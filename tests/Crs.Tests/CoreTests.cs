@@ -160,10 +160,7 @@ namespace Crs.Tests
         [Fact]
         public void RateTablePrintersPrintTheSampleMetersScales()
         {
-            string dir = AppContext.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "sample")))
-                dir = Path.GetDirectoryName(dir);
-            string meter = Path.Combine(dir, "sample", "c:", "crsDotNet", "data", "express", "750055");
+            string meter = Path.Combine(Sample.Data, "express", "750055");
             DataAccessHelper dah = new DataAccessHelper(meter, new Cache("printer"));
 
             string dom = DomRateTablePrinter.convertDomesticRateTableToString(

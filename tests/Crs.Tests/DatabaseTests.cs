@@ -14,16 +14,6 @@ namespace Crs.Tests
     /// </summary>
     public class DatabaseTests
     {
-        private static readonly string sampleData = FindSampleData();
-
-        private static string FindSampleData()
-        {
-            string dir = AppContext.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "sample")))
-                dir = Path.GetDirectoryName(dir);
-            return Path.Combine(dir, "sample", "c:", "crsDotNet", "data");
-        }
-
         private static string Env(string name)
         {
             string value = Environment.GetEnvironmentVariable(name);
@@ -34,10 +24,7 @@ namespace Crs.Tests
 
         private static RateBean NewBean()
         {
-            var props = new java.util.Properties();
-            props.put("express.data.directory", Path.Combine(sampleData, "express"));
-            props.put("ground.data.directory", Path.Combine(sampleData, "ground"));
-            props.put("smartpost.data.directory", Path.Combine(sampleData, "smartpost"));
+            var props = Sample.Properties(Sample.Data);
             props.put("helper.type", "sql");
             props.put("db.url", Env("CRS_DB_URL"));
             props.put("db.user", Env("CRS_DB_USER"));

@@ -16,22 +16,9 @@ namespace Crs.Tests
     /// </summary>
     public class ExpressRatingTests
     {
-        private static readonly string sampleData = FindSampleData();
-
-        private static string FindSampleData()
-        {
-            string dir = AppContext.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "sample")))
-                dir = Path.GetDirectoryName(dir);
-            return Path.Combine(dir, "sample", "c:", "crsDotNet", "data");
-        }
-
         private static com.priravik.rate.service.RateBean Bean()
         {
-            var props = new java.util.Properties();
-            props.put("express.data.directory", Path.Combine(sampleData, "express"));
-            props.put("ground.data.directory", Path.Combine(sampleData, "ground"));
-            return new com.priravik.rate.service.RateBean(props);
+            return new com.priravik.rate.service.RateBean(Sample.Properties(Sample.Data));
         }
 
         /// <summary>

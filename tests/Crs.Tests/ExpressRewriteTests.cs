@@ -15,23 +15,10 @@ namespace Crs.Tests
     /// </summary>
     public class ExpressRewriteTests
     {
-        private static readonly string sampleData = FindSampleData();
-
-        private static string FindSampleData()
-        {
-            string dir = AppContext.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "sample")))
-                dir = Path.GetDirectoryName(dir);
-            return Path.Combine(dir, "sample", "c:", "crsDotNet", "data");
-        }
-
         private static I.RateResponse Rate(Location destination, double lbs = 1.0, com.priravik.rate.service.DataAccessHelper dah = null)
         {
             // The bean sets the express data directory that the domestic rater's DAS tiers read.
-            var props = new java.util.Properties();
-            props.put("express.data.directory", Path.Combine(sampleData, "express"));
-            props.put("ground.data.directory", Path.Combine(sampleData, "ground"));
-            new com.priravik.rate.service.RateBean(props);
+            new com.priravik.rate.service.RateBean(Sample.Properties(Sample.Data));
 
             var r = new RateRequest();
             r.setService("11");
@@ -48,7 +35,7 @@ namespace Crs.Tests
             pkg.setPackageCount(1);
             pkg.setSpecialServices(new string[0]);
             r.setUserPackages(new UserPackage[] { pkg });
-            dah ??= new com.priravik.rate.service.DataAccessHelper(Path.Combine(sampleData, "express"), new Cache("express-rewrite-tests"));
+            dah ??= new com.priravik.rate.service.DataAccessHelper(Path.Combine(Sample.Data, "express"), new Cache("express-rewrite-tests"));
             return new ExpressEngine().getRate(dah, new I.RateRequest(r));
         }
 
@@ -60,7 +47,7 @@ namespace Crs.Tests
         [Fact]
         public void DomesticPackageIsRatedOnTheBreakOfItsWeightAsTheMainEngineDoes()
         {
-            var dah = new com.priravik.rate.service.DataAccessHelper(Path.Combine(sampleData, "express"), new Cache("express-rewrite-tests"));
+            var dah = new com.priravik.rate.service.DataAccessHelper(Path.Combine(Sample.Data, "express"), new Cache("express-rewrite-tests"));
             I.Rate rate = Rate(new Location("", "DC", "20500", "US"), 3.0, dah).actualRate;
 
             Assert.Equal("PAYOR ACCOUNT", rate.rateType);
@@ -126,10 +113,7 @@ namespace Crs.Tests
         [Fact]
         public void IntraMexicoIsRatedThroughRateBeanWithTheIvaOfItsOrigin()
         {
-            var props = new java.util.Properties();
-            props.put("express.data.directory", Path.Combine(sampleData, "express"));
-            props.put("ground.data.directory", Path.Combine(sampleData, "ground"));
-            var bean = new com.priravik.rate.service.RateBean(props);
+            var bean = new com.priravik.rate.service.RateBean(Sample.Properties(Sample.Data));
             foreach (var (origin, iva) in new[] { ("06600", 43.20), ("22000", 21.60) })
             {
                 var r = new RateRequest();

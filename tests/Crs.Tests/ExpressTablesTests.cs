@@ -19,15 +19,7 @@ namespace Crs.Tests
     {
         private const string Meter = "750055";
 
-        private static readonly string dataDir = FindSampleExpressData();
-
-        private static string FindSampleExpressData()
-        {
-            string dir = AppContext.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "sample")))
-                dir = Path.GetDirectoryName(dir);
-            return Path.Combine(dir, "sample", "c:", "crsDotNet", "data", "express");
-        }
+        private static readonly string dataDir = Path.Combine(Sample.Data, "express");
 
         private static Util NewUtil(string dir)
         {

@@ -16,29 +16,7 @@ namespace Crs.Tests
     /// </summary>
     public class GroundTests
     {
-        private static readonly string sampleDir = FindSample();
-        private static readonly string groundDir = CopySampleGroundData();
-
-        private static string FindSample()
-        {
-            string dir = AppContext.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "sample")))
-                dir = Path.GetDirectoryName(dir);
-            return Path.Combine(dir, "sample");
-        }
-
-        private static string CopySampleGroundData()
-        {
-            string source = Path.Combine(sampleDir, "c:", "crsDotNet", "data", "ground");
-            string target = Path.Combine(Path.GetTempPath(), "crs-ground-tests-" + Guid.NewGuid().ToString("N"));
-            foreach (string file in Directory.GetFiles(source, "*.txt", SearchOption.AllDirectories))
-            {
-                string copy = Path.Combine(target, Path.GetRelativePath(source, file));
-                Directory.CreateDirectory(Path.GetDirectoryName(copy));
-                File.Copy(file, copy);
-            }
-            return target;
-        }
+        private static readonly string groundDir = Sample.Copy(Path.Combine(Sample.Data, "ground"), "*.txt");
 
         private static RateEngine NewEngine()
         {
@@ -75,7 +53,7 @@ namespace Crs.Tests
         /// <summary>RateBean from the sample properties, run from sample/ as the start runs.</summary>
         private static RateBean SampleBean()
         {
-            Directory.SetCurrentDirectory(sampleDir);
+            Directory.SetCurrentDirectory(Sample.Dir);
             return new RateBean("c:/crsDotNet/properties/rating.properties.net");
         }
 

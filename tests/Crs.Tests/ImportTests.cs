@@ -14,34 +14,9 @@ namespace Crs.Tests
     /// </summary>
     public class ImportTests
     {
-        private static readonly string sampleData = FindSampleData();
-
-        private static string FindSampleData()
-        {
-            string dir = AppContext.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "sample")))
-                dir = Path.GetDirectoryName(dir);
-            return Path.Combine(dir, "sample", "c:", "crsDotNet", "data");
-        }
-
-        private static string CopyOfSampleData()
-        {
-            string copy = Path.Combine(Path.GetTempPath(), "crs-import-" + Guid.NewGuid().ToString("N"));
-            foreach (string file in Directory.GetFiles(sampleData, "*", SearchOption.AllDirectories))
-            {
-                string to = Path.Combine(copy, Path.GetRelativePath(sampleData, file));
-                Directory.CreateDirectory(Path.GetDirectoryName(to));
-                File.Copy(file, to);
-            }
-            return copy;
-        }
-
         private static RateBean Bean(string data)
         {
-            var props = new java.util.Properties();
-            props.put("express.data.directory", Path.Combine(data, "express"));
-            props.put("ground.data.directory", Path.Combine(data, "ground"));
-            return new RateBean(props);
+            return new RateBean(Sample.Properties(data));
         }
 
         private static string Table(string name, string[] rows)
@@ -64,7 +39,7 @@ namespace Crs.Tests
         [Fact]
         public void ImplementRatesPutsAnImportedExpressMeterInForceForTheNextRate()
         {
-            string data = CopyOfSampleData();
+            string data = Sample.Copy(Sample.Data, "*");
             string meter = Path.Combine(data, "express", "750055");
             // the meter's domestic tables from the sample; rgx280 holds only its header, rsmatrix
             // names only the scale 08753 the sample has (services 01 and 02), and the 5 lb break
@@ -100,7 +75,7 @@ namespace Crs.Tests
         [Fact]
         public void LoadDataPutsAMetersDownloadedFileInForceForTheNextRate()
         {
-            string data = CopyOfSampleData();
+            string data = Sample.Copy(Sample.Data, "*");
             string ground = Path.Combine(data, "ground");
             // base_rate-US-US-2010 with zone 8, 1 lb at 12.34 instead of 9.86
             string[] rows = File.ReadAllLines(Path.Combine(ground, "shared", "base_rate-US-US-2010.txt"));
@@ -126,7 +101,7 @@ namespace Crs.Tests
         [Fact]
         public void NineDigitHeaderReadsEachFieldAfterTheOneBefore()
         {
-            string data = CopyOfSampleData();
+            string data = Sample.Copy(Sample.Data, "*");
             string file = MeterFile(data, "322235003" + "071" + "20250101" + "300" + "GRND0001" + "Y", Table("ground_tax", new[] { "x" }));
 
             DllHeader header = new ImportMeter('G', Path.Combine(data, "ground")).importMeter("322235003", "322235003", "20250101", 'G', file);
@@ -143,7 +118,7 @@ namespace Crs.Tests
         [Fact]
         public void UnknownComponentIsRefusedWithoutWritingATable()
         {
-            string data = CopyOfSampleData();
+            string data = Sample.Copy(Sample.Data, "*");
             string shared = Path.Combine(data, "ground", "shared");
             string[] before = Directory.GetFiles(shared);
             string live = File.ReadAllText(Path.Combine(shared, "base_rate-US-US-2010.txt"));
@@ -160,7 +135,7 @@ namespace Crs.Tests
         public void TableIsFoundUnderANameDifferingOnlyInCase()
         {
             // the sample keeps cust.tbl; DimWeight opens "CUST"
-            var helper = new DataAccessHelper(Path.Combine(sampleData, "express"), new com.priravik.rate.cache.Cache("case"));
+            var helper = new DataAccessHelper(Path.Combine(Sample.Data, "express"), new com.priravik.rate.cache.Cache("case"));
             var cust = new com.priravik.rate.express.DataComponents.CustomerDataComponent(helper).load("750055", "123456789", "CUST");
 
             Assert.Equal("123456789", cust.getAccountNumber());

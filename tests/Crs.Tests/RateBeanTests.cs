@@ -15,19 +15,9 @@ namespace Crs.Tests
     /// </summary>
     public class RateBeanTests
     {
-        private static readonly string sampleDir = FindSample();
-
-        private static string FindSample()
-        {
-            string dir = AppContext.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "sample")))
-                dir = Path.GetDirectoryName(dir);
-            return Path.Combine(dir, "sample");
-        }
-
         private static RateBean NewBean()
         {
-            Directory.SetCurrentDirectory(sampleDir);
+            Directory.SetCurrentDirectory(Sample.Dir);
             return new RateBean("c:/crsDotNet/properties/rating.properties.net");
         }
 
@@ -79,15 +69,8 @@ namespace Crs.Tests
         public void LoadDataPutsAnImportedGroundBundleInForce()
         {
             // a copy of the sample start: the data directory is the relative c:/crsDotNet/... path
-            string root = Path.Combine(Path.GetTempPath(), "crs-loaddata-" + Guid.NewGuid().ToString("N"));
+            string root = Sample.Copy(Path.Combine(Sample.Data, "ground"), "*.txt", "c:/crsDotNet/data/ground");
             string ground = Path.Combine(root, "c:", "crsDotNet", "data", "ground");
-            string source = Path.Combine(sampleDir, "c:", "crsDotNet", "data", "ground");
-            foreach (string file in Directory.GetFiles(source, "*.txt", SearchOption.AllDirectories))
-            {
-                string copy = Path.Combine(ground, Path.GetRelativePath(source, file));
-                Directory.CreateDirectory(Path.GetDirectoryName(copy));
-                File.Copy(file, copy);
-            }
             string bundle = Path.Combine(ground, "bundle.zip");
             using (var zip = System.IO.Compression.ZipFile.Open(bundle, System.IO.Compression.ZipArchiveMode.Create))
             {

@@ -79,17 +79,6 @@ namespace Crs.Tests
             Assert.Null(rates.findBaseRate(5, "US", "US", 8, 'B', 100, "20081231"));
         }
 
-        /// <summary> The shipped sample SmartPost installation (sample/c:/crsDotNet/data/smartpost).</summary>
-        private static readonly string sampleData = FindSampleData();
-
-        private static string FindSampleData()
-        {
-            string dir = AppContext.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "sample")))
-                dir = Path.GetDirectoryName(dir);
-            return Path.Combine(dir, "sample", "c:", "crsDotNet", "data");
-        }
-
         /// <summary>
         /// Sample shipper 123456789 rates from its hubs 5185 (open only in 2020) and 5379 (zip
         /// 44130); 44130 to 902xx is zone 8. SmartpostRate takes its data through the singleton
@@ -99,7 +88,7 @@ namespace Crs.Tests
         [Fact]
         public void RateFromHubTakesTheZoneFromTheHubZipOrFailsWithError202()
         {
-            string dir = Path.Combine(sampleData, "smartpost");
+            string dir = Path.Combine(Sample.Data, "smartpost");
             var helper = NewHelper(dir);
             var util = new com.priravik.rate.express.Util(helper, "123456789", "1", com.priravik.rate.logging.Logger.getLogger("SmartpostTests"));
             var request = new com.priravik.rate.service.@internal.RateRequest();
@@ -131,11 +120,7 @@ namespace Crs.Tests
         [Fact]
         public void ParcelSelectIsRatedThroughRateBean()
         {
-            var props = new java.util.Properties();
-            props.put("express.data.directory", Path.Combine(sampleData, "express"));
-            props.put("ground.data.directory", Path.Combine(sampleData, "ground"));
-            props.put("smartpost.data.directory", Path.Combine(sampleData, "smartpost"));
-            var bean = new com.priravik.rate.service.RateBean(props);
+            var bean = new com.priravik.rate.service.RateBean(Sample.Properties(Sample.Data));
 
             var r = new com.priravik.rate.RateRequest();
             r.setService("SPPS");
@@ -167,10 +152,6 @@ namespace Crs.Tests
         [Fact]
         public void TwoPackagesWithASpecialServiceAreSummedIntoTheShipment()
         {
-            var props = new java.util.Properties();
-            props.put("express.data.directory", Path.Combine(sampleData, "express"));
-            props.put("ground.data.directory", Path.Combine(sampleData, "ground"));
-            props.put("smartpost.data.directory", Path.Combine(sampleData, "smartpost"));
             var r = new com.priravik.rate.RateRequest();
             r.setService("SPPS");
             r.setShipperAccountNumber("123456789");
@@ -187,7 +168,7 @@ namespace Crs.Tests
             }
             r.setUserPackages(packages);
 
-            Assert.Equal(21.46, new com.priravik.rate.service.RateBean(props).getRate(r).getActualRate().getTotalNetCharge(), 2);
+            Assert.Equal(21.46, new com.priravik.rate.service.RateBean(Sample.Properties(Sample.Data)).getRate(r).getActualRate().getTotalNetCharge(), 2);
         }
 
         /// <summary>
@@ -197,11 +178,7 @@ namespace Crs.Tests
         [Fact]
         public void WarmUpRatesWithTodayForItsBlankShipDate()
         {
-            var props = new java.util.Properties();
-            props.put("express.data.directory", Path.Combine(sampleData, "express"));
-            props.put("ground.data.directory", Path.Combine(sampleData, "ground"));
-            props.put("smartpost.data.directory", Path.Combine(sampleData, "smartpost"));
-            new com.priravik.rate.service.RateBean(props).checkDependenciesForSmartPost();
+            new com.priravik.rate.service.RateBean(Sample.Properties(Sample.Data)).checkDependenciesForSmartPost();
         }
     }
 }
