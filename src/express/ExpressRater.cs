@@ -32,7 +32,7 @@ namespace com.priravik.rate.express
 			// Dimmable when the rater has a dim divisor for the service and the first package.
 			Dimension d = request.getUserPackages()[0].getDimension();
 			int svc = getInternalSvcType(request.getService(), request.getMeterNumber(), false);
-			return getDimDivisorFactor((long) d.getLength() * d.getWidth() * d.getHeight(), false, false, "LBS", svc, false, 'D') > 0;
+			return getDimDivisorFactor(d == null ? 0 : (long) d.getLength() * d.getWidth() * d.getHeight(), false, false, "LBS", svc, false, 'D') > 0;
 		}
 
 		/// <summary>

@@ -1919,6 +1919,15 @@ namespace com.priravik.rate.ground {
             if (iztzc.size() > 0) return (com.priravik.rate.ground.Entities.InternationalZipToZone)iztzc.get(0);
             throw new RatingException(905, "Could not find zone");
         }
+        /// <summary> Dimmable where the account's profile bills by dim weight (a flag other than O)
+        /// with a divisor for the lane other than 0 and 999, as getWeightedPackage applies it.
+        /// </summary>
+        public override bool getIsServiceDimmable(RateRequest request) {
+            System.String orig= request.getOrigin().getCountryCode(), dest= request.getDestination().getCountryCode();
+            System.String[] codes= this.getRateAndExtraServiceCodes(request.getShipperAccountNumber(), orig, "");
+            int divisor= java.lang.Integer.parseInt(orig.Equals(dest) || (orig.Equals("US") && dest.Equals("PR")) ? codes[2] : codes[3]);
+            return !"O".Equals(codes[4]) && divisor > 0 && divisor != 999;
+        }
         public override System.String getZone(RateRequest request) {
             if (request.getOrigin().getCountryCode().Equals("US")&&request.getDestination().getCountryCode().Equals("US")) return this.getDomesticZone(request);
             return this.getInternationalZone(request).getZone().ToString();

@@ -582,11 +582,7 @@ namespace com.priravik.rate.service
 		public virtual bool getIsServiceDimmable(RateRequest request)
 		{
 			completeRequest(request);
-			Rater engine = getRateEngine(request, dah);
-			// Ground bills dim weight where its rate of the request used a dim divisor.
-			if (engine == groundEngine)
-				return getRate(request).getActualRate().getDimDivisor() > 0;
-			return engine.getIsServiceDimmable(request);
+			return getRateEngine(request, dah).getIsServiceDimmable(request);
 		}
 
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
@@ -613,8 +609,7 @@ namespace com.priravik.rate.service
 				}
 				else
 				{
-					DllHeader header = ((com.priravik.rate.ground.RateEngine) groundEngine).implementRates(meter, meter, date, 'G', filenames[i]);
-					removeOnlyChangedFiles(groundCache, "/", header.getFilesFound());
+					((com.priravik.rate.ground.RateEngine) groundEngine).implementRates(meter, meter, date, 'G', filenames[i]);
 				}
 			}
 		}

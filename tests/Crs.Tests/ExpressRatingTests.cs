@@ -157,6 +157,14 @@ namespace Crs.Tests
             Assert.True(bean.getIsServiceDimmable(Request(new Location("", "OH", "44130", "US"), new Location("", "NY", "12545", "US"), "USD", 1)));
             // the international rater has no divisor of its own
             Assert.False(bean.getIsServiceDimmable(Request(new Location("", "OH", "44130", "US"), new Location("", "", "75008", "FR"), "USD", 1)));
+            // ground: the list profile bills dim weight at 194; account 123456789 rates oversize by
+            // class weights (flag O)
+            RateRequest ground = Request(new Location("", "OH", "44130", "US"), new Location("", "CA", "90210", "US"), "USD", 1);
+            ground.setService("FXG");
+            ground.setShipperAccountNumber("000000000");
+            Assert.True(bean.getIsServiceDimmable(ground));
+            ground.setShipperAccountNumber("123456789");
+            Assert.False(bean.getIsServiceDimmable(ground));
         }
 
         [Fact]
