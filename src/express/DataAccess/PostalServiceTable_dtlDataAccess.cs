@@ -5,8 +5,7 @@ using com.ms.vjsharp.cor;
 namespace com.priravik.rate.express.DataAccess
 {
 	/// <summary>
-	/// Wraps a DataAccessHelper for postal service table detail rows; it adds no reading or writing
-	/// of its own.
+	/// Wraps a DataAccessHelper for postal service table detail rows.
 	/// </summary>
 	public class PostalServiceTable_dtlDataAccess
 	{

@@ -7,7 +7,7 @@ namespace com.priravik.rate.express.DataAccess {
     /// </summary>
     public class Surcharge_DecValDataAccess {
         /// <summary>
-        /// Holds only the helper; no declared-value surcharge operations are defined here.
+        /// Holds only the helper.
         /// </summary>
         private DataAccessHelper helper = null;
         private static int MAX_NUMBER_OF_FIELDS = 6;

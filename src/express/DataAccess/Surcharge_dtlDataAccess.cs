@@ -3,7 +3,7 @@ using com.priravik.rate.service;
 
 namespace com.priravik.rate.express.DataAccess {
     /// <summary>
-    /// Holds only the helper; no surcharge detail operations are defined here.
+    /// Holds only the helper.
     /// </summary>
     public class Surcharge_dtlDataAccess {
         private DataAccessHelper helper = null;
