@@ -4,9 +4,7 @@ using Xunit;
 using Cache = com.priravik.rate.cache.Cache;
 using DataAccessHelper = com.priravik.rate.ground.dao.DataAccessHelper;
 using BaseRate = com.priravik.rate.smartpost.Entities.BaseRate;
-using BaseRateCollection = com.priravik.rate.smartpost.Entities.BaseRateCollection;
 using BaseRateDataComponent = com.priravik.rate.smartpost.dao.BaseRateDataComponent;
-using FileBaseRateDataAccess = com.priravik.rate.smartpost.dao.file.BaseRateDataAccess;
 
 namespace Crs.Tests
 {
@@ -21,41 +19,24 @@ namespace Crs.Tests
             return new DataAccessHelper(dataDirectory, new Cache("smartpost-tests"));
         }
 
-        private static BaseRate Rate(int zone, long weight, int amount, string start, string end)
-        {
-            var br = new BaseRate();
-            br.setRateTable(5);
-            br.setOriginCountry("US");
-            br.setDestinationCountry("US");
-            br.setZoneNum(zone);
-            br.setUnitOfMeasure('B');
-            br.setWeight(weight);
-            br.setBaseRate(amount);
-            br.setStartDate(start);
-            br.setEndDate(end);
-            return br;
-        }
-
         /// <summary>
-        /// Rate table 5 US-US exported as text: zone 8, 100 B at 1000 in 2009 and 1234 in 2010.
+        /// Rate table 5 US-US as text: zone 8, 100 B at 1000 in 2009 and 1234 in 2010.
         /// </summary>
         private static string WriteRateTable()
         {
             string dir = Path.Combine(Path.GetTempPath(), "crs-smartpost-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "shared"));
-            var col = new BaseRateCollection();
-            col.add(Rate(8, 100, 1000, "20090101", "20091231"));
-            col.add(Rate(8, 100, 1234, "20100101", "20101231"));
-            new FileBaseRateDataAccess(NewHelper(dir)).exportTextByRateTableAndOriginCountryAndDestinationCountry(col, 5, "US", "US");
+            File.WriteAllLines(Path.Combine(dir, "shared", "smartpost_base_rate-5-US-US.txt"), new[] {
+                "rate_tbl_cd~origin_country_cd~destination_country_cd~zone_nbr~unit_of_measure_cd~wgt~base_rate_amt~start_dt~end_dt~last_update_tmstp",
+                "5~US~US~8~B~100~1000~20090101~20091231~", "5~US~US~8~B~100~1234~20100101~20101231~" });
             return dir;
         }
 
         [Fact]
-        public void ExportedTextTableIsFoundFromTextAndThenFromItsBinaryCopy()
+        public void TextTableIsFoundFromTextAndThenFromItsBinaryCopy()
         {
             string dir = WriteRateTable();
             string baseName = Path.Combine(dir, "shared", "smartpost_base_rate-5-US-US");
-            Assert.StartsWith("rate_tbl_cd~origin_country_cd~", File.ReadAllLines(baseName + ".txt")[0]);
 
             BaseRate fromText = new BaseRateDataComponent(NewHelper(dir)).findBaseRate(5, "US", "US", 8, 'B', 100, "20100615");
             Assert.Equal(1234, fromText.getBaseRate());

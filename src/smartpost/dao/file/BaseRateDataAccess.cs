@@ -45,51 +45,11 @@ namespace com.priravik.rate.smartpost.dao.@file
 		}
 
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/io/IOException;")]
-		public virtual BaseRateCollection importText()
-		{
-			BaseRateCollection col = new BaseRateCollection();
-			col.setBaseRateList(importText(getPath()));
-			return col;
-		}
-
-		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/io/IOException;")]
-		public virtual void save(BaseRateCollection col)
-		{
-			save(col.getBaseRateList(), getPath());
-		}
-
-		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/io/IOException;")]
-		public virtual void exportText(BaseRateCollection col)
-		{
-			exportText(col.getBaseRateList(), getPath());
-		}
-
-		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/io/IOException;")]
 		public virtual BaseRateCollection loadByRateTableAndOriginCountryAndDestinationCountry(int rateTable, System.String originCountry, System.String destinationCountry)
 		{
 			BaseRateCollection col = new BaseRateCollection();
 			col.setBaseRateList(load(getPath(rateTable, originCountry, destinationCountry)));
 			return col;
-		}
-
-		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/io/IOException;")]
-		public virtual BaseRateCollection importTextByRateTableAndOriginCountryAndDestinationCountry(int rateTable, System.String originCountry, System.String destinationCountry)
-		{
-			BaseRateCollection col = new BaseRateCollection();
-			col.setBaseRateList(importText(getPath(rateTable, originCountry, destinationCountry)));
-			return col;
-		}
-
-		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/io/IOException;")]
-		public virtual void saveByRateTableAndOriginCountryAndDestinationCountry(BaseRateCollection col, int rateTable, System.String originCountry, System.String destinationCountry)
-		{
-			save(col.getBaseRateList(), getPath(rateTable, originCountry, destinationCountry));
-		}
-
-		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/io/IOException;")]
-		public virtual void exportTextByRateTableAndOriginCountryAndDestinationCountry(BaseRateCollection col, int rateTable, System.String originCountry, System.String destinationCountry)
-		{
-			exportText(col.getBaseRateList(), getPath(rateTable, originCountry, destinationCountry));
 		}
 
 		/// <summary>
