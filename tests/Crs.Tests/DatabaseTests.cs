@@ -9,8 +9,8 @@ namespace Crs.Tests
     /// <summary>
     /// RateBean in database mode (helper.type sql): the ground and SmartPost tables come from the
     /// PostgreSQL database that .ci/test starts and loads with sample/c:/crsDotNet/data/database.sql,
-    /// and names in CRS_DB_URL, CRS_DB_USER and CRS_DB_PASSWORD. The rows are those of the file
-    /// sample, so the amounts are the file mode's.
+    /// and names in CRS_DB_URL, CRS_DB_USER and CRS_DB_PASSWORD. Its rows for these requests are
+    /// the file sample's, so the amounts are the file mode's.
     /// </summary>
     public class DatabaseTests
     {

@@ -214,16 +214,6 @@ namespace Crs.Tests
         }
 
         [Fact]
-        public void DomesticRateWithoutCustomsCurrencyPassesTheUsClearanceFeeRows()
-        {
-            // clrnc_entr_fee has a US row; a US to US request names no customs currency
-            Rate rate = SampleBean().getRate(Ship("FXG", "000000000", "44130", "US", "90210", "US", Pkg(1, 1, 1, 1))).getActualRate();
-
-            Assert.Empty(rate.getShipmentSurcharges());
-            Assert.Equal(10.57, rate.getTotalNetCharge(), 2);
-        }
-
-        [Fact]
         public void EachRequestGetsTheClearanceFeeOfItsOwnCustomsBand()
         {
             RateBean bean = SampleBean();

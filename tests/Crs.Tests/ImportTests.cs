@@ -72,8 +72,10 @@ namespace Crs.Tests
             Assert.False(File.Exists(Path.Combine(meter, "0108753.new")));
         }
 
-        [Fact]
-        public void LoadDataPutsAMetersDownloadedFileInForceForTheNextRate()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void AMetersDownloadedGroundFileIsInForceForTheNextRate(bool importThenImplement)
         {
             string data = Sample.Copy(Sample.Data, "*");
             string ground = Path.Combine(data, "ground");
@@ -93,7 +95,13 @@ namespace Crs.Tests
             request.setUserPackages(new UserPackage[] { pkg });
             Assert.Equal(9.86, bean.getRate(request).getActualRate().getPackageRates()[0].getBaseCharge(), 2);
 
-            bean.loadData(new[] { file }, "000000000");
+            if (importThenImplement)
+            {
+                DllHeader header = new ImportMeter('G', ground).importMeter("000000000", "000000000", "20250101", 'G', file);
+                bean.implementRates("000000000", "000000000", "20250101", 'G', header.getFilesFound());
+            }
+            else
+                bean.loadData(new[] { file }, "000000000");
 
             Assert.Equal(12.34, bean.getRate(request).getActualRate().getPackageRates()[0].getBaseCharge(), 2);
         }

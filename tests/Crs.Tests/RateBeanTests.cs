@@ -44,8 +44,10 @@ namespace Crs.Tests
             Assert.StartsWith("crsv1310,", bean.getVersion());
             Assert.Equal("8", bean.getZone(request));
             Rate rate = bean.getRate(request).getActualRate();
-            // base_rate-US-US-2010: zone 8, 1 lb = 9.86; list fuel 7.25% adds 0.71
+            // base_rate-US-US-2010: zone 8, 1 lb = 9.86; list fuel 7.25% adds 0.71; the US rows of
+            // clrnc_entr_fee are passed over for a request without a customs currency
             Assert.Equal(9.86, rate.getPackageRates()[0].getBaseCharge(), 2);
+            Assert.Empty(rate.getShipmentSurcharges());
             Assert.Equal(10.57, rate.getTotalNetCharge(), 2);
         }
 

@@ -1,8 +1,9 @@
 -- Ground and SmartPost rate tables for the database mode (helper.type other than ascii): the
 -- tables and columns that the ground/dao/sybase and smartpost/dao/sql queries name, typed as the
 -- code binds and reads them (text where it binds setString, so dates are yyyyMMdd text; integer
--- where it binds setInt or reads getInt; float8 where it reads getDouble). The rows are those of
--- the file sample beside this file. Load with: psql -v ON_ERROR_STOP=1 -f database.sql
+-- where it binds setInt or reads getInt; float8 where it reads getDouble). The rows are the file
+-- sample's rows for TestClass's FXG request and the SmartPost SPPS request, and one multi_weight
+-- row. Load with: psql -v ON_ERROR_STOP=1 -f database.sql
 
 -- Ground
 CREATE TABLE zip_to_zone (orig_zip int, dest_zip_low int, dest_zip_high int, zone int);
