@@ -94,6 +94,16 @@ namespace com.priravik.rate.express
 			}
 		}
 
+		/// <summary>
+		/// Dimmable when the DimWeight that getRate applies finds a divisor for the first package.
+		/// </summary>
+		public override bool getIsServiceDimmable(RateRequest request)
+		{
+			DimWeight dw = new DimWeight(request.getOrigin(), request.getDestination(), _cust, _zoneSeg);
+			dw.calcDimWeight(request.getUserPackages()[0], getInternalSvcType(request.getService(), request.getMeterNumber(), false));
+			return dw.getDimDivisor() > 0;
+		}
+
 		/// <exception cref="com.priravik.rate.RatingException"></exception>
 		private RateResponse getRate(RateRequest request, long dimWeight, String dimWeightUOM)
 		{

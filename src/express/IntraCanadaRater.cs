@@ -51,16 +51,16 @@ namespace com.priravik.rate.express {
             string meterNumber = meterNo;
             this.expressEngine = expressEngine;
             this.util = new Util(dah, accountNumber, meterNo, logger);
-            _fuel = ((Fuel)(this.util.openTable("FUEL.tbl", java.lang.Class.FromType(typeof(FuelDataComponent)), true, 502)));
-            _rnd = ((Round)(this.util.openTable("ROUND.tbl", java.lang.Class.FromType(typeof(RoundDataComponent)), false, 1005)));
-            _cust = ((Customer)(this.util.openTable("CUST.tbl", java.lang.Class.FromType(typeof(CustomerDataComponent)), true, 502, meterNo)));
+            _fuel = ((Fuel)(this.util.openTable("FUEL.tbl", ((java.lang.Class)(typeof(FuelDataComponent))), true, 502)));
+            _rnd = ((Round)(this.util.openTable("ROUND.tbl", ((java.lang.Class)(typeof(RoundDataComponent))), false, 1005)));
+            _cust = ((Customer)(this.util.openTable("CUST.tbl", ((java.lang.Class)(typeof(CustomerDataComponent))), true, 502, meterNo)));
             if (this.isListRate) {
                 meterNumber = (meterNumber + "_list");
             }
             // The earned discount and area tables use the list-rate meter name. The fuel, round
             // and customer tables use the plain meter number.
-            _ed = ((EarnedDiscount)(this.util.openTable("EDCAN.tbl", java.lang.Class.FromType(typeof(EarnedDiscountDataComponent)), false, 1049, meterNumber)));
-            _odaOPA = ((OutOfDeliveryPickupAreaTable)(this.util.openTable("oda_opa.tbl", java.lang.Class.FromType(typeof(OutOfDeliveryPickupAreaTableDataComponent)), true, 502, meterNumber)));
+            _ed = ((EarnedDiscount)(this.util.openTable("EDCAN.tbl", ((java.lang.Class)(typeof(EarnedDiscountDataComponent))), false, 1049, meterNumber)));
+            _odaOPA = ((OutOfDeliveryPickupAreaTable)(this.util.openTable("oda_opa.tbl", ((java.lang.Class)(typeof(OutOfDeliveryPickupAreaTableDataComponent))), true, 502, meterNumber)));
             this.dah = dah;
         }
         
@@ -2295,7 +2295,7 @@ namespace com.priravik.rate.express {
             if (this.isListRate) {
                 meterNumber = (meterNumber + "_list");
             }
-            postal = ((RSPostalService)(this.util.openTable("RSPOSTAL.tbl", java.lang.Class.FromType(typeof(RSPostalServiceDataComponent)), false, 1010, meterNumber)));
+            postal = ((RSPostalService)(this.util.openTable("RSPOSTAL.tbl", ((java.lang.Class)(typeof(RSPostalServiceDataComponent))), false, 1010, meterNumber)));
             if ((postal == null)) {
                 return null;
             }
@@ -2405,7 +2405,7 @@ namespace com.priravik.rate.express {
             if (this.isListRate) {
                 meterNumber = (meterNumber + "_list");
             }
-            locationID = ((RSLocationIdService)(this.util.openTable("RSLOCID.tbl", java.lang.Class.FromType(typeof(RSLocationIdServiceDataComponent)), false, 1009, meterNumber)));
+            locationID = ((RSLocationIdService)(this.util.openTable("RSLOCID.tbl", ((java.lang.Class)(typeof(RSLocationIdServiceDataComponent))), false, 1009, meterNumber)));
             if ((locationID == null)) {
                 return null;
             }
@@ -2502,7 +2502,7 @@ namespace com.priravik.rate.express {
             if (this.isListRate) {
                 meterNumber = (meterNumber + "_list");
             }
-            prvnc = ((RSProvinceService)(this.util.openTable("RSPROV.tbl", java.lang.Class.FromType(typeof(RSProvinceServiceDataComponent)), false, 1011, meterNumber)));
+            prvnc = ((RSProvinceService)(this.util.openTable("RSPROV.tbl", ((java.lang.Class)(typeof(RSProvinceServiceDataComponent))), false, 1011, meterNumber)));
             if ((prvnc == null)) {
                 return null;
             }
@@ -2601,7 +2601,7 @@ namespace com.priravik.rate.express {
             if (this.isListRate) {
                 meterNumber = (meterNumber + "_list");
             }
-            caPostal = ((PostalServiceTable)(this.util.openTable("CAPOSTAL.tbl", java.lang.Class.FromType(typeof(PostalServiceTableDataComponent)), false, 1008, meterNumber)));
+            caPostal = ((PostalServiceTable)(this.util.openTable("CAPOSTAL.tbl", ((java.lang.Class)(typeof(PostalServiceTableDataComponent))), false, 1008, meterNumber)));
             if ((caPostal == null)) {
                 return null;
             }
@@ -2727,7 +2727,7 @@ namespace com.priravik.rate.express {
             if (this.isListRate) {
                 meterNumber = (meterNumber + "_list");
             }
-            this._locIdTbl = ((PriravikLocationIdServiceTable)(this.util.openTable("CALOCID.tbl", java.lang.Class.FromType(typeof(PriravikLocationIdServiceTableDataComponent)), false, 1007, meterNumber)));
+            this._locIdTbl = ((PriravikLocationIdServiceTable)(this.util.openTable("CALOCID.tbl", ((java.lang.Class)(typeof(PriravikLocationIdServiceTableDataComponent))), false, 1007, meterNumber)));
             if ((this._locIdTbl == null)) {
                 return null;
             }
@@ -2824,7 +2824,7 @@ namespace com.priravik.rate.express {
             if (this.isListRate) {
                 meterNumber = (meterNumber + "_list");
             }
-            this._prvncTbl = ((ProvinceServiceTable)(this.util.openTable("CAPROV.tbl", java.lang.Class.FromType(typeof(ProvinceServiceTableDataComponent)), false, 1006, meterNumber)));
+            this._prvncTbl = ((ProvinceServiceTable)(this.util.openTable("CAPROV.tbl", ((java.lang.Class)(typeof(ProvinceServiceTableDataComponent))), false, 1006, meterNumber)));
             if ((this._prvncTbl == null)) {
                 return null;
             }
@@ -2948,7 +2948,7 @@ namespace com.priravik.rate.express {
             if (this.isListRate) {
                 mNum = (mNum + "_list");
             }
-            result = ((com.priravik.rate.express.Entities.IntraCountryRateScale)(this.util.openTable((rateScaleName + ".tbl"), java.lang.Class.FromType(typeof(IntraCountryRateScaleDataComponent))
+            result = ((com.priravik.rate.express.Entities.IntraCountryRateScale)(this.util.openTable((rateScaleName + ".tbl"), ((java.lang.Class)(typeof(IntraCountryRateScaleDataComponent)))
                                 , true, 502, mNum)));
             // Only the base name goes back to the caller; the extended name is used just to open
             // the table.
@@ -3054,7 +3054,7 @@ namespace com.priravik.rate.express {
             }
             // A failure to open the province table is ignored, and the tax then falls back to GST.
             try {
-                _prvncTbl = ((ProvinceServiceTable)(this.util.openTable("CAPROV.tbl", java.lang.Class.FromType(typeof(ProvinceServiceTableDataComponent)), false, 1006, meterNumber)));
+                _prvncTbl = ((ProvinceServiceTable)(this.util.openTable("CAPROV.tbl", ((java.lang.Class)(typeof(ProvinceServiceTableDataComponent))), false, 1006, meterNumber)));
             }
             catch (RatingException) {
             }

@@ -259,6 +259,7 @@ namespace java.lang
         private readonly SysType type;
         private Class(SysType type) { this.type = type; }
         public static Class FromType(SysType type) { return type == null ? null : new Class(type); }
+        public static explicit operator Class(SysType type) { return FromType(type); }
         public static SysType ToType(Class c) { return c?.type; }
         public string getName() { return JavaName(type); }
         public bool isInstance(object o) { return o != null && type.IsInstanceOfType(o); }

@@ -78,14 +78,25 @@ namespace Crs.Tests
             Assert.Equal(9.92, rate.getTotalNetCharge(), 2);
         }
 
-        /// <summary> vw_multi_weight_distinct lists the accounts with multi_weight rows: only 123456789.</summary>
+        /// <summary>
+        /// vw_multi_weight_distinct lists only 123456789. Its multi_weight row rates 3 x 1 lb at
+        /// 2.55 a pound, 7.65, raised to the tier minimum 20.00, plus ground_list_fuel's 7.25% of
+        /// 6.66, 6.67, 6.67 = 3 x 0.48; with no other rows of its own, the account rate is 3 x 10.57.
+        /// </summary>
         [Fact]
-        public void MultiWeightEnabledAnswersFromTheView()
+        public void MultiweightIsRatedFromTheDatabaseRow()
         {
             RateBean bean = NewBean();
+            RateRequest request = Request("FXG", "123456789", DateTime.Now.ToString("yyyyMMdd"), new Dimension("IN", 1, 1, 1));
+            request.getUserPackages()[0].setPackageCount(3);
+            request.setRateType("02");
 
             Assert.True(bean.getMultiWeightEnabled("123456789"));
             Assert.False(bean.getMultiWeightEnabled("000000000"));
+            RateResponse response = bean.getRate(request);
+            Assert.Equal(31.71, response.getRateList()[0].getTotalNetCharge(), 2);
+            Assert.Equal("MULTIWEIGHT", response.getActualRateIndicator());
+            Assert.Equal(21.44, response.getActualRate().getTotalNetCharge(), 2);
         }
 
         /// <summary> A query on a table the database lacks fails with the ground sql classes' 208.</summary>

@@ -155,8 +155,10 @@ namespace Crs.Tests
             var bean = Bean();
             // service 1 has the zone segment divisor 194 for a package under one cubic foot
             Assert.True(bean.getIsServiceDimmable(Request(new Location("", "OH", "44130", "US"), new Location("", "NY", "12545", "US"), "USD", 1)));
-            // the international rater has no divisor of its own
-            Assert.False(bean.getIsServiceDimmable(Request(new Location("", "OH", "44130", "US"), new Location("", "", "75008", "FR"), "USD", 1)));
+            // US outbound international: the zone segment's I row gives 166 above one cubic foot
+            RateRequest intl = Request(new Location("", "OH", "44130", "US"), new Location("", "", "75008", "FR"), "USD", 1);
+            intl.getUserPackages()[0] = new UserPackage(new Weight(3.0, "LBS"), new Dimension("IN", 24, 20, 16));
+            Assert.True(bean.getIsServiceDimmable(intl));
             // ground: the list profile bills dim weight at 194; account 123456789 rates oversize by
             // class weights (flag O)
             RateRequest ground = Request(new Location("", "OH", "44130", "US"), new Location("", "CA", "90210", "US"), "USD", 1);

@@ -115,8 +115,8 @@ INSERT INTO base_rate VALUES ('2010', 'US', 'US', 2, 1, 5.61, '20100101', '20991
 INSERT INTO ground_customer_profile VALUES ('000000000', 'L', 'US', 'US', 'US', '2010', '2010', '2010', 194, 166, 'D', 5184, 5184),
   ('322235003', 'R', 'US', 'US', 'US', '2010', '2010', '2010', 194, 166, 'D', 5184, 5184);
 INSERT INTO ground_list_fuel VALUES ('G', '20100101', '20991231', 725);
--- Account 123456789 has multiweight rates (FXG, zone 8, 1 to 150 lbs).
-INSERT INTO multi_weight VALUES ('123456789', 1, 'US', 8, 1, 1, 150, 0, 9.86, 0, 9.86, 1, 1, 9.86);
+-- Account 123456789 has multiweight rates (FXG, zone 8, 1 to 99 lbs).
+INSERT INTO multi_weight VALUES ('123456789', 1, 'US', 8, 1, 1, 99, 0, 300, 15, 255, 1, 1, 20.00);
 
 -- SmartPost rows: SPPS 44130 US to 90210 US for shipper 123456789, rated from hub 5379 (smartpost/ files).
 INSERT INTO smartpost_customer_profile VALUES ('000000000', 'US', 0, 'H', 'Y', 5, 1, ''),
