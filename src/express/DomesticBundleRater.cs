@@ -1314,7 +1314,7 @@ namespace com.priravik.rate.express
 
 		private string accountNumber;
 		private string meterNumber;
-		// No table, CUST field or comment gives a package count (README): no count bound, the CUST bundle weights decide.
+		// int.MaxValue: no bundle is closed for its package count, so the DG packages make one bundle and the others another.
 		private static int maxBundleSize = int.MaxValue;
 		private RateRequest request;
 		private Rate perPackageRate;

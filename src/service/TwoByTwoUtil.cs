@@ -20,7 +20,8 @@ namespace com.priravik.rate.service
 		/// </summary>
 		static TwoByTwoUtil()
 		{
-			twoByTwoToCombo = new String[][] {
+			twoByTwoToCombo = new String[][]
+			{
 				new String[] { "01", "01", "01", "Priority Overnight" },
 				new String[] { "02", "01", "02", "Priority Pak" },
 				new String[] { "03", "01", "03", "Priority Overnight Box" },

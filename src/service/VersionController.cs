@@ -69,7 +69,8 @@ namespace com.priravik.rate.service
 		/// Each row is a feature followed by the versions that have it: every feature declared here
 		/// is on for the program's own version, and off when an older version is emulated.
 		/// </summary>
-		private static readonly string[][] control = new string[][] {
+		private static readonly string[][] control = new string[][]
+		{
 			new string[] { EXPRESS_LETTER_BUMPING, OWN_VERSION }, new string[] { NEW_OPA_ODA, OWN_VERSION },
 			new string[] { GROUND_MWT_REENGINEERING, OWN_VERSION }, new string[] { GROUND_NEW_AHS, OWN_VERSION },
 			new string[] { EXPRESS_INTL_FUEL, OWN_VERSION }, new string[] { EXPRESS_AHS_DIM, OWN_VERSION },

@@ -47,8 +47,7 @@ namespace com.priravik.rate.express.DataAccess {
 		}
 
 		// Record fields: wgtBreak~accumAmt~increment~ratingType~primaryDiscMethod~alternateDiscMethod~hubDiscMethod
-		public static Entities.DomesticRateTable_weightBreak dllImport(System.String line)
-		{
+		public static Entities.DomesticRateTable_weightBreak dllImport(System.String line) {
 			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
 			Entities.DomesticRateTable_weightBreak entity = new Entities.DomesticRateTable_weightBreak();
 			entity.setWgtBreak(com.priravik.rate.util.Text.parseLong(fields[0]));

@@ -105,14 +105,12 @@ namespace com.priravik.rate.express.DataAccess {
 
 		// The first line of a zone file, ZONE~zoneNumber~minCharge...; handleMinCharge fills the
 		// minimum charges.
-		public virtual DomesticRateTable_zoneDiscountInfo handle(string line)
-		{
+		public virtual DomesticRateTable_zoneDiscountInfo handle(string line) {
 			return dllImport(line);
 		}
 
 		// Record fields: zoneID(ZONE)~zoneNumber~minCharge... (SpecialTables.handleMinCharge reads the charges)
-		public static Entities.DomesticRateTable_zoneDiscountInfo dllImport(System.String line)
-		{
+		public static Entities.DomesticRateTable_zoneDiscountInfo dllImport(System.String line) {
 			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
 			Entities.DomesticRateTable_zoneDiscountInfo entity = new Entities.DomesticRateTable_zoneDiscountInfo();
 			entity.setZoneID(fields[0]);

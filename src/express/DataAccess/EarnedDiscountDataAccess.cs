@@ -57,16 +57,15 @@ namespace com.priravik.rate.express.DataAccess {
             return dis;
         }
 
-		// Record fields: accountNumber~startDate~endDate~edEnabledFlag
-		public virtual Entities.EarnedDiscount dllImport(System.String line)
-		{
-			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
-			Entities.EarnedDiscount entity = new Entities.EarnedDiscount();
-			entity.setAccountNumber(fields[0]);
-			entity.setStartDate(fields[1]);
-			entity.setEndDate(fields[2]);
-			entity.setEdEnabledFlag(com.priravik.rate.util.Text.getFirstChar(fields[3]));
-			return entity;
-		}
+        // Record fields: accountNumber~startDate~endDate~edEnabledFlag
+        public virtual Entities.EarnedDiscount dllImport(System.String line) {
+            System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+            Entities.EarnedDiscount entity = new Entities.EarnedDiscount();
+            entity.setAccountNumber(fields[0]);
+            entity.setStartDate(fields[1]);
+            entity.setEndDate(fields[2]);
+            entity.setEdEnabledFlag(com.priravik.rate.util.Text.getFirstChar(fields[3]));
+            return entity;
+        }
     }
 }

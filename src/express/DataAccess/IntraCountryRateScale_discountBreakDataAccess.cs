@@ -46,8 +46,7 @@ namespace com.priravik.rate.express.DataAccess {
 		}
 
 		// Record fields: beginWeight~endWeight~dollarDiscount~pctDiscount~dollarRebate~pctRebate~minimumCharge~HWDollarDiscount~HWPctDiscount~HWDollarRebate~HWPctRebate~HWMinimumCharge~discWeightMin
-		public static Entities.IntraCountryRateScale_discountBreak dllImport(System.String line)
-		{
+		public static Entities.IntraCountryRateScale_discountBreak dllImport(System.String line) {
 			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
 			Entities.IntraCountryRateScale_discountBreak entity = new Entities.IntraCountryRateScale_discountBreak();
 			entity.setBeginWeight(com.priravik.rate.util.Text.parseLong(fields[0]));

@@ -31,14 +31,14 @@ namespace com.priravik.rate.express.DataAccess
             return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
 
-		// Record fields: currencyType~countryCode
-		public static Entities.LacCurCntryLoc_dtl dllImport(System.String line)
-		{
-			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
-			Entities.LacCurCntryLoc_dtl entity = new Entities.LacCurCntryLoc_dtl();
-			entity.setCurrencyType(fields[0]);
-			entity.setCountryCode(fields[1]);
-			return entity;
-		}
+        // Record fields: currencyType~countryCode
+        public static Entities.LacCurCntryLoc_dtl dllImport(System.String line)
+        {
+            System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+            Entities.LacCurCntryLoc_dtl entity = new Entities.LacCurCntryLoc_dtl();
+            entity.setCurrencyType(fields[0]);
+            entity.setCountryCode(fields[1]);
+            return entity;
+        }
     }
 }

@@ -65,19 +65,18 @@ namespace com.priravik.rate.express.DataAccess
             return col;
         }
 
-		// Record fields: startDate~endDate~accountNumber~nUnknown~cpkWeightLimit~cpkWeightTypeLbKg~ratingCurrency
-		public static Entities.LocationId dllImport(System.String line)
-		{
-			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
-			Entities.LocationId entity = new Entities.LocationId();
-			entity.setStartDate(fields[0]);
-			entity.setEndDate(fields[1]);
-			entity.setAccountNumber(fields[2]);
-			entity.setNUnknown(com.priravik.rate.util.Text.getFirstChar(fields[3]));
-			entity.setCpkWeightLimit(com.priravik.rate.util.Text.parseInt(fields[4]));
-			entity.setCpkWeightTypeLbKg(com.priravik.rate.util.Text.getFirstChar(fields[5]));
-			entity.setRatingCurrency(fields[6]);
-			return entity;
-		}
+        // Record fields: startDate~endDate~accountNumber~nUnknown~cpkWeightLimit~cpkWeightTypeLbKg~ratingCurrency
+        public static Entities.LocationId dllImport(System.String line) {
+            System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+            Entities.LocationId entity = new Entities.LocationId();
+            entity.setStartDate(fields[0]);
+            entity.setEndDate(fields[1]);
+            entity.setAccountNumber(fields[2]);
+            entity.setNUnknown(com.priravik.rate.util.Text.getFirstChar(fields[3]));
+            entity.setCpkWeightLimit(com.priravik.rate.util.Text.parseInt(fields[4]));
+            entity.setCpkWeightTypeLbKg(com.priravik.rate.util.Text.getFirstChar(fields[5]));
+            entity.setRatingCurrency(fields[6]);
+            return entity;
+        }
     }
 }

@@ -7,8 +7,7 @@ namespace com.priravik.rate.express.DataAccess {
 		}
 
 		// Record fields: mileage~zone
-		public static Entities.Mileage_dtl dllImport(System.String line)
-		{
+		public static Entities.Mileage_dtl dllImport(System.String line) {
 			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
 			Entities.Mileage_dtl entity = new Entities.Mileage_dtl();
 			entity.setMileage(com.priravik.rate.util.Text.parseInt(fields[0]));

@@ -86,15 +86,15 @@ public partial class PostalServiceTableDataAccess
 		return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 	}
 
-		// Record fields: accountNumber~startDate~endDate
-		public static Entities.PostalServiceTable dllImport(System.String line)
-		{
-			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
-			Entities.PostalServiceTable entity = new Entities.PostalServiceTable();
-			entity.setAccountNumber(fields[0]);
-			entity.setStartDate(fields[1]);
-			entity.setEndDate(fields[2]);
-			return entity;
-		}
+	// Record fields: accountNumber~startDate~endDate
+	public static Entities.PostalServiceTable dllImport(System.String line)
+	{
+		System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+		Entities.PostalServiceTable entity = new Entities.PostalServiceTable();
+		entity.setAccountNumber(fields[0]);
+		entity.setStartDate(fields[1]);
+		entity.setEndDate(fields[2]);
+		return entity;
+	}
 }
 }

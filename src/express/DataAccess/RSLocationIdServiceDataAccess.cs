@@ -72,15 +72,15 @@ namespace com.priravik.rate.express.DataAccess
             return rsLocationIdService;
         }
 
-		// Record fields: accountNumber~startDate~endDate
-		public virtual Entities.RSLocationIdService dllImport(System.String line)
-		{
-			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
-			Entities.RSLocationIdService entity = new Entities.RSLocationIdService();
-			entity.setAccountNumber(fields[0]);
-			entity.setStartDate(fields[1]);
-			entity.setEndDate(fields[2]);
-			return entity;
-		}
+        // Record fields: accountNumber~startDate~endDate
+        public virtual Entities.RSLocationIdService dllImport(System.String line)
+        {
+            System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+            Entities.RSLocationIdService entity = new Entities.RSLocationIdService();
+            entity.setAccountNumber(fields[0]);
+            entity.setStartDate(fields[1]);
+            entity.setEndDate(fields[2]);
+            return entity;
+        }
     }
 }

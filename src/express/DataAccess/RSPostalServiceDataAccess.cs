@@ -95,15 +95,15 @@ namespace com.priravik.rate.express.DataAccess
             return instance;
         }
 
-		// Record fields: accountNumber~startDate~endDate
-		public virtual Entities.RSPostalService dllImport(System.String line)
-		{
-			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
-			Entities.RSPostalService entity = new Entities.RSPostalService();
-			entity.setAccountNumber(fields[0]);
-			entity.setStartDate(fields[1]);
-			entity.setEndDate(fields[2]);
-			return entity;
-		}
+        // Record fields: accountNumber~startDate~endDate
+        public virtual Entities.RSPostalService dllImport(System.String line)
+        {
+            System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+            Entities.RSPostalService entity = new Entities.RSPostalService();
+            entity.setAccountNumber(fields[0]);
+            entity.setStartDate(fields[1]);
+            entity.setEndDate(fields[2]);
+            return entity;
+        }
     }
 }

@@ -60,8 +60,7 @@ namespace com.priravik.rate.express.DataAccess {
 		}
 
 		// Record fields: accountNumber~startDate~endDate
-		public virtual Entities.RSProvinceService dllImport(System.String line)
-		{
+		public virtual Entities.RSProvinceService dllImport(System.String line) {
 			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
 			Entities.RSProvinceService entity = new Entities.RSProvinceService();
 			entity.setAccountNumber(fields[0]);

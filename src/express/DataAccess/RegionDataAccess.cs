@@ -83,16 +83,14 @@ public partial class RegionDataAccess {
         return region;
     }
 
-
-		// Record fields: accountNumber~startDate~endDate
-		public virtual Entities.Region dllImport(System.String line)
-		{
-			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
-			Entities.Region entity = new Entities.Region();
-			entity.setAccountNumber(fields[0]);
-			entity.setStartDate(fields[1]);
-			entity.setEndDate(fields[2]);
-			return entity;
-		}
+    // Record fields: accountNumber~startDate~endDate
+    public virtual Entities.Region dllImport(System.String line) {
+        System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+        Entities.Region entity = new Entities.Region();
+        entity.setAccountNumber(fields[0]);
+        entity.setStartDate(fields[1]);
+        entity.setEndDate(fields[2]);
+        return entity;
+    }
 }
 }

@@ -78,16 +78,16 @@ namespace com.priravik.rate.express.DataAccess
             return round;
         }
 
-		// Record fields: decimalPos~returnDecimalPlaces~roundingMethod~decimalPosAfterRounding
-		public virtual Entities.Round dllImport(System.String line)
-		{
-			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
-			Entities.Round entity = new Entities.Round();
-			entity.setDecimalPos(com.priravik.rate.util.Text.parseShort(fields[0]));
-			entity.setReturnDecimalPlaces(com.priravik.rate.util.Text.parseShort(fields[1]));
-			entity.setRoundingMethod(com.priravik.rate.util.Text.getFirstChar(fields[2]));
-			entity.setDecimalPosAfterRounding(com.priravik.rate.util.Text.parseShort(fields[3]));
-			return entity;
-		}
+        // Record fields: decimalPos~returnDecimalPlaces~roundingMethod~decimalPosAfterRounding
+        public virtual Entities.Round dllImport(System.String line)
+        {
+            System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+            Entities.Round entity = new Entities.Round();
+            entity.setDecimalPos(com.priravik.rate.util.Text.parseShort(fields[0]));
+            entity.setReturnDecimalPlaces(com.priravik.rate.util.Text.parseShort(fields[1]));
+            entity.setRoundingMethod(com.priravik.rate.util.Text.getFirstChar(fields[2]));
+            entity.setDecimalPosAfterRounding(com.priravik.rate.util.Text.parseShort(fields[3]));
+            return entity;
+        }
     }
 }

@@ -67,8 +67,7 @@ namespace com.priravik.rate.express.DataAccess {
 		}
 
 		// Record fields: accountNumber~startDate~endDate~serviceFlags~_200Unknown~_050Unknown~currencyCode~gsaFlag~shipMinimum~purpleMinimum~hwtFlag
-		public virtual Entities.Rsmatrix dllImport(System.String line)
-		{
+		public virtual Entities.Rsmatrix dllImport(System.String line) {
 			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
 			Entities.Rsmatrix entity = new Entities.Rsmatrix();
 			entity.setAccountNumber(fields[0]);

@@ -91,16 +91,16 @@ using System;
         	return station;
     	}
 
-		// Record fields: accountNumber~startDate~endDate~version
-		public virtual Entities.Station dllImport(System.String line)
-		{
-			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
-			Entities.Station entity = new Entities.Station();
-			entity.setAccountNumber(fields[0]);
-			entity.setStartDate(fields[1]);
-			entity.setEndDate(fields[2]);
-			entity.setVersion(com.priravik.rate.util.Text.parseInt(fields[3]));
-			return entity;
-		}
+        // Record fields: accountNumber~startDate~endDate~version
+        public virtual Entities.Station dllImport(System.String line)
+        {
+            System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+            Entities.Station entity = new Entities.Station();
+            entity.setAccountNumber(fields[0]);
+            entity.setStartDate(fields[1]);
+            entity.setEndDate(fields[2]);
+            entity.setVersion(com.priravik.rate.util.Text.parseInt(fields[3]));
+            return entity;
+        }
 	}
 }

@@ -16,18 +16,17 @@ namespace com.priravik.rate.express.DataAccess {
             this.helper = helper;
         }
 
-		// Record fields: surchargeCode~decValChgPerHundred~minDecValCharge~maxDecValAmount~discountWaiverPercent~minDecValAmount~productWaiverPercent...
-		public static Entities.Surcharge_DecVal dllImport(System.String line)
-		{
-			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
-			Entities.Surcharge_DecVal entity = new Entities.Surcharge_DecVal();
-			entity.setSurchargeCode(com.priravik.rate.util.Text.parseInt(fields[0]));
-			entity.setDecValChgPerHundred(com.priravik.rate.util.Text.parseInt(fields[1]));
-			entity.setMinDecValCharge(com.priravik.rate.util.Text.parseInt(fields[2]));
-			entity.setMaxDecValAmount(com.priravik.rate.util.Text.parseInt(fields[3]));
-			entity.setDiscountWaiverPercent(com.priravik.rate.util.Text.parseInt(fields[4]));
-			entity.setMinDecValAmount(com.priravik.rate.util.Text.parseInt(fields[5]));
-			return entity;
-		}
+        // Record fields: surchargeCode~decValChgPerHundred~minDecValCharge~maxDecValAmount~discountWaiverPercent~minDecValAmount~productWaiverPercent...
+        public static Entities.Surcharge_DecVal dllImport(System.String line) {
+            System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
+            Entities.Surcharge_DecVal entity = new Entities.Surcharge_DecVal();
+            entity.setSurchargeCode(com.priravik.rate.util.Text.parseInt(fields[0]));
+            entity.setDecValChgPerHundred(com.priravik.rate.util.Text.parseInt(fields[1]));
+            entity.setMinDecValCharge(com.priravik.rate.util.Text.parseInt(fields[2]));
+            entity.setMaxDecValAmount(com.priravik.rate.util.Text.parseInt(fields[3]));
+            entity.setDiscountWaiverPercent(com.priravik.rate.util.Text.parseInt(fields[4]));
+            entity.setMinDecValAmount(com.priravik.rate.util.Text.parseInt(fields[5]));
+            return entity;
+        }
     }
 }

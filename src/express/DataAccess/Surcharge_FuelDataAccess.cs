@@ -47,8 +47,7 @@ namespace com.priravik.rate.express.DataAccess {
 		}
 
 		// Record fields: surchargeCode~productCode~surchargeAmount~discountWaiverPercent~billedWeight
-		public static Entities.Surcharge_Fuel dllImport(System.String line)
-		{
+		public static Entities.Surcharge_Fuel dllImport(System.String line) {
 			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
 			Entities.Surcharge_Fuel entity = new Entities.Surcharge_Fuel();
 			entity.setSurchargeCode(com.priravik.rate.util.Text.parseInt(fields[0]));

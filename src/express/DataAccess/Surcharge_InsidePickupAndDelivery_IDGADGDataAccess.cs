@@ -45,8 +45,7 @@ namespace com.priravik.rate.express.DataAccess {
 		}
 
 		// Record fields: surchargeCode~productCode~surchargeAmount~discountWaiverPercent~perPoundCharge~notUsed1~productWaiverPercent...
-		public static Entities.Surcharge_InsidePickupAndDelivery_IDGADG dllImport(System.String line)
-		{
+		public static Entities.Surcharge_InsidePickupAndDelivery_IDGADG dllImport(System.String line) {
 			System.String[] fields = com.priravik.rate.util.Text.split(line, '~', MAX_NUMBER_OF_FIELDS);
 			Entities.Surcharge_InsidePickupAndDelivery_IDGADG entity = new Entities.Surcharge_InsidePickupAndDelivery_IDGADG();
 			entity.setSurchargeCode(com.priravik.rate.util.Text.parseInt(fields[0]));

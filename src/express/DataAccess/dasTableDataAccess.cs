@@ -83,11 +83,11 @@ namespace com.priravik.rate.express.DataAccess
             return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
 
-		// Record fields: one zip code per line, read by SpecialTables.handleDasTable
-		public virtual Entities.DasTable dllImport(System.String line)
-		{
-			Entities.DasTable entity = new Entities.DasTable();
-			return entity;
-		}
+        // Record fields: one zip code per line, read by SpecialTables.handleDasTable
+        public virtual Entities.DasTable dllImport(System.String line)
+        {
+            Entities.DasTable entity = new Entities.DasTable();
+            return entity;
+        }
     }
 }

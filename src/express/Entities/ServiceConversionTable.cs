@@ -280,7 +280,8 @@ public class ServiceConversionTable
 	/// </summary>
 	static ServiceConversionTable()
 	{
-		int[][] rows = new int[][] {
+		int[][] rows = new int[][]
+		{
 			//          ext   D   I   C   P   M
 			new int[] { 11,   1,  1,  1,  1,  1 },
 			new int[] { 12,   2,  2,  2,  2,  2 },

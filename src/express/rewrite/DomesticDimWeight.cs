@@ -3,7 +3,7 @@ using com.priravik.rate.express.Entities;
 
 namespace com.priravik.rate.express.rewrite
 {
-	using com.priravik.rate.service.@internal;
+    using com.priravik.rate.service.@internal;
     /// <summary>
     /// Dimensional weight rating for one package. The divisor depends on the route (US-to-US,
     /// Puerto Rico, international, intra-Canada), the service type and whether the cubic volume is

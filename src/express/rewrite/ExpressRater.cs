@@ -5,7 +5,7 @@ using com.priravik.rate.express.DataComponents;
 
 namespace com.priravik.rate.express.rewrite
 {
-	using com.priravik.rate.service.@internal;
+    using com.priravik.rate.service.@internal;
     public abstract partial class ExpressRater
     {
         public Util util = null;

@@ -3,7 +3,7 @@ using com.ms.vjsharp.lang;
 using java.lang;
 namespace com.priravik.rate.express.rewrite
 {
-	using com.priravik.rate.service.@internal;
+    using com.priravik.rate.service.@internal;
     /// <summary>
     /// Base for dimensional-weight calculators. Callers run calcDimWeight first, then read the
     /// result with getDimWeight and the divisor with getDimDivisor.

@@ -8,8 +8,7 @@ namespace com.priravik.rate.ground.dao {
         private DataAccessHelper helper;
 
         /// <summary> Uses the ExtraServiceDataAccess of the helper's data access package (flat files for helper type "ascii").</summary>
-        public ExtraServiceDataComponent(DataAccessHelper helper)
-        {
+        public ExtraServiceDataComponent(DataAccessHelper helper) {
             this.helper = helper;
             data = (ExtraServiceDataAccessInterface) helper.getDataAccess("ExtraServiceDataAccess");
         }

@@ -12,7 +12,7 @@ namespace com.priravik.rate.smartpost.dao
 	public partial class BaseRateDataComponent
 	{
 		[EditorBrowsable(EditorBrowsableState.Never), JavaFlags(0x800a)]
-        private static java.lang.Class cb = java.lang.Class.FromType(typeof(BaseRateDataComponent));
+		private static java.lang.Class cb = java.lang.Class.FromType(typeof(BaseRateDataComponent));
 		private DataAccessHelper dah;
 		private BaseRateDataAccessInterface dao;
 		private static BaseRateDataComponent singleton;

@@ -12,7 +12,7 @@ namespace com.priravik.rate.smartpost.dao
 	public partial class CustomerProfileDataComponent
 	{
 		[EditorBrowsable(EditorBrowsableState.Never), JavaFlags(0x800a)]
-        private static java.lang.Class cc = java.lang.Class.FromType(typeof(CustomerProfileDataComponent));
+		private static java.lang.Class cc = java.lang.Class.FromType(typeof(CustomerProfileDataComponent));
 		private DataAccessHelper dah;
 		private CustomerProfileDataAccessInterface dao;
 		private static CustomerProfileDataComponent singleton;

@@ -36,8 +36,8 @@ public class DomesticBundleRater
     /// </summary>
     private static long half = 50000L;
     /// <summary>
-    /// Limits how many packages go in one bundle when bundles are split. No table, CUST field or
-    /// comment gives a count (README): no count bound, the CUST bundle weights decide.
+    /// Limits how many packages go in one bundle when bundles are split. It is int.MaxValue, so no
+    /// bundle is ever closed for its package count.
     /// </summary>
     private static int maxBundleSize = int.MaxValue;
     private DomesticRater dr = null;

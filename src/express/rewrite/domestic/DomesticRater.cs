@@ -35,7 +35,8 @@ namespace com.priravik.rate.express.rewrite.domestic
         /// Commit code, origin (OPA) surcharge code, destination (ODA) surcharge code, as the express
         /// engine's paramount codes: H1, H2 and H3 take no surcharge.
         /// </summary>
-        private static readonly object[] paramountInfo = {
+        private static readonly object[] paramountInfo =
+        {
             "H0", "1016", "1017",
             "H4", "1018", "1019",
             "H5", "1020", "1021",

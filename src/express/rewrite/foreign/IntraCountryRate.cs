@@ -6,7 +6,7 @@ using java.lang;
 using com.priravik.rate.express.Entities;
 namespace com.priravik.rate.express.rewrite.foreign
 {
-	using com.priravik.rate.service.@internal;
+    using com.priravik.rate.service.@internal;
     /// <summary>
     /// Rates a domestic shipment. It resolves a rate scale name for the destination, then loads
     /// that scale's table and checks it against the ship date and account.

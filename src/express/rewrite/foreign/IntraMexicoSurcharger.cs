@@ -9,7 +9,7 @@ using com.priravik.rate.service;
 using com.priravik.rate.util;
 namespace com.priravik.rate.express.rewrite.foreign
 {
-	using Surcharge = com.priravik.rate.service.@internal.Surcharge;
+    using Surcharge = com.priravik.rate.service.@internal.Surcharge;
     public class IntraMexicoSurcharger : IntraCountrySurcharger
     {
         private IVATax ivaTax;
