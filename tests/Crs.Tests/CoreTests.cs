@@ -189,5 +189,33 @@ namespace Crs.Tests
             Assert.Contains("openingTag(\"Amount\") + String.valueOf(o.getAmount())", java);
             Assert.Contains("if (o.getUnitOfMeasure() == null)\n      s += \"NULL\";", java);
         }
+
+        [Fact]
+        public void GetOptPrintsTheOptionsItParsedWithDefaultsForTheOthers()
+        {
+            string printed = Sample.Printed(() => GetOpt.main(new[] { "-string", "abc", "--int", "42", "boolean", "-float", "2.5" }));
+            Assert.Equal("map returned: {string=abc, int=42, boolean=true, float=2.5, double=0.0, long=0}\n", printed);
+            // without the required -string it prints nothing
+            Assert.Equal("", Sample.Printed(() => GetOpt.main(new[] { "-int", "42" })));
+        }
+
+        [Fact]
+        public void ClassValidatorGenWritesAValidateMethodIntoGenDir()
+        {
+            string gen = Path.Combine(Path.GetTempPath(), "crs-gen-" + Guid.NewGuid().ToString("N"));
+            ClassValidatorGen.main(new[] { "-className", "com.priravik.rate.Weight", "-genDir", gen, "-genClass", "com.x.WeightValidator" });
+
+            string java = File.ReadAllText(Path.Combine(gen, "com", "x", "WeightValidator.java"));
+            Assert.StartsWith("package com.x;\n", java);
+            Assert.Contains("\tpublic void validateWeight(Weight o) {\n\t\tif (o == null) return;\n\t\t// skipping setAmount\n", java);
+            Assert.Contains("sv.securityCheck( \"com.priravik.rate.Weight.UnitOfMeasure\",o.getUnitOfMeasure())", java);
+        }
+
+        [Fact]
+        public void TwoByTwoUtilPrintsTheCombinedCodeTable()
+        {
+            Assert.Equal("01,01,01,Priority Overnight\n02,01,02,Priority Pak\n03,01,03,Priority Overnight Box\n"
+                + "04,01,04,Priority Overnight Tube\n06,01,06,Priority Overnight Letter\n", Sample.Printed(() => TwoByTwoUtil.main(new string[0])));
+        }
     }
 }

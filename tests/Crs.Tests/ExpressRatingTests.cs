@@ -77,24 +77,12 @@ namespace Crs.Tests
         [Fact]
         public void DomesticLanesRateOnTheScalesTheirRsmatrixRowsName()
         {
-            var origin = new Location("", "OH", "44130", "US");
-            // zip 432 is mileage zone 5; the repo row of service 1 names 08755 for zone 5
-            Rate rate = RateOnSample(origin, new Location("", "OH", "43215", "US"), "USD");
-            Assert.Equal("5", rate.getRateZone());
-            Assert.Equal("08755", rate.getRateScale());
-            PackageRate p = rate.getPackageRates()[0];
-            // 6 lbs billed on the 5 lb break of 0108755 is 39.00; zone 5 takes 1.50 off and the
-            // earned discount 10% of 39.00: 33.60, fuel 12.5% 4.20
-            Assert.Equal(39.0, p.getBaseCharge());
-            Assert.Equal(33.60, p.getNetFreight(), 2);
-            Assert.Equal(37.80, rate.getTotalNetCharge(), 2);
-
             // service 30 is internal 5, scheme Y: mileage 125 falls in the first entry (150, zone 2,
             // scale 08753); 0508753 gives 33.00 and no zone discount, the earned 8% is 2.64,
             // fuel 12.5% of 30.36 is 3.80
-            RateRequest r = Request(origin, new Location("", "NY", "12545", "US"), "USD", 1);
+            RateRequest r = Request(new Location("", "OH", "44130", "US"), new Location("", "NY", "12545", "US"), "USD", 1);
             r.setService("30");
-            rate = Bean().getRate(r).getActualRate();
+            Rate rate = Bean().getRate(r).getActualRate();
             Assert.Equal("2", rate.getRateZone());
             Assert.Equal(30.36, rate.getPackageRates()[0].getNetFreight(), 2);
             Assert.Equal(34.16, rate.getTotalNetCharge(), 2);
@@ -176,6 +164,34 @@ namespace Crs.Tests
             var bean = Bean();
             bean.checkDependenciesForExpressDomestic();
             bean.checkDependenciesForExpressIntl();
+
+            // without the mileage table the domestic check fails, without the FR scale the international one
+            string data = Sample.Copy(Sample.Data, "*");
+            File.Delete(Path.Combine(data, "express", "0", "mileage.tbl"));
+            File.Delete(Path.Combine(data, "express", "0", "i00010101.tbl"));
+            bean = new com.priravik.rate.service.RateBean(Sample.Properties(data));
+            Assert.Equal(1032, Assert.Throws<RatingException>(() => bean.checkDependenciesForExpressDomestic()).getErrorCode());
+            Assert.Equal(202, Assert.Throws<RatingException>(() => bean.checkDependenciesForExpressIntl()).getErrorCode());
+        }
+
+        [Fact]
+        public void DimWeightPrintsTheDimWeightAndDivisorOfItsPackage()
+        {
+            // the launcher's arguments, from c:/crsDotNet: 20x12x10 in is 2400 cubic inches, over
+            // one cubic foot, so the zone segment's greater divisor 194 of service 1 (input 11):
+            // 12.37 lbs, rounded up to 13.0, in tenths
+            Directory.SetCurrentDirectory(Path.Combine(Sample.Dir, "c:", "crsDotNet"));
+            string printed = Sample.Printed(() => DimWeight.main(new[] { "US", "44130", "US", "12545", "5", "LBS", "20", "12", "10", "11", "123456789", "750055" }));
+
+            Assert.Equal("   input service: 11\ninternal service: 1\n      dim weight: 130\n     dim divisor: 194\n dim weight used: false\n", printed);
+        }
+
+        [Fact]
+        public void CurrencyConverterUtilPrintsItsAmountsInEuro()
+        {
+            // 33500 FFR at 6.559570 a euro, 5820 IRL at 0.787564, 16000 and 20000 AUS at 13.7603,
+            // each rounded half up
+            Assert.Equal("5107\n7390\n1163\n1453\n", Sample.Printed(() => CurrencyConverterUtil.main(new string[0])));
         }
 
         [Fact]

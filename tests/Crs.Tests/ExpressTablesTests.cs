@@ -94,5 +94,15 @@ namespace Crs.Tests
                 NewUtil(dir).openTable("CUST.tbl", java.lang.Class.FromType(typeof(CustomerDataComponent)), true, 502, Meter));
             Assert.Equal(502, shortTable.getErrorCode());
         }
+
+        [Fact]
+        public void ImportTesterLoadsScale0208753OfTheMeterItIsGiven()
+        {
+            // from sample/, as the launcher runs it; it prints nothing
+            Directory.SetCurrentDirectory(Sample.Dir);
+            ImportTester.main(new[] { Meter });
+            var e = Assert.Throws<RatingException>(() => ImportTester.main(new[] { "1234567" }));
+            Assert.Contains("c:/crsDotNet/data/express/1234567/0208753.tbl", e.getMessage());
+        }
     }
 }

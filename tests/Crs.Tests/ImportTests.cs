@@ -140,13 +140,17 @@ namespace Crs.Tests
         }
 
         [Fact]
-        public void TableIsFoundUnderANameDifferingOnlyInCase()
+        public void ExpressImportMeterWritesAListComponentsTablesAsFuture()
         {
-            // the sample keeps cust.tbl; DimWeight opens "CUST"
-            var helper = new DataAccessHelper(Path.Combine(Sample.Data, "express"), new com.priravik.rate.cache.Cache("case"));
-            var cust = new com.priravik.rate.express.DataComponents.CustomerDataComponent(helper).load("750055", "123456789", "CUST");
+            // a 131 component goes to <meter>_list as .fut, headed by the header's version; @@ rows are dropped
+            string dir = Path.Combine(Path.GetTempPath(), "crs-import-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string file = Path.Combine(dir, "rates.131");
+            File.WriteAllText(file, "RATES CAFE0002 X|FUEL|US~D~1250;@@note;CA~D~1400;|\n");
 
-            Assert.Equal("123456789", cust.getAccountNumber());
+            com.priravik.rate.express.ImportMeter.main(new[] { file, dir, "750055" });
+
+            Assert.Equal(new[] { "default~CAFE0002~", "US~D~1250", "CA~D~1400" }, File.ReadAllLines(Path.Combine(dir, "750055_list", "fuel.fut")));
         }
     }
 }

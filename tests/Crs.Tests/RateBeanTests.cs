@@ -97,6 +97,12 @@ namespace Crs.Tests
         {
             // 44333 to 44333, 1 LBS without a dimension: the check gives nothing, or the RatingException of a failure
             Assert.Null(Record.Exception(() => NewBean().checkDependenciesForGround()));
+
+            // a copy of the sample text tables without base_rate-US-US-2010
+            string data = Sample.Copy(Sample.Data, "*.txt");
+            File.Delete(Path.Combine(data, "ground", "shared", "base_rate-US-US-2010.txt"));
+            var e = Assert.Throws<RatingException>(() => new RateBean(Sample.Properties(data)).checkDependenciesForGround());
+            Assert.Equal(924, e.getErrorCode());
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 
 namespace Crs.Tests
 {
@@ -38,6 +39,28 @@ namespace Crs.Tests
             props.put("ground.data.directory", Path.Combine(data, "ground"));
             props.put("smartpost.data.directory", Path.Combine(data, "smartpost"));
             return props;
+        }
+
+        /// <summary> What action prints to Console.Out and to java.lang.System.out, which writes to the standard output stream itself, not through Console.Out.</summary>
+        public static string Printed(Action action)
+        {
+            FieldInfo stream = typeof(java.io.OutputStream).GetField("s", BindingFlags.NonPublic | BindingFlags.Instance);
+            object stdout = stream.GetValue(java.lang.System.@out);
+            TextWriter console = Console.Out;
+            var bytes = new MemoryStream();
+            var text = new StringWriter();
+            stream.SetValue(java.lang.System.@out, bytes);
+            Console.SetOut(text);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                stream.SetValue(java.lang.System.@out, stdout);
+                Console.SetOut(console);
+            }
+            return text + System.Text.Encoding.UTF8.GetString(bytes.ToArray());
         }
     }
 }

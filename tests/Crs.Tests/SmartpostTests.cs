@@ -154,12 +154,18 @@ namespace Crs.Tests
 
         /// <summary>
         /// The SmartPost warm-up rates SPPS 44333 to 44333 from hub 5379 for the list account with
-        /// no ship date: RateBean takes today, which the CUST dates hold.
+        /// no ship date: RateBean takes today, which the CUST dates hold. Without the CUST table
+        /// (on a copy of the sample, every other table kept for the singletons) it fails.
         /// </summary>
         [Fact]
         public void WarmUpRatesWithTodayForItsBlankShipDate()
         {
             new com.priravik.rate.service.RateBean(Sample.Properties(Sample.Data)).checkDependenciesForSmartPost();
+
+            string data = Sample.Copy(Sample.Data, "*");
+            File.Delete(Path.Combine(data, "smartpost", "cust.tbl"));
+            var e = Assert.Throws<com.priravik.rate.RatingException>(() => new com.priravik.rate.service.RateBean(Sample.Properties(data)).checkDependenciesForSmartPost());
+            Assert.Equal(1027, e.getErrorCode());
         }
     }
 }
