@@ -46,6 +46,7 @@ public class Discount : java.io.Serializable
         this.type = d.getType();
         this.amount = d.getAmount();
         this.percent = d.getPercent();
+        this.currencyCode = d.getCurrencyCode();
     }
 
     public Discount()
@@ -104,7 +105,9 @@ public class Discount : java.io.Serializable
     public override Boolean Equals(System.Object o)
     {
         {
-            Discount other = (Discount)o;
+            Discount other = o as Discount;
+            if (other == null)
+                return false;
 
             if (this.amount != other.amount)
                 return false;
