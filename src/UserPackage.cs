@@ -54,6 +54,7 @@ namespace com.priravik.rate
 			type = up.type;
 			id = up.id;
 			packageCount = up.packageCount;
+			overSize = up.overSize;
 			codAmount = up.codAmount;
 		}
 		
