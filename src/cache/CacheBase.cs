@@ -79,8 +79,8 @@ namespace com.priravik.rate.cache{
 				
 				if (this.userTimeouts == false)
 				{
-					rTimeOut = this.parent.accessTimeOut;
-					cTimeOut = this.parent.timeToLive;
+					rTimeOut = this.parent.timeToLive;
+					cTimeOut = this.parent.accessTimeOut;
 				}
 				else
 				{
@@ -104,7 +104,7 @@ namespace com.priravik.rate.cache{
 					else
 					{
 						// With the defaults (TTL 600000, access 300000), an entry stored at 0 and
-						// read at 250000 expires after 300000, because of the stored-time check.
+						// read at 250000 expires after 550000, because of the last-access check.
 						if (now > this.timeAccessedLast + cTimeOut || now > this.timeCached + rTimeOut) return true;
 					}
 				}
