@@ -66,7 +66,8 @@ namespace com.priravik.rate.express.DataAccess
 			{
 				// The ranges are attached even when reading stops partway, so the tax keeps
 				// whatever ranges were read before the error.
-				tax.setIVATaxRanges(list);
+				if (tax != null)
+					tax.setIVATaxRanges(list);
 			}
 			try
 			{
