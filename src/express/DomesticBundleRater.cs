@@ -247,7 +247,7 @@ namespace com.priravik.rate.express
 			long weightRoundingDiffn = actualTotalBilledWght - Utilities.doubleToLong(bundle.getBillingWeight().getAmount());
 			long baseRoundingDiffn = actualTotalBaseCharge - Utilities.doubleToLong(bundle.getBaseCharge());
 			
-			int arrayLen9 = bundle.getDiscounts().Length;
+			int arrayLen9 = (bundleDiscounts != null) ? bundleDiscounts.Length : 0;
 			if (arrayLen9 >= 0)
 			{}
 			else
@@ -746,9 +746,9 @@ namespace com.priravik.rate.express
 				{
 					bundleRequest.getUserPackages()[0].setPackageCount(bundle.Length);
 					long totalBundleDecVal = 0;
-					for (int i = 0; i < drw.request.getUserPackages().Length; i++)
+					for (int i = 0; i < bundle.Length; i++)
 					{
-						totalBundleDecVal = Utilities.doubleToLong(totalBundleDecVal + drw.request.getUserPackages()[i].getDeclaredValue());
+						totalBundleDecVal = Utilities.doubleToLong(totalBundleDecVal + ((InternalBundlePackageRate) bundle[i]).decValInputAmount / 100.0);
 					}
 					bundleRequest.getUserPackages()[0].setDeclaredValue(totalBundleDecVal);
 					RateRequest currRequest = drw.request;
