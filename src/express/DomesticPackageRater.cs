@@ -394,7 +394,7 @@ namespace com.priravik.rate.express
 				// This array is read at internalSvcType - 1, so service 1 is the first entry. A
 				// short or missing array means no product waiver.
 				if (prodWaivArr == null ||
-					prodWaivArr.Length < internalSvcType - 1) 
+					prodWaivArr.Length < internalSvcType) 
 					prodWaiver = 0;
 				else
 					prodWaiver = prodWaivArr[internalSvcType - 1];
@@ -599,7 +599,9 @@ namespace com.priravik.rate.express
 				}
 			}
 
-			// This has no fallback when no declared value row matches the code.
+			// With no declared value row for the code there is no charge.
+			if (srgDecVal == null)
+				return 0;
 			long minDecValAmt = srgDecVal.getMinDecValAmount();
 			long maxDecValAmt = srgDecVal.getMaxDecValAmount();
 			long waver = srgDecVal.getDiscountWaiverPercent();
@@ -3134,6 +3136,7 @@ namespace com.priravik.rate.express
 					for (int i = 0; i < tempPr.getDiscounts().Length; i++)
 						tempPr.getDiscounts()[i].setAmount(tempPr.getDiscounts()[i].getAmount() * pkgCount);
 				}
+				pr.setDiscounts(tempPr.getDiscounts());
 
 				pr.setRebate(tempPr.getRebate() * pkgCount);
 
@@ -3160,7 +3163,7 @@ namespace com.priravik.rate.express
 			Dimension dims = userPkg.getDimension();
             
 			// first get the volume.
-			if ((volume = dims.getVolume()) <= 0)
+			if (dims != null && (volume = dims.getVolume()) <= 0)
 			{
                 if (System.String.Equals(dims.getUnitOfMeasure(), "IN", StringComparison.OrdinalIgnoreCase))
                 {
