@@ -957,11 +957,13 @@ namespace com.priravik.rate.express.Entities
 			setMinimumIpfWeight(value.getMinimumIpfWeight());
 			setFlags(value.getFlags());
 			setMaximumIntlDiscFlag(value.getMaximumIntlDiscFlag());
+			setCfsLocation(value.getCfsLocation());
 			setCfsZip(value.getCfsZip());
 			setCfsOriginLocation(value.getCfsOriginLocation());
 			setDomMaximumDcv(value.getDomMaximumDcv());
 			setIntlMaximumDcv(value.getIntlMaximumDcv());
 			setFlags1(value.getFlags1());
+			setLineHaulChargeFlag(value.getLineHaulChargeFlag());
 			setZoneFlag(value.getZoneFlag());
 			setDomesticDimDivisor(value.getDomesticDimDivisor());
 			setIntlDimDivisor(value.getIntlDimDivisor());
@@ -1016,7 +1018,7 @@ namespace com.priravik.rate.express.Entities
 			setIntlTubeMBW(value.getIntlTubeMBW());
 		} //void Customer(Customer value)
         /// <summary>
-        /// Shallow copy after the runtime's Java clone step; unlike the copy constructor, this
+        /// Shallow copy after the runtime's Java clone step; like the copy constructor, this
         /// copies every field, including cfsLocation and lineHaulChargeFlag.
         /// </summary>
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
