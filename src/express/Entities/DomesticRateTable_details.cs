@@ -69,6 +69,8 @@ namespace com.priravik.rate.express.Entities
 		/// show through both objects.
 		/// </summary>
 		public DomesticRateTable_details(DomesticRateTable_details value){
+			this.setAveragePackageWeightMinimum(value.getAveragePackageWeightMinimum());
+			this.setShipmentWeightMinimum(value.getShipmentWeightMinimum());
 			this.setServiceType(value.getServiceType());
 			this.setServiceType2(value.getServiceType2());
 			this.setPrimaryRatescale(value.getPrimaryRatescale());
