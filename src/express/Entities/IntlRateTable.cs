@@ -911,15 +911,19 @@ namespace com.priravik.rate.express.Entities
       setAdgCharge(value.getAdgCharge());
       setFuelCharge(value.getFuelCharge());
       setOffshoreCharge(value.getOffshoreCharge());
+      setOffshoreWaiver(value.getOffshoreWaiver());
+      setSaturdayPickupWaiver(value.getSaturdayPickupWaiver());
       setSatPuChg(value.getSatPuChg());
       setSatDlvChg(value.getSatDlvChg());
       setIesPerPieceMinimum(value.getIesPerPieceMinimum());
       setFuelWaiver(value.getFuelWaiver());
       setH3Pickup(value.getH3Pickup());
       setOdaCharge(value.getOdaCharge());
-      // opaRate, opaMinCharge and opaWaiver are not copied, so a copy keeps zero for the first two
-      // and 0 for opaWaiver, not the 10000 default.
+      // opaRate, opaMinCharge and opaWaiver are copied along with the ODA fields.
       setOdaRate(value.getOdaRate());
+      setOpaRate(value.getOpaRate());
+      setOpaMinCharge(value.getOpaMinCharge());
+      setOpaWaiver(value.getOpaWaiver());
       // Because the constructor chained is not the one that sets waiver defaults, any waiver left
       // out here would be zero.
       setMaxDiscount(value.getMaxDiscount());
