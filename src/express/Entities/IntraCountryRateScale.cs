@@ -838,8 +838,10 @@ namespace com.priravik.rate.express.Entities
 			this.setDfltDiscount(value.getDfltDiscount());
             this.setDefaultDiscounts(value.getDefaultDiscounts());
 			
-			// idgWaiver, adgWaiver and the Saturday pickup and delivery waivers are not copied.
-			// This constructor does not run the defaults, so those four stay 0 in the copy.
+			this.setIdgWaiver(value.getIdgWaiver());
+			this.setAdgWaiver(value.getAdgWaiver());
+			this.setSaturdayPickupWaiver(value.getSaturdayPickupWaiver());
+			this.setSaturdayDeliveryWaiver(value.getSaturdayDeliveryWaiver());
 			this.setResiFee(value.getResiFee());
 			this.setResiWaiver(value.getResiWaiver());
 			this.setOversizeFee(value.getOversizeFee());
