@@ -134,12 +134,13 @@ namespace com.priravik.rate.express.Entities
 					String stopZip = val.getEndpst();
 					// Cuts the zip to the row's digit count before comparing, e.g. "123456789"
 					// with pstdig 5 becomes "12345".
+					String zip = destZip;
 					if (StringImpl.length(destZip) > val.getPstdig())
-						destZip = StringImpl.substring(destZip, 0, (System.Int32) val.getPstdig());
+						zip = StringImpl.substring(destZip, 0, (System.Int32) val.getPstdig());
 
 					// Plain string ordering, so the range test is lexical, not numeric.
-					int val1 = StringImpl.compareTo(destZip, startZip);
-					int val2 = StringImpl.compareTo(destZip, stopZip);
+					int val1 = StringImpl.compareTo(zip, startZip);
+					int val2 = StringImpl.compareTo(zip, stopZip);
 
 					if (val1 >= 0 && val2 <= 0)
 					{
