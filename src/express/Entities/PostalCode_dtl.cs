@@ -106,7 +106,7 @@ namespace com.priravik.rate.express.Entities
 						}
 						else if (!dropOff && (holdAtLocation == true))
 						{  //ipf pu
-							rateScale = getIefDtaRatescale();
+							rateScale = getIpfDtaRatescale();
 						}
 						else if (dropOff && !holdAtLocation)
 						{
