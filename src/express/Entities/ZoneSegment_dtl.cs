@@ -118,8 +118,8 @@ namespace com.priravik.rate.express.Entities
 
 		public ZoneSegment_dtl(ZoneSegment_dtl value)
 		{
-			dimDivisorType = null;
-			freightFlag = "";
+			dimDivisorType = value.getDimDivisorType();
+			freightFlag = value.getFreightFlag();
 			setService(value.getService());
 			setRatingType(value.getRatingType());
 			setDimDivisorFactor(value.getDimDivisorFactor());
