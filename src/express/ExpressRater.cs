@@ -95,13 +95,13 @@ namespace com.priravik.rate.express
 
 			if (waiverList == null)
 				waiver = (long) 0;
-			else if (internalSvcType > 0 && internalSvcType <= waiverList.Length)
+			else if (internalSvcType > 0 && internalSvcType < waiverList.Length)
 				waiver = waiverList[internalSvcType];
 
 			// A listed value of 1 means no waiver and yields 0.
 			if (waiver == 1)
 				waiver = 0;
-			else if (waiverList == null || waiverList[internalSvcType] == 0)
+			else if (waiverList == null || internalSvcType < 0 || internalSvcType >= waiverList.Length || waiverList[internalSvcType] == 0)
 			{
 				// Codes 2 and 3 take the discount waiver percent; all others take the maximum
 				// declared value amount.
