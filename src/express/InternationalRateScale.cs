@@ -49,6 +49,7 @@ namespace com.priravik.rate.express
 			int numdigs = 0;
 			int startcomp = 0;
 			int endcomp = 0;
+			_pst_detail = null;
 			java.util.Iterator it = details.iterator();
 			while(it.hasNext()){
 				PostalCode_dtl dtl = ((PostalCode_dtl)it.next());
@@ -97,7 +98,7 @@ namespace com.priravik.rate.express
 					if(com.ms.vjsharp.lang.StringImpl.equals(ratescale, null) || com.ms.vjsharp.lang.StringImpl.equals(ratescale, "")){
 						this.frozen = false;
 						if(dropOff && holdAtLocation != false) ratescale = _pst_detail.getIpfAtaRatescale();
-						else if (!dropOff && holdAtLocation != false) ratescale = _pst_detail.getIefDtaRatescale();
+						else if (!dropOff && holdAtLocation != false) ratescale = _pst_detail.getIpfDtaRatescale();
 						else if (dropOff && !holdAtLocation) ratescale = _pst_detail.getIpfAtdRatescale();
 						else if (!dropOff && !holdAtLocation) ratescale = _pst_detail.getIpfDtdRatescale();
 					}else this.frozen = true;
@@ -123,6 +124,7 @@ namespace com.priravik.rate.express
 					break;
 				case 86:
 					if(dropOff && holdAtLocation != false){
+						ratescale = _pst_detail.getIefAtaRatescale();
 					}else if(!dropOff && holdAtLocation != false){ 
 						ratescale = _pst_detail.getIefDtaRatescale();
 					}else if(dropOff && !holdAtLocation){
@@ -155,7 +157,10 @@ namespace com.priravik.rate.express
 		/// </summary>
 		private bool searchCtryIndex(int serviceType, String destCountry, bool dropOff, bool holdAtLocation, bool specialOnly){
 			String ratescale = null;
+			bool prevFrozen = this.frozen;
+			bool prevDocDiscFlag = this.docDiscFlag;
 			this.frozen = true;
+			_cntry_detail = null;
 			CountryIndex_dtlCollection details = ctryIndexTable.getDetailRecords();
 			java.util.Iterator it = details.iterator();
 			while(it.hasNext()){
@@ -167,7 +172,10 @@ namespace com.priravik.rate.express
 				}
 			}
 
-			if(_cntry_detail == null) return false;
+			if(_cntry_detail == null){
+				this.frozen = prevFrozen;
+				return false;
+			}
 
 			// set docDiscFlag if it's on
 			this.docDiscFlag = (_cntry_detail.getDocDiscFalg()=='Y'?true:false);
@@ -241,6 +249,8 @@ namespace com.priravik.rate.express
 					return true;
 			}
 
+			this.frozen = prevFrozen;
+			this.docDiscFlag = prevDocDiscFlag;
 			return false;
 		}
 
@@ -250,6 +260,8 @@ namespace com.priravik.rate.express
 		/// </summary>
 		private bool searchLocIndex(int serviceType, String locId, String destZip, bool dropOff, bool holdAtLocation, bool specialOnly){
 			String ratescale = null;
+			bool prevFrozen = this.frozen;
+			bool prevDocDiscFlag = this.docDiscFlag;
 			LocationId_dtlCollection details = locIndexTable.getDetailRecords();
 			LocationId_dtl dtl = null;
 
@@ -331,6 +343,8 @@ namespace com.priravik.rate.express
 					this.cpkWeightType = locIndexTable.getCpkWeightTypeLbKg();
 					return true;
 				}
+			this.frozen = prevFrozen;
+			this.docDiscFlag = prevDocDiscFlag;
 			return false; 
 		}
 
@@ -437,8 +451,8 @@ namespace com.priravik.rate.express
 					return true;
 				}
 				if (com.ms.vjsharp.lang.StringImpl.charAt(rateScaleName, 1)!='S'){
-					if (!searchCtryIndex(serviceType,destCountry, dropOff, holdAtLocation, true))
-						return true;
+					searchCtryIndex(serviceType,destCountry, dropOff, holdAtLocation, true);
+					return true;
 				}
 				else return true;
 			}
