@@ -166,7 +166,6 @@ namespace com.priravik.rate.express {
             }
             else {
                 if ((cpkWeightType == 76)) {
-                    wgtAmount = com.priravik.rate.util.Conversions.lbsToKg(((int)(wgtAmount)));
                     // Converts kilograms to pounds as weight * 2.2, truncated to whole tens. For
                     // example, 120 becomes 264 and then 260.
                     wgtAmount = com.ms.vjsharp.util.Utilities.doubleToLong((wgtAmount * 2.2));
@@ -1142,14 +1141,14 @@ namespace com.priravik.rate.express {
                 IntraCanadaRater.DiscountRebate tmpDr2 = null;
                 if (((par.altRate != null) 
                             && (par.altRate.baseRateAmt != 0))) {
-                    tmpDr2 = d.calcDiscount(par.primaryRate.discountMethod, par.primaryRate.baseRateAmt, billedWeight, dr, icw);
+                    tmpDr2 = d.calcDiscount(par.altRate.discountMethod, par.altRate.baseRateAmt, billedWeight, dr, icw);
                     if ((dr.dollarDiscountAmt > tmpDr2.tmpDiscountAmt)) {
                         par.altRate.addDiscount(dr.dollarDiscountAmt, "", 0);
                         par.altRate.rebateAmt = dr.dollarRebateAmt;
                     }
                     else {
-                        par.altRate.addDiscount(tmpDr2.dollarDiscountAmt, "", 0);
-                        par.altRate.rebateAmt = tmpDr2.dollarRebateAmt;
+                        par.altRate.addDiscount(tmpDr2.tmpDiscountAmt, "", 0);
+                        par.altRate.rebateAmt = tmpDr2.tmpRebateAmt;
                     }
                 }
                 // The zoned minimum from the discount row replaces any courier pak minimum set
