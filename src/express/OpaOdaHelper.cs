@@ -205,16 +205,16 @@ namespace com.priravik.rate.express {
                 while ((line = postalFile.readLine()) != null) {
                     int pos1 = line.IndexOf("~");
                     // Once a separator is missing, every later position becomes 0 or -1, so the
-                    // longer prefixes come out empty or invalid.
+                    // longer prefixes come out empty.
                     int pos2 = pos1 <= 0 ? 0 : line.IndexOf("~", pos1 + 1);
                     int pos3 = pos2 <= 0 ? 0 : line.IndexOf("~", pos2 + 1);
                     int pos4 = pos3 <= 0 ? 0 : line.IndexOf("~", pos3 + 1);
                     int pos5 = pos4 <= 0 ? 0 : line.IndexOf("~", pos4 + 1);
                     int pos6 = pos5 <= 0 ? 0 : line.IndexOf("~", pos5 + 1);
 
-                    String key2 = line.Substring(0, pos4);
-                    String key3 = line.Substring(0, pos5);
-                    String key4 = line.Substring(0, pos6);
+                    String key2 = line.Substring(0, Math.Max(0, pos4));
+                    String key3 = line.Substring(0, Math.Max(0, pos5));
+                    String key4 = line.Substring(0, Math.Max(0, pos6));
                     if (!key2.Equals("")) {
                         if (!postalHash.ContainsKey(key2)) {
                             postalHash.Add(key2, currentOffset);
