@@ -23,8 +23,8 @@ namespace com.priravik.rate.express
 		}
 		private RateRequest[] buildPerPieceRequests(RateRequest request)
 		{
-			// Sized by the sum of package counts; a package with count zero or less still gets one
-			// request, which could overflow this array.
+			// Sized by the sum of package counts, counting at least one for each package, since a
+			// package with count zero or less still gets one request.
 			RateRequest[] requests = new RateRequest[numberOfPackagesInRequest(request)];
 			int requestIndex = 0;
 			for (int packageIndex = 0; packageIndex < request.getUserPackages().Length; packageIndex++)
@@ -169,6 +169,7 @@ namespace com.priravik.rate.express
 				if (combinedWeight.getAmount() > dwb.getWgtBreak())
 				{
 					lastRatingType = dwb.getRatingType();
+					first = false;
 					continue;
 				}
 				else
@@ -291,14 +292,14 @@ namespace com.priravik.rate.express
 				PuertoRicoMpsRater.MPSAccumulatedValues packageAccTotal = new PuertoRicoMpsRater.MPSAccumulatedValues();
 				// The surcharge and discount layout is taken from the first piece of the package;
 				// later pieces are assumed to have lists at least as long.
-				packageAccTotal.surcharges = new Surcharge[rates[ratePosition].getPackageRates()[0].getSurcharges().Length];
-				packageAccTotal.discounts = new Discount[rates[ratePosition].getPackageRates()[0].getDiscounts().Length];
-				for (int x = 0; x < rates[ratePosition].getPackageRates()[0].getSurcharges().Length; x++)
+				packageAccTotal.surcharges = new Surcharge[surchargeCount(rates[ratePosition].getPackageRates()[0])];
+				packageAccTotal.discounts = new Discount[discountCount(rates[ratePosition].getPackageRates()[0])];
+				for (int x = 0; x < surchargeCount(rates[ratePosition].getPackageRates()[0]); x++)
 				{
 					packageAccTotal.surcharges[x] = new Surcharge(rates[ratePosition].getPackageRates()[0].getSurcharges()[x]);
 					packageAccTotal.surcharges[x].setAmount(0);
 				}
-				for (int x = 0; x < rates[ratePosition].getPackageRates()[0].getDiscounts().Length; x++)
+				for (int x = 0; x < discountCount(rates[ratePosition].getPackageRates()[0]); x++)
 				{
 					packageAccTotal.discounts[x] = new Discount(rates[ratePosition].getPackageRates()[0].getDiscounts()[x]);
 					packageAccTotal.discounts[x].setAmount(0);
@@ -312,11 +313,11 @@ namespace com.priravik.rate.express
 					packageAccTotal.totalMinCharge = packageAccTotal.totalMinCharge + rates[ratePosition].getPackageRates()[0].getMinimumCharge();
 					packageAccTotal.totalNetCharge = packageAccTotal.totalNetCharge + rates[ratePosition].getPackageRates()[0].getNetCharge();
 					packageAccTotal.totalRebateAmt = packageAccTotal.totalRebateAmt + rates[ratePosition].getPackageRates()[0].getRebate();
-					for (int surargeLoc = 0; surargeLoc < rates[ratePosition].getPackageRates()[0].getSurcharges().Length; surargeLoc++)
+					for (int surargeLoc = 0; surargeLoc < surchargeCount(rates[ratePosition].getPackageRates()[0]); surargeLoc++)
 					{
 						packageAccTotal.surcharges[surargeLoc].setAmount(packageAccTotal.surcharges[surargeLoc].getAmount() + rates[ratePosition].getPackageRates()[0].getSurcharges()[surargeLoc].getAmount());
 					}
-					for (int discLoc = 0; discLoc < rates[ratePosition].getPackageRates()[0].getDiscounts().Length; discLoc++)
+					for (int discLoc = 0; discLoc < discountCount(rates[ratePosition].getPackageRates()[0]); discLoc++)
 					{
 						packageAccTotal.discounts[discLoc].setAmount(packageAccTotal.discounts[discLoc].getAmount() + rates[ratePosition].getPackageRates()[0].getDiscounts()[discLoc].getAmount());
 					}
@@ -407,9 +408,21 @@ namespace com.priravik.rate.express
 			int i = 0;
 			for (int pos = 0; pos < request.getUserPackages().Length; pos++)
 			{
-				i += request.getUserPackages()[pos].getPackageCount();
+				i += Math.Max(1, request.getUserPackages()[pos].getPackageCount());
 			}
 			return i;
+		}
+		private int surchargeCount(PackageRate packageRate)
+		{
+			if (packageRate.getSurcharges() == null)
+				return 0;
+			return packageRate.getSurcharges().Length;
+		}
+		private int discountCount(PackageRate packageRate)
+		{
+			if (packageRate.getDiscounts() == null)
+				return 0;
+			return packageRate.getDiscounts().Length;
 		}
 		/// <summary> Inner class </summary>
 		private class MPSAccumulatedValues
