@@ -98,7 +98,7 @@ public class PuertoRicoRater : DomesticPackageRater
 		float actual = 0f;
 
 		// The unit comes from the first package only. After the first KGS package it switches to
-		// LBS, so later packages are not converted.
+		// LBS, while every package is still converted.
 		string weightUnitOfMeasure = drw.request.getUserPackages()[0].getWeight().getUnitOfMeasure();
 		
 		for (int j = 0; j < drw.request.getUserPackages().Length; j++)
@@ -118,7 +118,7 @@ public class PuertoRicoRater : DomesticPackageRater
 			}
 
 			Weight packageWeight = up.getWeight();
-			if (weightUnitOfMeasure.Equals("KGS", StringComparison.OrdinalIgnoreCase))
+			if (drw.request.getUserPackages()[0].getWeight().getUnitOfMeasure().Equals("KGS", StringComparison.OrdinalIgnoreCase))
 			{
 				// Converts the metric volume with ×61/1000 using integer division, so 10000
 				// becomes 610. The weight becomes kg×2.2, rounded in pounds.
