@@ -357,7 +357,7 @@ namespace com.priravik.rate.express.rewrite
                 // lbRound(248) = 25.
                 long weight = adjustedDims * 100 / dimDivisor;
                 if (roundResult) // 05/21/08 R2 Express Qual.doc, Item #5
-                    if (metric) dimWeight = kgRound(weight) / 10; else dimWeight = lbRound(weight / 10);
+                    if (metric) { dimWeight = kgRound(weight) * 10; return; } else dimWeight = lbRound(weight / 10);
                 else
                 {
                     dimWeight = weight;
