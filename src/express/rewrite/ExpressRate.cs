@@ -133,7 +133,7 @@ namespace com.priravik.rate.express.rewrite
 			{
 				PackageRate pkgr = packageRates[pkgCtr];
 				
-				if (!this.request.userPackages[0].weight.unitOfMeasure.Equals(rsUOM))
+				if (!pkg.weight.unitOfMeasure.Equals(rsUOM))
 				{
 					// Amounts are hundredths. For example, 250 becomes 2.50 before conversion, and
 					// the package weight goes in as the second argument.
