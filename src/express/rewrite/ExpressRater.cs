@@ -28,6 +28,7 @@ namespace com.priravik.rate.express.rewrite
             this.util = util;
             this.request = request;
 
+            this.bh = "999999999".Equals(request.shipperAccountNumber);
             if (bh)
             {
                 customer = (Entities.Customer)util.openTable("CUST", typeof(CustomerDataComponent), true, 1027, "9999999");
@@ -101,7 +102,7 @@ namespace com.priravik.rate.express.rewrite
             // 5000.
             for (int p = 0; p < packages.Length; p++)
             {
-                for (int i = 0; i < packages[p].specialServices.Length; i++)
+                for (int i = 0; packages[p].specialServices != null && i < packages[p].specialServices.Length; i++)
                 {
                     if (rater.compareStringToInt(packages[p].specialServices[i], 1))
                         this.holdAtLocation = true;
@@ -159,7 +160,9 @@ namespace com.priravik.rate.express.rewrite
                 bool specialService = false;
                 // Only the first package's special services are checked for NATB, and the code
                 // must be exactly the string "5000".
-                string[] specialServices = request.userPackages[0].specialServices;
+                string[] specialServices = (request.userPackages != null && request.userPackages.Length > 0)
+                    ? request.userPackages[0].specialServices
+                    : (request.isSummary() ? request.shipmentSummary.specialServices : null);
                 if (specialServices != null)
                 {
                     for (int i = 0; i < specialServices.Length; i++)
@@ -174,7 +177,7 @@ namespace com.priravik.rate.express.rewrite
                 if (specialService && customer != null)
                 {
                     string flags = customer.getFlags();
-                    if (flags[3] != 'Y')
+                    if (flags == null || flags.Length < 4 || flags[3] != 'Y')
                         throw new RatingException(
                               508,
                               "NATB not Allowed" + "MeterNbr:" + request.meterNumber
