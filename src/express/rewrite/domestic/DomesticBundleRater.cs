@@ -1010,9 +1010,8 @@ public class DomesticBundleRater
                                     long surct = 0L;
                                     long allsurct = 0L;
                                     cpSltaD = new ArrayList(java.util.Arrays.asList(ipr.surcharges));
-                                    // Index 0 is never visited, so the first surcharge is always
-                                    // kept and never counted.
-                                    for (int j = cpSltaD.size() - 1; j > 0; -- j)
+                                    // Every surcharge, index 0 included, is visited and counted.
+                                    for (int j = cpSltaD.size() - 1; j >= 0; -- j)
                                     {
                                         srch = (com.priravik.rate.service.@internal.Surcharge)cpSltaD.get(j);
                                         allsurct += srch.amount;
@@ -1042,6 +1041,7 @@ public class DomesticBundleRater
                                         ipr_nc -= allsurct - surct;
                                         ipr.netCharge = ipr_nc;
                                     }
+                                    ipr.surcharges = (com.priravik.rate.service.@internal.Surcharge[])((Object[])cpSltaD.toArray(new com.priravik.rate.service.@internal.Surcharge[0]));
                                     innerPackages[i] = ipr;
                                 }
                                 bi.bundleRate.packageRates = innerPackages;
@@ -1067,9 +1067,15 @@ public class DomesticBundleRater
 
             if (useIndividualPackageRate)
             {
-                // Falling back copies the whole original rate, with all packages, rather than only
-                // this bundle's packages.
+                // Falling back copies the whole original rate, then keeps copies of only this
+                // bundle's packages.
                 DomesticRate newPerPack = new DomesticRate(perPackageRate);
+                InternalPackageRate[] ownPackages = new InternalPackageRate[packages.Length];
+                for (int i = 0; i < packages.Length; ++i)
+                {
+                    ownPackages[i] = new InternalPackageRate(packages[i]);
+                }
+                newPerPack.packageRates = ownPackages;
                 bi = new DomesticBundleRater.BundleInfo(this, newPerPack, perPackageRate.rateScale, perPackageRate.productFlag, perPackageRate.rateZone[0], true);
             }
             
