@@ -372,7 +372,7 @@ namespace com.priravik.rate.express.rewrite.domestic
 				bool flag = false;
 				long[] array = surcharge_DecVal.getProductWaiverPercent();
 				long num3 = 0L;
-				if (array != null && array.Length >= dr.rs.internalServiceCode)
+				if (array != null && array.Length > dr.rs.internalServiceCode)
 				{
 					// A product entry of 1 turns the charge off completely for this service.
 					if (array[dr.rs.internalServiceCode] == 1)
@@ -466,7 +466,7 @@ namespace com.priravik.rate.express.rewrite.domestic
 			long num4 = 0L;
 			// This waiver array is indexed by service code minus one, whereas
 			// getProductLevelSurchargeWaiver indexes by the service code itself.
-			if (array == null || array.Length < dr.rs.internalServiceCode - 1)
+			if (array == null || array.Length <= dr.rs.internalServiceCode - 1)
 				num4 = 0L;
 			else
 				num4 = array[dr.rs.internalServiceCode - 1];
@@ -737,7 +737,7 @@ namespace com.priravik.rate.express.rewrite.domestic
 							applyRemoteDelivery(dr, surchargeList, sl, specialServiceIsSet(pr.up.specialServices, 28), num3);
 						}
 						else
-							addSurcharge(surchargeList, num2, num2);
+							addSurcharge(surchargeList, num2, num2, pr);
 						break;
 				}
 			}
@@ -1406,14 +1406,14 @@ namespace com.priravik.rate.express.rewrite.domestic
 		}
 
 		/// <summary>
-		/// Any package with code 14 or 4 counts as dangerous goods. Every package needs a non-null
-		/// service list here.
+		/// Any package with code 14 or 4 counts as dangerous goods. A package with a null service
+		/// list has none of these codes.
 		/// </summary>
 		private bool shipmentHasDG(com.priravik.rate.service.@internal.UserPackage[] upa)
 		{
 			for (int i = 0; i < upa.Length; i++)
 			{
-				for (int j = 0; j < upa[i].specialServices.Length; j++)
+				for (int j = 0; upa[i].specialServices != null && j < upa[i].specialServices.Length; j++)
 				{
 					if (com.priravik.rate.util.Text.parseInt(upa[i].specialServices[j]) == 14 || 
 						com.priravik.rate.util.Text.parseInt(upa[i].specialServices[j]) == 4)
