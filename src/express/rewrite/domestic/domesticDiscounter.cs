@@ -330,7 +330,7 @@ namespace com.priravik.rate.express.rewrite.domestic
                             if (discountType.Equals("GRACE"))
                             {
                                 discountPercent = this.ed.getDetailRecord(detailsIndex).getGraceDiscountPercentage();
-                                // The percentage has three decimals: 12500 (12.5%) × 10000 × 10,
+                                // The percentage has two decimals: 1250 (12.5%) × 10000 × 10,
                                 // plus 50000, divided by 100000 gives 1250.
                                 discountAmount = (this.ed.getDetailRecord(detailsIndex).getGraceDiscountPercentage() * this.pr.baseCharge * 10L + 50000L) / 100000L;
                             }
@@ -416,7 +416,7 @@ namespace com.priravik.rate.express.rewrite.domestic
                     if (d.amount >= chargeDeficit)
                     {
                         d.amount = d.amount - chargeDeficit;
-                        d.percent = d.amount / (this.pr.baseCharge * 100000L + 5L) / 10L / 100L;
+                        d.percent = (d.amount * 100000L / this.pr.baseCharge + 5L) / 10L;
                         chargeDeficit = 0;
                     }
                     else
