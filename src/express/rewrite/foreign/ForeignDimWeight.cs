@@ -63,8 +63,8 @@ namespace com.priravik.rate.express.rewrite.foreign
 			}
 
 			if (serviceType == 62 ||
-				service == 63 ||
-				service == 64 ||
+				serviceType == 63 ||
+				serviceType == 64 ||
 				serviceType == 66 ||
 				serviceType == 2 ||
 				serviceType == 6 ||
@@ -126,7 +126,7 @@ namespace com.priravik.rate.express.rewrite.foreign
 						serviceCode = 14;
 					}
 				}
-				zoneSegtDetailRecord = zoneSeg.getZoneSegmentDetail(serviceCode, transType, isFreight, isAirportToAirport);
+				zoneSegtDetailRecord = zoneSeg == null ? null : zoneSeg.getZoneSegmentDetail(serviceCode, transType, isFreight, isAirportToAirport);
 				if (zoneSegtDetailRecord == null)
 				{
 					rate.logger.error("Could not find a zoneseg detail record for (internalServiceCode: " + rate.internalServiceCode + ",transType: " + transType + ", isAirportToAirport: " + (isAirportToAirport ? "true" : "false") + ")");
