@@ -205,12 +205,12 @@ namespace com.priravik.rate.express.rewrite.foreign{
 				{
 					if(com.ms.vjsharp.lang.StringImpl.equals(edType, "GRACE"))
 					{
-						long tmpPercent = ed.getDetailRecord(index).getGraceDiscountPercentage()*10;
+						long tmpPercent = ed.getDetailRecord(index).getGraceDiscountPercentage();
 						if(pkgRate != null)
 						{
-							// Percent has three implied decimals: percent*10*base/100000 with
-							// +50000 for half-up rounding; e.g. 12500 (12.5%) on base 10000 gives
-							// (12500*10000*10+50000)/100000 = 12500.
+							// Percent has two implied decimals: percent*10*base/100000 with
+							// +50000 for half-up rounding; e.g. 1250 (12.5%) on base 10000 gives
+							// (1250*10000*10+50000)/100000 = 1250.
 							long tmpDollarDis = (ed.getDetailRecord(index).getGraceDiscountPercentage() * pkgRate.baseCharge * 10 + 50000) / 100000;
 							addDiscount(tmpDollarDis, tmpPercent, edType, currencyCode);
 						}
@@ -219,7 +219,7 @@ namespace com.priravik.rate.express.rewrite.foreign{
 					{
 						if(ed.getDetailRecord(index).getEarnedDiscountPercentage() > 0)
 						{
-							long tmpPercent = ed.getDetailRecord(index).getEarnedDiscountPercentage()*10;
+							long tmpPercent = ed.getDetailRecord(index).getEarnedDiscountPercentage();
 							if(pkgRate != null)
 							{
 								long tmpDollarDis = (ed.getDetailRecord(index).getEarnedDiscountPercentage() * pkgRate.baseCharge * 10  + 50000) / 100000;
@@ -285,7 +285,7 @@ namespace com.priravik.rate.express.rewrite.foreign{
 						{
 							// -- reduce discount
 							pkgRate.discounts[ind].amount = pkgRate.discounts[ind].amount - charge;
-							// Recomputes percent from the reduced amount with three implied
+							// Recomputes percent from the reduced amount with two implied
 							// decimals, rounded half up; divides by baseCharge.
 							pkgRate.discounts[ind].percent = com.ms.vjsharp.util.Utilities.doubleToLong(((double)pkgRate.discounts[ind].amount / (double)pkgRate.baseCharge * (double)100000 + (double)5) / 10);
 							// -- reduce total discount
