@@ -105,7 +105,7 @@ namespace com.priravik.rate.express.rewrite.foreign
 				{
 					long bsoAmt = intlRate.rateTable.getIpfsBsoUnitAmt() * iWeight;
 					bsoAmt = ExpressRounding.round(bsoAmt, 3, "USD");
-					long bsoMinimum = intlRate.rateTable.getIpfsBsoUnitAmt();
+					long bsoMinimum = intlRate.rateTable.getIpfsBsoFlat();
 					if (bsoMinimum > bsoAmt)
 					{
 						bsoAmt = bsoMinimum;
