@@ -292,7 +292,7 @@ namespace com.priravik.rate.express.rewrite.foreign
 			long l5 = intraCountryRate.rateTable.getPstMaxRate();
 
 			String s = intraCountryRate.request.origin.stateOrProvinceCode.Trim();
-			String s1 = intraCountryRate.request.destination.stateOrProvinceCode.Trim();
+			String s1 = (intraCountryRate.request.destination.stateOrProvinceCode ?? "").Trim();
 
 			// Provincial tax applies only when the origin is PQ; the ceiling and 535 checks are
 			// skipped when the destination is also PQ. The tax is computed on the amount plus the
