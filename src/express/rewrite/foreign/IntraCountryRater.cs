@@ -133,7 +133,10 @@ public abstract class IntraCountryRater : ForeignRater
 		{
 			pr.rateMethod = "" + (Convert.ToInt32(PRIRAVIK_RATE_METHOD_CODES.RMC_LETTER));
 		}
-		pr.rateMethod = "" + (Convert.ToInt32(PRIRAVIK_RATE_METHOD_CODES.RMC_RATE));
+		else
+		{
+			pr.rateMethod = "" + (Convert.ToInt32(PRIRAVIK_RATE_METHOD_CODES.RMC_RATE));
+		}
 	}/*calculateOverNightLetter*/
 
 	protected internal virtual void calculateCourierPak(InternalPackageRate pr)
