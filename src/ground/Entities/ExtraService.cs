@@ -1080,17 +1080,17 @@ namespace com.priravik.rate.ground.Entities
             // keys come first, then every rate and cap in the same order as the copy constructor.
             // A field added to the class must be added here and to the copy constructor, or two
             // sets that differ only in that field compare equal and a copy silently loses it.
-            if (!System.Convert.ToString(getExtraServiceCode()).Equals(value.getExtraServiceCode()))
+            if (!System.Convert.ToString((object)getExtraServiceCode()).Equals(value.getExtraServiceCode()))
                 return false;
             // Same null handling as the service code: a null company on this side matches only an
             // empty company on the other side.
-            if (!System.Convert.ToString(getOperatingCompany()).Equals(value.getOperatingCompany()))
+            if (!System.Convert.ToString((object)getOperatingCompany()).Equals(value.getOperatingCompany()))
                 return false;
             // Same null handling as the service code, applied to the origin country code.
-            if (!System.Convert.ToString(getOriginCountryCode()).Equals(value.getOriginCountryCode()))
+            if (!System.Convert.ToString((object)getOriginCountryCode()).Equals(value.getOriginCountryCode()))
                 return false;
             // Same null handling as the service code, applied to the destination country code.
-            if (!System.Convert.ToString(getDestinationCountryCode()).Equals(value.getDestinationCountryCode()))
+            if (!System.Convert.ToString((object)getDestinationCountryCode()).Equals(value.getDestinationCountryCode()))
                 return false;
             // The rates are compared with exact double equality and no tolerance. Two values that
             // differ only by rounding, such as 0.1 + 0.2 against 0.3, compare unequal. A NaN in
