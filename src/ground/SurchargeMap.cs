@@ -524,11 +524,11 @@ namespace com.priravik.rate.ground {
                 } else if (opco == 'G' && StringImpl.equals(esc, "ECOD_24")) {
                     sd.setEcod24Rate(ges.getAmount());
                 } else if (opco == 'G' && StringImpl.equals(esc, "WK_ECOD_24")) {
-                    sd.setEcod24Rate(ges.getAmount());
+                    sd.setWklyEcod24Rate(ges.getAmount());
                 } else if (opco == 'G' && StringImpl.equals(esc, "ECOD_48")) {
                     sd.setEcod48Rate(ges.getAmount());
                 } else if (opco == 'G' && StringImpl.equals(esc, "WK_ECOD_48")) {
-                    sd.setEcod48Rate(ges.getAmount());
+                    sd.setWklyEcod48Rate(ges.getAmount());
                 } else if (opco == 'H' && StringImpl.equals(esc, "SPEC_TIME")) {
                     sd.setFhdAppointment(ges.getAmount());
                 } else if (opco == 'H' && StringImpl.equals(esc, "COD")) {
@@ -538,7 +538,7 @@ namespace com.priravik.rate.ground {
                 } else if (opco == 'H' && StringImpl.equals(esc, "EVENING")) {
                     sd.setFhdEveHomDel(ges.getAmount());
                 } else if (opco == 'H' && StringImpl.equals(esc, "SIGNATURE")) {
-                    sd.setSpecialPkgRate(ges.getAmount());
+                    sd.setFhdSigHomDel(ges.getAmount());
                 }
             }
         }
