@@ -104,6 +104,7 @@ namespace com.priravik.rate.ground.dao
 				if (stack.Count > 0)
 				{
 					c = (java.sql.Connection) stack[0];
+					stack.RemoveAt(0);
 				}
 				else
 				{
