@@ -68,9 +68,9 @@ namespace com.priravik.rate.ground.dao
 		{
 			com.priravik.rate.ground.Entities.SurchargeDataCollection surchargeDataCollection = new com.priravik.rate.ground.Entities.SurchargeDataCollection();
 			
-			// Like lookupSurchargeData, this uses esdc, so it depends on the switch being off at
-			// construction.
-			com.priravik.rate.ground.Entities.ExtraServiceCollection extraServices = esdc.load(originCountryCode, destinationCountryCode, operatingCompany, extraServiceCode);
+			// Like lookupSurchargeData, this uses esdc, so the extra-service load only runs when the
+			// switch was off at construction.
+			com.priravik.rate.ground.Entities.ExtraServiceCollection extraServices = esdc != null ? esdc.load(originCountryCode, destinationCountryCode, operatingCompany, extraServiceCode) : null;
 			
 			com.priravik.rate.ground.Entities.ClearanceEntryFeeCollection cef = cefdc.load();
 			
