@@ -241,8 +241,8 @@ namespace com.priravik.rate.ground.dao.file
 			try
 			{
 				dos = new java.io.DataOutputStream(os);
-				// Type codes per field, read back by loadBinary; 8 of the 9 codes cover the fields
-				// written below, and codes from index 8 onward describe extra fields to skip.
+				// Type codes per field, read back by loadBinary; the 9 codes cover the fields
+				// written below, and codes from index 9 onward describe extra fields to skip.
 				dos.writeUTF("02,04,04,04,01,01,03,04,04");
 				// The record count comes first so the reader knows how many records follow.
 				dos.writeLong((long) c.size());
@@ -314,9 +314,9 @@ namespace com.priravik.rate.ground.dao.file
 					o.setBaseRate(dis.readDouble());
 					o.setEffectiveDate(dis.readUTF());
 					o.setEndDate(dis.readUTF());
-					// Fields 0 to 7 are read explicitly; codes 8 to nstr-2 are skipped by type.
+					// Fields 0 to 8 are read explicitly; codes 9 to nstr-1 are skipped by type.
 					// With the 9-code header this loop runs zero times.
-					for (int column1 = 8; column1 < nstr - 1; column1++)
+					for (int column1 = 9; column1 < nstr; column1++)
 					{
 						switch (feedescrip[column1])
 						{
