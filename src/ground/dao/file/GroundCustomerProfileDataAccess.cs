@@ -105,8 +105,7 @@ public partial class GroundCustomerProfileDataAccess : FileDataAccessBase, Groun
     public virtual void save(GroundCustomerProfileCollection c, string filename, bool binary) {
         if (binary) {
             try {
-                FileOutputStream fileOut = new FileOutputStream(filename);
-                saveBinary(c, fileOut);
+                saveBinary(c, filename);
             } catch (IOException e) {
                 throw new com.priravik.rate.RatingException(208, "Unable to access Ground data", e);
             }
@@ -244,7 +243,7 @@ public partial class GroundCustomerProfileDataAccess : FileDataAccessBase, Groun
                 if (fieldCount > 13) profile.setInternationalDimThreshold(input.readInt()); else profile.setInternationalDimThreshold(0);
 
                 // Skip the fields this version does not know
-                for (int i = 13; i < fieldCount - 1; i++) {
+                for (int i = 14; i < fieldCount; i++) {
                     switch (fieldTypes[i]) {
                         case 0:
                             input.readShort();
