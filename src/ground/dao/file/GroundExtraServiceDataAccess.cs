@@ -113,7 +113,16 @@ namespace com.priravik.rate.ground.dao.@file
             // A binary copy is written after each successful text load so the next load can take
             // the faster path.
             if (binary)
-                saveBinary(collection, filename);
+            {
+                try
+                {
+                    saveBinary(collection, filename);
+                }
+                catch (RatingException)
+                {
+                    // The binary copy is optional; the records from the text file are still returned.
+                }
+            }
             return collection;
         }
 
