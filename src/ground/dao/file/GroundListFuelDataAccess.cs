@@ -113,7 +113,7 @@ namespace com.priravik.rate.ground.dao.file {
 		public new virtual void
 			save(com.priravik.rate.ground.Entities.GroundListFuelCollection
 			theCollection, System.String filename) {
-			this.save(theCollection, filename, true);
+			this.saveBinary(theCollection, filename);
 		}
 
 		[JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
@@ -130,8 +130,7 @@ namespace com.priravik.rate.ground.dao.file {
 			theCollection, System.String filename, bool binary) {
 			if (binary) {
 				try {
-					FileOutputStream fos = new FileOutputStream(filename);
-					this.saveBinary(theCollection, fos);
+					this.saveBinary(theCollection, filename);
 				} catch (IOException e) {
 					throw new com.priravik.rate.RatingException(208,
 						"Unable to access Ground data", e);
