@@ -293,7 +293,7 @@ namespace com.priravik.rate.ground.dao.file
                     o.setStartDate(dis.readUTF());
                     o.setEndDate(dis.readUTF());
                     // - read/parse WSDL added fields that might be present in flat file but not recognized here:
-                    for (int j = 11; j < fieldCount - 1; j++)
+                    for (int j = 12; j < fieldCount; j++)
                     {
                         switch (fieldTypes[j])
                         {
