@@ -406,7 +406,7 @@ namespace com.priravik.rate.ground.dao.file
 					// Fields after the eight known ones are read and discarded by type code (0
 					// short, 1 int, 2 long, 3 double, 4 UTF), so files with extra trailing fields
 					// still load.
-					for (int i = 8; i < fieldTypesLength - 1; i++)
+					for (int i = 9; i < fieldTypesLength; i++)
 					{
 						switch ((int)fieldTypesIndex[i])
 						{
