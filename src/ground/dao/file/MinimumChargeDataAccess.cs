@@ -289,10 +289,8 @@ namespace com.priravik.rate.ground.dao.file
 					o.setServiceCode(data.readInt()); 
 					o.setMinPkgWeight(data.readInt()); 
 					o.setMinRate(data.readDouble()); 
-					// Skips fields past the known eight slots. The bound schemaLength - 1 stops
-					// one slot short, so a file with exactly one extra field has that field left
-					// unread.
-					for (int j = 7; j < schemaLength - 1; j++)
+					// Skips fields past the known eight slots.
+					for (int j = 8; j < schemaLength; j++)
 					{
 						switch (schema[j])
 						{
