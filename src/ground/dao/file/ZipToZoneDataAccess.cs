@@ -144,8 +144,7 @@ namespace com.priravik.rate.ground.dao.file
 		}
 		
 		/// <summary>
-		/// In binary mode the stream is written to the given path exactly as passed, with no ".txt"
-		/// or ".bin" suffix added.
+		/// In binary mode the data is written to the same ".txt.bin" name that loadBinary reads.
 		/// </summary>
 		public virtual void  save(ZipToZoneCollection p_twoZoneCollection, System.String p_filename, bool binary)
 		{
@@ -153,10 +152,8 @@ namespace com.priravik.rate.ground.dao.file
 			{
 				try
 				{
-					//open the outputstream
-					java.io.FileOutputStream fop = new java.io.FileOutputStream(p_filename);
-					
-					saveBinary(p_twoZoneCollection, fop);
+					//write the binary copy
+					saveBinary(p_twoZoneCollection, p_filename);
 				}
 				catch (java.io.IOException ioe)
 				{
