@@ -157,6 +157,7 @@ namespace com.priravik.rate.service.@internal
 			for (int i = 0; i < o.surcharges.Length; i++)
 				this.surcharges[i] = new com.priravik.rate.service.@internal.Surcharge(o.surcharges[i]);
 			this.netFreight = o.netFreight;
+			this.rateMethod = o.rateMethod;
 		}
 		
 		/// <summary>
