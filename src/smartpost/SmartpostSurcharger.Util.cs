@@ -154,13 +154,14 @@ namespace com.priravik.rate.smartpost
 				System.String specialService = ipr.up.specialServices[i];
 				if (specialService != null)
 				{
-					// applySurcharges compares database codes, while getSurchargeByCode maps
-					// lookup codes. If these don't match, the code is logged and skipped.
-					if (ignoreDAS && specialService.Equals(SUR_DAS))
+					// applySurcharges maps lookup codes to database codes before comparing, as
+					// getSurchargeByCode does. If a code has no mapping, it is logged and skipped.
+					System.String dbCode = getDatabaseCodeFromLookupCode(specialService);
+					if (ignoreDAS && SUR_DAS.Equals(dbCode))
 					{
 						// do nothing; don't apply DAS
 					}
-					else if (!specialService.Equals(SUR_DELIVERY_CONFIRMATION) || (specialService.Equals(SUR_DELIVERY_CONFIRMATION) && rs.internalServiceCode != 3))
+					else if (!SUR_DELIVERY_CONFIRMATION.Equals(dbCode) || rs.internalServiceCode != 3)
 					{
 						Surcharge tempSurcharge = getSurchargeByCode(customerExtraServiceCollection, listExtraServiceCollection, specialService);
 						if (tempSurcharge == null)
@@ -169,7 +170,7 @@ namespace com.priravik.rate.smartpost
 							additionalSurcharges.add(tempSurcharge);
 					}
 					// DAS is suppressed only when it appears after non-machinable in the array.
-					if (specialService.Equals(SUR_NON_MACHINABLE))
+					if (SUR_NON_MACHINABLE.Equals(dbCode))
 						ignoreDAS = true;
 				}
 			}
