@@ -60,8 +60,8 @@ namespace com.priravik.rate.util
 		public static Weight kgToLbsWeightRound(double kg, double inputWeight)
 		{
 			double lbs = kgToLbs(kg);
-			// Rounds to one decimal using the hundredths digit, then drops that decimal too. For
-			// example, 10.66 lbs becomes 1066, then 107, then 10. A nonzero result within 1 lb of
+			// Rounds to one decimal using the hundredths digit. For
+			// example, 10.66 lbs becomes 1066, then 107, then 10.7. A nonzero result within 1 lb of
 			// the input weight is replaced by the input weight.
 			long ln = (long)(lbs * 100);
 			long wt_second_digit = ln % 10;
@@ -70,8 +70,7 @@ namespace com.priravik.rate.util
 			{
 				ln++;
 			}
-			ln /= 10;
-			lbs = ln;
+			lbs = ln / 10.0;
 			if (lbs > 0 && Math.Abs(lbs - inputWeight) <= 1.0)
 			{
 				lbs = inputWeight;
