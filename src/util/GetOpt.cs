@@ -51,6 +51,14 @@ namespace com.priravik.rate.util {
 					ok = false;
 					continue;
 				}
+				int t = optionType[ixOptionName];
+				if ((t == 's' || t == 'i' || t == 'f' || t == 'd' || t == 'l') &&
+					i + 1 >= args.Length) {
+					java.lang.System.err.println("option '" + name +
+						"' needs a value.");
+					ok = false;
+					continue;
+				}
 				switch (optionType[ixOptionName]) {
 					case 115
 						/* 's' */:
