@@ -60,9 +60,9 @@ namespace com.priravik.rate.express
 					// Only the first getPstdig() characters of the zip take part in the
 					// comparison. The range check is a lexicographic string compare and includes
 					// both ends, so begin and end must be stored in the same width and format.
-					destZip = com.ms.vjsharp.lang.StringImpl.substring(destZip, 0, numdigs);
-					startcomp = com.ms.vjsharp.lang.StringImpl.compareTo(destZip, begin);
-					endcomp = com.ms.vjsharp.lang.StringImpl.compareTo(destZip, end);
+					String zip = com.ms.vjsharp.lang.StringImpl.substring(destZip, 0, numdigs);
+					startcomp = com.ms.vjsharp.lang.StringImpl.compareTo(zip, begin);
+					endcomp = com.ms.vjsharp.lang.StringImpl.compareTo(zip, end);
 
 					if(startcomp >= 0 && endcomp <= 0){
 						_pst_detail = dtl;
