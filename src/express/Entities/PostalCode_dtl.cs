@@ -146,12 +146,12 @@ namespace com.priravik.rate.express.Entities
 					rateScale = getIeRatescale();           
 					break;
 		
-				// Service 86 chooses only from the flag combination. Drop-off with
-				// hold-at-location assigns nothing, so the result stays null.
+				// Service 86 chooses only from the flag combination.
 				case 86:	//ground - intl Priority freight economy 68
 					if (dropOff && holdAtLocation == true)
 					{
 						//ief dm
+						rateScale = getIefAtaRatescale();
 					}
 					else if (!dropOff && holdAtLocation == true)
 					{  
