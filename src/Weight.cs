@@ -17,12 +17,14 @@ namespace com.priravik.rate
 		private const long serialVersionUID = 1L;
 
 		/// <summary>
-		/// Compares unit text and exact double amount, so 1 KGS and 2.2046 LBS are not equal; the
-		/// cast throws for other types.
+		/// Compares unit text and exact double amount, so 1 KGS and 2.2046 LBS are not equal; null
+		/// or another type gives false.
 		/// </summary>
 		public override bool Equals(System.Object o)
 		{
-			Weight other = (Weight) o;
+			Weight other = o as Weight;
+			if (other == null)
+				return false;
 
 			if (!com.ms.vjsharp.lang.StringImpl.equals(unitOfMeasure, other.unitOfMeasure))
 				return false;
