@@ -18,12 +18,13 @@ namespace com.priravik.rate
 
         /// <summary>
         /// Equality looks only at the amount, so surcharges with different codes but the same
-        /// amount compare equal. The cast throws for an object of another type, and null throws
-        /// too.
+        /// amount compare equal. An object of another type, or null, gives false.
         /// </summary>
         public override bool Equals(object o)
 	    {
-		    Surcharge obj = (Surcharge) o;
+		    Surcharge obj = o as Surcharge;
+		    if (obj == null)
+				return false;
 		    if (amount != obj.amount)
 				return false;
 		    else
