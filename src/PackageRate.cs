@@ -27,14 +27,16 @@ namespace com.priravik.rate
 		private const long serialVersionUID = 1L;
 		
 		/// <summary>
-		/// Any argument that is not a PackageRate makes the cast throw. The net charge, id,
+		/// Any argument that is not a PackageRate gives false. The net charge, id,
 		/// surcharges, discounts, rebates and weight method are not compared, so two rates
 		/// differing only in these are equal. Null weights or a null min charge code on this object
 		/// throw.
 		/// </summary>
 		public  override bool Equals(System.Object o)
 		{
-			PackageRate other = (PackageRate) o;
+			PackageRate other = o as PackageRate;
+			if (other == null)
+				return false;
 			if (baseCharge != other.baseCharge)
 				return false;
 			if (rebate != other.rebate)
