@@ -64,7 +64,7 @@ namespace com.priravik.rate
 		}
 		
 		/// <summary>
-		/// Equals throws on null or on a non-Rate argument, and throws if totalBillingWeight or
+		/// Equals gives false for null or a non-Rate argument, and throws if totalBillingWeight or
 		/// totalDimWeight is null on this object. The charge fields are compared as exact doubles,
 		/// so 0.1 + 0.2 is not equal to 0.3.
 		/// </summary>
@@ -73,7 +73,9 @@ namespace com.priravik.rate
 			// packageRates, shipmentSurcharges, rateScale, rateZone, actualBillingWeight and
 			// dimDivisorType are not compared, so two rates that differ only in these fields are
 			// equal.
-			Rate r = (Rate) o;
+			Rate r = o as Rate;
+			if (r == null)
+				return false;
 			if (!com.ms.vjsharp.lang.StringImpl.equals(currencyCode, r.currencyCode))
 				return false;
 			if (!com.ms.vjsharp.lang.StringImpl.equals(pricingCode, r.pricingCode))
