@@ -127,12 +127,14 @@ namespace com.priravik.rate.express.Entities
 		}
 
 		/// <summary>
-		/// Compares every field; two null strings match, null versus non-null does not. The cast
-		/// throws for other types.
+		/// Compares every field; two null strings match, null versus non-null does not. Null or
+		/// another type gives false.
 		/// </summary>
 		public override bool Equals(System.Object obj)
 		{
-			ZoneSegment_dtl obj1 = (ZoneSegment_dtl) obj;
+			ZoneSegment_dtl obj1 = obj as ZoneSegment_dtl;
+			if (obj1 == null)
+				return false;
 			if (this.service != obj1.service)
 				return false;
 			if (this.ratingType != obj1.ratingType)
