@@ -56,12 +56,12 @@ namespace com.priravik.rate.express.Entities
   	}
 
   	/// <summary>
-  	/// Two entries are equal only when the key and every field are equal; a null argument gives
-  	/// false, but an argument of another type throws at the cast instead.
+  	/// Two entries are equal only when the key and every field are equal; a null argument or an
+  	/// argument of another type gives false.
   	/// </summary>
   	public override bool Equals(System.Object obj)
   	{
-    	OpaOdaCountry testCountry = (OpaOdaCountry) obj;
+    	OpaOdaCountry testCountry = obj as OpaOdaCountry;
     	if (testCountry == null)
       		return false;
     	if (!getKey().Equals(testCountry.getKey(), System.StringComparison.OrdinalIgnoreCase))
