@@ -18,12 +18,12 @@ namespace com.priravik.rate.express.Entities {
 		private string internalServiceType;
 
 		/// <summary>
-		/// The cast throws for a non-OpaOdaService argument rather than returning false;
+		/// A non-OpaOdaService argument gives false;
 		/// companyCode and the other key parts are compared through getKey, case-insensitively.
 		/// GetHashCode is not overridden, so hashed collections will not honour this equality.
 		/// </summary>
 		public override bool Equals(object _object) {
-			OpaOdaService o = (OpaOdaService) _object;
+			OpaOdaService o = _object as OpaOdaService;
 			if (o == null) return false;
 			if (!String.Equals(this.getKey(), o.getKey(), StringComparison.OrdinalIgnoreCase)) return false;
 			if (!String.Equals(effectiveDate, o.effectiveDate, StringComparison.OrdinalIgnoreCase)) return false;
