@@ -61,13 +61,13 @@ namespace com.priravik.rate.express.Entities
 		}
 
 		/// <summary>
-		/// A non-OpaOdaPostal argument throws InvalidCastException rather than returning false. Any
+		/// A non-OpaOdaPostal argument gives false. Any
 		/// null field in this record throws NullReferenceException. String comparisons ignore case
 		/// while the flags and tier must match exactly.
 		/// </summary>
 		public override bool Equals(System.Object @object)
 		{
-			OpaOdaPostal record = (OpaOdaPostal) @object;
+			OpaOdaPostal record = @object as OpaOdaPostal;
 			
 			if (record == null)
 				return false;
