@@ -145,6 +145,35 @@ namespace Crs.Tests
         }
 
         [Fact]
+        public void KilogramsToPoundsKeepTheRoundedTenth()
+        {
+            // 45 kg is 99.207 lbs
+            Assert.Equal(99.2, Conversions.convertWeightToInputUOMRound(new Weight(45, "KGS"), new Weight(10, "LBS")).getAmount(), 6);
+        }
+
+        [Fact]
+        public void GroundRatesTheOversizeClassGivenOnThePackage()
+        {
+            Directory.SetCurrentDirectory(Sample.Dir);
+            RateBean bean = new RateBean("c:/crsDotNet/properties/rating.properties.net");
+            RateRequest r = new RateRequest();
+            r.setService("FXG");
+            r.setOrigin(new Location("44130", "US"));
+            r.setDestination(new Location("90210", "US"));
+            r.setShipperAccountNumber("123456789");
+            r.setShipDate("20250115");
+            UserPackage up = new UserPackage(new Weight(10, "LBS"), new Dimension("IN", 1, 1, 1));
+            up.setPackageCount(1);
+            up.setOverSize("OS1");
+            r.setUserPackages(new UserPackage[] { up });
+
+            // a 1x1x1 package given class OS1 is billed at the account's OV1 weight, 25 lb
+            Rate rate = bean.getRate(r).getActualRate();
+            Assert.Equal("OS1", rate.getPackageRates()[0].getWeightMethod());
+            Assert.Equal(25, rate.getTotalBillingWeight().getAmount());
+        }
+
+        [Fact]
         public void RequestUtilSortsExpressLanes()
         {
             RateRequest r = new RateRequest();
