@@ -79,6 +79,24 @@ namespace Crs.Tests
         }
 
         [Fact]
+        public void PostalIndexRowsMatchOnTheirOwnDigitsAndGiveTheFlagsScale()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "crs-express-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, Meter));
+            File.WriteAllText(Path.Combine(dir, Meter, "pcindex.tbl"), "default~0000001~\n20240101~20291231~123456789~68~L~USD\n"
+                + "CA~3~K0A~K9Z~I0002~I0002~I0002~I0002~~~~~~~N~N~~~~~~~~~\n"
+                + "CA~6~M5V000~M5V9Z9~I0003~I0003~I0003~I0003~~~~~~~N~N~~A86~D86~~~~D70~~\n");
+            var pc = (PostalCode)NewUtil(dir).openTable("PCINDEX", java.lang.Class.FromType(typeof(PostalCodeDataComponent)), true, 502, Meter);
+
+            // the 3-digit row before it does not cut the zip for the 6-digit row
+            PostalCode_dtl row = pc.getDetailByZip("CA", "M5V3L9");
+            Assert.Equal("I0003", row.getIpRatescale());
+            // service 7 picked up with hold at location: IPF door to airport; 86 dropped off with hold: IEF airport to airport
+            Assert.Equal("D70", row.getRateScaleByService(7, false, true));
+            Assert.Equal("A86", row.getRateScaleByService(86, true, true));
+        }
+
+        [Fact]
         public void MissingOrShortTablesGiveTheCallersErrorCode()
         {
             Util util = NewUtil(dataDir);
