@@ -692,8 +692,7 @@ namespace com.priravik.rate.express
 					long totalCharges = 0;
 					long totalSurcharges = 0;
 					java.util.ArrayList surcharges = new java.util.ArrayList((java.util.Collection) java.util.Arrays.asList(bndlePkg.getSurcharges()));
-					// The loop stops at i > 0, so the first surcharge is never read or removed.
-					for (int i = surcharges.size() - 1; i > 0; i += - 1)
+					for (int i = surcharges.size() - 1; i >= 0; i += - 1)
 					{
 						Surcharge surcharge = (Surcharge) surcharges.@get(i);
 						totalSurcharges = Utilities.doubleToLong(totalSurcharges + surcharge.getAmount());
@@ -727,6 +726,7 @@ namespace com.priravik.rate.express
 						charge = charge - (totalSurcharges - totalCharges);
 						bndlePkg.setNetCharge(charge);
 					}
+					bndlePkg.setSurcharges((Surcharge[]) surcharges.toArray(new Surcharge[0]));
 					packageRates[j] = bndlePkg;
 				}
 				
