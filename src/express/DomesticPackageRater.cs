@@ -1178,9 +1178,9 @@ namespace com.priravik.rate.express
 			else
 				surWaiverArr = surChrg_dtl.getProductWaiverPercent();				
 
-			// Each product waiver array is indexed directly by service type. A zero entry or a
-			// missing array falls back to the record's discount waiver.
-			if(surWaiverArr == null || (svcChargeAmt = surWaiverArr[internalSvcType]) == 0)
+			// Each product waiver array is indexed directly by service type. A zero entry, a
+			// missing array or a service past its end falls back to the record's discount waiver.
+			if(surWaiverArr == null || internalSvcType >= surWaiverArr.Length || (svcChargeAmt = surWaiverArr[internalSvcType]) == 0)
 			{
 				// For codes 2 and 3 there is no fallback, so a zero entry stays 0 and the
 				// surcharge comes out as 0 after scaling.

@@ -217,7 +217,7 @@ namespace com.priravik.rate.express.rewrite.domestic
 				array = ((com.priravik.rate.express.Entities.Surcharge_DecVal)(object)dtl).getProductWaiverPercent();
 			else
 				array = dtl.getProductWaiverPercent();
-			if (array == null || (num = array[dr.rs.internalServiceCode]) == 0L)
+			if (array == null || dr.rs.internalServiceCode >= array.Length || (num = array[dr.rs.internalServiceCode]) == 0L)
 			{
 				switch (surChrgCode)
 				{
