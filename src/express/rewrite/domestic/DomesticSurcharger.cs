@@ -350,9 +350,10 @@ namespace com.priravik.rate.express.rewrite.domestic
 		}
 
 		/// <summary>
-		/// Code 2 is returned with amount 0 when the declared value is not positive or the waiver
-		/// is 1. Services 11, 12 and 17 use row 3 and all others use row 2. This method also sets
-		/// declaredValueRateType: 'S' when the waiver is exactly 10000, and 'P' otherwise.
+		/// Code 2 is returned with amount 0 when the declared value is not positive, when the table
+		/// has no declared value row for the code or when the waiver is 1. Services 11, 12 and 17
+		/// use row 3 and all others use row 2. This method also sets declaredValueRateType: 'S'
+		/// when the waiver is exactly 10000, and 'P' otherwise.
 		/// </summary>
 		public virtual com.priravik.rate.service.@internal.Surcharge getDeclaredValueCharge(long declaredAmount)
 		{
@@ -369,6 +370,8 @@ namespace com.priravik.rate.express.rewrite.domestic
 				else
 					num2 = 2;
 				com.priravik.rate.express.Entities.Surcharge_DecVal surcharge_DecVal = (com.priravik.rate.express.Entities.Surcharge_DecVal)(object)surchargeTable.getDetailRecords().getSurchargeInfo(num2);
+				if (surcharge_DecVal == null)
+					return surcharge;
 				bool flag = false;
 				long[] array = surcharge_DecVal.getProductWaiverPercent();
 				long num3 = 0L;
