@@ -107,10 +107,10 @@ public class PuertoRicoRater : DomesticPackageRater
 			var dim = up.getDimension();
 
 			// When no volume is supplied, it is calculated as height × length × width, for example
-			// 10×12×8 = 960.
-			long vLen = dim.getVolume();
+			// 10×12×8 = 960. A package without dimensions has no volume.
+			long vLen = 0;
 			
-			if (vLen <= 0)
+			if (dim != null && (vLen = dim.getVolume()) <= 0)
 			{
 				vLen = dim.getHeight();
 				vLen *= dim.getLength();
