@@ -213,6 +213,55 @@ namespace Crs.Tests
         }
 
         [Fact]
+        public void PuertoRicoPackagesWithoutACountAreRatedPieceByPiece()
+        {
+            RateRequest r = Request(new Location("", "OH", "44130", "US"), new Location("", "PR", "00901", "US"), "USD", 2);
+            r.getUserPackages()[0].setPackageCount(0);
+            r.getUserPackages()[1].setPackageCount(0);
+            RateResponse rr = Bean().getRate(r);
+
+            // each piece is 37.13 (see PuertoRicoPackageIsRatedOnTheZoneOfItsLane); the lump of
+            // 12 lbs, 45.00 for 10 lbs plus 2 x 2.50 and fuel 12.5%, is cheaper
+            Assert.Equal(2, rr.getRateList().Length);
+            Assert.Equal("PAYOR ACCOUNT PACKAGE", rr.getRateList()[1].getRateType());
+            Assert.Equal(74.26, rr.getRateList()[1].getTotalNetCharge(), 2);
+            Assert.Equal("PAYOR ACCOUNT SHIPMENT", rr.getActualRate().getRateType());
+            Assert.Equal(56.25, rr.getActualRate().getTotalNetCharge(), 2);
+        }
+
+        [Fact]
+        public void PackageWithoutDimensionsIsRatedOnItsWeight()
+        {
+            foreach (Location destination in new[] { new Location("", "NY", "12545", "US"), new Location("", "PR", "00901", "US") })
+            {
+                RateRequest r = Request(new Location("", "OH", "44130", "US"), destination, "USD", 1);
+                r.getUserPackages()[0] = new UserPackage(new Weight(5.0, "LBS"), null);
+                PackageRate p = Bean().getRate(r).getActualRate().getPackageRates()[0];
+
+                Assert.Equal(5.0, p.getBillingWeight().getAmount());
+                Assert.Equal(33.0, p.getBaseCharge());
+            }
+        }
+
+        [Fact]
+        public void SpecialCountryScaleReplacesTheScaleOfTheLocationIndex()
+        {
+            // locindex names I0004 for FR location PAR; a country scale whose second character is
+            // S replaces it
+            string data = Sample.Copy(Sample.Data, "*");
+            string meter = Path.Combine(data, "express", "750055");
+            string index = Path.Combine(meter, "indextbl.tbl");
+            File.WriteAllText(index, File.ReadAllText(index).Replace("FR~I0001~I0001~I0001~I0001~", "FR~IS001~IS001~IS001~IS001~"));
+            File.Copy(Path.Combine(meter, "i00010101.tbl"), Path.Combine(meter, "is0010101.tbl"));
+            RateRequest r = Request(new Location("", "OH", "44130", "US"), new Location("PAR", "", "75008", "FR"), "USD", 1);
+            Rate rate = new com.priravik.rate.service.RateBean(Sample.Properties(data)).getRate(r).getActualRate();
+
+            // the prices of InternationalPackageIsRatedOnTheScaleOfTheCountryIndex
+            Assert.Equal("IS001", rate.getRateScale());
+            Assert.Equal(71.42, rate.getTotalNetCharge(), 2);
+        }
+
+        [Fact]
         public void InternationalPackageIsRatedOnTheScaleOfTheCountryIndex()
         {
             // indextbl names scale I0001 for FR, so service 1 reads i00010101
