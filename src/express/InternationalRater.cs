@@ -1286,9 +1286,7 @@ namespace com.priravik.rate.express
                     long bsoIncPerUnitAmt = irw.irt.getIpfsBsoUnitAmt() * iBilledWeight;
                     bsoIncPerUnitAmt = ExpressRounding.round(bsoIncPerUnitAmt, 3, "USD");
 
-                    // The flat floor uses the BSO unit amount, so the floor equals one unit's
-                    // charge.
-                    long bsoFlatAmt = irw.irt.getIpfsBsoUnitAmt();
+                    long bsoFlatAmt = irw.irt.getIpfsBsoFlat();
                     if (bsoFlatAmt > bsoIncPerUnitAmt)
                         bsoIncPerUnitAmt = bsoFlatAmt;
 
