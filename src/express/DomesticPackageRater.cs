@@ -299,7 +299,7 @@ namespace com.priravik.rate.express
 
 			System.String flags = _cust.getFlags();
 			// The fourth customer flag must be Y to allow special service 5000.
-			if(isCastleSS && flags[3] != 'Y')
+			if(isCastleSS && (flags == null || flags.Length < 4 || flags[3] != 'Y'))
 			{
 				errMsg = "MeterNbr:" + msize 
 					+ " Error: NATB is not enabled for this account";

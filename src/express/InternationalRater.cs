@@ -401,8 +401,8 @@ namespace com.priravik.rate.express
 			String flags = _cust.getFlags();
 			bool intlNatbRequested = irw.isNATB;
 			// Character 4 of the customer flags controls NATB. Flags shorter than four characters
-			// would throw.
-			if (intlNatbRequested && flags.Substring(3,1) != "Y")
+			// do not allow it.
+			if (intlNatbRequested && (flags == null || flags.Length < 4 || flags.Substring(3,1) != "Y"))
 				throw new RatingException(508, "NATB not Allowed" + "MeterNbr:" + meterNumber + " Error: NATB is not enabled for this account");
 			//dropOff code starts
 			if(request.getDropOffType() == null || request.getDropOffType().Equals(""))

@@ -3014,7 +3014,7 @@ namespace com.priravik.rate.express {
             bool isNATB = icw.isNATB;
             // NATB needs customer flag 4, at index 3, to be 'Y'.
             if ((isNATB 
-                        && (customerFlags[3] != 'Y'))) {
+                        && (customerFlags == null || customerFlags.Length < 4 || customerFlags[3] != 'Y'))) {
                 throw new RatingException(508, ("NATB not Allowed"
                                 + ("MeterNbr:"
                                 + (meterNbrTmp + " Error: NATB is not enabled for this account"))));
