@@ -103,6 +103,78 @@ namespace Crs.Tests
         }
 
         /// <summary>
+        /// An earned discount row of edintl (1000, 10.00% as eddom's percents) gives 10% of the
+        /// 65.00 base and keeps its percent in the scale of the break's volume discount (1000).
+        /// </summary>
+        [Fact]
+        public void InternationalEarnedDiscountKeepsThePercentScaleOfTheTable()
+        {
+            string data = Sample.Copy(Path.Combine(Sample.Data, "express"), "*.tbl");
+            File.WriteAllText(Path.Combine(data, "750055", "edintl.tbl"),
+                "default~0000001~\n123456789~20240101~20291231~Y\n11~FR~20291231~20240101~20241231~0~20240101~20291231~1000~0~0\n");
+            var dah = new com.priravik.rate.service.DataAccessHelper(data, new Cache("express-rewrite-edintl"));
+
+            I.PackageRate p = Rate(new Location("", "", "75008", "FR"), 5.0, dah).actualRate.packageRates[0];
+
+            I.Discount earned = System.Linq.Enumerable.Single(p.discounts, d => d.type == "EARNED");
+            Assert.Equal(650L, earned.amount);
+            Assert.Equal(1000L, earned.percent);
+            Assert.Equal(p.discounts[0].percent, earned.percent);
+        }
+
+        /// <summary>
+        /// The list account 999999999 rates with the list customer of meter 9999999, as the main
+        /// engine does, not with the meter's own customer (account 123456789).
+        /// </summary>
+        [Fact]
+        public void ListAccountOpensTheListCustomer()
+        {
+            new com.priravik.rate.service.RateBean(Sample.Properties(Sample.Data));
+            var r = new RateRequest();
+            r.setService("11");
+            r.setShipperAccountNumber("999999999");
+            r.setMeterNumber("750055");
+            r.setShipDate("20250115");
+            r.setOrigin(new Location("", "OH", "44130", "US"));
+            r.setDestination(new Location("", "DC", "20500", "US"));
+            var pkg = new UserPackage(new Weight(3.0, "LBS"), new Dimension("IN", 1, 1, 1));
+            pkg.setSpecialServices(new string[0]);
+            r.setUserPackages(new UserPackage[] { pkg });
+            var request = new I.RateRequest(r);
+            var dah = new com.priravik.rate.service.DataAccessHelper(Path.Combine(Sample.Data, "express"), new Cache("express-rewrite-tests"));
+            var util = new com.priravik.rate.express.Util(dah, request.shipperAccountNumber, request.meterNumber, null);
+
+            var rater = new com.priravik.rate.express.rewrite.domestic.DomesticRater(util, request);
+
+            Assert.True(rater.isList());
+            Assert.Equal("999999999", rater.customer.getAccountNumber());
+        }
+
+        /// <summary>
+        /// Metric dim weight rounds up to the next half unit and is kept in hundredths: 52 x 40 x
+        /// 30 cm is 3807 in³, over a divisor of 366 10.40, so 10.5 (1050).
+        /// </summary>
+        [Fact]
+        public void MetricDimWeightIsRoundedUpToTheHalfUnit()
+        {
+            var cust = new com.priravik.rate.express.Entities.Customer();
+            cust.setIntlDimDivisor1(366);
+            var up = new I.UserPackage();
+            up.weight.amount = 100;
+            up.weight.unitOfMeasure = "KGS";
+            up.dimension.length = 52;
+            up.dimension.width = 40;
+            up.dimension.height = 30;
+            up.dimension.unitOfMeasure = "CM";
+            var dw = new com.priravik.rate.express.rewrite.DomesticDimWeight(
+                new I.Location(new Location("", "OH", "44130", "US")), new I.Location(new Location("", "", "75008", "FR")), cust);
+
+            dw.calcDimWeight(up, 1, false);
+
+            Assert.Equal(1050L, dw.getDimWeight().amount);
+        }
+
+        /// <summary>
         /// MX to MX through RateBean goes to the rewritten engine's intra-Mexico rater (the
         /// program's own version has express.offline.intraMx on): the MX range of rspostal names
         /// M001, so service 1 reads m0010101 (MXN; breaks in tenths of a pound, increment per
