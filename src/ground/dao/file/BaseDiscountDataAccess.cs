@@ -308,7 +308,7 @@ namespace com.priravik.rate.ground.dao.@file {
 
                     // Any columns past the known ones are read and thrown away, so that the stream
                     // keeps its place in each row.
-                    for (int col = 5; col < columnTypesInts.Length-1; col++) {
+                    for (int col = 6; col < columnTypesInts.Length; col++) {
                         switch (columnTypesInts[col]) {
                             case 0 :
                                 dis.readShort();

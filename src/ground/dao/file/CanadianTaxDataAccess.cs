@@ -338,7 +338,7 @@ namespace com.priravik.rate.ground.dao.file
 					// Fields past the four known ones are read and discarded by size code, so a
 					// file with extra trailing fields still loads. With the current header
 					// "02,04,04,03", numFields is 4 and the loop does not run.
-					for (int i = 3; i < numFields - 1; i++)
+					for (int i = 4; i < numFields; i++)
 					{
 						switch (sizes[i])
 						{

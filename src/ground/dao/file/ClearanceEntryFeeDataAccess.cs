@@ -289,8 +289,8 @@ namespace com.priravik.rate.ground.dao.file
 					srv.setIncrement(in_Renamed.readDouble());
 					srv.setAdditionalChargeAmt(in_Renamed.readDouble());
 					// This skips columns after the known ones. With the current 8-code header, j
-					// starts at 7 and stops before 7, so nothing is skipped.
-					for (int j = 7; j < recordLength - 1; j++)
+					// starts at 8 and stops before 8, so nothing is skipped.
+					for (int j = 8; j < recordLength; j++)
 					{
 						switch(columnLengths[j])
 						{

@@ -351,7 +351,7 @@ namespace com.priravik.rate.ground.dao.file
 					// Fields past the eight known ones are skipped by type code: 0 short, 1 int, 2
 					// long, 3 double, 4 UTF. With the current header, which has nine codes,
 					// nothing is skipped.
-					for (int i = 8; i < n_length - 1; i ++)
+					for (int i = 9; i < n_length; i ++)
 					{
 						switch (formatDecoded[i])
 						{

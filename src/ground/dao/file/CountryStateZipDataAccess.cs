@@ -297,10 +297,10 @@ namespace com.priravik.rate.ground.dao.file{
 					o.setStateCode(dis.readUTF());
 					o.setStateDesc(dis.readUTF());
 					
-					// Begins at 6 and stops before numFields - 1, so with the current seven-field
+					// Begins at 7 and stops before numFields, so with the current seven-field
 					// header no extra fields are skipped; fields after the seven written ones are
-					// handled from index 6.
-					for(i = 6; i < numFields - 1; i++)
+					// handled from index 7.
+					for(i = 7; i < numFields; i++)
 					{
 						// -- Read an skip any columns that may come after the required columns (only if added in the future).
 						switch (colTypes[i])

@@ -315,7 +315,7 @@ namespace com.priravik.rate.ground.dao.@file
 					// Reads and discards extra fields appended after the known ones; with the
 					// 14-entry header written today this loop does not run, and unknown type codes
 					// are skipped without reading.
-					for (int j = 13; j < numFields - 1; j++)
+					for (int j = 14; j < numFields; j++)
 					{
 						switch (fieldTypes[j])
 						{

@@ -761,7 +761,7 @@ namespace com.priravik.rate.ground.dao.file
 					// Any slots past the known fields are read by their declared type and
 					// discarded. This lets a file with more columns than this class knows still
 					// load without misaligning the next record. Unknown type codes read nothing.
-					for (int j = 84; j < l - 1; j++)
+					for (int j = 85; j < l; j++)
 					{
 						switch (colType[j])
 						{

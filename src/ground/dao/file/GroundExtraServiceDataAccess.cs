@@ -304,10 +304,9 @@ namespace com.priravik.rate.ground.dao.@file
                     record.setDestinationCountryCode(_in.readUTF());
                     record.setType(_in.readUTF());
                     record.setAmount(_in.readDouble());
-                    // The seven known fields fill positions 0 to 6, but this starts at 6 and stops
-                    // before the last, so it skips extras only when at least two extra columns
-                    // come after the amount. Unknown codes are skipped without reading anything.
-                    for (int j = 6; j < columns - 1; j++)
+                    // The seven known fields fill positions 0 to 6, so extras start at 7. Unknown
+                    // codes are skipped without reading anything.
+                    for (int j = 7; j < columns; j++)
                     {
                         switch (ctype[j])
                         {

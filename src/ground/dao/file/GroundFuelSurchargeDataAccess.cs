@@ -311,9 +311,9 @@ namespace com.priravik.rate.ground.dao.file
                     rateLine.setStartDate(dataIn.readUTF());
                     rateLine.setEndDate(dataIn.readUTF());
                     // Skips fields beyond the known ones by their type code (0 short, 1 int, 2
-                    // long, 3 double, 4 UTF). With the eight entries written today, fieldCount - 1
-                    // is 7, so nothing is skipped.
-                    for (System.Int32 fieldIndex = 7; fieldIndex < fieldCount - 1; fieldIndex++)
+                    // long, 3 double, 4 UTF). With the eight entries written today, fieldCount is
+                    // 8, so nothing is skipped.
+                    for (System.Int32 fieldIndex = 8; fieldIndex < fieldCount; fieldIndex++)
                         switch (fieldByteSize[fieldIndex])
                         {
                             case 0:

@@ -278,7 +278,7 @@ namespace com.priravik.rate.ground.dao.file {
 					fuel.setFuelPercent(in_Renamed.readInt());
 					// Skips any columns past the four known fields by their type code, so the
 					// layout can grow without breaking this reader.
-					for (int column = 4; column < numCols - 1; column++) {
+					for (int column = 5; column < numCols; column++) {
 						switch (types[column]) {
 							case 0:
 								in_Renamed.readShort();

@@ -360,7 +360,7 @@ namespace com.priravik.rate.ground.dao.file
 					/// the stream stays aligned; with the 13-entry header written here the loop
 					/// does not run.
 					/// </summary>
-					for (int field = 12; field < fieldCount - 1; field++)
+					for (int field = 13; field < fieldCount; field++)
 					{
 						switch (fieldTypes[field])
 						{

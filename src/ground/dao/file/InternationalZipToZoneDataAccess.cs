@@ -318,7 +318,7 @@ namespace com.priravik.rate.ground.dao.file {
                     rec.setSurchargeCode(in_Renamed.readInt());
                     // Fields after the known ones are read and thrown away, so a file that has
                     // extra trailing fields still stays in step.
-                    for (int n = 8; n < numFields - 1; n++) {
+                    for (int n = 9; n < numFields; n++) {
                         switch (types[n]) {
                             case 0: in_Renamed.readShort(); break;
                             case 1: in_Renamed.readInt(); break;

@@ -342,7 +342,7 @@ namespace com.priravik.rate.ground.dao.@file
 					f.setMinShipCharge(input.readDouble());
 					// Fields after the fourteen known ones are read and discarded by type code, so
 					// a file with extra trailing fields still lines up record by record.
-					for (int i = 14; i < size - 1; i++)
+					for (int i = 15; i < size; i++)
 					{
 						switch (type[i])
 						{

@@ -272,7 +272,7 @@ public class MultiWeightEnabledDataAccess
                 o.setAccountNumber(dis.readUTF());
                 // Reads and discards any extra typed fields so the stream stays aligned on the
                 // next record; unknown type codes read nothing.
-                for(int j = 1; j < numFields - 1; j++)
+                for(int j = 2; j < numFields; j++)
                 {
                     switch(objectTypes[j])
                     {

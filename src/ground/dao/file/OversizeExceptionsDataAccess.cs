@@ -295,8 +295,8 @@ namespace com.priravik.rate.ground.dao.@file
 					o.setOversizeLbs(dis.readInt());
 					o.setOversizeKg(dis.readInt()); 
 					// Skips columns after the fixed four fields; with the five-code header written
-					// here the range 4..3 is empty and nothing is skipped.
-					for (int i = 4; i < colCount - 1; i++)
+					// here the range 5..4 is empty and nothing is skipped.
+					for (int i = 5; i < colCount; i++)
 					{
 						switch (colTypes[i])
 						{

@@ -396,7 +396,7 @@ namespace com.priravik.rate.ground.dao.file
 					else newOne.setAddlHandlingSecondDim(30);
                
 					// skip the rest
-					for (int j = 22; j < len - 1; j++)
+					for (int j = 23; j < len; j++)
 					{
 						// Skips any fields beyond those this reader knows, by their declared type,
 						// so newer files with extra columns still load. With len 23 the loop runs

@@ -322,7 +322,7 @@ namespace com.priravik.rate.ground.dao.file
 					o.setDestZipHigh(dis.readInt());
 					o.setZone(dis.readInt());
 					//All the fields will be filled in the above manner so this is an extra
-					for (int column = 4; column < no_of_cols - 1; column++)
+					for (int column = 5; column < no_of_cols; column++)
 					{
 						switch (typesInt[column])
 						{
