@@ -550,11 +550,9 @@ namespace com.priravik.rate.ground.Entities
 					{
 						this.setEcod24Rate(gservice.getAmount());
 					}
-					// ECOD_24 and WK_ECOD_24 share a setter, and iteration order decides the
-					// result when both are present; the same holds for the 48 codes.
 					if ((company.Equals('G')) && (key.Equals(ESC_WK_ECOD_24)))
 					{
-						this.setEcod24Rate(gservice.getAmount());
+						this.setWklyEcod24Rate(gservice.getAmount());
 					}
 					if ((company.Equals('G')) && (key.Equals(ESC_ECOD_48)))
 					{
@@ -562,7 +560,7 @@ namespace com.priravik.rate.ground.Entities
 					}
 					if ((company.Equals('G')) && (key.Equals(ESC_WK_ECOD_48)))
 					{
-						this.setEcod48Rate(gservice.getAmount());
+						this.setWklyEcod48Rate(gservice.getAmount());
 					}
 					// Under company 'H' these codes set the FHD fields instead, and COD maps to
 					// setFhdCod rather than setCodRate.
