@@ -148,10 +148,7 @@ namespace com.priravik.rate.ground.dao.@file {
             
             if (binary) {
                 try {
-                    // Unlike saveBinary(c, string), this writes to the given name as it stands,
-                    // with no ".txt" or ".bin" added.
-                    FileOutputStream fos = new FileOutputStream(filename);
-                    saveBinary(c, fos);
+                    saveBinary(c, filename);
                 }
                 catch (IOException e) {
                     throw new RatingException(208, "Unable to access Ground data", e);

@@ -156,8 +156,7 @@ namespace com.priravik.rate.ground.dao.file
 			{
 				try
 				{
-					java.io.FileOutputStream of = new java.io.FileOutputStream(filename);
-					saveBinary(c, of);
+					saveBinary(c, filename);
 				}
 				catch (java.io.IOException ioe)
 				{

@@ -159,8 +159,7 @@ namespace com.priravik.rate.ground.dao.file
 		/// </summary>
 		public virtual void save(CanadianTaxCollection c, System.String filename)
 		{
-			// The default save writes binary data to filename exactly as given, without adding
-			// .txt or .bin.
+			// The default save writes binary data to the ".txt.bin" name that loadBinary reads.
 			save(c, filename, true);
 		}
 		
@@ -181,9 +180,7 @@ namespace com.priravik.rate.ground.dao.file
 			{
 				try
 				{
-					// This stream is closed by saveBinary through its wrapper.
-					java.io.FileOutputStream bos = new java.io.FileOutputStream(filename);
-					saveBinary(c, bos);
+					saveBinary(c, filename);
 				}
 				catch (java.io.IOException ioe)
 				{

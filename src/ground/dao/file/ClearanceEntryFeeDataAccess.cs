@@ -124,13 +124,12 @@ namespace com.priravik.rate.ground.dao.file
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		public virtual void  save(com.priravik.rate.ground.Entities.ClearanceEntryFeeCollection c, System.String filename, bool binary)
 		{
-			// In binary mode the filename is used exactly as given, without adding .txt or .bin.
+			// In binary mode the data goes to the ".txt.bin" name that loadBinary reads.
 			if (binary)
 			{
 				try
 				{
-					java.io.FileOutputStream fileOut = new java.io.FileOutputStream(filename);
-					saveBinary(c, fileOut);
+					saveBinary(c, filename);
 				}
 				catch (java.io.IOException e)
 				{

@@ -168,11 +168,9 @@ namespace com.priravik.rate.ground.dao.file
 		{
 			if (binary == true) 
 			{
-				java.io.FileOutputStream fs;
 				try
 				{
-					fs = new java.io.FileOutputStream(filename);
-					saveBinary(c,fs);
+					saveBinary(c, filename);
 				}
 				catch (java.io.IOException ioe)
 				{

@@ -124,14 +124,12 @@ namespace com.priravik.rate.ground.dao.file{
 		
 		public  virtual void  save(CountryStateZipCollection c, System.String filename, bool binary)
 		{
-			FileOutputStream fos;
 			IOException ioe;
 			if(binary)
 			{
 				try
 				{
-					fos = new FileOutputStream(filename);
-					saveBinary(c, fos);
+					saveBinary(c, filename);
 				}
 				catch (IOException ioex)
 				{

@@ -135,14 +135,12 @@ namespace com.priravik.rate.ground.dao.@file
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		public virtual void  save(com.priravik.rate.ground.Entities.EarnedDiscountCollection c, String filename, bool binary)
 		{
-			// The binary branch writes to the given name as is, without adding the .txt or .bin
-			// suffix that saveBinary(c, filename) adds.
+			// The binary branch writes to the ".txt.bin" name that loadBinary reads.
 			if (binary)
 			{
 				try
 				{
-					java.io.FileOutputStream fout = new java.io.FileOutputStream(filename);
-					saveBinary(c, fout);
+					saveBinary(c, filename);
 					return ;
 				}
 				catch (java.io.IOException ioe)

@@ -287,15 +287,13 @@ namespace com.priravik.rate.ground.dao.file
 			  
 		{
 
-            // In binary mode the filename is used exactly as given, without the ".txt" or ".bin"
-            // suffixes that fileload and loadBinary add. Callers must pass the full binary path
-            // themselves.
+            // In binary mode the data goes to the ".txt.bin" name that fileload and loadBinary
+            // read.
             if (binary)
             {
                 try
                 {
-                    FileOutputStream os = new FileOutputStream(filename);
-                    saveBinary(c, os);
+                    saveBinary(c, filename);
                 }
                 catch (IOException ioe)
                 {

@@ -146,10 +146,7 @@ namespace com.priravik.rate.ground.dao.@file
             {
                 try
                 {
-                    // This writes to filename as given, without adding ".txt.bin" as saveBinary(c,
-                    // filename) does, so loadBinary finds it only if the name already matches.
-                    java.io.FileOutputStream fos = new java.io.FileOutputStream(filename);
-                    saveBinary(c, fos);
+                    saveBinary(c, filename);
                 }
                 catch (java.io.IOException ex)
                 {

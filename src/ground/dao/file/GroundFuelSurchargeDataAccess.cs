@@ -133,19 +133,17 @@ namespace com.priravik.rate.ground.dao.file
         }
 
         /// <summary>
-        /// With binary set, the stream goes straight to the given filename with no ".txt" or ".bin"
-        /// suffix added. Without it, the text form is written with its header line first.
+        /// With binary set, the stream goes to the ".txt.bin" name that loadBinary reads.
+        /// Without it, the text form is written with its header line first.
         /// </summary>
         public virtual void save(com.priravik.rate.ground.Entities.GroundFuelSurchargeCollection c, System.String filename,
                                  System.Boolean binary)
         {
-            java.io.FileOutputStream os;
             if (binary)
             {
                 try
                 {
-                    os = new java.io.FileOutputStream(filename);
-                    this.saveBinary(c, os);
+                    this.saveBinary(c, filename);
                 }
                 catch (java.io.IOException ioe)
                 {

@@ -145,10 +145,7 @@ namespace com.priravik.rate.ground.dao.file
 			{
 				try
 				{
-					// With binary set the collection goes to exactly this path, without adding
-					// .txt or .bin.
-					java.io.FileOutputStream fos = new java.io.FileOutputStream(filename);
-					saveBinary(c, fos);
+					saveBinary(c, filename);
 				}
 				catch (java.io.IOException ioe)
 				{

@@ -131,14 +131,12 @@ namespace com.priravik.rate.ground.dao.file
 
         public virtual void save(GroundTaxCollection c, System.String filename, bool binary)
         {
-            // In binary mode the filename is used as given, without the ".txt" or ".bin" suffixes
-            // that saveBinary(c, filename) adds.
+            // In binary mode the data goes to the ".txt.bin" name that loadBinary reads.
             if (binary)
             {
                 try
                 {
-                    FileOutputStream fos = new FileOutputStream(filename);
-                    saveBinary(c, fos);
+                    saveBinary(c, filename);
                 }
                 catch (IOException ioe)
                 {

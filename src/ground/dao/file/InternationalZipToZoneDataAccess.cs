@@ -155,10 +155,7 @@ namespace com.priravik.rate.ground.dao.file {
         public virtual void save(com.priravik.rate.ground.Entities.InternationalZipToZoneCollection c, String filename, bool binary) {
             if (binary) {
                 try {
-                    // In binary mode the file name is used exactly as given, with no ".txt" or
-                    // ".bin" suffix added.
-                    FileOutputStream fos = new FileOutputStream(filename);
-                    saveBinary(c, fos);
+                    saveBinary(c, filename);
                 } catch (IOException e) {
                     throw new RatingException(208, "Unable to access Ground data", e);
                 }

@@ -192,10 +192,7 @@ namespace com.priravik.rate.ground.dao.file
 			{
 				try
 				{
-					// With binary true the name is used as given, with no ".txt" or ".bin" suffix
-					// added.
-					java.io.FileOutputStream fileos = new java.io.FileOutputStream(filename);
-					saveBinary(c, fileos);
+					saveBinary(c, filename);
 				}
 				catch (java.io.IOException e)
 				{

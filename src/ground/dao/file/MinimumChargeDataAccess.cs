@@ -134,10 +134,7 @@ namespace com.priravik.rate.ground.dao.file
 			{
 				try
 				{
-					// Writes to filename exactly as given, with no ".txt.bin" suffix, unlike
-					// saveBinary(c, filename).
-					java.io.FileOutputStream binOut = new java.io.FileOutputStream((System.String) (filename));
-					this.saveBinary(c, (java.io.OutputStream) binOut);
+					this.saveBinary(c, filename);
 				}
 				catch (java.io.IOException e)
 				{

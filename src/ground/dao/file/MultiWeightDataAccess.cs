@@ -155,8 +155,7 @@ namespace com.priravik.rate.ground.dao.@file
 			{
 				try
 				{
-					java.io.FileOutputStream output = new java.io.FileOutputStream(filename);
-					saveBinary(c, output);
+					saveBinary(c, filename);
 				}
 				catch (java.io.IOException e)
 				{

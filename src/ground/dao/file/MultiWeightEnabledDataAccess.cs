@@ -121,14 +121,12 @@ public class MultiWeightEnabledDataAccess
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
     public virtual void save(com.priravik.rate.ground.Entities.MultiWeightEnabledCollection c, string filename, bool binary)
     {
-        // The binary branch writes to the given filename as is, with no ".txt" or ".bin" suffix
-        // added, unlike saveBinary(c, filename).
+        // The binary branch writes to the ".txt.bin" name that loadBinary reads.
         if(binary)
            {
             try
             {
-                java.io.FileOutputStream fos = new java.io.FileOutputStream(filename);
-                saveBinary(c, (java.io.OutputStream)fos);
+                saveBinary(c, filename);
             }
             catch(java.io.IOException ioe)
             {

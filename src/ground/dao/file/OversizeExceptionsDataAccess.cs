@@ -133,8 +133,7 @@ namespace com.priravik.rate.ground.dao.@file
 		}
 
 		/// <summary>
-		/// With binary set, filename is used exactly as given, without the ".txt" or ".bin"
-		/// suffixes that saveBinary(c, filename) adds.
+		/// With binary set, the data goes to the ".txt.bin" name that loadBinary reads.
 		/// </summary>
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		public virtual void save(com.priravik.rate.ground.Entities.OversizeExceptionsCollection c, string filename, bool binary)
@@ -143,8 +142,7 @@ namespace com.priravik.rate.ground.dao.@file
 			{
 				try
 				{
-					java.io.FileOutputStream fileOutStream = new java.io.FileOutputStream(filename);
-					this.saveBinary(c, (java.io.OutputStream)fileOutStream);
+					this.saveBinary(c, filename);
 				}
 				catch (java.io.IOException e)
 				{

@@ -144,8 +144,7 @@ namespace com.priravik.rate.ground.dao.file
 		[com.ms.vjsharp.cor.JavaThrownExceptionsAttribute("1;com/priravik/rate/RatingException;")]
 		public virtual void  save(ServiceLevelInfoCollection c, System.String filename)
 		{
-			// The plain overload writes binary to the given name as is, without adding ".txt" or
-			// ".bin".
+			// The plain overload writes binary to the ".txt.bin" name that loadBinary reads.
 			save(c, filename, true);
 		}
 
@@ -168,10 +167,7 @@ namespace com.priravik.rate.ground.dao.file
 			{
 				try
 				{
-					// This stream is closed by saveBinary because a FileOutputStream is not a
-					// ZipOutputStream.
-					java.io.FileOutputStream fileOut = new java.io.FileOutputStream(filename);
-					saveBinary(c, fileOut);
+					saveBinary(c, filename);
 				}
 				catch (java.io.IOException ioe)
 				{
