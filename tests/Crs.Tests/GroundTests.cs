@@ -214,6 +214,64 @@ namespace Crs.Tests
         }
 
         [Fact]
+        public void WeeklyEcodRowsLeaveTheEcodRatesAlone()
+        {
+            // The G table gets weekly ECOD rows; USECOD_24 and USECOD_48 stay ECOD_24 4.50 and ECOD_48 3.50.
+            string dir = Sample.Copy(Path.Combine(Sample.Data, "ground"), "*.txt");
+            File.AppendAllLines(Path.Combine(dir, "shared", "ground_extra_service-US-US-G-2010.txt"), new[] { "2010~G~US~US~WK_ECOD_24~9.00", "2010~G~US~US~WK_ECOD_48~8.00" });
+            var engine = new RateEngine(new DataAccessHelper(dir, new Cache("ground-wk-ecod")), new java.util.Properties());
+
+            Surcharge[] surcharges = engine.getRate(Ship("FXG", "000000000", "44130", "US", "90210", "US", Pkg(1, 1, 1, 1, "USECOD_24", "USECOD_48"))).getActualRate().getPackageRates()[0].getSurcharges();
+            Assert.Equal(4.50, Amount(surcharges, "USECOD_24"), 2);
+            Assert.Equal(3.50, Amount(surcharges, "USECOD_48"), 2);
+        }
+
+        [Fact]
+        public void SavedTableIsReadBackFromItsBinaryCopy()
+        {
+            // save writes the binary copy fileload reads ("name.txt.bin"); zip_to_zone has 441 430-459 zone 2 first.
+            string dir = Sample.Copy(Path.Combine(Sample.Data, "ground"), "zip_to_zone.txt");
+            var dao = new com.priravik.rate.ground.dao.file.ZipToZoneDataAccess(new DataAccessHelper(dir, new Cache("ground-zip-save")));
+            var rows = dao.fileload(Path.Combine(dir, "shared", "zip_to_zone"), false);
+            string copy = Path.Combine(dir, "shared", "zip_to_zone_copy");
+            dao.save(rows, copy);
+
+            var back = dao.fileload(copy);
+            Assert.Equal(rows.size(), back.size());
+            Assert.Equal(2, back.get(0).getZone());
+        }
+
+        [Fact]
+        public void BinaryTableWithExtraTrailingFieldsKeepsItsRecordsAligned()
+        {
+            // A newer writer's minimum_charge binary with two extra fields per record, a string and an int.
+            string name = Path.Combine(Path.GetTempPath(), "crs-tests-" + Guid.NewGuid().ToString("N"), "minimum_charge-US-1");
+            Directory.CreateDirectory(Path.GetDirectoryName(name));
+            var dos = new java.io.DataOutputStream(new java.io.FileOutputStream(name + ".txt.bin"));
+            dos.writeUTF("02,04,04,01,04,01,01,03,04,01");
+            dos.writeLong(2);
+            foreach (double minRate in new[] { 5.25, 7.75 })
+            {
+                dos.writeLong(0);
+                dos.writeUTF("123456789");
+                dos.writeUTF("LBS");
+                dos.writeInt(8);
+                dos.writeUTF("US");
+                dos.writeInt(1);
+                dos.writeInt(1);
+                dos.writeDouble(minRate);
+                dos.writeUTF("x");
+                dos.writeInt(42);
+            }
+            dos.close();
+
+            var rows = new com.priravik.rate.ground.dao.file.MinimumChargeDataAccess(new DataAccessHelper(Path.GetDirectoryName(name), new Cache("ground-extra-fields"))).loadBinary(name);
+            Assert.Equal(2, rows.size());
+            Assert.Equal("123456789", rows.get(1).getAccountNumber());
+            Assert.Equal(7.75, rows.get(1).getMinRate());
+        }
+
+        [Fact]
         public void EachRequestGetsTheClearanceFeeOfItsOwnCustomsBand()
         {
             RateBean bean = SampleBean();
