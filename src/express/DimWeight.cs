@@ -290,6 +290,8 @@ namespace com.priravik.rate.express {
         public virtual void calcDimWeight(com.priravik.rate.UserPackage up, int serviceType, bool isMps) {
             mps = isMps;
             com.priravik.rate.Dimension d = up.getDimension();
+            // A package without dimensions has no volume.
+            if (d == null) d = new com.priravik.rate.Dimension();
             // Volume is filled from the dimensions only when it was left at zero, and that change
             // is written back to the package's dimension.
             if (d.getVolume() == 0) d.setVolume(d.getLength() * d.getWidth() * d.getHeight());

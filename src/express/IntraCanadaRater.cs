@@ -1026,8 +1026,11 @@ namespace com.priravik.rate.express {
             long totalWeight = 0;
             long pkgTotal = 0;
             for (int i = 0; (i < up.Length); i++) {
-                // A package with volume 0 uses height * width * length. The total is cast to int.
-                if ((up[i].getDimension().getVolume() == 0)) {
+                // A package with volume 0 uses height * width * length, and one without dimensions
+                // has none. The total is cast to int.
+                if ((up[i].getDimension() == null))
+                    pkgTotal = 0;
+                else if ((up[i].getDimension().getVolume() == 0)) {
                     pkgTotal = up[i].getDimension().getHeight();
                     pkgTotal = (pkgTotal * up[i].getDimension().getWidth());
                     pkgTotal = (pkgTotal * up[i].getDimension().getLength());
@@ -1050,7 +1053,7 @@ namespace com.priravik.rate.express {
                 upWork.setPackageCount(up.Length);
                 upWork.setWeight(new Weight(((double)(totalWeight)), userEnteredWeightType));
                 Dimension d;
-                d = new Dimension(up[0].getDimension().getUnitOfMeasure(), 0, 0, 
+                d = new Dimension(((up[0].getDimension() == null) ? null : up[0].getDimension().getUnitOfMeasure()), 0, 0, 
                         0);
                 d.setVolume(volume);
                 upWork.setDimension(d);
