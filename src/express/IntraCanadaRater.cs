@@ -161,7 +161,7 @@ namespace com.priravik.rate.express {
             // type 76 is compared in pounds, 75 in kilograms, and any other type is treated as 76.
             if ((string.Compare(billedWeight.getUnitOfMeasure(), "LBS", true) == 0)) {
                 if ((cpkWeightType != 76)) {
-                    wgtAmount = com.priravik.rate.util.Conversions.kgToLbs(((int)(wgtAmount)));
+                    wgtAmount = com.priravik.rate.util.Conversions.lbsToKg(((int)(wgtAmount)));
                 }
             }
             else {
