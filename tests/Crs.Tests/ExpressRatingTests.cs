@@ -241,6 +241,16 @@ namespace Crs.Tests
                 Assert.Equal(5.0, p.getBillingWeight().getAmount());
                 Assert.Equal(33.0, p.getBaseCharge());
             }
+            // international and intra-Canada: the same base as a package too small for dim weight
+            foreach (Location[] lane in new[] { new[] { new Location("", "OH", "44130", "US"), new Location("", "", "75008", "FR") }, new[] { new Location("", "ON", "M5V2T6", "CA"), new Location("", "ON", "K2P1L4", "CA") } })
+            {
+                RateRequest r = Request(lane[0], lane[1], lane[1].getCountryCode() == "CA" ? "CAD" : "USD", 1);
+                r.getUserPackages()[0] = new UserPackage(new Weight(5.0, "LBS"), new Dimension("IN", 1, 1, 1));
+                double small = Bean().getRate(r).getActualRate().getPackageRates()[0].getBaseCharge();
+                r.getUserPackages()[0] = new UserPackage(new Weight(5.0, "LBS"), null);
+
+                Assert.Equal(small, Bean().getRate(r).getActualRate().getPackageRates()[0].getBaseCharge());
+            }
         }
 
         [Fact]
