@@ -125,7 +125,12 @@ namespace com.priravik.rate.ground.dao.@file {
             if (binary) {
                 // The binary copy is rewritten only after the whole text file has been parsed, so
                 // an IOException part way through leaves the old copy in place.
-                saveBinary(c, filename);
+                try {
+                    saveBinary(c, filename);
+                }
+                catch (RatingException) {
+                    // The binary copy is optional; the records from the text file are still returned.
+                }
             }
             
             return c;

@@ -129,7 +129,17 @@ namespace com.priravik.rate.ground.dao.file
 				}
 			}
 			// Rewrites the binary cache after every text parse so the next load can skip parsing.
-			if (binary) saveBinary(results, filename);
+			if (binary)
+			{
+				try
+				{
+					saveBinary(results, filename);
+				}
+				catch (RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
+			}
 			return results;
 		}
 

@@ -150,7 +150,16 @@ namespace com.priravik.rate.ground.dao.file
 			// Reached only after a full text parse, so the binary file is rebuilt from fresh data
 			// and its newer timestamp lets later loads skip parsing.
 			if (binary)
-				saveBinary(data, filename);
+			{
+				try
+				{
+					saveBinary(data, filename);
+				}
+				catch (RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
+			}
 			
 			return data;
 		}

@@ -108,7 +108,16 @@ namespace com.priravik.rate.ground.dao.file
 			// The binary copy is rewritten only after a successful text parse, so its timestamp
 			// ends up newer than the text file.
 			if (binary)
-				saveBinary(clearanceEntryFeeCollection, filename);
+			{
+				try
+				{
+					saveBinary(clearanceEntryFeeCollection, filename);
+				}
+				catch (RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
+			}
 			return clearanceEntryFeeCollection;
 		}
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]

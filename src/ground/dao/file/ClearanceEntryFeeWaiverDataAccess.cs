@@ -135,7 +135,16 @@ namespace com.priravik.rate.ground.dao.file
 				}
 			}
 			if (binary == true)
-				saveBinary(tc, filename);
+			{
+				try
+				{
+					saveBinary(tc, filename);
+				}
+				catch (RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
+			}
 			return tc;
 		}
 		/* 	This method saves a ClearanceEntryFeeWaiverCollection as a binary file.

@@ -105,7 +105,16 @@ namespace com.priravik.rate.ground.dao.file{
 			}
 
 			if(binary)
-				saveBinary(countryStateZips, filename);
+			{
+				try
+				{
+					saveBinary(countryStateZips, filename);
+				}
+				catch(RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
+			}
 			return countryStateZips;
 		}
 

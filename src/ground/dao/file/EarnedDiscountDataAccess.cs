@@ -115,7 +115,14 @@ namespace com.priravik.rate.ground.dao.@file
 			// existing .bin.
 			if (binary)
 			{
-				saveBinary(entities, filename);
+				try
+				{
+					saveBinary(entities, filename);
+				}
+				catch (com.priravik.rate.RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
 			}
 			return entities;
 		}

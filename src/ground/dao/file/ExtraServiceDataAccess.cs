@@ -255,7 +255,16 @@ namespace com.priravik.rate.ground.dao.file
 			// text file never produces a binary copy. Every successful text parse overwrites the
 			// binary copy, which also refreshes its timestamp so it is newer than the text file.
 			if (binary)
-				saveBinary(c, filename);
+			{
+				try
+				{
+					saveBinary(c, filename);
+				}
+				catch (RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
+			}
 
 			return c;
 		}

@@ -86,7 +86,13 @@ public partial class GroundCustomerProfileDataAccess : FileDataAccessBase, Groun
             } catch (IOException ignore) {
             }
         }
-        if (binary) saveBinary(c, filename);
+        if (binary) {
+            try {
+                saveBinary(c, filename);
+            } catch (com.priravik.rate.RatingException) {
+                // The binary copy is optional; the records from the text file are still returned.
+            }
+        }
         return c;
     }
 

@@ -113,7 +113,16 @@ namespace com.priravik.rate.ground.dao.file
             // This is reached only after a successful text parse, so the binary copy is refreshed
             // from the text file.
             if (binary)
-                this.saveBinary(rateLines, filename);
+            {
+                try
+                {
+                    this.saveBinary(rateLines, filename);
+                }
+                catch (RatingException)
+                {
+                    // The binary copy is optional; the records from the text file are still returned.
+                }
+            }
             return rateLines;
         }
 

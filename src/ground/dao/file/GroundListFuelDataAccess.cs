@@ -105,7 +105,13 @@ namespace com.priravik.rate.ground.dao.file {
 				}
 			}
 			// Rewrites the binary cache after each successful text parse.
-			if (binary) saveBinary(retVal, filename);
+			if (binary) {
+				try {
+					saveBinary(retVal, filename);
+				} catch (com.priravik.rate.RatingException) {
+					// The binary copy is optional; the records from the text file are still returned.
+				}
+			}
 			return retVal;
 		}
 

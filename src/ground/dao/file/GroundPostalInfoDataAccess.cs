@@ -124,7 +124,16 @@ namespace com.priravik.rate.ground.dao.file
 			// After a successful text read the binary copy is refreshed, so the next load can skip
 			// parsing.
 			if (binary)
-				saveBinary(gpiColl, filename);
+			{
+				try
+				{
+					saveBinary(gpiColl, filename);
+				}
+				catch (RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
+			}
 			return gpiColl;
 		}
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]

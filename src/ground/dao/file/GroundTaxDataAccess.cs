@@ -111,7 +111,17 @@ namespace com.priravik.rate.ground.dao.file
 
             // After a successful text parse the binary copy is rewritten, so later loads can skip
             // the text parse.
-            if (binary) saveBinary(collection, filename);
+            if (binary)
+            {
+                try
+                {
+                    saveBinary(collection, filename);
+                }
+                catch (RatingException)
+                {
+                    // The binary copy is optional; the records from the text file are still returned.
+                }
+            }
             return collection;
         }
 

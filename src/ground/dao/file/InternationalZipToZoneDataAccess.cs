@@ -122,8 +122,13 @@ namespace com.priravik.rate.ground.dao.file {
 
             // The binary is written only after a full text read, so its timestamp becomes newer
             // than the source.
-            if (binary)
-                saveBinary(c, filename);
+            if (binary) {
+                try {
+                    saveBinary(c, filename);
+                } catch (RatingException) {
+                    // The binary copy is optional; the records from the text file are still returned.
+                }
+            }
 
             return c;
         }

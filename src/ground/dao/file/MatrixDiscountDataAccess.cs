@@ -149,7 +149,14 @@ namespace com.priravik.rate.ground.dao.file
 			{
 				// The parsed text is written back as a fresh binary copy, which makes its
 				// timestamp newer than the text so the next load takes the binary path.
-				saveBinary(discountCollection, filename);
+				try
+				{
+					saveBinary(discountCollection, filename);
+				}
+				catch (RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
 			}
 
 			return discountCollection;

@@ -110,7 +110,16 @@ namespace com.priravik.rate.ground.dao.file
 			}
 			// The text was parsed successfully, so the binary copy is refreshed for the next load.
 			if (binary)
-				this.saveBinary(list, (System.String) (filename)); 
+			{
+				try
+				{
+					this.saveBinary(list, (System.String) (filename));
+				}
+				catch (RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
+			}
 			return (list);
 		}
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]

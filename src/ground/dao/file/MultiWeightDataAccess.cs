@@ -132,7 +132,16 @@ namespace com.priravik.rate.ground.dao.@file
 			
 			// The binary copy is written only after a full successful text parse.
 			if (binary)
-				saveBinary(fc, filename);
+			{
+				try
+				{
+					saveBinary(fc, filename);
+				}
+				catch (RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
+			}
 			
 			return fc;
 		}

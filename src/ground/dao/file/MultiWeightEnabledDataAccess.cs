@@ -100,7 +100,16 @@ public class MultiWeightEnabledDataAccess
         // After a text read, a fresh binary copy is written so the next load can take the faster
         // path.
         if(binary)
-            saveBinary(c, filename);
+        {
+            try
+            {
+                saveBinary(c, filename);
+            }
+            catch(com.priravik.rate.RatingException)
+            {
+                // The binary copy is optional; the records from the text file are still returned.
+            }
+        }
         return (c);
     }
 

@@ -116,7 +116,16 @@ namespace com.priravik.rate.ground.dao.@file
 			}
 			// Rewrites the binary copy after every text parse so the next load can skip parsing.
 			if (binary)
-				this.saveBinary(c, filename);
+			{
+				try
+				{
+					this.saveBinary(c, filename);
+				}
+				catch (RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
+			}
 			return c;
 		}
 

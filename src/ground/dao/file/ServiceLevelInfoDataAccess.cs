@@ -135,7 +135,17 @@ namespace com.priravik.rate.ground.dao.file
 				{
 				}
 			}
-			if (binary) saveBinary(all, filename);
+			if (binary)
+			{
+				try
+				{
+					saveBinary(all, filename);
+				}
+				catch (RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
+			}
 			
 			return all;
 		}

@@ -127,7 +127,16 @@ namespace com.priravik.rate.ground.dao.file
 			// The binary copy is written only after the whole text file has been read without
 			// error.
 			if (binary)
-				saveBinary(zipToZoneCollection, filename);
+			{
+				try
+				{
+					saveBinary(zipToZoneCollection, filename);
+				}
+				catch (RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
+			}
 			
 			
 			return zipToZoneCollection;

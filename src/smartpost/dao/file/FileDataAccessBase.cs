@@ -94,7 +94,16 @@ namespace com.priravik.rate.smartpost.dao.@file
 			{
 				java.util.ArrayList list = importText(path);
 				if (textFile.exists())
-					save(list, path);
+				{
+					try
+					{
+						save(list, path);
+					}
+					catch (java.io.IOException)
+					{
+						// The binary copy is optional; the rows from the text file are still returned.
+					}
+				}
 				return list;
 			}
 			java.io.ObjectInputStream input = new java.io.ObjectInputStream(new java.io.FileInputStream(binaryFile));

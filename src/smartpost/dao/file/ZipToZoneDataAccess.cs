@@ -63,7 +63,14 @@ namespace com.priravik.rate.smartpost.dao.file
                 theCollection = this.importText();
                 ZipToZoneDataAccess.logger.info("smartpost_zip_zone text load end");
                 ZipToZoneDataAccess.logger.info("smartpost_zip_zone binary save start");
-                this.save(theCollection);
+                try
+                {
+                    this.save(theCollection);
+                }
+                catch (java.io.IOException)
+                {
+                    // The binary copy is optional; the rows from the text file are still returned.
+                }
                 ZipToZoneDataAccess.logger.info("smartpost_zip_zone binary save end");
             }
             else
