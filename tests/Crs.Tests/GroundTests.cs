@@ -242,6 +242,20 @@ namespace Crs.Tests
         }
 
         [Fact]
+        public void TablesAreRatedWhenTheirBinaryCopiesCannotBeWritten()
+        {
+            // Each "name.txt.bin" is a directory older than its text: the text is read and the copy cannot be written.
+            string dir = Sample.Copy(Path.Combine(Sample.Data, "ground"), "*.txt");
+            foreach (string text in Directory.GetFiles(dir, "*.txt", SearchOption.AllDirectories))
+                Directory.SetLastWriteTime(Directory.CreateDirectory(text + ".bin").FullName, new DateTime(2000, 1, 1));
+            var engine = new RateEngine(new DataAccessHelper(dir, new Cache("ground-no-bin")), new java.util.Properties());
+
+            // as DimAndOversizeBilledWeightsAreRated: OS1 at 25 lb 22.30 less base 10% and earned 3% = 19.40 + fuel 5.43% 1.05
+            Rate rate = engine.getRate(Ship("FXG", "123456789", "44130", "US", "90210", "US", Pkg(10, 40, 12, 12))).getActualRate();
+            Assert.Equal(20.45, rate.getTotalNetCharge(), 2);
+        }
+
+        [Fact]
         public void BinaryTableWithExtraTrailingFieldsKeepsItsRecordsAligned()
         {
             // A newer writer's minimum_charge binary with two extra fields per record, a string and an int.
