@@ -247,7 +247,7 @@ namespace com.priravik.rate.express
 			long weightRoundingDiffn = actualTotalBilledWght - Utilities.doubleToLong(bundle.getBillingWeight().getAmount());
 			long baseRoundingDiffn = actualTotalBaseCharge - Utilities.doubleToLong(bundle.getBaseCharge());
 			
-			int arrayLen9 = bundle.getDiscounts().Length;
+			int arrayLen9 = (bundleDiscounts != null) ? bundleDiscounts.Length : 0;
 			if (arrayLen9 >= 0)
 			{}
 			else
@@ -692,8 +692,7 @@ namespace com.priravik.rate.express
 					long totalCharges = 0;
 					long totalSurcharges = 0;
 					java.util.ArrayList surcharges = new java.util.ArrayList((java.util.Collection) java.util.Arrays.asList(bndlePkg.getSurcharges()));
-					// The loop stops at i > 0, so the first surcharge is never read or removed.
-					for (int i = surcharges.size() - 1; i > 0; i += - 1)
+					for (int i = surcharges.size() - 1; i >= 0; i += - 1)
 					{
 						Surcharge surcharge = (Surcharge) surcharges.@get(i);
 						totalSurcharges = Utilities.doubleToLong(totalSurcharges + surcharge.getAmount());
@@ -727,6 +726,7 @@ namespace com.priravik.rate.express
 						charge = charge - (totalSurcharges - totalCharges);
 						bndlePkg.setNetCharge(charge);
 					}
+					bndlePkg.setSurcharges((Surcharge[]) surcharges.toArray(new Surcharge[0]));
 					packageRates[j] = bndlePkg;
 				}
 				
@@ -746,9 +746,9 @@ namespace com.priravik.rate.express
 				{
 					bundleRequest.getUserPackages()[0].setPackageCount(bundle.Length);
 					long totalBundleDecVal = 0;
-					for (int i = 0; i < drw.request.getUserPackages().Length; i++)
+					for (int i = 0; i < bundle.Length; i++)
 					{
-						totalBundleDecVal = Utilities.doubleToLong(totalBundleDecVal + drw.request.getUserPackages()[i].getDeclaredValue());
+						totalBundleDecVal = Utilities.doubleToLong(totalBundleDecVal + ((InternalBundlePackageRate) bundle[i]).decValInputAmount / 100.0);
 					}
 					bundleRequest.getUserPackages()[0].setDeclaredValue(totalBundleDecVal);
 					RateRequest currRequest = drw.request;

@@ -299,7 +299,7 @@ namespace com.priravik.rate.express
 
 			System.String flags = _cust.getFlags();
 			// The fourth customer flag must be Y to allow special service 5000.
-			if(isCastleSS && flags[3] != 'Y')
+			if(isCastleSS && (flags == null || flags.Length < 4 || flags[3] != 'Y'))
 			{
 				errMsg = "MeterNbr:" + msize 
 					+ " Error: NATB is not enabled for this account";
@@ -394,7 +394,7 @@ namespace com.priravik.rate.express
 				// This array is read at internalSvcType - 1, so service 1 is the first entry. A
 				// short or missing array means no product waiver.
 				if (prodWaivArr == null ||
-					prodWaivArr.Length < internalSvcType - 1) 
+					prodWaivArr.Length < internalSvcType) 
 					prodWaiver = 0;
 				else
 					prodWaiver = prodWaivArr[internalSvcType - 1];
@@ -599,7 +599,9 @@ namespace com.priravik.rate.express
 				}
 			}
 
-			// This has no fallback when no declared value row matches the code.
+			// With no declared value row for the code there is no charge.
+			if (srgDecVal == null)
+				return 0;
 			long minDecValAmt = srgDecVal.getMinDecValAmount();
 			long maxDecValAmt = srgDecVal.getMaxDecValAmount();
 			long waver = srgDecVal.getDiscountWaiverPercent();
@@ -1176,9 +1178,9 @@ namespace com.priravik.rate.express
 			else
 				surWaiverArr = surChrg_dtl.getProductWaiverPercent();				
 
-			// Each product waiver array is indexed directly by service type. A zero entry or a
-			// missing array falls back to the record's discount waiver.
-			if(surWaiverArr == null || (svcChargeAmt = surWaiverArr[internalSvcType]) == 0)
+			// Each product waiver array is indexed directly by service type. A zero entry, a
+			// missing array or a service past its end falls back to the record's discount waiver.
+			if(surWaiverArr == null || internalSvcType >= surWaiverArr.Length || (svcChargeAmt = surWaiverArr[internalSvcType]) == 0)
 			{
 				// For codes 2 and 3 there is no fallback, so a zero entry stays 0 and the
 				// surcharge comes out as 0 after scaling.
@@ -3134,6 +3136,7 @@ namespace com.priravik.rate.express
 					for (int i = 0; i < tempPr.getDiscounts().Length; i++)
 						tempPr.getDiscounts()[i].setAmount(tempPr.getDiscounts()[i].getAmount() * pkgCount);
 				}
+				pr.setDiscounts(tempPr.getDiscounts());
 
 				pr.setRebate(tempPr.getRebate() * pkgCount);
 
@@ -3160,7 +3163,7 @@ namespace com.priravik.rate.express
 			Dimension dims = userPkg.getDimension();
             
 			// first get the volume.
-			if ((volume = dims.getVolume()) <= 0)
+			if (dims != null && (volume = dims.getVolume()) <= 0)
 			{
                 if (System.String.Equals(dims.getUnitOfMeasure(), "IN", StringComparison.OrdinalIgnoreCase))
                 {

@@ -161,12 +161,11 @@ namespace com.priravik.rate.express {
             // type 76 is compared in pounds, 75 in kilograms, and any other type is treated as 76.
             if ((string.Compare(billedWeight.getUnitOfMeasure(), "LBS", true) == 0)) {
                 if ((cpkWeightType != 76)) {
-                    wgtAmount = com.priravik.rate.util.Conversions.kgToLbs(((int)(wgtAmount)));
+                    wgtAmount = com.priravik.rate.util.Conversions.lbsToKg(((int)(wgtAmount)));
                 }
             }
             else {
                 if ((cpkWeightType == 76)) {
-                    wgtAmount = com.priravik.rate.util.Conversions.lbsToKg(((int)(wgtAmount)));
                     // Converts kilograms to pounds as weight * 2.2, truncated to whole tens. For
                     // example, 120 becomes 264 and then 260.
                     wgtAmount = com.ms.vjsharp.util.Utilities.doubleToLong((wgtAmount * 2.2));
@@ -1027,8 +1026,11 @@ namespace com.priravik.rate.express {
             long totalWeight = 0;
             long pkgTotal = 0;
             for (int i = 0; (i < up.Length); i++) {
-                // A package with volume 0 uses height * width * length. The total is cast to int.
-                if ((up[i].getDimension().getVolume() == 0)) {
+                // A package with volume 0 uses height * width * length, and one without dimensions
+                // has none. The total is cast to int.
+                if ((up[i].getDimension() == null))
+                    pkgTotal = 0;
+                else if ((up[i].getDimension().getVolume() == 0)) {
                     pkgTotal = up[i].getDimension().getHeight();
                     pkgTotal = (pkgTotal * up[i].getDimension().getWidth());
                     pkgTotal = (pkgTotal * up[i].getDimension().getLength());
@@ -1051,7 +1053,7 @@ namespace com.priravik.rate.express {
                 upWork.setPackageCount(up.Length);
                 upWork.setWeight(new Weight(((double)(totalWeight)), userEnteredWeightType));
                 Dimension d;
-                d = new Dimension(up[0].getDimension().getUnitOfMeasure(), 0, 0, 
+                d = new Dimension(((up[0].getDimension() == null) ? null : up[0].getDimension().getUnitOfMeasure()), 0, 0, 
                         0);
                 d.setVolume(volume);
                 upWork.setDimension(d);
@@ -1142,14 +1144,14 @@ namespace com.priravik.rate.express {
                 IntraCanadaRater.DiscountRebate tmpDr2 = null;
                 if (((par.altRate != null) 
                             && (par.altRate.baseRateAmt != 0))) {
-                    tmpDr2 = d.calcDiscount(par.primaryRate.discountMethod, par.primaryRate.baseRateAmt, billedWeight, dr, icw);
+                    tmpDr2 = d.calcDiscount(par.altRate.discountMethod, par.altRate.baseRateAmt, billedWeight, dr, icw);
                     if ((dr.dollarDiscountAmt > tmpDr2.tmpDiscountAmt)) {
                         par.altRate.addDiscount(dr.dollarDiscountAmt, "", 0);
                         par.altRate.rebateAmt = dr.dollarRebateAmt;
                     }
                     else {
-                        par.altRate.addDiscount(tmpDr2.dollarDiscountAmt, "", 0);
-                        par.altRate.rebateAmt = tmpDr2.dollarRebateAmt;
+                        par.altRate.addDiscount(tmpDr2.tmpDiscountAmt, "", 0);
+                        par.altRate.rebateAmt = tmpDr2.tmpRebateAmt;
                     }
                 }
                 // The zoned minimum from the discount row replaces any courier pak minimum set
@@ -3015,7 +3017,7 @@ namespace com.priravik.rate.express {
             bool isNATB = icw.isNATB;
             // NATB needs customer flag 4, at index 3, to be 'Y'.
             if ((isNATB 
-                        && (customerFlags[3] != 'Y'))) {
+                        && (customerFlags == null || customerFlags.Length < 4 || customerFlags[3] != 'Y'))) {
                 throw new RatingException(508, ("NATB not Allowed"
                                 + ("MeterNbr:"
                                 + (meterNbrTmp + " Error: NATB is not enabled for this account"))));

@@ -98,7 +98,7 @@ public class PuertoRicoRater : DomesticPackageRater
 		float actual = 0f;
 
 		// The unit comes from the first package only. After the first KGS package it switches to
-		// LBS, so later packages are not converted.
+		// LBS, while every package is still converted.
 		string weightUnitOfMeasure = drw.request.getUserPackages()[0].getWeight().getUnitOfMeasure();
 		
 		for (int j = 0; j < drw.request.getUserPackages().Length; j++)
@@ -107,10 +107,10 @@ public class PuertoRicoRater : DomesticPackageRater
 			var dim = up.getDimension();
 
 			// When no volume is supplied, it is calculated as height × length × width, for example
-			// 10×12×8 = 960.
-			long vLen = dim.getVolume();
+			// 10×12×8 = 960. A package without dimensions has no volume.
+			long vLen = 0;
 			
-			if (vLen <= 0)
+			if (dim != null && (vLen = dim.getVolume()) <= 0)
 			{
 				vLen = dim.getHeight();
 				vLen *= dim.getLength();
@@ -118,7 +118,7 @@ public class PuertoRicoRater : DomesticPackageRater
 			}
 
 			Weight packageWeight = up.getWeight();
-			if (weightUnitOfMeasure.Equals("KGS", StringComparison.OrdinalIgnoreCase))
+			if (drw.request.getUserPackages()[0].getWeight().getUnitOfMeasure().Equals("KGS", StringComparison.OrdinalIgnoreCase))
 			{
 				// Converts the metric volume with ×61/1000 using integer division, so 10000
 				// becomes 610. The weight becomes kg×2.2, rounded in pounds.

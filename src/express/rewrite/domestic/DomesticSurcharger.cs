@@ -217,7 +217,7 @@ namespace com.priravik.rate.express.rewrite.domestic
 				array = ((com.priravik.rate.express.Entities.Surcharge_DecVal)(object)dtl).getProductWaiverPercent();
 			else
 				array = dtl.getProductWaiverPercent();
-			if (array == null || (num = array[dr.rs.internalServiceCode]) == 0L)
+			if (array == null || dr.rs.internalServiceCode >= array.Length || (num = array[dr.rs.internalServiceCode]) == 0L)
 			{
 				switch (surChrgCode)
 				{
@@ -350,9 +350,10 @@ namespace com.priravik.rate.express.rewrite.domestic
 		}
 
 		/// <summary>
-		/// Code 2 is returned with amount 0 when the declared value is not positive or the waiver
-		/// is 1. Services 11, 12 and 17 use row 3 and all others use row 2. This method also sets
-		/// declaredValueRateType: 'S' when the waiver is exactly 10000, and 'P' otherwise.
+		/// Code 2 is returned with amount 0 when the declared value is not positive, when the table
+		/// has no declared value row for the code or when the waiver is 1. Services 11, 12 and 17
+		/// use row 3 and all others use row 2. This method also sets declaredValueRateType: 'S'
+		/// when the waiver is exactly 10000, and 'P' otherwise.
 		/// </summary>
 		public virtual com.priravik.rate.service.@internal.Surcharge getDeclaredValueCharge(long declaredAmount)
 		{
@@ -369,10 +370,12 @@ namespace com.priravik.rate.express.rewrite.domestic
 				else
 					num2 = 2;
 				com.priravik.rate.express.Entities.Surcharge_DecVal surcharge_DecVal = (com.priravik.rate.express.Entities.Surcharge_DecVal)(object)surchargeTable.getDetailRecords().getSurchargeInfo(num2);
+				if (surcharge_DecVal == null)
+					return surcharge;
 				bool flag = false;
 				long[] array = surcharge_DecVal.getProductWaiverPercent();
 				long num3 = 0L;
-				if (array != null && array.Length >= dr.rs.internalServiceCode)
+				if (array != null && array.Length > dr.rs.internalServiceCode)
 				{
 					// A product entry of 1 turns the charge off completely for this service.
 					if (array[dr.rs.internalServiceCode] == 1)
@@ -466,7 +469,7 @@ namespace com.priravik.rate.express.rewrite.domestic
 			long num4 = 0L;
 			// This waiver array is indexed by service code minus one, whereas
 			// getProductLevelSurchargeWaiver indexes by the service code itself.
-			if (array == null || array.Length < dr.rs.internalServiceCode - 1)
+			if (array == null || array.Length <= dr.rs.internalServiceCode - 1)
 				num4 = 0L;
 			else
 				num4 = array[dr.rs.internalServiceCode - 1];
@@ -737,7 +740,7 @@ namespace com.priravik.rate.express.rewrite.domestic
 							applyRemoteDelivery(dr, surchargeList, sl, specialServiceIsSet(pr.up.specialServices, 28), num3);
 						}
 						else
-							addSurcharge(surchargeList, num2, num2);
+							addSurcharge(surchargeList, num2, num2, pr);
 						break;
 				}
 			}
@@ -1406,14 +1409,14 @@ namespace com.priravik.rate.express.rewrite.domestic
 		}
 
 		/// <summary>
-		/// Any package with code 14 or 4 counts as dangerous goods. Every package needs a non-null
-		/// service list here.
+		/// Any package with code 14 or 4 counts as dangerous goods. A package with a null service
+		/// list has none of these codes.
 		/// </summary>
 		private bool shipmentHasDG(com.priravik.rate.service.@internal.UserPackage[] upa)
 		{
 			for (int i = 0; i < upa.Length; i++)
 			{
-				for (int j = 0; j < upa[i].specialServices.Length; j++)
+				for (int j = 0; upa[i].specialServices != null && j < upa[i].specialServices.Length; j++)
 				{
 					if (com.priravik.rate.util.Text.parseInt(upa[i].specialServices[j]) == 14 || 
 						com.priravik.rate.util.Text.parseInt(upa[i].specialServices[j]) == 4)

@@ -125,7 +125,12 @@ namespace com.priravik.rate.ground.dao.@file {
             if (binary) {
                 // The binary copy is rewritten only after the whole text file has been parsed, so
                 // an IOException part way through leaves the old copy in place.
-                saveBinary(c, filename);
+                try {
+                    saveBinary(c, filename);
+                }
+                catch (RatingException) {
+                    // The binary copy is optional; the records from the text file are still returned.
+                }
             }
             
             return c;
@@ -148,10 +153,7 @@ namespace com.priravik.rate.ground.dao.@file {
             
             if (binary) {
                 try {
-                    // Unlike saveBinary(c, string), this writes to the given name as it stands,
-                    // with no ".txt" or ".bin" added.
-                    FileOutputStream fos = new FileOutputStream(filename);
-                    saveBinary(c, fos);
+                    saveBinary(c, filename);
                 }
                 catch (IOException e) {
                     throw new RatingException(208, "Unable to access Ground data", e);
@@ -308,7 +310,7 @@ namespace com.priravik.rate.ground.dao.@file {
 
                     // Any columns past the known ones are read and thrown away, so that the stream
                     // keeps its place in each row.
-                    for (int col = 5; col < columnTypesInts.Length-1; col++) {
+                    for (int col = 6; col < columnTypesInts.Length; col++) {
                         switch (columnTypesInts[col]) {
                             case 0 :
                                 dis.readShort();

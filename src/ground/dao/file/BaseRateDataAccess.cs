@@ -129,7 +129,17 @@ namespace com.priravik.rate.ground.dao.file
 				}
 			}
 			// Rewrites the binary cache after every text parse so the next load can skip parsing.
-			if (binary) saveBinary(results, filename);
+			if (binary)
+			{
+				try
+				{
+					saveBinary(results, filename);
+				}
+				catch (RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
+			}
 			return results;
 		}
 
@@ -156,8 +166,7 @@ namespace com.priravik.rate.ground.dao.file
 			{
 				try
 				{
-					java.io.FileOutputStream of = new java.io.FileOutputStream(filename);
-					saveBinary(c, of);
+					saveBinary(c, filename);
 				}
 				catch (java.io.IOException ioe)
 				{
@@ -241,8 +250,8 @@ namespace com.priravik.rate.ground.dao.file
 			try
 			{
 				dos = new java.io.DataOutputStream(os);
-				// Type codes per field, read back by loadBinary; 8 of the 9 codes cover the fields
-				// written below, and codes from index 8 onward describe extra fields to skip.
+				// Type codes per field, read back by loadBinary; the 9 codes cover the fields
+				// written below, and codes from index 9 onward describe extra fields to skip.
 				dos.writeUTF("02,04,04,04,01,01,03,04,04");
 				// The record count comes first so the reader knows how many records follow.
 				dos.writeLong((long) c.size());
@@ -314,9 +323,9 @@ namespace com.priravik.rate.ground.dao.file
 					o.setBaseRate(dis.readDouble());
 					o.setEffectiveDate(dis.readUTF());
 					o.setEndDate(dis.readUTF());
-					// Fields 0 to 7 are read explicitly; codes 8 to nstr-2 are skipped by type.
+					// Fields 0 to 8 are read explicitly; codes 9 to nstr-1 are skipped by type.
 					// With the 9-code header this loop runs zero times.
-					for (int column1 = 8; column1 < nstr - 1; column1++)
+					for (int column1 = 9; column1 < nstr; column1++)
 					{
 						switch (feedescrip[column1])
 						{

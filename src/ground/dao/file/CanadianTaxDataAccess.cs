@@ -150,7 +150,16 @@ namespace com.priravik.rate.ground.dao.file
 			// Reached only after a full text parse, so the binary file is rebuilt from fresh data
 			// and its newer timestamp lets later loads skip parsing.
 			if (binary)
-				saveBinary(data, filename);
+			{
+				try
+				{
+					saveBinary(data, filename);
+				}
+				catch (RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
+			}
 			
 			return data;
 		}
@@ -159,8 +168,7 @@ namespace com.priravik.rate.ground.dao.file
 		/// </summary>
 		public virtual void save(CanadianTaxCollection c, System.String filename)
 		{
-			// The default save writes binary data to filename exactly as given, without adding
-			// .txt or .bin.
+			// The default save writes binary data to the ".txt.bin" name that loadBinary reads.
 			save(c, filename, true);
 		}
 		
@@ -181,9 +189,7 @@ namespace com.priravik.rate.ground.dao.file
 			{
 				try
 				{
-					// This stream is closed by saveBinary through its wrapper.
-					java.io.FileOutputStream bos = new java.io.FileOutputStream(filename);
-					saveBinary(c, bos);
+					saveBinary(c, filename);
 				}
 				catch (java.io.IOException ioe)
 				{
@@ -338,7 +344,7 @@ namespace com.priravik.rate.ground.dao.file
 					// Fields past the four known ones are read and discarded by size code, so a
 					// file with extra trailing fields still loads. With the current header
 					// "02,04,04,03", numFields is 4 and the loop does not run.
-					for (int i = 3; i < numFields - 1; i++)
+					for (int i = 4; i < numFields; i++)
 					{
 						switch (sizes[i])
 						{

@@ -108,7 +108,16 @@ namespace com.priravik.rate.ground.dao.file
 			// The binary copy is rewritten only after a successful text parse, so its timestamp
 			// ends up newer than the text file.
 			if (binary)
-				saveBinary(clearanceEntryFeeCollection, filename);
+			{
+				try
+				{
+					saveBinary(clearanceEntryFeeCollection, filename);
+				}
+				catch (RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
+			}
 			return clearanceEntryFeeCollection;
 		}
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
@@ -124,13 +133,12 @@ namespace com.priravik.rate.ground.dao.file
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		public virtual void  save(com.priravik.rate.ground.Entities.ClearanceEntryFeeCollection c, System.String filename, bool binary)
 		{
-			// In binary mode the filename is used exactly as given, without adding .txt or .bin.
+			// In binary mode the data goes to the ".txt.bin" name that loadBinary reads.
 			if (binary)
 			{
 				try
 				{
-					java.io.FileOutputStream fileOut = new java.io.FileOutputStream(filename);
-					saveBinary(c, fileOut);
+					saveBinary(c, filename);
 				}
 				catch (java.io.IOException e)
 				{
@@ -289,8 +297,8 @@ namespace com.priravik.rate.ground.dao.file
 					srv.setIncrement(in_Renamed.readDouble());
 					srv.setAdditionalChargeAmt(in_Renamed.readDouble());
 					// This skips columns after the known ones. With the current 8-code header, j
-					// starts at 7 and stops before 7, so nothing is skipped.
-					for (int j = 7; j < recordLength - 1; j++)
+					// starts at 8 and stops before 8, so nothing is skipped.
+					for (int j = 8; j < recordLength; j++)
 					{
 						switch(columnLengths[j])
 						{

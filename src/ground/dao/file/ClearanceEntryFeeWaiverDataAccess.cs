@@ -135,7 +135,16 @@ namespace com.priravik.rate.ground.dao.file
 				}
 			}
 			if (binary == true)
-				saveBinary(tc, filename);
+			{
+				try
+				{
+					saveBinary(tc, filename);
+				}
+				catch (RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
+			}
 			return tc;
 		}
 		/* 	This method saves a ClearanceEntryFeeWaiverCollection as a binary file.
@@ -168,11 +177,9 @@ namespace com.priravik.rate.ground.dao.file
 		{
 			if (binary == true) 
 			{
-				java.io.FileOutputStream fs;
 				try
 				{
-					fs = new java.io.FileOutputStream(filename);
-					saveBinary(c,fs);
+					saveBinary(c, filename);
 				}
 				catch (java.io.IOException ioe)
 				{
@@ -351,7 +358,7 @@ namespace com.priravik.rate.ground.dao.file
 					// Fields past the eight known ones are skipped by type code: 0 short, 1 int, 2
 					// long, 3 double, 4 UTF. With the current header, which has nine codes,
 					// nothing is skipped.
-					for (int i = 8; i < n_length - 1; i ++)
+					for (int i = 9; i < n_length; i ++)
 					{
 						switch (formatDecoded[i])
 						{

@@ -115,7 +115,14 @@ namespace com.priravik.rate.ground.dao.@file
 			// existing .bin.
 			if (binary)
 			{
-				saveBinary(entities, filename);
+				try
+				{
+					saveBinary(entities, filename);
+				}
+				catch (com.priravik.rate.RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
 			}
 			return entities;
 		}
@@ -135,14 +142,12 @@ namespace com.priravik.rate.ground.dao.@file
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		public virtual void  save(com.priravik.rate.ground.Entities.EarnedDiscountCollection c, String filename, bool binary)
 		{
-			// The binary branch writes to the given name as is, without adding the .txt or .bin
-			// suffix that saveBinary(c, filename) adds.
+			// The binary branch writes to the ".txt.bin" name that loadBinary reads.
 			if (binary)
 			{
 				try
 				{
-					java.io.FileOutputStream fout = new java.io.FileOutputStream(filename);
-					saveBinary(c, fout);
+					saveBinary(c, filename);
 					return ;
 				}
 				catch (java.io.IOException ioe)
@@ -315,7 +320,7 @@ namespace com.priravik.rate.ground.dao.@file
 					// Reads and discards extra fields appended after the known ones; with the
 					// 14-entry header written today this loop does not run, and unknown type codes
 					// are skipped without reading.
-					for (int j = 13; j < numFields - 1; j++)
+					for (int j = 14; j < numFields; j++)
 					{
 						switch (fieldTypes[j])
 						{

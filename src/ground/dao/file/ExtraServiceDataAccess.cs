@@ -255,7 +255,16 @@ namespace com.priravik.rate.ground.dao.file
 			// text file never produces a binary copy. Every successful text parse overwrites the
 			// binary copy, which also refreshes its timestamp so it is newer than the text file.
 			if (binary)
-				saveBinary(c, filename);
+			{
+				try
+				{
+					saveBinary(c, filename);
+				}
+				catch (RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
+			}
 
 			return c;
 		}
@@ -287,15 +296,13 @@ namespace com.priravik.rate.ground.dao.file
 			  
 		{
 
-            // In binary mode the filename is used exactly as given, without the ".txt" or ".bin"
-            // suffixes that fileload and loadBinary add. Callers must pass the full binary path
-            // themselves.
+            // In binary mode the data goes to the ".txt.bin" name that fileload and loadBinary
+            // read.
             if (binary)
             {
                 try
                 {
-                    FileOutputStream os = new FileOutputStream(filename);
-                    saveBinary(c, os);
+                    saveBinary(c, filename);
                 }
                 catch (IOException ioe)
                 {
@@ -761,7 +768,7 @@ namespace com.priravik.rate.ground.dao.file
 					// Any slots past the known fields are read by their declared type and
 					// discarded. This lets a file with more columns than this class knows still
 					// load without misaligning the next record. Unknown type codes read nothing.
-					for (int j = 84; j < l - 1; j++)
+					for (int j = 85; j < l; j++)
 					{
 						switch (colType[j])
 						{

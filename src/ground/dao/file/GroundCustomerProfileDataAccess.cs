@@ -86,7 +86,13 @@ public partial class GroundCustomerProfileDataAccess : FileDataAccessBase, Groun
             } catch (IOException ignore) {
             }
         }
-        if (binary) saveBinary(c, filename);
+        if (binary) {
+            try {
+                saveBinary(c, filename);
+            } catch (com.priravik.rate.RatingException) {
+                // The binary copy is optional; the records from the text file are still returned.
+            }
+        }
         return c;
     }
 
@@ -105,8 +111,7 @@ public partial class GroundCustomerProfileDataAccess : FileDataAccessBase, Groun
     public virtual void save(GroundCustomerProfileCollection c, string filename, bool binary) {
         if (binary) {
             try {
-                FileOutputStream fileOut = new FileOutputStream(filename);
-                saveBinary(c, fileOut);
+                saveBinary(c, filename);
             } catch (IOException e) {
                 throw new com.priravik.rate.RatingException(208, "Unable to access Ground data", e);
             }
@@ -244,7 +249,7 @@ public partial class GroundCustomerProfileDataAccess : FileDataAccessBase, Groun
                 if (fieldCount > 13) profile.setInternationalDimThreshold(input.readInt()); else profile.setInternationalDimThreshold(0);
 
                 // Skip the fields this version does not know
-                for (int i = 13; i < fieldCount - 1; i++) {
+                for (int i = 14; i < fieldCount; i++) {
                     switch (fieldTypes[i]) {
                         case 0:
                             input.readShort();

@@ -113,7 +113,16 @@ namespace com.priravik.rate.ground.dao.@file
             // A binary copy is written after each successful text load so the next load can take
             // the faster path.
             if (binary)
-                saveBinary(collection, filename);
+            {
+                try
+                {
+                    saveBinary(collection, filename);
+                }
+                catch (RatingException)
+                {
+                    // The binary copy is optional; the records from the text file are still returned.
+                }
+            }
             return collection;
         }
 
@@ -137,10 +146,7 @@ namespace com.priravik.rate.ground.dao.@file
             {
                 try
                 {
-                    // This writes to filename as given, without adding ".txt.bin" as saveBinary(c,
-                    // filename) does, so loadBinary finds it only if the name already matches.
-                    java.io.FileOutputStream fos = new java.io.FileOutputStream(filename);
-                    saveBinary(c, fos);
+                    saveBinary(c, filename);
                 }
                 catch (java.io.IOException ex)
                 {
@@ -295,10 +301,9 @@ namespace com.priravik.rate.ground.dao.@file
                     record.setDestinationCountryCode(_in.readUTF());
                     record.setType(_in.readUTF());
                     record.setAmount(_in.readDouble());
-                    // The seven known fields fill positions 0 to 6, but this starts at 6 and stops
-                    // before the last, so it skips extras only when at least two extra columns
-                    // come after the amount. Unknown codes are skipped without reading anything.
-                    for (int j = 6; j < columns - 1; j++)
+                    // The seven known fields fill positions 0 to 6, so extras start at 7. Unknown
+                    // codes are skipped without reading anything.
+                    for (int j = 7; j < columns; j++)
                     {
                         switch (ctype[j])
                         {

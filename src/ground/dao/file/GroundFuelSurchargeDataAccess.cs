@@ -113,7 +113,16 @@ namespace com.priravik.rate.ground.dao.file
             // This is reached only after a successful text parse, so the binary copy is refreshed
             // from the text file.
             if (binary)
-                this.saveBinary(rateLines, filename);
+            {
+                try
+                {
+                    this.saveBinary(rateLines, filename);
+                }
+                catch (RatingException)
+                {
+                    // The binary copy is optional; the records from the text file are still returned.
+                }
+            }
             return rateLines;
         }
 
@@ -133,19 +142,17 @@ namespace com.priravik.rate.ground.dao.file
         }
 
         /// <summary>
-        /// With binary set, the stream goes straight to the given filename with no ".txt" or ".bin"
-        /// suffix added. Without it, the text form is written with its header line first.
+        /// With binary set, the stream goes to the ".txt.bin" name that loadBinary reads.
+        /// Without it, the text form is written with its header line first.
         /// </summary>
         public virtual void save(com.priravik.rate.ground.Entities.GroundFuelSurchargeCollection c, System.String filename,
                                  System.Boolean binary)
         {
-            java.io.FileOutputStream os;
             if (binary)
             {
                 try
                 {
-                    os = new java.io.FileOutputStream(filename);
-                    this.saveBinary(c, os);
+                    this.saveBinary(c, filename);
                 }
                 catch (java.io.IOException ioe)
                 {
@@ -311,9 +318,9 @@ namespace com.priravik.rate.ground.dao.file
                     rateLine.setStartDate(dataIn.readUTF());
                     rateLine.setEndDate(dataIn.readUTF());
                     // Skips fields beyond the known ones by their type code (0 short, 1 int, 2
-                    // long, 3 double, 4 UTF). With the eight entries written today, fieldCount - 1
-                    // is 7, so nothing is skipped.
-                    for (System.Int32 fieldIndex = 7; fieldIndex < fieldCount - 1; fieldIndex++)
+                    // long, 3 double, 4 UTF). With the eight entries written today, fieldCount is
+                    // 8, so nothing is skipped.
+                    for (System.Int32 fieldIndex = 8; fieldIndex < fieldCount; fieldIndex++)
                         switch (fieldByteSize[fieldIndex])
                         {
                             case 0:

@@ -105,7 +105,13 @@ namespace com.priravik.rate.ground.dao.file {
 				}
 			}
 			// Rewrites the binary cache after each successful text parse.
-			if (binary) saveBinary(retVal, filename);
+			if (binary) {
+				try {
+					saveBinary(retVal, filename);
+				} catch (com.priravik.rate.RatingException) {
+					// The binary copy is optional; the records from the text file are still returned.
+				}
+			}
 			return retVal;
 		}
 
@@ -113,7 +119,7 @@ namespace com.priravik.rate.ground.dao.file {
 		public new virtual void
 			save(com.priravik.rate.ground.Entities.GroundListFuelCollection
 			theCollection, System.String filename) {
-			this.save(theCollection, filename, true);
+			this.saveBinary(theCollection, filename);
 		}
 
 		[JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
@@ -130,8 +136,7 @@ namespace com.priravik.rate.ground.dao.file {
 			theCollection, System.String filename, bool binary) {
 			if (binary) {
 				try {
-					FileOutputStream fos = new FileOutputStream(filename);
-					this.saveBinary(theCollection, fos);
+					this.saveBinary(theCollection, filename);
 				} catch (IOException e) {
 					throw new com.priravik.rate.RatingException(208,
 						"Unable to access Ground data", e);
@@ -279,7 +284,7 @@ namespace com.priravik.rate.ground.dao.file {
 					fuel.setFuelPercent(in_Renamed.readInt());
 					// Skips any columns past the four known fields by their type code, so the
 					// layout can grow without breaking this reader.
-					for (int column = 4; column < numCols - 1; column++) {
+					for (int column = 5; column < numCols; column++) {
 						switch (types[column]) {
 							case 0:
 								in_Renamed.readShort();

@@ -124,7 +124,16 @@ namespace com.priravik.rate.ground.dao.file
 			// After a successful text read the binary copy is refreshed, so the next load can skip
 			// parsing.
 			if (binary)
-				saveBinary(gpiColl, filename);
+			{
+				try
+				{
+					saveBinary(gpiColl, filename);
+				}
+				catch (RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
+			}
 			return gpiColl;
 		}
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
@@ -145,10 +154,7 @@ namespace com.priravik.rate.ground.dao.file
 			{
 				try
 				{
-					// With binary set the collection goes to exactly this path, without adding
-					// .txt or .bin.
-					java.io.FileOutputStream fos = new java.io.FileOutputStream(filename);
-					saveBinary(c, fos);
+					saveBinary(c, filename);
 				}
 				catch (java.io.IOException ioe)
 				{
@@ -360,7 +366,7 @@ namespace com.priravik.rate.ground.dao.file
 					/// the stream stays aligned; with the 13-entry header written here the loop
 					/// does not run.
 					/// </summary>
-					for (int field = 12; field < fieldCount - 1; field++)
+					for (int field = 13; field < fieldCount; field++)
 					{
 						switch (fieldTypes[field])
 						{

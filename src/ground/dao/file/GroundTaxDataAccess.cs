@@ -111,7 +111,17 @@ namespace com.priravik.rate.ground.dao.file
 
             // After a successful text parse the binary copy is rewritten, so later loads can skip
             // the text parse.
-            if (binary) saveBinary(collection, filename);
+            if (binary)
+            {
+                try
+                {
+                    saveBinary(collection, filename);
+                }
+                catch (RatingException)
+                {
+                    // The binary copy is optional; the records from the text file are still returned.
+                }
+            }
             return collection;
         }
 
@@ -131,14 +141,12 @@ namespace com.priravik.rate.ground.dao.file
 
         public virtual void save(GroundTaxCollection c, System.String filename, bool binary)
         {
-            // In binary mode the filename is used as given, without the ".txt" or ".bin" suffixes
-            // that saveBinary(c, filename) adds.
+            // In binary mode the data goes to the ".txt.bin" name that loadBinary reads.
             if (binary)
             {
                 try
                 {
-                    FileOutputStream fos = new FileOutputStream(filename);
-                    saveBinary(c, fos);
+                    saveBinary(c, filename);
                 }
                 catch (IOException ioe)
                 {
@@ -293,7 +301,7 @@ namespace com.priravik.rate.ground.dao.file
                     o.setStartDate(dis.readUTF());
                     o.setEndDate(dis.readUTF());
                     // - read/parse WSDL added fields that might be present in flat file but not recognized here:
-                    for (int j = 11; j < fieldCount - 1; j++)
+                    for (int j = 12; j < fieldCount; j++)
                     {
                         switch (fieldTypes[j])
                         {

@@ -122,8 +122,13 @@ namespace com.priravik.rate.ground.dao.file {
 
             // The binary is written only after a full text read, so its timestamp becomes newer
             // than the source.
-            if (binary)
-                saveBinary(c, filename);
+            if (binary) {
+                try {
+                    saveBinary(c, filename);
+                } catch (RatingException) {
+                    // The binary copy is optional; the records from the text file are still returned.
+                }
+            }
 
             return c;
         }
@@ -155,10 +160,7 @@ namespace com.priravik.rate.ground.dao.file {
         public virtual void save(com.priravik.rate.ground.Entities.InternationalZipToZoneCollection c, String filename, bool binary) {
             if (binary) {
                 try {
-                    // In binary mode the file name is used exactly as given, with no ".txt" or
-                    // ".bin" suffix added.
-                    FileOutputStream fos = new FileOutputStream(filename);
-                    saveBinary(c, fos);
+                    saveBinary(c, filename);
                 } catch (IOException e) {
                     throw new RatingException(208, "Unable to access Ground data", e);
                 }
@@ -318,7 +320,7 @@ namespace com.priravik.rate.ground.dao.file {
                     rec.setSurchargeCode(in_Renamed.readInt());
                     // Fields after the known ones are read and thrown away, so a file that has
                     // extra trailing fields still stays in step.
-                    for (int n = 8; n < numFields - 1; n++) {
+                    for (int n = 9; n < numFields; n++) {
                         switch (types[n]) {
                             case 0: in_Renamed.readShort(); break;
                             case 1: in_Renamed.readInt(); break;

@@ -149,7 +149,14 @@ namespace com.priravik.rate.ground.dao.file
 			{
 				// The parsed text is written back as a fresh binary copy, which makes its
 				// timestamp newer than the text so the next load takes the binary path.
-				saveBinary(discountCollection, filename);
+				try
+				{
+					saveBinary(discountCollection, filename);
+				}
+				catch (RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
 			}
 
 			return discountCollection;
@@ -192,10 +199,7 @@ namespace com.priravik.rate.ground.dao.file
 			{
 				try
 				{
-					// With binary true the name is used as given, with no ".txt" or ".bin" suffix
-					// added.
-					java.io.FileOutputStream fileos = new java.io.FileOutputStream(filename);
-					saveBinary(c, fileos);
+					saveBinary(c, filename);
 				}
 				catch (java.io.IOException e)
 				{
@@ -406,7 +410,7 @@ namespace com.priravik.rate.ground.dao.file
 					// Fields after the eight known ones are read and discarded by type code (0
 					// short, 1 int, 2 long, 3 double, 4 UTF), so files with extra trailing fields
 					// still load.
-					for (int i = 8; i < fieldTypesLength - 1; i++)
+					for (int i = 9; i < fieldTypesLength; i++)
 					{
 						switch ((int)fieldTypesIndex[i])
 						{

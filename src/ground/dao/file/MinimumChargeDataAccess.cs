@@ -110,7 +110,16 @@ namespace com.priravik.rate.ground.dao.file
 			}
 			// The text was parsed successfully, so the binary copy is refreshed for the next load.
 			if (binary)
-				this.saveBinary(list, (System.String) (filename)); 
+			{
+				try
+				{
+					this.saveBinary(list, (System.String) (filename));
+				}
+				catch (RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
+			}
 			return (list);
 		}
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
@@ -134,10 +143,7 @@ namespace com.priravik.rate.ground.dao.file
 			{
 				try
 				{
-					// Writes to filename exactly as given, with no ".txt.bin" suffix, unlike
-					// saveBinary(c, filename).
-					java.io.FileOutputStream binOut = new java.io.FileOutputStream((System.String) (filename));
-					this.saveBinary(c, (java.io.OutputStream) binOut);
+					this.saveBinary(c, filename);
 				}
 				catch (java.io.IOException e)
 				{
@@ -289,10 +295,8 @@ namespace com.priravik.rate.ground.dao.file
 					o.setServiceCode(data.readInt()); 
 					o.setMinPkgWeight(data.readInt()); 
 					o.setMinRate(data.readDouble()); 
-					// Skips fields past the known eight slots. The bound schemaLength - 1 stops
-					// one slot short, so a file with exactly one extra field has that field left
-					// unread.
-					for (int j = 7; j < schemaLength - 1; j++)
+					// Skips fields past the known eight slots.
+					for (int j = 8; j < schemaLength; j++)
 					{
 						switch (schema[j])
 						{

@@ -132,7 +132,16 @@ namespace com.priravik.rate.ground.dao.@file
 			
 			// The binary copy is written only after a full successful text parse.
 			if (binary)
-				saveBinary(fc, filename);
+			{
+				try
+				{
+					saveBinary(fc, filename);
+				}
+				catch (RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
+			}
 			
 			return fc;
 		}
@@ -155,8 +164,7 @@ namespace com.priravik.rate.ground.dao.@file
 			{
 				try
 				{
-					java.io.FileOutputStream output = new java.io.FileOutputStream(filename);
-					saveBinary(c, output);
+					saveBinary(c, filename);
 				}
 				catch (java.io.IOException e)
 				{
@@ -342,7 +350,7 @@ namespace com.priravik.rate.ground.dao.@file
 					f.setMinShipCharge(input.readDouble());
 					// Fields after the fourteen known ones are read and discarded by type code, so
 					// a file with extra trailing fields still lines up record by record.
-					for (int i = 14; i < size - 1; i++)
+					for (int i = 15; i < size; i++)
 					{
 						switch (type[i])
 						{

@@ -100,7 +100,16 @@ public class MultiWeightEnabledDataAccess
         // After a text read, a fresh binary copy is written so the next load can take the faster
         // path.
         if(binary)
-            saveBinary(c, filename);
+        {
+            try
+            {
+                saveBinary(c, filename);
+            }
+            catch(com.priravik.rate.RatingException)
+            {
+                // The binary copy is optional; the records from the text file are still returned.
+            }
+        }
         return (c);
     }
 
@@ -121,14 +130,12 @@ public class MultiWeightEnabledDataAccess
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
     public virtual void save(com.priravik.rate.ground.Entities.MultiWeightEnabledCollection c, string filename, bool binary)
     {
-        // The binary branch writes to the given filename as is, with no ".txt" or ".bin" suffix
-        // added, unlike saveBinary(c, filename).
+        // The binary branch writes to the ".txt.bin" name that loadBinary reads.
         if(binary)
            {
             try
             {
-                java.io.FileOutputStream fos = new java.io.FileOutputStream(filename);
-                saveBinary(c, (java.io.OutputStream)fos);
+                saveBinary(c, filename);
             }
             catch(java.io.IOException ioe)
             {
@@ -272,7 +279,7 @@ public class MultiWeightEnabledDataAccess
                 o.setAccountNumber(dis.readUTF());
                 // Reads and discards any extra typed fields so the stream stays aligned on the
                 // next record; unknown type codes read nothing.
-                for(int j = 1; j < numFields - 1; j++)
+                for(int j = 2; j < numFields; j++)
                 {
                     switch(objectTypes[j])
                     {

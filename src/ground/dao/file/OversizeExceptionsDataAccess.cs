@@ -116,7 +116,16 @@ namespace com.priravik.rate.ground.dao.@file
 			}
 			// Rewrites the binary copy after every text parse so the next load can skip parsing.
 			if (binary)
-				this.saveBinary(c, filename);
+			{
+				try
+				{
+					this.saveBinary(c, filename);
+				}
+				catch (RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
+			}
 			return c;
 		}
 
@@ -133,8 +142,7 @@ namespace com.priravik.rate.ground.dao.@file
 		}
 
 		/// <summary>
-		/// With binary set, filename is used exactly as given, without the ".txt" or ".bin"
-		/// suffixes that saveBinary(c, filename) adds.
+		/// With binary set, the data goes to the ".txt.bin" name that loadBinary reads.
 		/// </summary>
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		public virtual void save(com.priravik.rate.ground.Entities.OversizeExceptionsCollection c, string filename, bool binary)
@@ -143,8 +151,7 @@ namespace com.priravik.rate.ground.dao.@file
 			{
 				try
 				{
-					java.io.FileOutputStream fileOutStream = new java.io.FileOutputStream(filename);
-					this.saveBinary(c, (java.io.OutputStream)fileOutStream);
+					this.saveBinary(c, filename);
 				}
 				catch (java.io.IOException e)
 				{
@@ -295,8 +302,8 @@ namespace com.priravik.rate.ground.dao.@file
 					o.setOversizeLbs(dis.readInt());
 					o.setOversizeKg(dis.readInt()); 
 					// Skips columns after the fixed four fields; with the five-code header written
-					// here the range 4..3 is empty and nothing is skipped.
-					for (int i = 4; i < colCount - 1; i++)
+					// here the range 5..4 is empty and nothing is skipped.
+					for (int i = 5; i < colCount; i++)
 					{
 						switch (colTypes[i])
 						{

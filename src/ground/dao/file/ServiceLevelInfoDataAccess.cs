@@ -135,7 +135,17 @@ namespace com.priravik.rate.ground.dao.file
 				{
 				}
 			}
-			if (binary) saveBinary(all, filename);
+			if (binary)
+			{
+				try
+				{
+					saveBinary(all, filename);
+				}
+				catch (RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
+			}
 			
 			return all;
 		}
@@ -144,8 +154,7 @@ namespace com.priravik.rate.ground.dao.file
 		[com.ms.vjsharp.cor.JavaThrownExceptionsAttribute("1;com/priravik/rate/RatingException;")]
 		public virtual void  save(ServiceLevelInfoCollection c, System.String filename)
 		{
-			// The plain overload writes binary to the given name as is, without adding ".txt" or
-			// ".bin".
+			// The plain overload writes binary to the ".txt.bin" name that loadBinary reads.
 			save(c, filename, true);
 		}
 
@@ -168,10 +177,7 @@ namespace com.priravik.rate.ground.dao.file
 			{
 				try
 				{
-					// This stream is closed by saveBinary because a FileOutputStream is not a
-					// ZipOutputStream.
-					java.io.FileOutputStream fileOut = new java.io.FileOutputStream(filename);
-					saveBinary(c, fileOut);
+					saveBinary(c, filename);
 				}
 				catch (java.io.IOException ioe)
 				{
@@ -396,7 +402,7 @@ namespace com.priravik.rate.ground.dao.file
 					else newOne.setAddlHandlingSecondDim(30);
                
 					// skip the rest
-					for (int j = 22; j < len - 1; j++)
+					for (int j = 23; j < len; j++)
 					{
 						// Skips any fields beyond those this reader knows, by their declared type,
 						// so newer files with extra columns still load. With len 23 the loop runs

@@ -127,7 +127,16 @@ namespace com.priravik.rate.ground.dao.file
 			// The binary copy is written only after the whole text file has been read without
 			// error.
 			if (binary)
-				saveBinary(zipToZoneCollection, filename);
+			{
+				try
+				{
+					saveBinary(zipToZoneCollection, filename);
+				}
+				catch (RatingException)
+				{
+					// The binary copy is optional; the records from the text file are still returned.
+				}
+			}
 			
 			
 			return zipToZoneCollection;
@@ -144,8 +153,7 @@ namespace com.priravik.rate.ground.dao.file
 		}
 		
 		/// <summary>
-		/// In binary mode the stream is written to the given path exactly as passed, with no ".txt"
-		/// or ".bin" suffix added.
+		/// In binary mode the data is written to the same ".txt.bin" name that loadBinary reads.
 		/// </summary>
 		public virtual void  save(ZipToZoneCollection p_twoZoneCollection, System.String p_filename, bool binary)
 		{
@@ -153,10 +161,8 @@ namespace com.priravik.rate.ground.dao.file
 			{
 				try
 				{
-					//open the outputstream
-					java.io.FileOutputStream fop = new java.io.FileOutputStream(p_filename);
-					
-					saveBinary(p_twoZoneCollection, fop);
+					//write the binary copy
+					saveBinary(p_twoZoneCollection, p_filename);
 				}
 				catch (java.io.IOException ioe)
 				{
@@ -325,7 +331,7 @@ namespace com.priravik.rate.ground.dao.file
 					o.setDestZipHigh(dis.readInt());
 					o.setZone(dis.readInt());
 					//All the fields will be filled in the above manner so this is an extra
-					for (int column = 4; column < no_of_cols - 1; column++)
+					for (int column = 5; column < no_of_cols; column++)
 					{
 						switch (typesInt[column])
 						{
