@@ -22,13 +22,13 @@ namespace com.priravik.rate.express.DataAccess
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual System.Object MemberwiseClone()
         {
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return (object)base.MemberwiseClone();
         }
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override System.String ToString()
         {
-            return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
 
 		// Record fields: HUB~dollDisc~percentDisc~dollReb~pctReb

@@ -26,11 +26,11 @@ namespace com.priravik.rate.express.DataAccess
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone()
         {
-            ObjectImpl.clone((object) this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 
         [JavaFlags(4227073)]
-        public override string ToString() => ObjectImpl.jloToString((object) this);
+        public override string ToString() => ObjectImpl.jloToString(this);
     }
 }

@@ -25,14 +25,14 @@ namespace com.priravik.rate.express.DataComponents
 		{
 			// Calls the runtime's clone hook first so a CloneNotSupportedException is raised the
 			// same way as for a Java object before the shallow copy is made.
-			com.ms.vjsharp.lang.ObjectImpl.clone((object) this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
         
       public override System.String ToString()
         {
             // Gives the Java-style class name and hash string rather than the .NET default.
-            return com.ms.vjsharp.lang.ObjectImpl.jloToString((object) this);
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
     }
 }

@@ -53,13 +53,13 @@ namespace com.priravik.rate.express.DataComponents
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
 		public virtual System.Object MemberwiseClone()
 		{
-			com.ms.vjsharp.lang.ObjectImpl.clone((System.Object) this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return (base.MemberwiseClone());
 		}
 		[com.ms.vjsharp.cor.JavaFlags(4227073)]
 		public override System.String ToString()
 		{
-			return (System.String) (com.ms.vjsharp.lang.ObjectImpl.jloToString(this));
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 		[com.ms.vjsharp.cor.JavaFlags(0)]
 		public com.priravik.rate.express.DataAccess.PriravikLocationIdServiceTableDataAccess data;

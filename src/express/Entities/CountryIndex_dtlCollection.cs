@@ -73,13 +73,13 @@ public class CountryIndex_dtlCollection : System.Object, java.io.Serializable
     [com.ms.vjsharp.cor.JavaFlags(4227077), com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     public virtual System.Object MemberwiseClone()
     {
-        com.ms.vjsharp.lang.ObjectImpl.clone((System.Object)this);
+        com.ms.vjsharp.lang.ObjectImpl.clone(this);
         return base.MemberwiseClone();
     }
     [com.ms.vjsharp.cor.JavaFlags(4227073)]
     public override System.String ToString()
     {
-        return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+        return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
     }
 
     [com.ms.vjsharp.cor.JavaFlags(0)]

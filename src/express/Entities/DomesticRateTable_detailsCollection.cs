@@ -74,14 +74,14 @@ public class DomesticRateTable_detailsCollection : System.Object, java.io.Serial
     [com.ms.vjsharp.cor.JavaFlags(4227077), com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     public virtual System.Object MemberwiseClone()
     {
-        com.ms.vjsharp.lang.ObjectImpl.clone((System.Object)this);
+        com.ms.vjsharp.lang.ObjectImpl.clone(this);
         return base.MemberwiseClone();
     }
 
     [com.ms.vjsharp.cor.JavaFlags(4227073)]
     public override System.String ToString()
     {
-        return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+        return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
     }
 }
 }

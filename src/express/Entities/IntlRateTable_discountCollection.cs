@@ -54,12 +54,12 @@ namespace com.priravik.rate.express.Entities
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone()
         {
-            ObjectImpl.clone((object) this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 
         [JavaFlags(4227073)]
-        public override string ToString() => ObjectImpl.jloToString((object) this);
+        public override string ToString() => ObjectImpl.jloToString(this);
     }
 
     /// <summary>
@@ -118,11 +118,11 @@ namespace com.priravik.rate.express.Entities
         [JavaFlags(4227077)]
         public virtual object MemberwiseClone()
         {
-            ObjectImpl.clone((object) this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 
         [JavaFlags(4227073)]
-        public override string ToString() => ObjectImpl.jloToString((object) this);
+        public override string ToString() => ObjectImpl.jloToString(this);
     }
 }

@@ -31,7 +31,7 @@ namespace com.priravik.rate.express.Entities
             {
                 this.collection = collection;
                 if (collection == null)
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)collection);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(collection);
             }
 
             public virtual object MemberwiseClone()

@@ -253,7 +253,7 @@ public class RSProvinceService : System.Object, java.io.Serializable
     [com.ms.vjsharp.cor.JavaFlags(4227077)]
     public virtual System.Object MemberwiseClone()
     {
-        com.ms.vjsharp.lang.ObjectImpl.clone((System.Object) this);
+        com.ms.vjsharp.lang.ObjectImpl.clone(this);
         return base.MemberwiseClone();
     }
 }

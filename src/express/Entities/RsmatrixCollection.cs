@@ -87,7 +87,7 @@ namespace com.priravik.rate.express.Entities
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public virtual System.Object MemberwiseClone()
 		{
-			ObjectImpl.clone((System.Object) this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 	}

@@ -614,7 +614,7 @@ namespace com.priravik.rate.express.rewrite
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public virtual System.Object MemberwiseClone()
 		{
-			ObjectImpl.clone((System.Object) this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 		
@@ -649,7 +649,7 @@ namespace com.priravik.rate.express.rewrite
 				this.engine = localInstance;
 				if (localInstance == null)
 				{
-					ObjectImpl.getClass((System.Object) localInstance);
+					ObjectImpl.getClass(localInstance);
 				}
 			}
 			
@@ -657,7 +657,7 @@ namespace com.priravik.rate.express.rewrite
 			[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			public virtual System.Object MemberwiseClone()
 			{
-				ObjectImpl.clone((System.Object) this);
+				ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 			

@@ -95,11 +95,11 @@ namespace com.priravik.rate.ground.Entities
         [JavaFlags(4227077)]
         public virtual object MemberwiseClone()
         {
-            ObjectImpl.clone((object) this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 
         [JavaFlags(4227073)]
-        public override string ToString() => ObjectImpl.jloToString((object) this);
+        public override string ToString() => ObjectImpl.jloToString(this);
     }
 }

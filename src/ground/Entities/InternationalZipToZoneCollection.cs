@@ -113,13 +113,13 @@ namespace com.priravik.rate.ground.Entities
 		[com.ms.vjsharp.cor.JavaThrownExceptionsAttribute("1;java/lang/CloneNotSupportedException;")]
 		public virtual object MemberwiseClone()
 		{
-			com.ms.vjsharp.lang.ObjectImpl.clone((object) this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
         
       public override System.String ToString()
         {
-            return com.ms.vjsharp.lang.ObjectImpl.jloToString((object) this);
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
     }
 }

@@ -168,13 +168,13 @@ namespace com.priravik.rate.smartpost.Entities
 		{
 			// This call runs the Java clone check first, so CloneNotSupportedException can be
 			// raised before the shallow copy is made.
-			com.ms.vjsharp.lang.ObjectImpl.clone((System.Object) this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return (base.MemberwiseClone());
 		}
 		[com.ms.vjsharp.cor.JavaFlags(4227073)]
 		public override System.String ToString()
 		{
-			return (System.String) (com.ms.vjsharp.lang.ObjectImpl.jloToString(this));
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 		/// <summary>
 		/// Fields listed here match the order of the comparisons in equals; a new field has to be

@@ -256,7 +256,7 @@ namespace com.priravik.rate.ground.dao.@file
 			{
 				// A zip stream is left open so further entries can be written to it; closing the
 				// DataOutputStream would close the zip as well.
-				if (dos != null && !com.ms.vjsharp.lang.ObjectImpl.getClass((object)os).getName().Equals("java.util.zip.ZipOutputStream"
+				if (dos != null && !com.ms.vjsharp.lang.ObjectImpl.getClass(os).getName().Equals("java.util.zip.ZipOutputStream"
 					))
 				{
 					try
