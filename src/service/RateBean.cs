@@ -67,7 +67,7 @@ namespace com.priravik.rate.service
 		private System.String getProperty(java.util.Hashtable h, System.String propname, System.String defaultValue)
 		{
 			System.String value = (System.String) h.get(propname);
-			if ((System.Object) value == null)
+			if (value == null)
 				return defaultValue;
 			return value;
 		}

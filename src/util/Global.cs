@@ -25,7 +25,7 @@ namespace com.priravik.rate.util
 		{
 			// The null check and assignment are not locked, so two first callers may each load the
 			// bundle; the later assignment wins and either result is usable.
-			if ((System.Object) resBundle == null)
+			if (resBundle == null)
 				resBundle = java.util.ResourceBundle.getBundle("com.priravik.rate.RatingErrorRes");
 			return resBundle;
 		}

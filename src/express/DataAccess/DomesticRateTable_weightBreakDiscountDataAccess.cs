@@ -28,7 +28,7 @@ namespace com.priravik.rate.express.DataAccess
 				System.String ext = filename.ToLower();
                 // Names that already end in .tbl, .new or .fut are kept, and any other name gets
                 // .tbl. The case of the extension is ignored.
-                if (!((System.Object)ext != null && ext.EndsWith(".tbl")) && !((System.Object)ext != null && ext.EndsWith(".new")) && !((System.Object)ext != null && ext.EndsWith(".fut")))
+                if (!(ext != null && ext.EndsWith(".tbl")) && !(ext != null && ext.EndsWith(".new")) && !(ext != null && ext.EndsWith(".fut")))
 					filename = new System.Text.StringBuilder().Append(filename).Append(".tbl").ToString();
 				in_Renamed = new java.io.BufferedReader(new java.io.FileReader(filename));
 			}
@@ -52,7 +52,7 @@ namespace com.priravik.rate.express.DataAccess
 					buff = in_Renamed.readLine();
 					// readLine returns null at end of file, which ends the loop even when ready()
 					// is still true.
-					if ((System.Object) buff == null)
+					if (buff == null)
 					{
 						break;
 					}

@@ -73,7 +73,7 @@ namespace com.priravik.rate.express.DataAccess
 						line = fin.readLine();
 						
 						//check for the end of the file
-						if ((System.Object)line == null)
+						if (line == null)
 						{
 							//if at the end, break from while loop
 							break;

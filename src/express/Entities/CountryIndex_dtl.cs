@@ -46,7 +46,7 @@ namespace com.priravik.rate.express.Entities
 		public virtual bool isFrozen(int serviceType)
 		{
 			System.String ipfsRateScale = getIpfsRatescale();
-			if ((System.Object) ipfsRateScale == null || System.String.Equals(ipfsRateScale, ""))
+			if (ipfsRateScale == null || System.String.Equals(ipfsRateScale, ""))
 				return false;
 			return true;
 		}

@@ -75,7 +75,7 @@ namespace com.priravik.rate.express.rewrite
 			bool flag2 = false;
 			// Without the braces, the if/else pair binds entirely to this condition, so a null or
 			// non-"01" rateType leaves flag2 false.
-			if ((System.Object) request.rateType != null && StringImpl.indexOf(request.rateType, "01") >= 0)
+			if (request.rateType != null && StringImpl.indexOf(request.rateType, "01") >= 0)
 				if (request.isSmartPost())
 					flag2 = StringImpl.equals("000000000", (System.Object) request.shipperAccountNumber) ^ flag;
 				else

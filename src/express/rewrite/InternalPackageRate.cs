@@ -387,17 +387,17 @@ namespace com.priravik.rate.express.rewrite {
                 System.String serviceType = "";
                 // An explicit packaging type takes priority. Without one, both service and
                 // packaging come from the two-part mapping of the request's service.
-                if (((((System.Object)(rateScale.request.packagingType)) != null) && !com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase("", rateScale.request.packagingType))) {
+                if (((rateScale.request.packagingType != null) && !com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase("", rateScale.request.packagingType))) {
                     packagingType = rateScale.request.packagingType;
-                    if (((((System.Object)(rateScale.request.baseServiceCd)) != null) && !com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase("", rateScale.request.baseServiceCd))) {
+                    if (((rateScale.request.baseServiceCd != null) && !com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase("", rateScale.request.baseServiceCd))) {
                         serviceType = rateScale.request.baseServiceCd;
                     }
                 }
                 else {
                     System.String[] mapping = com.priravik.rate.service.TwoByTwoUtil.get2X2(rateScale.request.service);
-                    if ((((mapping != null) && (mapping.Length > 1)) && ((System.Object)(mapping[0])) != null)) {
+                    if ((((mapping != null) && (mapping.Length > 1)) && mapping[0] != null)) {
                         serviceType = mapping[0];
-                        if (((System.Object)(mapping[1])) != null) {
+                        if (mapping[1] != null) {
                             packagingType = mapping[1];
                         }
                     }

@@ -93,42 +93,42 @@ namespace com.priravik.rate.service.@internal
 			payor = new Payor(); // Added for HAL 
 			origin = new Location(); // Added for HAL 
 			this.service = ""; // Added for HAL 
-			if ((System.Object)o.getBaseServiceCd() != null) baseServiceCd = com.ms.vjsharp.lang.StringImpl.createString(o.getBaseServiceCd());
+			if (o.getBaseServiceCd() != null) baseServiceCd = com.ms.vjsharp.lang.StringImpl.createString(o.getBaseServiceCd());
 			nriShipper = o.getNriShipper();
 			intlShipmentFlag = o.getIntlShipmentFlag();
 			intlBillingDocFlag = o.getIntlBillingDocFlag();
-			if ((System.Object)o.getRateType() != null) rateType = com.ms.vjsharp.lang.StringImpl.createString(o.getRateType());
+			if (o.getRateType() != null) rateType = com.ms.vjsharp.lang.StringImpl.createString(o.getRateType());
 			idfMaster = o.getIdfMaster();
-			if ((System.Object)o.getCurrencyCode() != null) currencyCode = com.ms.vjsharp.lang.StringImpl.createString(o.getCurrencyCode());
-			if ((System.Object)o.getShipDate() != null) shipDate = com.ms.vjsharp.lang.StringImpl.createString(o.getShipDate());
-			if ((System.Object)o.getCsz() != null) csz = new Location(o.getCsz());
-			if ((System.Object)o.getDeclaredValueCurrencyCode() != null) declaredValueCurrencyCode = com.ms.vjsharp.lang.StringImpl.createString(o.getDeclaredValueCurrencyCode());
+			if (o.getCurrencyCode() != null) currencyCode = com.ms.vjsharp.lang.StringImpl.createString(o.getCurrencyCode());
+			if (o.getShipDate() != null) shipDate = com.ms.vjsharp.lang.StringImpl.createString(o.getShipDate());
+			if (o.getCsz() != null) csz = new Location(o.getCsz());
+			if (o.getDeclaredValueCurrencyCode() != null) declaredValueCurrencyCode = com.ms.vjsharp.lang.StringImpl.createString(o.getDeclaredValueCurrencyCode());
 			palletCount = o.getPalletCount();
 			pcvBoxCount = o.getPcvBoxCount();
-			if ((System.Object)o.getSoftwareVersion() != null) softwareVersion = com.ms.vjsharp.lang.StringImpl.createString(o.getSoftwareVersion());
+			if (o.getSoftwareVersion() != null) softwareVersion = com.ms.vjsharp.lang.StringImpl.createString(o.getSoftwareVersion());
 			userPackages = new UserPackage[o.getUserPackages().Length];
 			{
 				for (int x = 0; x < o.getUserPackages().Length; x++)
 					userPackages[x] = new UserPackage(o.getUserPackages()[x]);
 			}
-			if ((System.Object)o.getDropOffType() != null) dropOffType = com.ms.vjsharp.lang.StringImpl.createString(o.getDropOffType());
+			if (o.getDropOffType() != null) dropOffType = com.ms.vjsharp.lang.StringImpl.createString(o.getDropOffType());
 			hubId = o.getHubId();
-			if ((System.Object)o.getDeliveryDate() != null) deliveryDate = com.ms.vjsharp.lang.StringImpl.createString(o.getDeliveryDate());
-			if ((System.Object)o.getMeterNumber() != null) meterNumber = com.ms.vjsharp.lang.StringImpl.createString(o.getMeterNumber());
+			if (o.getDeliveryDate() != null) deliveryDate = com.ms.vjsharp.lang.StringImpl.createString(o.getDeliveryDate());
+			if (o.getMeterNumber() != null) meterNumber = com.ms.vjsharp.lang.StringImpl.createString(o.getMeterNumber());
 			preEIG = o.getPreEIG();
-			if ((System.Object)o.getDestination() != null) destination = new Location(o.getDestination());
-			if ((System.Object)o.getShipperAccountNumber() != null) shipperAccountNumber = com.ms.vjsharp.lang.StringImpl.createString(o.getShipperAccountNumber());
-			if ((System.Object)o.getPackagingType() != null) packagingType = com.ms.vjsharp.lang.StringImpl.createString(o.getPackagingType());
-			if ((System.Object)o.getShipmentSummary() != null) shipmentSummary = new UserPackage(o.getShipmentSummary());
+			if (o.getDestination() != null) destination = new Location(o.getDestination());
+			if (o.getShipperAccountNumber() != null) shipperAccountNumber = com.ms.vjsharp.lang.StringImpl.createString(o.getShipperAccountNumber());
+			if (o.getPackagingType() != null) packagingType = com.ms.vjsharp.lang.StringImpl.createString(o.getPackagingType());
+			if (o.getShipmentSummary() != null) shipmentSummary = new UserPackage(o.getShipmentSummary());
 			// The customs value is held as a long through toImp. toExternal turns it back with
 			// impToDouble, so the two conversions must stay paired.
 			intlCustomsValue = toImp(o.getIntlCustomsValue());
-			if ((System.Object)o.getTransactionId() != null) transactionId = com.ms.vjsharp.lang.StringImpl.createString(o.getTransactionId());
-			if ((System.Object)o.getPayor() != null) payor = new Payor(o.getPayor());
+			if (o.getTransactionId() != null) transactionId = com.ms.vjsharp.lang.StringImpl.createString(o.getTransactionId());
+			if (o.getPayor() != null) payor = new Payor(o.getPayor());
 			extraHoursLabor = o.getExtraHoursLabor();
 			addressCount = o.getAddressCount();
-			if ((System.Object)o.getOrigin() != null) origin = new Location(o.getOrigin());
-			if ((System.Object)o.getService() != null) this.service = com.ms.vjsharp.lang.StringImpl.createString(o.getService());
+			if (o.getOrigin() != null) origin = new Location(o.getOrigin());
+			if (o.getService() != null) this.service = com.ms.vjsharp.lang.StringImpl.createString(o.getService());
 		}
 		
 		/// <summary>

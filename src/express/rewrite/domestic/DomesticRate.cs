@@ -277,7 +277,7 @@ namespace com.priravik.rate.express.rewrite.domestic
 				zone = (!isHPAMetroOrigin) ? 15 : 13;
 			else if (outbound_HI)
 				zone = (!isHPAMetroOrigin) ? 16 : 14;
-			else if (((System.Object) request.rateType != null && StringImpl.indexOf(request.rateType, "01") > -1) || isList)
+			else if ((request.rateType != null && StringImpl.indexOf(request.rateType, "01") > -1) || isList)
 				zone = getZoneForListRate();
 			else
 				zone = findZoneInMileage();

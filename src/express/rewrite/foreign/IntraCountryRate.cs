@@ -129,7 +129,7 @@ namespace com.priravik.rate.express.rewrite.foreign
             }
             string tempRateScale = rspostalService.getRateScale(request.destination.countryCode, destinationPostalCode, this.internalServiceCode, dropOff, this.holdAtLocation);
             // Both null and empty mean "no scale", so the caller falls through to the next lookup.
-            if ((object)tempRateScale != null && StringImpl.equals("", tempRateScale) == false)
+            if (tempRateScale != null && StringImpl.equals("", tempRateScale) == false)
             {
                 this.ratingLevel = 'P';
                 this.setRateScale(tempRateScale);
@@ -151,7 +151,7 @@ namespace com.priravik.rate.express.rewrite.foreign
                 return false;
             }
             string tempRateScale = rslocIdService.getRateScale(this.request.destination.locationId, this.internalServiceCode, this.dropOff, this.holdAtLocation);
-            if ((object)tempRateScale != null && StringImpl.equals("", tempRateScale) == false)
+            if (tempRateScale != null && StringImpl.equals("", tempRateScale) == false)
             {
                 this.ratingLevel = 'L';
                 this.setRateScale(tempRateScale);
@@ -173,7 +173,7 @@ namespace com.priravik.rate.express.rewrite.foreign
                 return false;
             }
             string tempRateScale = rsprovService.getRateScale(this.request.destination.stateOrProvinceCode, this.internalServiceCode, this.dropOff, this.holdAtLocation);
-            if ((object)tempRateScale != null && StringImpl.equals("", tempRateScale) == false)
+            if (tempRateScale != null && StringImpl.equals("", tempRateScale) == false)
             {
                 this.ratingLevel = 'C';
                 this.setRateScale(tempRateScale);
@@ -204,7 +204,7 @@ namespace com.priravik.rate.express.rewrite.foreign
                 }
             }
             string tempRateScale = caPostalService.getRateScale(destinationPostalCode, internalServiceCode, dropOff, holdAtLocation);
-            if ((object)tempRateScale != null && StringImpl.equals("", tempRateScale) == false)
+            if (tempRateScale != null && StringImpl.equals("", tempRateScale) == false)
             {
                 this.ratingLevel = 'p';
                 setRateScale(tempRateScale);
@@ -226,7 +226,7 @@ namespace com.priravik.rate.express.rewrite.foreign
                 return false;
             }
             string tempRateScale = caLocIdService.getRateScale(request.destination.locationId, internalServiceCode, dropOff, holdAtLocation);
-            if ((object)tempRateScale != null && StringImpl.equals("", tempRateScale) == false)
+            if (tempRateScale != null && StringImpl.equals("", tempRateScale) == false)
             {
                 this.ratingLevel = 'l';
                 this.setRateScale(tempRateScale);
@@ -250,7 +250,7 @@ namespace com.priravik.rate.express.rewrite.foreign
                 return false;
             }
             string tempRateScale = caProvinceService.getRateScale(request.destination.stateOrProvinceCode, internalServiceCode, dropOff, holdAtLocation);
-            if ((object)tempRateScale != null && StringImpl.equals("", tempRateScale) == false)
+            if (tempRateScale != null && StringImpl.equals("", tempRateScale) == false)
             {
                 this.ratingLevel = 'c';
                 this.setRateScale(tempRateScale);

@@ -98,7 +98,7 @@ namespace com.priravik.rate.ground.dao.file
 			{
 				try
 				{
-					if ((System.Object) fis != null)
+					if (fis != null)
 						fis.close();
 				}
 				catch (java.io.IOException e2)
@@ -180,7 +180,7 @@ namespace com.priravik.rate.ground.dao.file
 			}
 			finally
 			{
-				if ((System.Object) out_Renamed != null)
+				if (out_Renamed != null)
 					out_Renamed.close();
 			}
 		}
@@ -249,7 +249,7 @@ namespace com.priravik.rate.ground.dao.file
 			{
 				// A ZipOutputStream is left open so that the caller can add more entries. Closing
 				// it here would end the archive.
-				if ((System.Object) out_Renamed != null && !com.ms.vjsharp.lang.ObjectImpl.getClass(os).getName().Equals("java.util.zip.ZipOutputStream"))
+				if (out_Renamed != null && !com.ms.vjsharp.lang.ObjectImpl.getClass(os).getName().Equals("java.util.zip.ZipOutputStream"))
 				{
 					try
 					{
@@ -334,7 +334,7 @@ namespace com.priravik.rate.ground.dao.file
 			}
 			finally
 			{
-				if ((System.Object) in_Renamed != null)
+				if (in_Renamed != null)
 				{
 					try
 					{

@@ -48,7 +48,7 @@ namespace com.priravik.rate.ground.dao.sybase
 			{
 				// The result set is closed before the statement and the connection is returned
 				// last. Close errors are ignored so that cleanup continues.
-				if ((System.Object) rs != null)
+				if (rs != null)
 				{
 					try
 					{
@@ -58,7 +58,7 @@ namespace com.priravik.rate.ground.dao.sybase
 					{
 					}
 				}
-				if ((System.Object) ps != null)
+				if (ps != null)
 				{
 					try
 					{
@@ -68,7 +68,7 @@ namespace com.priravik.rate.ground.dao.sybase
 					{
 					}
 				}
-				if ((System.Object) con != null)
+				if (con != null)
 					helper.putConnection(con);
 			}
 			
@@ -105,7 +105,7 @@ namespace com.priravik.rate.ground.dao.sybase
 			}
 			finally
 			{
-				if ((System.Object) rs != null)
+				if (rs != null)
 				{
 					try
 					{
@@ -115,7 +115,7 @@ namespace com.priravik.rate.ground.dao.sybase
 					{
 					}
 				}
-				if ((System.Object) ps != null)
+				if (ps != null)
 				{
 					try
 					{
@@ -125,7 +125,7 @@ namespace com.priravik.rate.ground.dao.sybase
 					{
 					}
 				}
-				if ((System.Object) con != null)
+				if (con != null)
 					helper.putConnection(con);
 			}
 			
