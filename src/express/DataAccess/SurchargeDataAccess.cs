@@ -64,7 +64,7 @@ namespace com.priravik.rate.express.DataAccess
 						break;
 					vec.Add(line);
 				}
-				SpecialTables.handleSurchargeDetails(surcharge, (System.String[]) (System.String[]) vec.ToArray(typeof (System.String)));
+				SpecialTables.handleSurchargeDetails(surcharge, (System.String[]) vec.ToArray(typeof (System.String)));
 			}
 			catch (System.IO.IOException e)
 			{

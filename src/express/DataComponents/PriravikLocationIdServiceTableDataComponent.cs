@@ -24,7 +24,7 @@ namespace com.priravik.rate.express.DataComponents
 		{
 			// The account number is not part of the key, so two accounts with the same meter and
 			// object name share one cached table.
-			System.String key = new java.lang.StringBuffer().append((System.String) (meterNumber)).append("/").append((System.String) (objectName)).ToString();
+			System.String key = new java.lang.StringBuffer().append(meterNumber).append("/").append(objectName).ToString();
 			com.priravik.rate.express.Entities.PriravikLocationIdServiceTable table = (com.priravik.rate.express.Entities.PriravikLocationIdServiceTable) null;
 			// The lock is on the helper, so every component using the same helper takes turns
 			// here, and the check-then-load-then-put sequence runs only once per key.
@@ -37,7 +37,7 @@ namespace com.priravik.rate.express.DataComponents
 				{
 					// The file path is the data directory followed by the cache key, for example
 					// "dir/123/svc" for meter "123" and object "svc".
-					table = this.data.load((System.String) (new java.lang.StringBuffer().append((System.String) (this.helper.getDataDirectory())).append("/").append((System.String) (key)).ToString())); 
+					table = this.data.load(new java.lang.StringBuffer().append(this.helper.getDataDirectory()).append("/").append(key).ToString()); 
 					// Whatever load returns is cached, null included; a null entry is
 					// indistinguishable from a miss, so it is loaded again on the next call.
 					this.helper.getCache().put((System.Object) key, (System.Object) table);

@@ -50,8 +50,8 @@ namespace com.priravik.rate.express.rewrite.foreign
 			// set.
 			temp.amount = temp.amount * surchargeWaiver;
 			temp.amount = ExpressRounding.round(temp.amount, 6, foreignRate.currencyCode);
-			temp.code = (System.String) surchargeCode;
-			temp.description = (System.String) surchargeDescription;
+			temp.code = surchargeCode;
+			temp.description = surchargeDescription;
 			// A zero or negative amount is left out of the surcharges list unless addIfZero is
 			// true, and only the debug log records the skipped code.
 			if (temp.amount > 0 || addIfZero)
@@ -86,7 +86,7 @@ namespace com.priravik.rate.express.rewrite.foreign
 			com.priravik.rate.service.@internal.Surcharge dSurcharge = new com.priravik.rate.service.@internal.Surcharge();
 			dSurcharge.amount = 0;
 			dSurcharge.code = new System.Text.StringBuilder().Append(2).Append("").ToString();
-			dSurcharge.description = (System.String) "Declared Value Charge";
+			dSurcharge.description = "Declared Value Charge";
 			
 			long packageDeclaredValue = 0;
 			// Declared value is summed over every user package in the request, not only the
@@ -156,7 +156,7 @@ namespace com.priravik.rate.express.rewrite.foreign
 			
 			// A US origin in state PR is looked up in the fuel table as country PR.
 			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(origCountryCode, "US") && com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(origstateOrProvinceCode, "PR"))
-				origCountryCode = (System.String) "PR";
+				origCountryCode = "PR";
 			
 			fuelPct = 0;
 			com.priravik.rate.express.Entities.Fuel_dtl fDetail = fuelTable.getDetail().getFuelDetail(origCountryCode, transType);
@@ -239,7 +239,7 @@ namespace com.priravik.rate.express.rewrite.foreign
 			com.priravik.rate.service.@internal.Surcharge temp = new com.priravik.rate.service.@internal.Surcharge();
 			temp.amount = opaOdaSurcharge(weight, odaRate, odaMinCharge, odaWaiver);
 			temp.code = new System.Text.StringBuilder().Append("").Append(33).ToString();
-			temp.description = (System.String) "Out of Delivery Area Surcharge";
+			temp.description = "Out of Delivery Area Surcharge";
 			return temp;
 		}
 		
@@ -248,7 +248,7 @@ namespace com.priravik.rate.express.rewrite.foreign
 			com.priravik.rate.service.@internal.Surcharge temp = new com.priravik.rate.service.@internal.Surcharge();
 			temp.amount = opaOdaSurcharge(weight, opaRate, opaMinCharge, opaWaiver);
 			temp.code = new System.Text.StringBuilder().Append("").Append(32).ToString();
-			temp.description = (System.String) "Out of Pickup Area Surcharge";
+			temp.description = "Out of Pickup Area Surcharge";
 			return temp;
 		}
 		
@@ -423,9 +423,9 @@ namespace com.priravik.rate.express.rewrite.foreign
 			System.String serviceType = opaOdaHelper.padInternalServiceCode(foreignRate.internalServiceCode);
 			// Internal service 7 is looked up as 70. International requests on service 5 use 37.
 			if (foreignRate.internalServiceCode == 7)
-				serviceType = (System.String) "70";
+				serviceType = "70";
 			if (fullRateRequest.isInternational() && foreignRate.internalServiceCode == 5)
-				serviceType = (System.String) "37"; //for international ground, always use 37
+				serviceType = "37"; //for international ground, always use 37
 			
 			// *****************************************************************************
 			// 2. Get Service Object
@@ -554,9 +554,9 @@ namespace com.priravik.rate.express.rewrite.foreign
 			System.String DIM_UOM = "CM"; // Overridden below.
 			try	{
 				if (foreignRate.getRatescaleUOM() == 'L' || foreignRate.getRatescaleUOM() == 'l')
-					DIM_UOM = (System.String) "IN";
+					DIM_UOM = "IN";
 				else
-					DIM_UOM = (System.String) "CM";
+					DIM_UOM = "CM";
 			}
 			catch (RatingException re)	{}
 			
@@ -634,8 +634,8 @@ namespace com.priravik.rate.express.rewrite.foreign
 				oversizeSurcharge.amount = (long) oversizeSurcharge.amount * oversizeWaiver;
 				oversizeSurcharge.amount = (long) ExpressRounding.round(oversizeSurcharge.amount, 6, foreignRate.currencyCode);
 			}
-			oversizeSurcharge.description = (System.String) "Oversize Surcharge";
-			oversizeSurcharge.code = (System.String) "353";
+			oversizeSurcharge.description = "Oversize Surcharge";
+			oversizeSurcharge.code = "353";
 			return oversizeSurcharge;
 			
 		}
@@ -686,8 +686,8 @@ namespace com.priravik.rate.express.rewrite.foreign
 				overweightSurcharge.amount = (long) ExpressRounding.round(overweightSurcharge.amount, 6, foreignRate.currencyCode);
 			}
 			
-			overweightSurcharge.description = (System.String) "Overweight Surcharge";
-			overweightSurcharge.code = (System.String) "403";
+			overweightSurcharge.description = "Overweight Surcharge";
+			overweightSurcharge.code = "403";
 			return overweightSurcharge;
 		}
 	}

@@ -20,7 +20,7 @@ namespace com.priravik.rate.ground.dao.file{
 		/// </summary>
 		public  virtual CountryStateZipCollection load()
 		{
-			System.String ckey = helper.getDataDirectory() + (System.Char)'/' + "shared" + (System.Char)'/' + "country_state_zip";
+			System.String ckey = helper.getDataDirectory() + '/' + "shared" + '/' + "country_state_zip";
 			CountryStateZipCollection o = (CountryStateZipCollection) helper.getCache().get(ckey);
 			if(o == null)
 			{
@@ -236,12 +236,12 @@ namespace com.priravik.rate.ground.dao.file{
 					// Always zero, as no boolean fields are packed yet; the slot keeps the layout
 					// fixed.
 					dos.writeLong(dao.encodeBooleans(o));
-					dos.writeUTF((System.String) safeString(o.getCountryCode()));
-					dos.writeUTF((System.String) safeString(o.getEffectiveCountryCode()));
-					dos.writeUTF((System.String) safeString(o.getFromZip()));
-					dos.writeUTF((System.String) safeString(o.getToZip()));
-					dos.writeUTF((System.String) safeString(o.getStateCode()));
-					dos.writeUTF((System.String) safeString(o.getStateDesc()));
+					dos.writeUTF(safeString(o.getCountryCode()));
+					dos.writeUTF(safeString(o.getEffectiveCountryCode()));
+					dos.writeUTF(safeString(o.getFromZip()));
+					dos.writeUTF(safeString(o.getToZip()));
+					dos.writeUTF(safeString(o.getStateCode()));
+					dos.writeUTF(safeString(o.getStateDesc()));
 				}
 			}
 			catch (IOException ioex)

@@ -18,7 +18,7 @@ namespace com.priravik.rate.ground.dao.file
 		{
 			// The full path is also the cache key, so every caller using the same data directory
 			// shares one loaded collection.
-			System.String fileName = ((System.String) (helper.getDataDirectory() + "/shared/ground_postal_info"));
+			System.String fileName = helper.getDataDirectory() + "/shared/ground_postal_info";
 			com.priravik.rate.ground.Entities.GroundPostalInfoCollection groundPostalInfoColl = (com.priravik.rate.ground.Entities.GroundPostalInfoCollection) helper.getCache().get(fileName);
 			// Only a miss reads the file; a file that changes afterwards is not reread while the
 			// cached collection stays.
