@@ -199,7 +199,7 @@ namespace com.priravik.rate
 
             for (int i = 0; i < pkgRateCount; i++)
             {
-                double netTotalDiscounts = (double)0;
+                double netTotalDiscounts = 0;
                 // walk thru packageRates[] setting each member to value specified per service contract 2004.4b
                 pkgRate = packageRates[i];
                 // - wsd:baseCharge

@@ -1567,7 +1567,7 @@ namespace com.priravik.rate.ground {
                 if (bw.getUnitOfMeasure().Equals("KGS")) bw.setAmount(bw.getAmount() +Conversions.lbsToKg((double) mwtOverageDisc)); else bw.setAmount(bw.getAmount() + mwtOverageDisc);
                 r.setPackageRates(packageRates);
                 r.setTotalBillingWeight(new Weight((double)modifiedTotalWeight, "LBS"));
-                r.setTotalDimWeight(new Weight((double)0, "LBS"));
+                r.setTotalDimWeight(new Weight(0, "LBS"));
                 r.setRateZone(""+ grw.zone);
                 r.setFuelPercent(this.applyFuelSurcharge(accountNumber, grw.request.getShipDate(), grw.sli.getOperatingCompany(), packageRates));
                 this.applyTotalShipmentRate(r, grw);

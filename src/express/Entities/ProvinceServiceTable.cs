@@ -9,7 +9,7 @@ namespace com.priravik.rate.express.Entities
 	[com.ms.vjsharp.cor.JavaInterfaces("1;java/io/Serializable;")]
 	public class ProvinceServiceTable : java.io.Serializable
 	{
-		private const long serialVersionUID = (long) 1L;
+		private const long serialVersionUID = 1L;
 		private String accountNumber;
 		private String startDate;
 		private String endDate;
@@ -35,7 +35,7 @@ namespace com.priravik.rate.express.Entities
 			
 			// An unknown province and a non-eligible province both give 0, so callers cannot tell
 			// them apart.
-			return (long) 0;
+			return 0;
 		}
 		
 		/// <summary>

@@ -9,7 +9,7 @@ namespace com.priravik.rate.express.Entities
 	[com.ms.vjsharp.cor.JavaInterfaces("1;java/io/Serializable;")]
 	public class xxPost : java.io.Serializable
 	{
-		private const long serialVersionUID = (long) 1L;
+		private const long serialVersionUID = 1L;
 		private String startDate;
 		private String endDate;
 		private String accountNumber;
@@ -33,7 +33,7 @@ namespace com.priravik.rate.express.Entities
 				com.priravik.rate.express.Entities.xxPostal_dtl entity = (com.priravik.rate.express.Entities.xxPostal_dtl) i.next();
 				// The first matching row in collection order decides the band, so overlapping
 				// ranges resolve by order.
-				if (com.ms.vjsharp.lang.StringImpl.compareTo(entity.getBeginPostalCode(), postalCode) <= (int) 0 && com.ms.vjsharp.lang.StringImpl.compareTo(entity.getEndPostalCode(), postalCode) >= (int) 0)
+				if (com.ms.vjsharp.lang.StringImpl.compareTo(entity.getBeginPostalCode(), postalCode) <= 0 && com.ms.vjsharp.lang.StringImpl.compareTo(entity.getEndPostalCode(), postalCode) >= 0)
 					return entity.getBandNumber();
 			}
 			// 0 means no range covers the code; callers must not treat it as a real band.

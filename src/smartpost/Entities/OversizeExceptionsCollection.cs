@@ -11,7 +11,7 @@ namespace com.priravik.rate.smartpost.Entities
 	{
 		[com.ms.vjsharp.cor.JavaFlags(0)]
 		public java.util.ArrayList theList;
-		private const long serialVersionUID = (long) 1L;
+		private const long serialVersionUID = 1L;
 		
 		public OversizeExceptionsCollection()
 			: base()
@@ -71,7 +71,7 @@ namespace com.priravik.rate.smartpost.Entities
 				com.priravik.rate.smartpost.Entities.OversizeExceptions o = (com.priravik.rate.smartpost.Entities.OversizeExceptions) theList.get(i);
 				// The first matching entry in list order wins when ranges overlap, and the type
 				// match is case-sensitive.
-				if (com.ms.vjsharp.lang.StringImpl.compareTo(shipDate, o.getStartDate()) >= (int) 0 && com.ms.vjsharp.lang.StringImpl.compareTo(shipDate, o.getEndDate()) <= (int) 0 && com.ms.vjsharp.lang.StringImpl.equals(type, o.getType()))
+				if (com.ms.vjsharp.lang.StringImpl.compareTo(shipDate, o.getStartDate()) >= 0 && com.ms.vjsharp.lang.StringImpl.compareTo(shipDate, o.getEndDate()) <= 0 && com.ms.vjsharp.lang.StringImpl.equals(type, o.getType()))
 					return o;
 			}
 			// Null means no exception of this type covers the ship date.

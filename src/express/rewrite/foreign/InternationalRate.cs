@@ -112,7 +112,7 @@ public class InternationalRate:ForeignRate
         logger.debug("using ratescale: " + rateScale);
         // The rate zone is the first character of the scale name; for example, a scale name
         // starting with 'A' gives zone "A".
-        rateZone = VJLANG.StringImpl.valueOf(VJLANG.StringImpl.charAt(rateScale, (int) 0));
+        rateZone = VJLANG.StringImpl.valueOf(VJLANG.StringImpl.charAt(rateScale, 0));
         this.rateTable = n.loadRateTable(shipDate);
         // Any weight code other than 'L' is treated as kilograms.
         if (rateTable.getWeightCode() == 'L')

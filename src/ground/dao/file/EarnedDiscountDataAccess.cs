@@ -202,7 +202,7 @@ namespace com.priravik.rate.ground.dao.@file
 		/// </summary>
 		private long encodeBooleans(com.priravik.rate.ground.Entities.EarnedDiscount o)
 		{
-			return (long) 0L;
+			return 0L;
 		}
 		
 		private void  decodeBooleans(long packedBooleans, com.priravik.rate.ground.Entities.EarnedDiscount o)
@@ -300,7 +300,7 @@ namespace com.priravik.rate.ground.dao.@file
 				for (int j = 0; j < numFields; j++)
 					fieldTypes[j] = com.priravik.rate.util.Text.parseInt(types[j]);
 				long rows = dis.readLong();
-				for (long i = (long) 0L; i < rows; i++)
+				for (long i = 0L; i < rows; i++)
 				{
 					com.priravik.rate.ground.Entities.EarnedDiscount entity = new com.priravik.rate.ground.Entities.EarnedDiscount();
 					decodeBooleans(dis.readLong(), entity);
@@ -380,7 +380,7 @@ namespace com.priravik.rate.ground.dao.@file
 		{
 			com.priravik.rate.ground.Entities.EarnedDiscountCollection c = load(accountNumber);
 			com.priravik.rate.ground.Entities.EarnedDiscountCollection filtered = new com.priravik.rate.ground.Entities.EarnedDiscountCollection();
-			for (int i = (int) 0; i < c.size(); i++)
+			for (int i = 0; i < c.size(); i++)
 			{
 				com.priravik.rate.ground.Entities.EarnedDiscount o = c.get(i);
 				if (com.ms.vjsharp.lang.StringImpl.equals(o.getDiscountCd(), discountCd) && o.getServiceCode() == serviceCode)
