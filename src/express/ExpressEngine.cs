@@ -515,10 +515,10 @@ namespace com.priravik.rate.express
 				for (int i = 0; i < servicecode_.Length; i++)
 				{
 					// Packages
-					Rsmatrix_dtlCollection temp2 = dtlList.lookUpServiceCode(com.priravik.rate.util.Text.parseInt(servicecode_[i]));
-					if (temp2.size() > 0)
+					Rsmatrix_dtlCollection serviceRows = dtlList.lookUpServiceCode(com.priravik.rate.util.Text.parseInt(servicecode_[i]));
+					if (serviceRows.size() > 0)
 					{
-						matrixData = temp2.get(0);
+						matrixData = serviceRows.get(0);
 						System.String ratescale = null;
 						if (((char) matrixData.getProductFlag()) == 'R')
 						{

@@ -1826,30 +1826,30 @@ namespace com.priravik.rate.express
 			// then the rate table minimum, then the earned-discount minimum. Only the latter two
 			// are currency-converted here, because par.minimumChargeAmt was already converted in
 			// getBaseRate when the table is in a national currency unit.
-			long v0 = par.minimumChargeAmt;
+			long minimumCharge = par.minimumChargeAmt;
 
-			if (v0 == 0)
+			if (minimumCharge == 0)
 			{
-				v0 = irw.irt.getMinimumCharge();
-			    v0 = ccu.getRatedValue(v0);
+				minimumCharge = irw.irt.getMinimumCharge();
+			    minimumCharge = ccu.getRatedValue(minimumCharge);
 			}
 
-			if (v0 == 0)
+			if (minimumCharge == 0)
 			{
-			    v0 = par.edMinimumChargeAmt;
-				v0 = ccu.getRatedValue(v0);
+			    minimumCharge = par.edMinimumChargeAmt;
+				minimumCharge = ccu.getRatedValue(minimumCharge);
 			}
 
 			// Shortfall between the minimum and the net (base minus discounts and rebate). It is
 			// made up in a fixed order: earned or grace discount first, then rebate, then the
 			// other discount, and only then by raising the base rate.
-			long neededCorrecion = v0 - (bestRate.baseRateAmt - bestRate.discountAmt - bestRate.rebateAmt);
+			long neededCorrecion = minimumCharge - (bestRate.baseRateAmt - bestRate.discountAmt - bestRate.rebateAmt);
 
 			if (neededCorrecion > 0)
 			{
 				if (bestRate.discounts == null || bestRate.discounts.Length < 1)
 				{
-					bestRate.baseRateAmt = v0;
+					bestRate.baseRateAmt = minimumCharge;
 				}
 				else
 				{
@@ -1954,7 +1954,7 @@ namespace com.priravik.rate.express
 
 				// The minimum is recorded only when a correction was needed, so a zero
 				// minimumCharge means the net already met it.
-				bestRate.minimumCharge = v0;
+				bestRate.minimumCharge = minimumCharge;
 			}
 		}//FN applyMinimumCharge
 
@@ -1963,11 +1963,11 @@ namespace com.priravik.rate.express
 		{
 			if (par.discountFlag)
 			{
-				long v0 = best.baseRateAmt - (best.discountAmt + best.rebateAmt);
+				long netAmount = best.baseRateAmt - (best.discountAmt + best.rebateAmt);
 
 				// The hub discount is computed on the net after minimum-charge adjustment, so it
 				// can take the charge below the minimum again.
-				DiscountRebate d = calcDiscount(24, best.weightMethod, v0, billedWeight, irw);
+				DiscountRebate d = calcDiscount(24, best.weightMethod, netAmount, billedWeight, irw);
 
 				if (d.tmpDiscountAmt > 0)
 				{
@@ -2005,72 +2005,72 @@ namespace com.priravik.rate.express
 				return 0;
 
 			Weight tWeight = billedWeight;
-			long v7;
+			long weightLbs;
 
 			if (tWeight.getUnitOfMeasure().Equals("KGS"))
 			{
 				// KGS tenths are converted to LBS tenths: multiplied by 2.20462, rounded to whole
 				// pounds, then multiplied by 10. For example, 100 (10.0 kg) gives 22046200 +
 				// 500000, /1000000 = 22, then 220.
-				v7 = (long)billedWeight.getAmount() * 220462;
-				v7 += 500000;
-				v7 /= 1000000;
-				v7 *= 10;
-				tWeight = new Weight((double)v7, "LBS");
+				weightLbs = (long)billedWeight.getAmount() * 220462;
+				weightLbs += 500000;
+				weightLbs /= 1000000;
+				weightLbs *= 10;
+				tWeight = new Weight((double)weightLbs, "LBS");
 			}
 			
-			long v8 = (long)tWeight.getAmount();
-			long v9 = irw.irt.getDeclValRate();
-			long v10 = irw.irt.getDeclValBase();
-			long v11 = irw.irt.getDeclValLb();
+			long weight = (long)tWeight.getAmount();
+			long declValRate = irw.irt.getDeclValRate();
+			long declValBase = irw.irt.getDeclValBase();
+			long declValPerLb = irw.irt.getDeclValLb();
 			// Free coverage equals weight times the per-pound value, rounded at three places, but
 			// never less than the base. Only the value above it is charged, at getDeclValRate per
 			// started block of getDeclValBase. A zero base skips the charge entirely to avoid
 			// division by zero.
-			long v12 = v8 * v11;
-			v12 = (v12 + 500) / 1000;
+			long freeCoverage = weight * declValPerLb;
+			freeCoverage = (freeCoverage + 500) / 1000;
 
-			if (v12 < v10)
-				v12 = v10;
-			long v4 = 0;
-			long v13;
-			long v14 = 0;
+			if (freeCoverage < declValBase)
+				freeCoverage = declValBase;
+			long amount = 0;
+			long remainder;
+			long blocks = 0;
 
-			if (v5 > v12 && v10 != 0)
+			if (v5 > freeCoverage && declValBase != 0)
 			{
-				v4 = v5 - v12;
-				v14 = v4 / v10;
-				v13 = v4 % v10;
-				if (v13 > 0)
-					v14++;
+				amount = v5 - freeCoverage;
+				blocks = amount / declValBase;
+				remainder = amount % declValBase;
+				if (remainder > 0)
+					blocks++;
 			}
-			v4 = v14 * v9;
+			amount = blocks * declValRate;
 
-			long v15 = irw.irt.getDeclValWaiver();
+			long waiverPct = irw.irt.getDeclValWaiver();
 			// The waiver is stored in hundredths of a percent, so 10000 (that is, 100 after
 			// division) means no waiver and leaves the amount unchanged.
-			v15 = v15 / 100;
+			waiverPct = waiverPct / 100;
 
-			if (v15 != 100)
+			if (waiverPct != 100)
 			{
-				v4 = v15 * v4;
-				v4 = ExpressRounding.round(v4, 4, irw.rateTableCurrencyCode);
+				amount = waiverPct * amount;
+				amount = ExpressRounding.round(amount, 4, irw.rateTableCurrencyCode);
 			}
 
 			// Only apply Dclrd Value Minimum if there is dclrd value
-			if (v4 != 0)
+			if (amount != 0)
 			{
 				long dclrValMinAmt = irw.irt.getDcvMinimum();
 				if (irw.irt.getDeclValWaiver() != 0 
-					&& v4 < dclrValMinAmt)
+					&& amount < dclrValMinAmt)
 				{
-					v4 = dclrValMinAmt;
+					amount = dclrValMinAmt;
 				}
 			}
 			//except for the surcharge, we need to do currency conversion on all rates.
 			//this way, all other prices will be in this currency.
 			
-			return (double) ccu.getRatedValue(v4);
+			return (double) ccu.getRatedValue(amount);
 		}
 
 		///<exception cref="com.priravik.rate.RatingException"></exception>
@@ -2078,12 +2078,12 @@ namespace com.priravik.rate.express
 		{
 			FuelData fd = new FuelData(this);
 
-			String v0 = irw.request.getOrigin().getCountryCode();
-			String v1 = irw.request.getOrigin().getStateOrProvinceCode();
+			String originCountry = irw.request.getOrigin().getCountryCode();
+			String originState = irw.request.getOrigin().getStateOrProvinceCode();
 			long lFuelPct = 0;
 
 		    //Generic Fuel Methods.
-			long fuelPct = getNonFixedPct(v0, irw.meterNumber, _fuel, _transType);
+			long fuelPct = getNonFixedPct(originCountry, irw.meterNumber, _fuel, _transType);
 			
 			//This begins the International Fuel Surcharge
 			Fuel_excludeCollection arr_Exclude = _fuel.getExcludes();
@@ -2093,18 +2093,18 @@ namespace com.priravik.rate.express
 				Fuel_exclude lineInFuelExclude = (Fuel_exclude) i.next();
 				// A country listed in the fuel exclude list gets an empty FuelData, so no fuel
 				// surcharge is added.
-				if( lineInFuelExclude.getExcludeCountry().Equals(v0, StringComparison.OrdinalIgnoreCase ) )
+				if( lineInFuelExclude.getExcludeCountry().Equals(originCountry, StringComparison.OrdinalIgnoreCase ) )
 				{
-					logger.debug("MeterNbr:" + irw.meterNumber + "..Unable to find country " + v0 + " in Fuel Table..");
+					logger.debug("MeterNbr:" + irw.meterNumber + "..Unable to find country " + originCountry + " in Fuel Table..");
 					//just return a blank price.
 					return fd;
 				}
 			}
 			// Changes only the local copy after the fuel percent is already looked up, so it has
 			// no effect on the result.
-			if (v0.Equals("US", StringComparison.OrdinalIgnoreCase) &&
-				v1.Equals("PR", StringComparison.OrdinalIgnoreCase))
-				v0 = "PR";
+			if (originCountry.Equals("US", StringComparison.OrdinalIgnoreCase) &&
+				originState.Equals("PR", StringComparison.OrdinalIgnoreCase))
+				originCountry = "PR";
 
 			logger.debug( " International Fuel pct: " + fuelPct + ", for meterNbr:" + irw.meterNumber);
 
@@ -2137,15 +2137,15 @@ namespace com.priravik.rate.express
 
 			fd.fuelPercentage = lFuelPct;
 
-			long v4 = irw.irt.getFuelWaiver();
-			if (lFuelPct != 0 && v4 != 0)
+			long fuelWaiver = irw.irt.getFuelWaiver();
+			if (lFuelPct != 0 && fuelWaiver != 0)
 			{
 				// The fuel charge equals the percent times the net freight, including
 				// fuel-eligible surcharges, with rounding applied both before and after the waiver
 				// multiplier.
 				long xx = lFuelPct * baseMinusDiscAndRebate;
 				xx = ExpressRounding.round(xx, 6, irw.rateTableCurrencyCode);
-				xx *= v4;
+				xx *= fuelWaiver;
 			    surcharge = ExpressRounding.round(xx, 6, irw.rateTableCurrencyCode);
 			}
 			else
@@ -2174,7 +2174,7 @@ namespace com.priravik.rate.express
 					break;
 				}
 
-				long v6 = (long)billedWeight.getAmount();
+				long weight = (long)billedWeight.getAmount();
 
 				if (billedWeight.getUnitOfMeasure().Equals("LBS", StringComparison.OrdinalIgnoreCase))
 				{
@@ -2184,16 +2184,16 @@ namespace com.priravik.rate.express
 					}
 					else
 					{
-						v6 = Conversions.kgToLbs((int) v6);
+						weight = Conversions.kgToLbs((int) weight);
 					}
 				}
 				else  //kgs
 				{
 					if (cpkWeightType == 76)
 					{
-						v6 = Conversions.lbsToKg((int) v6);
+						weight = Conversions.lbsToKg((int) weight);
 						//1/10
-						v6 = (long)(v6 * 2.2 ) / 10 * 10;  //round that is
+						weight = (long)(weight * 2.2 ) / 10 * 10;  //round that is
 					}
 					else  //for international, never changed.
 					{
@@ -2202,7 +2202,7 @@ namespace com.priravik.rate.express
 				}
 
 			int newInternalSvcType = internalSvcType;
-			if (v6 > cpkWeightLimitAmt)
+			if (weight > cpkWeightLimitAmt)
 			{
 				switch(internalSvcType)
 				{			
