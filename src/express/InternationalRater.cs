@@ -1999,9 +1999,8 @@ namespace com.priravik.rate.express
 			for (int i = 0; i < irw.request.getUserPackages().Length; i++)
 				declaredValue += (long)irw.request.getUserPackages()[i].getDeclaredValue();
 
-			long v5 = declaredValue;
 			
-			if (v5 <= 0)
+			if (declaredValue <= 0)
 				return 0;
 
 			Weight tWeight = billedWeight;
@@ -2036,9 +2035,9 @@ namespace com.priravik.rate.express
 			long remainder;
 			long blocks = 0;
 
-			if (v5 > freeCoverage && declValBase != 0)
+			if (declaredValue > freeCoverage && declValBase != 0)
 			{
-				amount = v5 - freeCoverage;
+				amount = declaredValue - freeCoverage;
 				blocks = amount / declValBase;
 				remainder = amount % declValBase;
 				if (remainder > 0)

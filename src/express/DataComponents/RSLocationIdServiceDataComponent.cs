@@ -28,12 +28,10 @@ namespace com.priravik.rate.express.DataComponents
 		{
 			String filename = new System.Text.StringBuilder(meterNumber).Append("/").Append(objectName).ToString();
 			com.priravik.rate.express.Entities.RSLocationIdService val = null;
-			object tempObject;
-			Object tempObject2;
-			tempObject2 = helper;
+			object lockObject = helper;
 			// Locking on the helper makes the cache check and fill one step, so concurrent callers
 			// do not load the same file twice.
-			System.Threading.Monitor.Enter(tempObject = tempObject2);
+			System.Threading.Monitor.Enter(lockObject);
 			try
 			{
 				val = (com.priravik.rate.express.Entities.RSLocationIdService) helper.getCache().get((Object) filename);
@@ -46,7 +44,7 @@ namespace com.priravik.rate.express.DataComponents
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit(tempObject);
+				System.Threading.Monitor.Exit(lockObject);
 			}
 
 			return val;

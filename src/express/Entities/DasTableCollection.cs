@@ -67,10 +67,9 @@ namespace com.priravik.rate.express.Entities
 
         public virtual com.priravik.rate.express.Entities.DasTable[] toArray()
         {
-            int tempSize = 0;
             // A zero-length array only sets the element type; toArray allocates one of the right
             // size.
-            return (com.priravik.rate.express.Entities.DasTable[])this.theList.toArray(new com.priravik.rate.express.Entities.DasTable[tempSize]);
+            return (com.priravik.rate.express.Entities.DasTable[])this.theList.toArray(new com.priravik.rate.express.Entities.DasTable[0]);
         }
     }
 }

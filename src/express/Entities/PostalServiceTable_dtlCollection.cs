@@ -70,10 +70,9 @@ namespace com.priravik.rate.express.Entities
 
         public virtual com.priravik.rate.express.Entities.PostalServiceTable_dtl[] toArray()
         {
-            int tempSize = 0;
             // A zero-length array only sets the element type; toArray allocates one of the right
             // size.
-            return (com.priravik.rate.express.Entities.PostalServiceTable_dtl[])this.theList.toArray(new com.priravik.rate.express.Entities.PostalServiceTable_dtl[tempSize]);
+            return (com.priravik.rate.express.Entities.PostalServiceTable_dtl[])this.theList.toArray(new com.priravik.rate.express.Entities.PostalServiceTable_dtl[0]);
         }
     }
 }

@@ -58,9 +58,7 @@ namespace com.priravik.rate.express.rewrite.domestic
 			this.packageRates = new InternalPackageRate[o.packageRates.Length];
 			for (int i = 0; i < o.packageRates.Length; i++)
 			{
-				System.Object tempObject;
-				tempObject = o.packageRates[i];
-				this.packageRates[i] = new InternalPackageRate((InternalPackageRate) tempObject);
+				this.packageRates[i] = new InternalPackageRate((InternalPackageRate) o.packageRates[i]);
 			}
 			// The table objects are shared with the source, not copied.
 			this.rsmatrix = o.rsmatrix;
