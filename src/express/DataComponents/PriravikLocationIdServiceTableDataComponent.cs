@@ -40,7 +40,7 @@ namespace com.priravik.rate.express.DataComponents
 					table = this.data.load(new java.lang.StringBuffer().append(this.helper.getDataDirectory()).append("/").append(key).ToString()); 
 					// Whatever load returns is cached, null included; a null entry is
 					// indistinguishable from a miss, so it is loaded again on the next call.
-					this.helper.getCache().put((System.Object) key, (System.Object) table);
+					this.helper.getCache().put(key, table);
 				}
 				return (table);
 			}

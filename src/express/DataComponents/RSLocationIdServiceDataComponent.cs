@@ -34,12 +34,12 @@ namespace com.priravik.rate.express.DataComponents
 			System.Threading.Monitor.Enter(lockObject);
 			try
 			{
-				val = (com.priravik.rate.express.Entities.RSLocationIdService) helper.getCache().get((Object) filename);
+				val = (com.priravik.rate.express.Entities.RSLocationIdService) helper.getCache().get(filename);
 
 				if (val == null)
 				{
 					val = data.load(new System.Text.StringBuilder(helper.getDataDirectory()).Append("/").Append(filename).ToString());
-					helper.getCache().put((Object) filename, (Object) val);
+					helper.getCache().put(filename, val);
 				}
 			}
 			finally

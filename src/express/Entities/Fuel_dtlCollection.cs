@@ -64,7 +64,7 @@ namespace com.priravik.rate.express.Entities{
 		
 		public virtual void  add(int index, Fuel_dtl value)
 		{
-			theList.add(index, (System.Object) value);
+			theList.add(index, value);
 		}
 		
 		public virtual Fuel_dtl get(int index)

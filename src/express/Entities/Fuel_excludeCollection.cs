@@ -48,7 +48,7 @@ namespace com.priravik.rate.express.Entities
 
         public virtual void add(Fuel_exclude value)
         {
-            theList.add((object)value);
+            theList.add(value);
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace com.priravik.rate.express.Entities
         /// </summary>
         public virtual void add(int index, Fuel_exclude value)
         {
-            theList.add(index, (object)value);
+            theList.add(index, value);
         }
 
         public virtual Fuel_exclude get(int index)

@@ -28,12 +28,12 @@ namespace com.priravik.rate.express.Entities
 
         public virtual void setIntlRateTable_discountList(ArrayList value) => theList = value;
 
-        public virtual void add(IntlRateTable_discount value) => theList.add((object) value);
+        public virtual void add(IntlRateTable_discount value) => theList.add(value);
 
         /// <summary>
         /// Inserts at the position given and shifts later rows; an index outside 0..size() throws.
         /// </summary>
-        public virtual void add(int index, IntlRateTable_discount value) => theList.add(index, (object) value);
+        public virtual void add(int index, IntlRateTable_discount value) => theList.add(index, value);
 
         public virtual IntlRateTable_discount get(int index) => (IntlRateTable_discount) theList.get(index);
 
@@ -85,9 +85,9 @@ namespace com.priravik.rate.express.Entities
 
         public virtual void setDomesticRateTable_zoneDiscountInfoList(ArrayList value) => theList = value;
 
-        public virtual void add(DomesticRateTable_zoneDiscountInfo value) => theList.add((object) value);
+        public virtual void add(DomesticRateTable_zoneDiscountInfo value) => theList.add(value);
 
-        public virtual void add(int index, DomesticRateTable_zoneDiscountInfo value) => theList.add(index, (object) value);
+        public virtual void add(int index, DomesticRateTable_zoneDiscountInfo value) => theList.add(index, value);
 
         public virtual DomesticRateTable_zoneDiscountInfo get(int index) => (DomesticRateTable_zoneDiscountInfo) theList.get(index);
 

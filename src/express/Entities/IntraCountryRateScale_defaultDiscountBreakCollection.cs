@@ -59,14 +59,14 @@ namespace com.priravik.rate.express.Entities
 		public virtual void add(com.priravik.rate.express.Entities.IntraCountryRateScale_defaultDiscountBreak
 			 value)
 		{
-			this.theList.add((System.Object)value);
+			this.theList.add(value);
 		}
 
 		public virtual void add(int index, com.priravik.rate.express.Entities.IntraCountryRateScale_defaultDiscountBreak
 			 value)
 		{
 			// The index must lie between 0 and size(), otherwise the list throws.
-			this.theList.add(index, (System.Object)value);
+			this.theList.add(index, value);
 		}
 
 		public virtual com.priravik.rate.express.Entities.IntraCountryRateScale_defaultDiscountBreak

@@ -70,7 +70,7 @@ namespace com.priravik.rate.express.Entities {
         public virtual void add(int index, Mileage value) {
             // The record is inserted at the index and later entries shift up. The index must lie
             // between 0 and size().
-            theList.add(index, (System.Object) value);
+            theList.add(index, value);
         }
 
         /// <summary>

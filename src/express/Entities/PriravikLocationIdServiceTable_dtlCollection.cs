@@ -54,13 +54,13 @@ namespace com.priravik.rate.express.Entities
 		public virtual void add(com.priravik.rate.express.Entities.PriravikLocationIdServiceTable_dtl
 			 value)
 		{
-			this.theList.add((System.Object)value);
+			this.theList.add(value);
 		}
 
 		public virtual void add(int index, com.priravik.rate.express.Entities.PriravikLocationIdServiceTable_dtl
 			 value)
 		{
-			this.theList.add(index, (System.Object)value);
+			this.theList.add(index, value);
 		}
 
 		public virtual com.priravik.rate.express.Entities.PriravikLocationIdServiceTable_dtl get

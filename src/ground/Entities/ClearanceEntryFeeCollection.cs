@@ -30,7 +30,7 @@ namespace com.priravik.rate.ground.Entities
         /// </summary>
         public virtual void setClearanceEntryFeeList(ArrayList value) => theList = value;
 
-        public virtual void add(ClearanceEntryFee value) => theList.add((object) value);
+        public virtual void add(ClearanceEntryFee value) => theList.add(value);
 
         public virtual ClearanceEntryFee get(int index) => (ClearanceEntryFee) theList.get(index);
 
@@ -66,7 +66,7 @@ namespace com.priravik.rate.ground.Entities
             if (value != null && value.Length > 0)
             {
                 for (int index = 0; index < value.Length; ++index)
-                    theList.add((object) value[index]);
+                    theList.add(value[index]);
             }
         }
 

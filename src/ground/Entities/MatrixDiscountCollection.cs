@@ -41,7 +41,7 @@ namespace com.priravik.rate.ground.Entities
 
 		public virtual void add(com.priravik.rate.ground.Entities.MatrixDiscount value)
 		{
-			this.theList.add((System.Object)value);
+			this.theList.add(value);
 		}
 
 		public virtual com.priravik.rate.ground.Entities.MatrixDiscount get(int index)
@@ -75,7 +75,7 @@ namespace com.priravik.rate.ground.Entities
 			if (value != null && value.Length > 0)
 			{
 				for (int i = 0; i < value.Length; i++)
-					this.theList.add((System.Object)value[i]);
+					this.theList.add(value[i]);
 			}
 		}
 

@@ -40,7 +40,7 @@ namespace com.priravik.rate.smartpost.Entities
 
         public virtual void add(HubDetail value)
         {
-            theList.add((object)value);
+            theList.add(value);
         }
 
         public virtual HubDetail get(int index)

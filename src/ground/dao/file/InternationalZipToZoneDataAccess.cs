@@ -36,7 +36,7 @@ namespace com.priravik.rate.ground.dao.file {
             // collection when the file is not found, so later calls don't touch the disk again.
             if (c == null) {
                 c = fileload(filename);
-                helper.getCache().put((Object) filename, (Object) c);
+                helper.getCache().put(filename, c);
             }
             return c;
         }

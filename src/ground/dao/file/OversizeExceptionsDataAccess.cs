@@ -27,13 +27,13 @@ namespace com.priravik.rate.ground.dao.@file
 			// the same cached collection.
 			System.String pathName = this.helper.getDataDirectory() + "/" + accountNumber;
 			System.String fileName = pathName + "/oversize_exceptions";
-			com.priravik.rate.ground.Entities.OversizeExceptionsCollection c = ((com.priravik.rate.ground.Entities.OversizeExceptionsCollection)this.helper.getCache().get((System.Object)fileName));
+			com.priravik.rate.ground.Entities.OversizeExceptionsCollection c = ((com.priravik.rate.ground.Entities.OversizeExceptionsCollection)this.helper.getCache().get(fileName));
 			// A missing file still yields an empty collection, which is cached too, so the file is
 			// not looked for again until the cache drops it.
 			if (c == null)
 			{
 				c = this.fileload(fileName);
-				this.helper.getCache().put((System.Object)fileName, (System.Object)c);
+				this.helper.getCache().put(fileName, c);
 			}
 			return c;
 		}
