@@ -46,22 +46,22 @@ namespace com.priravik.rate.express
 		{
 			System.String component = componentType(filename);
 			
-			System.String path_Renamed = outputDirectory;
+			System.String path = outputDirectory;
 			
 			// Components 030/031 always go to the fixed "9999999" directory, whatever the meter.
 			// The 130-231 components go to "<meter>_list".
 			if (component.Equals("030") || component.Equals("031"))
-				path_Renamed += "/" + "9999999";
+				path += "/" + "9999999";
 			else if (component.Equals("130") || component.Equals("131"))
-				path_Renamed += "/" + meter + "_list";
+				path += "/" + meter + "_list";
 			else if (component.Equals("230") || component.Equals("231"))
-				path_Renamed += "/" + meter + "_list";
+				path += "/" + meter + "_list";
 			else
 			{
-				path_Renamed += "/" + meter;
+				path += "/" + meter;
 			}
 			
-			return path_Renamed;
+			return path;
 		}
 		
 		public static void  doImport(System.String filename, System.String outputDirectory, System.String meter)

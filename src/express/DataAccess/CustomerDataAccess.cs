@@ -45,7 +45,7 @@ namespace com.priravik.rate.express.DataAccess {
 		{
 			// Stays null if the header line yields no customer from dllImport.
 			Customer cust = null;
-			java.io.BufferedReader in_Renamed = null;
+			java.io.BufferedReader input = null;
 			try
 			{
 				//
@@ -60,7 +60,7 @@ namespace com.priravik.rate.express.DataAccess {
 				//
 				// Open buffer file
 				//
-				in_Renamed = new java.io.BufferedReader(new java.io.FileReader(filename));
+				input = new java.io.BufferedReader(new java.io.FileReader(filename));
 			}
 			catch (java.io.IOException e)
 			{
@@ -74,12 +74,12 @@ namespace com.priravik.rate.express.DataAccess {
 				//
 				// Read header line
 				//
-				System.String line = in_Renamed.readLine();
+				System.String line = input.readLine();
 				
 				// Only one leading line that starts with "default" is skipped. The next line is
 				// always taken as the header.
 				if (StringImpl.startsWith(line, "default"))
-					line = in_Renamed.readLine();
+					line = input.readLine();
 				
 				// Only the header line is parsed for a customer. Any later lines in the file are
 				// not read.
@@ -95,7 +95,7 @@ namespace com.priravik.rate.express.DataAccess {
 				//
 				// then close the file
 				//
-				in_Renamed.close();
+				input.close();
 			}
 			catch (java.io.IOException e)
 			{

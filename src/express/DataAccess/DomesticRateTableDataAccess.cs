@@ -44,7 +44,7 @@ namespace com.priravik.rate.express.DataAccess {
 		{
 			// Stays null if dllImport returns no table for the header.
 			DomesticRateTable drt = null;
-			java.io.BufferedReader in_Renamed = null;
+			java.io.BufferedReader input = null;
 			try
 			{
 				//
@@ -59,7 +59,7 @@ namespace com.priravik.rate.express.DataAccess {
 				//
 				// Open buffer file
 				//
-				in_Renamed = new java.io.BufferedReader(new java.io.FileReader(filename));
+				input = new java.io.BufferedReader(new java.io.FileReader(filename));
 			}
 			catch (java.io.IOException e)
 			{
@@ -71,10 +71,10 @@ namespace com.priravik.rate.express.DataAccess {
 				//
 				// Read header line
 				//
-				System.String line = in_Renamed.readLine();
+				System.String line = input.readLine();
 				// Skips one "default" line so that the header is the first data line.
 				if (StringImpl.startsWith(line, "default"))
-					line = in_Renamed.readLine();
+					line = input.readLine();
 				
 				// The header is parsed for the table itself and is also passed on as the first
 				// detail line.
@@ -86,9 +86,9 @@ namespace com.priravik.rate.express.DataAccess {
 				list.add(line);
 				// ready() only reports whether buffered input is available. The null check below
 				// ends the loop at end of file.
-				while (in_Renamed.ready())
+				while (input.ready())
 				{
-					line = in_Renamed.readLine();
+					line = input.readLine();
 					if (line == null)
 					{
 						break;
@@ -109,7 +109,7 @@ namespace com.priravik.rate.express.DataAccess {
 				//
 				// then close the file
 				//
-				in_Renamed.close();
+				input.close();
 			}
 			catch (java.io.IOException e)
 			{

@@ -22,7 +22,7 @@ namespace com.priravik.rate.express.DataAccess
 		{
 			com.priravik.rate.express.Entities.DomesticRateTable_weightBreakDiscount srv = null;
 			
-			java.io.BufferedReader in_Renamed = null;
+			java.io.BufferedReader input = null;
 			try
 			{
 				System.String ext = filename.ToLower();
@@ -30,7 +30,7 @@ namespace com.priravik.rate.express.DataAccess
                 // .tbl. The case of the extension is ignored.
                 if (!(ext != null && ext.EndsWith(".tbl")) && !(ext != null && ext.EndsWith(".new")) && !(ext != null && ext.EndsWith(".fut")))
 					filename = new System.Text.StringBuilder().Append(filename).Append(".tbl").ToString();
-				in_Renamed = new java.io.BufferedReader(new java.io.FileReader(filename));
+				input = new java.io.BufferedReader(new java.io.FileReader(filename));
 			}
 			catch (java.io.IOException ioException2)
 			{
@@ -38,18 +38,18 @@ namespace com.priravik.rate.express.DataAccess
 			}
 			try
 			{
-				System.String buff = in_Renamed.readLine();
+				System.String buff = input.readLine();
 				// Only a first line that starts with "default" is skipped.
 				if (buff.StartsWith("default"))
-					buff = in_Renamed.readLine();
+					buff = input.readLine();
 				// The first data line is parsed for the entity and also kept as the first of the
 				// lines passed on below.
 				srv = dllImport(buff);
 				java.util.ArrayList lines = new java.util.ArrayList();
 				lines.add(buff);
-				while (in_Renamed.ready())
+				while (input.ready())
 				{
-					buff = in_Renamed.readLine();
+					buff = input.readLine();
 					// readLine returns null at end of file, which ends the loop even when ready()
 					// is still true.
 					if (buff == null)
@@ -69,7 +69,7 @@ namespace com.priravik.rate.express.DataAccess
 			// The reader is closed only after a successful read; close errors are ignored.
 			try
 			{
-				in_Renamed.close();
+				input.close();
 			}
 			catch (java.io.IOException ioException3)
 			{

@@ -31,7 +31,7 @@ namespace com.priravik.rate.express.DataAccess
 		public virtual LacCurCntryLoc load(System.String filename)
 		{
 			LacCurCntryLoc header = null;
-			System.IO.StreamReader in_Renamed = null;
+			System.IO.StreamReader input = null;
 			
 			// append the standard extension if none is given
 			try
@@ -39,7 +39,7 @@ namespace com.priravik.rate.express.DataAccess
 				System.String tempLowerCase = filename.ToLower();
 				if (!tempLowerCase.EndsWith(".tbl") && !tempLowerCase.EndsWith(".new") && !tempLowerCase.EndsWith(".fut"))
 					filename = filename + ".tbl";
-				in_Renamed = new System.IO.StreamReader(filename);
+				input = new System.IO.StreamReader(filename);
 			}
 			catch (System.IO.IOException ioe)
 			{
@@ -48,17 +48,17 @@ namespace com.priravik.rate.express.DataAccess
 			try
 			{
 				// read the header file
-				System.String line = in_Renamed.ReadLine();
+				System.String line = input.ReadLine();
 				// An empty file makes line null here, so StartsWith throws instead of returning a
 				// RatingException.
 				if (line.StartsWith("default"))
-					line = in_Renamed.ReadLine();
+					line = input.ReadLine();
 				header = dllImport(line);
 				// now read table details
 				int i = 0;
-				while (in_Renamed.Peek() >= 0)
+				while (input.Peek() >= 0)
 				{
-					line = in_Renamed.ReadLine();
+					line = input.ReadLine();
 					if (line == null)
 					{
 						break;
@@ -76,7 +76,7 @@ namespace com.priravik.rate.express.DataAccess
 			// close the streamreader
 			try
 			{
-				in_Renamed.Close();
+				input.Close();
 			}
 			catch (System.IO.IOException ioe)
 			{

@@ -23,7 +23,7 @@ namespace com.priravik.rate.express.DataAccess
 		/// </summary>
 		public virtual PostalCode load(System.String filename)
 		{
-			PostalCode value_Renamed = null;
+			PostalCode postalCode = null;
 			System.IO.StreamReader br = null;
 
 
@@ -57,7 +57,7 @@ namespace com.priravik.rate.express.DataAccess
 				
 				// The first line after an optional "default" header is the summary record, not a
 				// detail record.
-				value_Renamed = this.loadRecord(line);
+				postalCode = this.loadRecord(line);
 				int index = 0;
 				while (!br.EndOfStream)
 				{
@@ -69,7 +69,7 @@ namespace com.priravik.rate.express.DataAccess
 					PostalCode_dtl d = PostalCode_dtlDataAccess.load(line);
 					// Detail indexes follow file order, so a blank or bad line still uses up a
 					// slot.
-					value_Renamed.setDetailRecord(index++, d);
+					postalCode.setDetailRecord(index++, d);
 				}
 			}
 			catch (System.IO.IOException e)
@@ -86,7 +86,7 @@ namespace com.priravik.rate.express.DataAccess
 			{
 			}
 			
-			return value_Renamed;
+			return postalCode;
 		}
 
 		// Record fields: startDate~endDate~accountNumber~cpWeightLimit~cpkWeightTypeLbKg~ratingCurrency

@@ -31,7 +31,7 @@ namespace com.priravik.rate.express.DataAccess
 		public virtual ProvinceServiceTable load(System.String filename)
 		{
 			ProvinceServiceTable header = null;
-			System.IO.StreamReader in_Renamed = null;
+			System.IO.StreamReader input = null;
 			
 			// append the standard extension if none is given
 			try
@@ -39,7 +39,7 @@ namespace com.priravik.rate.express.DataAccess
 				System.String tempLowerCase = filename.ToLower();
 				if (!tempLowerCase.EndsWith(".tbl") && !tempLowerCase.EndsWith(".new") && !tempLowerCase.EndsWith(".fut"))
 					filename = filename + ".tbl";
-				in_Renamed = new System.IO.StreamReader(filename);
+				input = new System.IO.StreamReader(filename);
 			}
 			catch (System.IO.IOException ioe)
 			{
@@ -50,19 +50,19 @@ namespace com.priravik.rate.express.DataAccess
 			try
 			{
 				// read the header file
-				System.String line = in_Renamed.ReadLine();
+				System.String line = input.ReadLine();
 				// A first line starting with "default" is skipped, and the next line is read as
 				// the header instead.
 				if (line.StartsWith("default"))
-					line = in_Renamed.ReadLine();
+					line = input.ReadLine();
 				header = dllImport(line);
 				// now read table details
 				int i = 0;
 				// Each line after the header becomes a detail record at the next index, counting
 				// from 0.
-				while (in_Renamed.Peek() >= 0)
+				while (input.Peek() >= 0)
 				{
-					line = in_Renamed.ReadLine();
+					line = input.ReadLine();
 					if (line == null)
 					{
 						break;
@@ -80,7 +80,7 @@ namespace com.priravik.rate.express.DataAccess
 			{
 				// An IOException on close is ignored, so a header that has already been read is
 				// still returned.
-				in_Renamed.Close();
+				input.Close();
 			}
 			catch (System.IO.IOException ioe)
 			{

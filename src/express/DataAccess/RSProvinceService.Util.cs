@@ -21,26 +21,26 @@ namespace com.priravik.rate.express.DataAccess {
 		/// </summary>
 		public virtual RSProvinceService load(System.String filename) {
 			RSProvinceService rec = null;
-			java.io.BufferedReader in_Renamed = null;
+			java.io.BufferedReader input = null;
 			System.String lcFilename = filename.ToLower();
 			if (!lcFilename.EndsWith(".tbl") && !lcFilename.EndsWith(".new") && !lcFilename.EndsWith(".fut"))
 				filename = filename + ".tbl";
 			try {
-				in_Renamed = new java.io.BufferedReader(new java.io.FileReader(filename));
+				input = new java.io.BufferedReader(new java.io.FileReader(filename));
 			}
 			catch (java.io.IOException e) {
 				throw new RatingException(999, e.getMessage());
 			}
 			try {
-				System.String line = in_Renamed.readLine();
+				System.String line = input.readLine();
 				// One leading line starting with "default" is skipped. The next line becomes the
 				// header record.
 				if (line.StartsWith("default"))
-					line = in_Renamed.readLine();
+					line = input.readLine();
 				rec = dllImport(line);
 				int i = 0;
-				while (in_Renamed.ready()) {
-					line = in_Renamed.readLine();
+				while (input.ready()) {
+					line = input.readLine();
 					if (line == null)
 						break;
 					// Each remaining line becomes a detail record, indexed from 0 in file order.
@@ -52,7 +52,7 @@ namespace com.priravik.rate.express.DataAccess {
 				throw new RatingException(999, e.getMessage());
 			}
 			try {
-				in_Renamed.close();
+				input.close();
 			}
 			catch (java.io.IOException e) {
 			}

@@ -28,20 +28,20 @@ public class RoundDataComponent:Object
     public virtual Round load(System.String meterNumber, System.String accountNumber, System.String objectName)
     {
         System.String key = (meterNumber + "/" + objectName);
-        Round object_Renamed = null;
+        Round round = null;
         // Locking on helper makes the cache check and the load one step, so two threads don't load
         // the same key twice. It also serializes loads across every component that shares this
         // helper.
         lock (helper)
         {
-            object_Renamed = (Round)helper.getCache().get(key);
-            if (object_Renamed == null)
+            round = (Round)helper.getCache().get(key);
+            if (round == null)
             {
-                object_Renamed = data.load(helper.getDataDirectory() + "/" + key);
-                helper.getCache().put(key, object_Renamed);
+                round = data.load(helper.getDataDirectory() + "/" + key);
+                helper.getCache().put(key, round);
             }
         }
-        return object_Renamed;
+        return round;
     }
     [com.ms.vjsharp.cor.JavaFlags(4227077), com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     public virtual System.Object MemberwiseClone()

@@ -96,25 +96,25 @@ namespace com.priravik.rate.ground.dao.file
 				}
 			}
 			
-			java.io.BufferedReader in_Renamed = null;
+			java.io.BufferedReader input = null;
 			System.String[] translation = null;
 			System.String line = null;
 			try
 			{
-				in_Renamed = new java.io.BufferedReader(new java.io.FileReader(filename));
+				input = new java.io.BufferedReader(new java.io.FileReader(filename));
 				translation = null;
 				// The first line is a header naming the columns; fields are looked up by name, so
 				// column order in the file may vary.
-				line = in_Renamed.readLine();
+				line = input.readLine();
 				// A file with no lines gives a null header line; what split does with null is up
 				// to Text.
 				translation = com.priravik.rate.util.Text.split(line, '~');
 				// ready only reports that buffered data is available, and the loop reads one
 				// record per remaining line; a trailing empty line still produces a record with
 				// empty fields.
-				while (in_Renamed.ready())
+				while (input.ready())
 				{
-					line = in_Renamed.readLine();
+					line = input.readLine();
 					System.String[] fields = com.priravik.rate.util.Text.split(line, '~');
 					value = new CanadianTax();
 					value.setProvince(getValueFromFile(translation, fields, "province"));
@@ -139,8 +139,8 @@ namespace com.priravik.rate.ground.dao.file
 			{
 				try
 				{
-					if (in_Renamed != null)
-						in_Renamed.close();
+					if (input != null)
+						input.close();
 				}
 				catch (java.io.IOException ioe)
 				{
@@ -174,11 +174,11 @@ namespace com.priravik.rate.ground.dao.file
 		
 		/// <summary> Save a CanadianTaxCollection to a flat file.
 		/// </summary>
-		public virtual void save(CanadianTaxCollection c, System.String filename, java.util.zip.ZipOutputStream out_Renamed)
+		public virtual void save(CanadianTaxCollection c, System.String filename, java.util.zip.ZipOutputStream output)
 		{
 			// The filename is ignored; the zip stream is left open so the caller can add more
 			// entries.
-			saveBinary(c, out_Renamed);
+			saveBinary(c, output);
 		}
 		
 		/// <summary> Save a CanadianTaxCollection to a flat file.
@@ -256,8 +256,8 @@ namespace com.priravik.rate.ground.dao.file
 					filename = filename + ".txt";
 				// Writes to name.txt.bin, the path fileload checks when choosing the binary cache.
 				filename = filename + ".bin";
-				java.io.BufferedOutputStream out_Renamed = new java.io.BufferedOutputStream(new java.io.FileOutputStream(filename));
-				saveBinary(c, out_Renamed);
+				java.io.BufferedOutputStream output = new java.io.BufferedOutputStream(new java.io.FileOutputStream(filename));
+				saveBinary(c, output);
 			}
 			catch (java.io.IOException ioe)
 			{
@@ -269,26 +269,26 @@ namespace com.priravik.rate.ground.dao.file
 		/// </summary>
 		public virtual void  saveBinary(CanadianTaxCollection c, java.io.OutputStream os)
 		{
-			java.io.DataOutputStream out_Renamed = null;
+			java.io.DataOutputStream output = null;
 			try
 			{
-				out_Renamed = new java.io.DataOutputStream(os);
+				output = new java.io.DataOutputStream(os);
 				// Header lists one size code per stored field: 2 is a long, 4 a string, 3 a
 				// double, matching the writes below; loadBinary skips any codes past the known
 				// fields.
-				out_Renamed.writeUTF("02,04,04,03");
+				output.writeUTF("02,04,04,03");
 				// Row count comes before the rows so the reader knows how many to read.
-				out_Renamed.writeLong((long) c.size());
+				output.writeLong((long) c.size());
 				java.util.Iterator iter = c.iterator();
 				
 				CanadianTax o = null;
 				while (iter.hasNext())
 				{
 					o = (CanadianTax) iter.next();
-					out_Renamed.writeLong(encodeBooleans(o));
-					out_Renamed.writeUTF(safeString(o.getProvince()));
-					out_Renamed.writeUTF(safeString(o.getTaxType()));
-					out_Renamed.writeDouble(o.getTaxPercent());
+					output.writeLong(encodeBooleans(o));
+					output.writeUTF(safeString(o.getProvince()));
+					output.writeUTF(safeString(o.getTaxType()));
+					output.writeDouble(o.getTaxPercent());
 				}
 			}
 			catch (java.io.IOException ioe)
@@ -299,11 +299,11 @@ namespace com.priravik.rate.ground.dao.file
 			{
 				// A zip stream is left open so further entries can follow; every other stream is
 				// closed here, which also closes the underlying file.
-				if (out_Renamed != null && !os.GetType().FullName.Equals("java.util.zip.ZipOutputStream"))
+				if (output != null && !os.GetType().FullName.Equals("java.util.zip.ZipOutputStream"))
 				{
 					try
 					{
-						out_Renamed.close();
+						output.close();
 					}
 					catch (java.io.IOException ioe)
 					{
@@ -316,16 +316,16 @@ namespace com.priravik.rate.ground.dao.file
 		public virtual CanadianTaxCollection loadBinary(System.String filename)
 		{
 			CanadianTaxCollection c = new CanadianTaxCollection();
-			java.io.DataInputStream in_Renamed = null;
+			java.io.DataInputStream input = null;
 			try
 			{
 				if (!filename.ToLower().EndsWith(".txt"))
 					filename = filename + ".txt";
 				filename = filename + ".bin";
-				in_Renamed = new java.io.DataInputStream(new java.io.BufferedInputStream(new java.io.FileInputStream(filename)));
+				input = new java.io.DataInputStream(new java.io.BufferedInputStream(new java.io.FileInputStream(filename)));
 				
 				// The header must be read first to learn how many field codes follow each row.
-				System.String[] sizeStr = com.priravik.rate.util.Text.split(in_Renamed.readUTF(), ',');
+				System.String[] sizeStr = com.priravik.rate.util.Text.split(input.readUTF(), ',');
 				int numFields = sizeStr.Length;
 				int[] sizes = new int[numFields];
 				for (int i = 0; i < numFields; i++)
@@ -333,14 +333,14 @@ namespace com.priravik.rate.ground.dao.file
 				
 				// A truncated file throws during the read and surfaces as code 208, not a partial
 				// collection.
-				long numRows = in_Renamed.readLong();
+				long numRows = input.readLong();
 				for (long k = 0; k < numRows; k++)
 				{
 					CanadianTax o = new CanadianTax();
-					decodeBooleans(in_Renamed.readLong(), o);
-					o.setProvince(in_Renamed.readUTF());
-					o.setTaxType(in_Renamed.readUTF());
-					o.setTaxPercent(in_Renamed.readDouble());
+					decodeBooleans(input.readLong(), o);
+					o.setProvince(input.readUTF());
+					o.setTaxType(input.readUTF());
+					o.setTaxPercent(input.readDouble());
 					// Fields past the four known ones are read and discarded by size code, so a
 					// file with extra trailing fields still loads. With the current header
 					// "02,04,04,03", numFields is 4 and the loop does not run.
@@ -352,19 +352,19 @@ namespace com.priravik.rate.ground.dao.file
 							
 							// Codes: 0 short, 1 int, 2 long, 3 double, 4 string; any other code
 							// reads nothing and misaligns later rows.
-							case 0:  in_Renamed.readShort();
+							case 0:  input.readShort();
 								break;
 							
-							case 1:  in_Renamed.readInt();
+							case 1:  input.readInt();
 								break;
 							
-							case 2:  in_Renamed.readLong();
+							case 2:  input.readLong();
 								break;
 							
-							case 3:  in_Renamed.readDouble();
+							case 3:  input.readDouble();
 								break;
 							
-							case 4:  in_Renamed.readUTF();
+							case 4:  input.readUTF();
 								break;
 							}
 					}
@@ -377,11 +377,11 @@ namespace com.priravik.rate.ground.dao.file
 			}
 			finally
 			{
-				if (in_Renamed != null)
+				if (input != null)
 				{
 					try
 					{
-						in_Renamed.close();
+						input.close();
 					}
 					catch (java.io.IOException ioe)
 					{

@@ -126,9 +126,9 @@ namespace com.priravik.rate.ground.dao.file
 			save(c, filename, true);
 		}
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
-		public virtual void  save(com.priravik.rate.ground.Entities.ClearanceEntryFeeCollection c, System.String filename, java.util.zip.ZipOutputStream out_Renamed)
+		public virtual void  save(com.priravik.rate.ground.Entities.ClearanceEntryFeeCollection c, System.String filename, java.util.zip.ZipOutputStream output)
 		{
-			saveBinary(c, out_Renamed);
+			saveBinary(c, output);
 		}
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		public virtual void  save(com.priravik.rate.ground.Entities.ClearanceEntryFeeCollection c, System.String filename, bool binary)
@@ -147,16 +147,16 @@ namespace com.priravik.rate.ground.dao.file
 				return ;
 			}
 			
-			java.io.PrintStream out_Renamed = null;
+			java.io.PrintStream output = null;
 			try
 			{
 				if (!filename.ToLower().EndsWith(".txt"))
 					filename = new System.Text.StringBuilder().Append(filename).Append(".txt").ToString();
 				java.io.FileOutputStream file = new java.io.FileOutputStream(filename);
-				out_Renamed = new java.io.PrintStream(file);
+				output = new java.io.PrintStream(file);
 				// The header must match the column names that fileload looks up, or those fields
 				// will read back empty.
-				out_Renamed.println("dest_cntry_cd~cstms_curr_type~cstms_min_amt~cstms_max_amt~clrnc_entr_fee_chrg_amt~cstms_incre_amt~clrnc_entr_fee_addl_chrg_amt");
+				output.println("dest_cntry_cd~cstms_curr_type~cstms_min_amt~cstms_max_amt~clrnc_entr_fee_chrg_amt~cstms_incre_amt~clrnc_entr_fee_addl_chrg_amt");
 				java.util.Iterator it = c.iterator();
 				while (it.hasNext())
 				{
@@ -171,7 +171,7 @@ namespace com.priravik.rate.ground.dao.file
 					buff = System.String.Concat(buff, "~", com.ms.vjsharp.lang.StringImpl.valueOf(srv.getIncrement()));
 					buff = System.String.Concat(buff, "~", com.ms.vjsharp.lang.StringImpl.valueOf(srv.getAdditionalChargeAmt()));
 					
-					out_Renamed.println(buff);
+					output.println(buff);
 				}
 			}
 			catch (java.io.IOException e)
@@ -180,8 +180,8 @@ namespace com.priravik.rate.ground.dao.file
 			}
 			finally
 			{
-				if (out_Renamed != null)
-					out_Renamed.close();
+				if (output != null)
+					output.close();
 			}
 		}
 		/// <summary>
@@ -206,8 +206,8 @@ namespace com.priravik.rate.ground.dao.file
 					filename = new System.Text.StringBuilder().Append(filename).Append(".txt").ToString();
 				// The path always ends in ".txt.bin", which matches the name that fileload checks.
 				filename = new System.Text.StringBuilder().Append(filename).Append(".bin").ToString();
-				java.io.BufferedOutputStream out_Renamed = new java.io.BufferedOutputStream(new java.io.FileOutputStream(filename));
-				saveBinary(c, out_Renamed);
+				java.io.BufferedOutputStream output = new java.io.BufferedOutputStream(new java.io.FileOutputStream(filename));
+				saveBinary(c, output);
 			}
 			catch (java.io.IOException e)
 			{
@@ -217,28 +217,28 @@ namespace com.priravik.rate.ground.dao.file
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		public virtual void  saveBinary(com.priravik.rate.ground.Entities.ClearanceEntryFeeCollection c, java.io.OutputStream os)
 		{
-			java.io.DataOutputStream out_Renamed = null;
+			java.io.DataOutputStream output = null;
 			try
 			{
-				out_Renamed = new java.io.DataOutputStream(os);
+				output = new java.io.DataOutputStream(os);
 				// The header lists one type code per column, using the codes that loadBinary skips
 				// by: 0 short, 1 int, 2 long, 3 double, 4 UTF. The codes here are the packed long,
 				// the two strings, and the five doubles.
-				out_Renamed.writeUTF("02,04,04,03,03,03,03,03");
+				output.writeUTF("02,04,04,03,03,03,03,03");
 				// The record count comes before the records, so the reader knows how many to read.
-				out_Renamed.writeLong((long) c.size());
+				output.writeLong((long) c.size());
 				java.util.Iterator it = c.iterator();
 				while (it.hasNext())
 				{
 					com.priravik.rate.ground.Entities.ClearanceEntryFee srv = (com.priravik.rate.ground.Entities.ClearanceEntryFee) it.next();
-					out_Renamed.writeLong(encodeBooleans(srv));
-					out_Renamed.writeUTF(safeString(srv.getDestCountry()));
-					out_Renamed.writeUTF(safeString(srv.getCustomsCurrency()));
-					out_Renamed.writeDouble((double) srv.getMinimum());
-					out_Renamed.writeDouble((double) srv.getMaximum());
-					out_Renamed.writeDouble((double) srv.getChargeAmt());
-					out_Renamed.writeDouble((double) srv.getIncrement());
-					out_Renamed.writeDouble((double) srv.getAdditionalChargeAmt());
+					output.writeLong(encodeBooleans(srv));
+					output.writeUTF(safeString(srv.getDestCountry()));
+					output.writeUTF(safeString(srv.getCustomsCurrency()));
+					output.writeDouble((double) srv.getMinimum());
+					output.writeDouble((double) srv.getMaximum());
+					output.writeDouble((double) srv.getChargeAmt());
+					output.writeDouble((double) srv.getIncrement());
+					output.writeDouble((double) srv.getAdditionalChargeAmt());
 				}
 			}
 			catch (java.io.IOException e)
@@ -249,11 +249,11 @@ namespace com.priravik.rate.ground.dao.file
 			{
 				// A ZipOutputStream is left open so that the caller can add more entries. Closing
 				// it here would end the archive.
-				if (out_Renamed != null && !com.ms.vjsharp.lang.ObjectImpl.getClass(os).getName().Equals("java.util.zip.ZipOutputStream"))
+				if (output != null && !com.ms.vjsharp.lang.ObjectImpl.getClass(os).getName().Equals("java.util.zip.ZipOutputStream"))
 				{
 					try
 					{
-						out_Renamed.close();
+						output.close();
 					}
 					catch (java.io.IOException _e)
 					{
@@ -266,36 +266,36 @@ namespace com.priravik.rate.ground.dao.file
 		{
 			com.priravik.rate.ground.Entities.ClearanceEntryFeeCollection v = new com.priravik.rate.ground.Entities.ClearanceEntryFeeCollection();
 			
-			java.io.DataInputStream in_Renamed = null;
+			java.io.DataInputStream input = null;
 			try
 			{
 				if (!filename.ToLower().EndsWith(".txt"))
 					filename = new System.Text.StringBuilder().Append(filename).Append(".txt").ToString();
 				filename = new System.Text.StringBuilder().Append(filename).Append(".bin").ToString();
-				in_Renamed = new java.io.DataInputStream(new java.io.BufferedInputStream(new java.io.FileInputStream(filename)));
+				input = new java.io.DataInputStream(new java.io.BufferedInputStream(new java.io.FileInputStream(filename)));
 				
 				// The column codes from the header are used only to skip any columns beyond the
 				// known ones.
-				System.String[] lengths = com.priravik.rate.util.Text.split(in_Renamed.readUTF(), ',');
+				System.String[] lengths = com.priravik.rate.util.Text.split(input.readUTF(), ',');
 				int recordLength = lengths.Length;
 				int[] columnLengths = new int[recordLength];
 				int ii;
 				for (ii = 0; ii < recordLength; ii++)
 					columnLengths[ii] = com.priravik.rate.util.Text.parseInt(lengths[ii]);
-				long nrecords = in_Renamed.readLong();
+				long nrecords = input.readLong();
 				for (long i = 0; i < nrecords; i++)
 				{
 					com.priravik.rate.ground.Entities.ClearanceEntryFee srv = new com.priravik.rate.ground.Entities.ClearanceEntryFee();
 					// The order of these reads must match the write order in saveBinary exactly,
 					// or every later field is misread.
-					decodeBooleans(in_Renamed.readLong(), srv);
-					srv.setDestCountry(in_Renamed.readUTF());
-					srv.setCustomsCurrency(in_Renamed.readUTF());
-					srv.setMinimum(in_Renamed.readDouble());
-					srv.setMaximum(in_Renamed.readDouble());
-					srv.setChargeAmt(in_Renamed.readDouble());
-					srv.setIncrement(in_Renamed.readDouble());
-					srv.setAdditionalChargeAmt(in_Renamed.readDouble());
+					decodeBooleans(input.readLong(), srv);
+					srv.setDestCountry(input.readUTF());
+					srv.setCustomsCurrency(input.readUTF());
+					srv.setMinimum(input.readDouble());
+					srv.setMaximum(input.readDouble());
+					srv.setChargeAmt(input.readDouble());
+					srv.setIncrement(input.readDouble());
+					srv.setAdditionalChargeAmt(input.readDouble());
 					// This skips columns after the known ones. With the current 8-code header, j
 					// starts at 8 and stops before 8, so nothing is skipped.
 					for (int j = 8; j < recordLength; j++)
@@ -304,23 +304,23 @@ namespace com.priravik.rate.ground.dao.file
 						{
 							
 							case 0: 
-								in_Renamed.readShort();
+								input.readShort();
 								break;
 							
 							case 1: 
-								in_Renamed.readInt();
+								input.readInt();
 								break;
 							
 							case 2: 
-								in_Renamed.readLong();
+								input.readLong();
 								break;
 							
 							case 3: 
-								in_Renamed.readDouble();
+								input.readDouble();
 								break;
 							
 							case 4: 
-								in_Renamed.readUTF();
+								input.readUTF();
 								break;
 							}
 					}
@@ -334,11 +334,11 @@ namespace com.priravik.rate.ground.dao.file
 			}
 			finally
 			{
-				if (in_Renamed != null)
+				if (input != null)
 				{
 					try
 					{
-						in_Renamed.close();
+						input.close();
 					}
 					catch (java.io.IOException _e)
 					{

@@ -142,10 +142,10 @@ namespace com.priravik.rate.ground.dao.file
 			save(c, filename, true);
 		}
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
-		public virtual void  save(com.priravik.rate.ground.Entities.GroundPostalInfoCollection c, System.String filename, java.util.zip.ZipOutputStream out_Renamed)
+		public virtual void  save(com.priravik.rate.ground.Entities.GroundPostalInfoCollection c, System.String filename, java.util.zip.ZipOutputStream output)
 		{
 			
-			saveBinary(c, out_Renamed);
+			saveBinary(c, output);
 		}
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		public virtual void save(com.priravik.rate.ground.Entities.GroundPostalInfoCollection c, System.String filename, bool binary)
@@ -417,18 +417,18 @@ namespace com.priravik.rate.ground.dao.file
 		{
 			// Scans the whole cached collection, so each lookup costs time in proportion to its
 			// size.
-			com.priravik.rate.ground.Entities.GroundPostalInfoCollection in_Renamed = load();
-			com.priravik.rate.ground.Entities.GroundPostalInfoCollection out_Renamed = new com.priravik.rate.ground.Entities.GroundPostalInfoCollection();
+			com.priravik.rate.ground.Entities.GroundPostalInfoCollection input = load();
+			com.priravik.rate.ground.Entities.GroundPostalInfoCollection output = new com.priravik.rate.ground.Entities.GroundPostalInfoCollection();
 			
-			for (int i = 0; i < in_Renamed.size(); i++)
+			for (int i = 0; i < input.size(); i++)
 			{
-				com.priravik.rate.ground.Entities.GroundPostalInfo gpCode = in_Renamed.get(i);
+				com.priravik.rate.ground.Entities.GroundPostalInfo gpCode = input.get(i);
 				// Country code must match exactly, including case; several matches are all
 				// returned, and no match gives an empty collection.
 				if (StringImpl.equals(gpCode.getCountryCode(), countryCode) && gpCode.getPostalCode() == postalCode)
-					out_Renamed.add(gpCode);
+					output.add(gpCode);
 			}
-			return out_Renamed;
+			return output;
 		}
 	}
 }

@@ -81,17 +81,17 @@ namespace com.priravik.rate.ground.dao.file {
                 }
             }
 
-            BufferedReader in_Renamed = null;
+            BufferedReader input = null;
             try {
                 // The first line is a '~' delimited header naming the columns. Fields are looked
                 // up by name, so the column order in the file may vary.
-                in_Renamed = new BufferedReader(new FileReader(filename));
+                input = new BufferedReader(new FileReader(filename));
                 String[] keys = null;
-                String line = in_Renamed.readLine();
+                String line = input.readLine();
                 keys = Text.split(line, '~');
                 // The loop ends when ready() reports false, not when readLine returns null.
-                while (in_Renamed.ready()) {
-                    line = in_Renamed.readLine();
+                while (input.ready()) {
+                    line = input.readLine();
                     String[] tokens = Text.split(line, '~');
                     rec = new com.priravik.rate.ground.Entities.InternationalZipToZone();
                     rec.setOriginCountryCode(getValueFromFile(keys, tokens, "orig_cntry_cd"));
@@ -114,8 +114,8 @@ namespace com.priravik.rate.ground.dao.file {
                 throw new RatingException(208, "Unable to access Ground data", e);
             } finally {
                 try {
-                    if (in_Renamed != null)
-                        in_Renamed.close();
+                    if (input != null)
+                        input.close();
                 } catch (IOException e) {
                 }
             }
@@ -146,8 +146,8 @@ namespace com.priravik.rate.ground.dao.file {
         
         public virtual void save(
                 com.priravik.rate.ground.Entities.InternationalZipToZoneCollection c,
-                String filename, java.util.zip.ZipOutputStream out_Renamed) {
-            saveBinary(c, out_Renamed);
+                String filename, java.util.zip.ZipOutputStream output) {
+            saveBinary(c, output);
         }
 
         /// <summary>
@@ -168,15 +168,15 @@ namespace com.priravik.rate.ground.dao.file {
             }
 
             // else save to text file...
-            PrintStream out_Renamed = null;
+            PrintStream output = null;
             try {
                 // add the suffix if one isn't already there
                 if (!filename.ToLower().EndsWith(".txt"))
                     filename = filename + ".txt";
 
-                out_Renamed = new PrintStream(new FileOutputStream(filename));
+                output = new PrintStream(new FileOutputStream(filename));
                 // This header must match the column names that fileload looks up.
-                out_Renamed.println("orig_cntry_cd~dest_cntry_cd~orig_zip_low~orig_zip_high~dest_zip_low~dest_zip_high~zone~srchg_cd");
+                output.println("orig_cntry_cd~dest_cntry_cd~orig_zip_low~orig_zip_high~dest_zip_low~dest_zip_high~zone~srchg_cd");
                 java.util.Iterator i = c.iterator();
                 while (i.hasNext()) {
                     com.priravik.rate.ground.Entities.InternationalZipToZone recInternationalZipToZone = (com.priravik.rate.ground.Entities.InternationalZipToZone)i.next();
@@ -190,13 +190,13 @@ namespace com.priravik.rate.ground.dao.file {
                     line = line + "~" + Convert.ToString(recInternationalZipToZone.getZone());
                     line = line + "~" + Convert.ToString(recInternationalZipToZone.getSurchargeCode());
 
-                    out_Renamed.println(line);
+                    output.println(line);
                 }
             } catch (IOException e) {
                 throw new RatingException(208, "Unable to access Ground data", e);
             } finally {
-                if (out_Renamed != null) {
-                    out_Renamed.close();
+                if (output != null) {
+                    output.close();
                 }
             }
         }
@@ -243,38 +243,38 @@ namespace com.priravik.rate.ground.dao.file {
         /// <exception cref="RatingException"></exception>
         public virtual void saveBinary(com.priravik.rate.ground.Entities.InternationalZipToZoneCollection c, OutputStream os) {
             InternationalZipToZoneDataAccess that = this;
-            DataOutputStream out_Renamed = null;
+            DataOutputStream output = null;
             try {
-                out_Renamed = new DataOutputStream(os);
+                output = new DataOutputStream(os);
                 // This type list is a header of nine codes. loadBinary reads it to skip any fields
                 // beyond the eight it knows about.
-                out_Renamed.writeUTF("02,04,04,01,01,01,01,01,01");
+                output.writeUTF("02,04,04,01,01,01,01,01,01");
                 // The record count comes before the records. loadBinary reads exactly this many
                 // records.
-                out_Renamed.writeLong((long) c.size());
+                output.writeLong((long) c.size());
                 java.util.Iterator i = c.iterator();
                 while (i.hasNext()) {
                     com.priravik.rate.ground.Entities.InternationalZipToZone recInternationalZipToZone = (com.priravik.rate.ground.Entities.InternationalZipToZone)i.next();
                     // The order of writes here is the record layout. loadBinary must read the
                     // fields in the same order.
-                    out_Renamed.writeLong(that.encodeBooleans(recInternationalZipToZone));
-                    out_Renamed.writeUTF(safeString(recInternationalZipToZone.getOriginCountryCode()));
-                    out_Renamed.writeUTF(safeString(recInternationalZipToZone.getDestinationCountryCode()));
-                    out_Renamed.writeInt(recInternationalZipToZone.getOriginZipLow());
-                    out_Renamed.writeInt(recInternationalZipToZone.getOriginZipHigh());
-                    out_Renamed.writeInt(recInternationalZipToZone.getDestZipLow());
-                    out_Renamed.writeInt(recInternationalZipToZone.getDestZipHigh());
-                    out_Renamed.writeInt(recInternationalZipToZone.getZone());
-                    out_Renamed.writeInt(recInternationalZipToZone.getSurchargeCode());
+                    output.writeLong(that.encodeBooleans(recInternationalZipToZone));
+                    output.writeUTF(safeString(recInternationalZipToZone.getOriginCountryCode()));
+                    output.writeUTF(safeString(recInternationalZipToZone.getDestinationCountryCode()));
+                    output.writeInt(recInternationalZipToZone.getOriginZipLow());
+                    output.writeInt(recInternationalZipToZone.getOriginZipHigh());
+                    output.writeInt(recInternationalZipToZone.getDestZipLow());
+                    output.writeInt(recInternationalZipToZone.getDestZipHigh());
+                    output.writeInt(recInternationalZipToZone.getZone());
+                    output.writeInt(recInternationalZipToZone.getSurchargeCode());
                 }
             } catch (IOException e) {
                 throw new RatingException(208, "Unable to access Ground data", e);
             } finally {
                 // A ZipOutputStream is left open so the caller can keep writing further entries to
                 // it.
-                if (out_Renamed != null && !os.GetType().FullName.Equals("java.util.zip.ZipOutputStream")) {
+                if (output != null && !os.GetType().FullName.Equals("java.util.zip.ZipOutputStream")) {
                     try {
-                        out_Renamed.close();
+                        output.close();
                     } catch (IOException e) {
                     }
                 }
@@ -290,43 +290,43 @@ namespace com.priravik.rate.ground.dao.file {
         public virtual com.priravik.rate.ground.Entities.InternationalZipToZoneCollection loadBinary(String filename) {
             InternationalZipToZoneDataAccess that = this;
             com.priravik.rate.ground.Entities.InternationalZipToZoneCollection c = new com.priravik.rate.ground.Entities.InternationalZipToZoneCollection();
-            DataInputStream in_Renamed = null;
+            DataInputStream input = null;
             try {
                 // add the suffix if one isn't already there
                 if (!filename.ToLower().EndsWith(".txt"))
                     filename = filename + ".txt";
                 filename = filename + ".bin";
 
-                in_Renamed = new DataInputStream(new BufferedInputStream(new FileInputStream(filename)));
+                input = new DataInputStream(new BufferedInputStream(new FileInputStream(filename)));
 
                 // The type codes are 0 for short, 1 for int, 2 for long, 3 for double and 4 for
                 // UTF string.
-                String[] fieldTypes = Text.split(in_Renamed.readUTF(), ',');
+                String[] fieldTypes = Text.split(input.readUTF(), ',');
                 int numFields = fieldTypes.Length;
                 int[] types = new int[numFields];
                 for (int n = 0; n < numFields; n++)
                     types[n] = Text.parseInt(fieldTypes[n]);
-                long numRecords = in_Renamed.readLong();
+                long numRecords = input.readLong();
                 for (long i = 0; i < numRecords; i++) {
                     com.priravik.rate.ground.Entities.InternationalZipToZone rec = new com.priravik.rate.ground.Entities.InternationalZipToZone();
-                    that.decodeBooleans(in_Renamed.readLong(), rec);
-                    rec.setOriginCountryCode(in_Renamed.readUTF());
-                    rec.setDestinationCountryCode(in_Renamed.readUTF());
-                    rec.setOriginZipLow(in_Renamed.readInt());
-                    rec.setOriginZipHigh(in_Renamed.readInt());
-                    rec.setDestZipLow(in_Renamed.readInt());
-                    rec.setDestZipHigh(in_Renamed.readInt());
-                    rec.setZone(in_Renamed.readInt());
-                    rec.setSurchargeCode(in_Renamed.readInt());
+                    that.decodeBooleans(input.readLong(), rec);
+                    rec.setOriginCountryCode(input.readUTF());
+                    rec.setDestinationCountryCode(input.readUTF());
+                    rec.setOriginZipLow(input.readInt());
+                    rec.setOriginZipHigh(input.readInt());
+                    rec.setDestZipLow(input.readInt());
+                    rec.setDestZipHigh(input.readInt());
+                    rec.setZone(input.readInt());
+                    rec.setSurchargeCode(input.readInt());
                     // Fields after the known ones are read and thrown away, so a file that has
                     // extra trailing fields still stays in step.
                     for (int n = 9; n < numFields; n++) {
                         switch (types[n]) {
-                            case 0: in_Renamed.readShort(); break;
-                            case 1: in_Renamed.readInt(); break;
-                            case 2: in_Renamed.readLong(); break;
-                            case 3: in_Renamed.readDouble(); break;
-                            case 4: in_Renamed.readUTF(); break;
+                            case 0: input.readShort(); break;
+                            case 1: input.readInt(); break;
+                            case 2: input.readLong(); break;
+                            case 3: input.readDouble(); break;
+                            case 4: input.readUTF(); break;
                         }
                     }
                     c.add(rec);
@@ -334,9 +334,9 @@ namespace com.priravik.rate.ground.dao.file {
             } catch (IOException e) {
                 throw new RatingException(208, "Unable to access Ground data", e);
             } finally {
-                if (in_Renamed != null) {
+                if (input != null) {
                     try {
-                        in_Renamed.close();
+                        input.close();
                     } catch (IOException e) {
                     }
                 }

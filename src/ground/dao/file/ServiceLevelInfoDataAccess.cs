@@ -261,8 +261,8 @@ namespace com.priravik.rate.ground.dao.file
 			{
 				if (!filename.ToLower().EndsWith(".txt")) filename = new System.Text.StringBuilder().Append(filename).Append(".txt").ToString();
 				filename = new System.Text.StringBuilder().Append(filename).Append(".bin").ToString();
-				java.io.BufferedOutputStream out_Renamed = new java.io.BufferedOutputStream(new java.io.FileOutputStream(filename));
-				saveBinary(c, out_Renamed);
+				java.io.BufferedOutputStream output = new java.io.BufferedOutputStream(new java.io.FileOutputStream(filename));
+				saveBinary(c, output);
 			}
 			catch (java.io.IOException ioe)
 			{
