@@ -299,7 +299,7 @@ namespace com.priravik.rate.express {
             long volumeInCubicInch = 0L;
             // For kilograms, cubic centimetres are changed to cubic inches by times 61 over 100
             // and rounding up, so 10000 gives 6100, then 610.
-            if (up.getWeight().getUnitOfMeasure().Equals("KGS")) volumeInCubicInch = lbRound(d.getVolume() * 61 / 100); else volumeInCubicInch = d.getVolume();
+            if (up.getWeight().getUnitOfMeasure().Equals("KGS")) volumeInCubicInch = lbRound(d.getVolume() * CUBIC_CMTOIN_FACTOR / 100); else volumeInCubicInch = d.getVolume();
             // 1728 cubic inches is one cubic foot; packages at or below it use the lesser divisor.
             if (volumeInCubicInch <= 1728L) dimDivisor = lesserDivisor; else dimDivisor = greaterDivisor;
             // A zero divisor means no dimensional weight is charged.
