@@ -52,8 +52,8 @@ namespace com.priravik.rate.express.rewrite
 				// The combined array holds rate1's entries followed by rate2's. For example, 2 + 2
 				// entries give 4, with rate2's entries starting at index 2.
 				com.priravik.rate.service.@internal.Rate[] rateList = new com.priravik.rate.service.@internal.Rate[rate1.rateList.Length + rate2.rateList.Length];
-				java.lang.System.arraycopy((System.Array) (rate1.rateList), 0, (System.Array) (rateList), 0, rate1.rateList.Length);
-				java.lang.System.arraycopy((System.Array) (rate2.rateList), 0, (System.Array) (rateList), rate1.rateList.Length, rate2.rateList.Length);
+				java.lang.System.arraycopy(rate1.rateList, 0, rateList, 0, rate1.rateList.Length);
+				java.lang.System.arraycopy(rate2.rateList, 0, rateList, rate1.rateList.Length, rate2.rateList.Length);
 				rate1.rateList = rateList;
 				return rate1;
 			}
@@ -293,7 +293,7 @@ namespace com.priravik.rate.express.rewrite
 								com.priravik.rate.service.@internal.Rate[] _rateList = finalRateResponse.rateList;
 								
 								com.priravik.rate.service.@internal.Rate[] _rateList1 = new com.priravik.rate.service.@internal.Rate[_rateList.Length + 1];
-								java.lang.System.arraycopy((System.Array) (_rateList), 0, (System.Array) (_rateList1), 0, _rateList.Length);
+								java.lang.System.arraycopy(_rateList, 0, _rateList1, 0, _rateList.Length);
 								_rateList1[_rateList.Length] = expressEngine.summarizePerPackageRate(perPackageRate);
 								finalRateResponse.rateList = _rateList1;
 							}
@@ -306,7 +306,7 @@ namespace com.priravik.rate.express.rewrite
 								com.priravik.rate.service.@internal.Rate[] _rateList = finalRateResponse.rateList;
 								
 								com.priravik.rate.service.@internal.Rate[] _rateList1 = new com.priravik.rate.service.@internal.Rate[_rateList.Length + 1];
-								java.lang.System.arraycopy((System.Array) (_rateList), 0, (System.Array) (_rateList1), 0, _rateList.Length);
+								java.lang.System.arraycopy(_rateList, 0, _rateList1, 0, _rateList.Length);
 								_rateList1[_rateList.Length] = expressEngine.summarizePerPackageRate(perPackageRate);
 								finalRateResponse.rateList = _rateList1;
 							}
@@ -327,7 +327,7 @@ namespace com.priravik.rate.express.rewrite
 						com.priravik.rate.service.@internal.Rate[] _rateList = finalRateResponse.rateList;
 						
 						com.priravik.rate.service.@internal.Rate[] _rateList1 = new com.priravik.rate.service.@internal.Rate[_rateList.Length + 1];
-						java.lang.System.arraycopy((System.Array) (_rateList), 0, (System.Array) (_rateList1), 0, _rateList.Length);
+						java.lang.System.arraycopy(_rateList, 0, _rateList1, 0, _rateList.Length);
 						_rateList1[_rateList.Length] = expressEngine.summarizePerPackageRate(tableRate);
 						finalRateResponse.rateList = _rateList1;
 					}

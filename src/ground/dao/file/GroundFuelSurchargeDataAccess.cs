@@ -248,7 +248,7 @@ namespace com.priravik.rate.ground.dao.file
                 // each of the seven fields. loadBinary uses its length to skip any extra trailing
                 // fields.
                 dataOut.writeUTF("02,04,01,04,04,01,04,04");
-                dataOut.writeLong((System.Int64) c.size());
+                dataOut.writeLong(c.size());
                 java.util.Iterator i = c.iterator();
                 while (i.hasNext())
                 {

@@ -136,7 +136,7 @@ namespace com.priravik.rate.smartpost.dao.file
         {
             System.String binaryFile = new java.lang.StringBuffer().append(this.dah.getDataDirectory()).append("/shared/smartpost_zip_zone.bin").ToString();
             java.io.ObjectOutputStream objectOut = new java.io.ObjectOutputStream(new java.io.FileOutputStream(binaryFile));
-            objectOut.writeLong((System.Int64) col.size());
+            objectOut.writeLong(col.size());
             for (System.Int32 i = 0; i < col.size(); i++)
             {
                 com.priravik.rate.smartpost.Entities.ZipToZone zipToZone = col.get(i);
