@@ -20,8 +20,8 @@ namespace com.priravik.rate.express
 		/// </summary>
 		public static bool southbound_PR(System.String originState, System.String destState)
 		{
-			if (!com.ms.vjsharp.lang.StringImpl.equals(originState, (object) "PR"))
-			if (com.ms.vjsharp.lang.StringImpl.equals(destState, (object) "PR"))
+			if (!com.ms.vjsharp.lang.StringImpl.equals(originState, "PR"))
+			if (com.ms.vjsharp.lang.StringImpl.equals(destState, "PR"))
 				return (true);
 			return (false);
 		}
@@ -30,8 +30,8 @@ namespace com.priravik.rate.express
 		/// </summary>
 		public static bool northbound_PR(System.String originState, System.String destState)
 		{
-			if (com.ms.vjsharp.lang.StringImpl.equals(originState, (object) "PR"))
-			if (!com.ms.vjsharp.lang.StringImpl.equals(destState, (object) "PR"))
+			if (com.ms.vjsharp.lang.StringImpl.equals(originState, "PR"))
+			if (!com.ms.vjsharp.lang.StringImpl.equals(destState, "PR"))
 				return (true);
 			return (false);
 		}
@@ -41,50 +41,50 @@ namespace com.priravik.rate.express
 		/// </summary>
 		public static bool inbound_AK(System.String originState, System.String destState)
 		{
-			if (!com.ms.vjsharp.lang.StringImpl.equals(originState, (object) "AK"))
-			if (com.ms.vjsharp.lang.StringImpl.equals(destState, (object) "AK"))
+			if (!com.ms.vjsharp.lang.StringImpl.equals(originState, "AK"))
+			if (com.ms.vjsharp.lang.StringImpl.equals(destState, "AK"))
 				return (true);
 			return (false);
 		}
 		public static bool outbound_AK(System.String originState, System.String destState)
 		{
-			if (com.ms.vjsharp.lang.StringImpl.equals(originState, (object) "AK"))
-			if (!com.ms.vjsharp.lang.StringImpl.equals(destState, (object) "AK"))
+			if (com.ms.vjsharp.lang.StringImpl.equals(originState, "AK"))
+			if (!com.ms.vjsharp.lang.StringImpl.equals(destState, "AK"))
 				return (true);
 			return (false);
 		}
 		public static bool intra_AK(System.String originState, System.String destState)
 		{
-			if (com.ms.vjsharp.lang.StringImpl.equals(originState, (object) "AK"))
-			if (com.ms.vjsharp.lang.StringImpl.equals(destState, (object) "AK"))
+			if (com.ms.vjsharp.lang.StringImpl.equals(originState, "AK"))
+			if (com.ms.vjsharp.lang.StringImpl.equals(destState, "AK"))
 				return (true);
 			return (false);
 		}
 		public static bool inbound_HI(System.String originState, System.String destState)
 		{
-			if (!com.ms.vjsharp.lang.StringImpl.equals(originState, (object) "HI"))
-			if (com.ms.vjsharp.lang.StringImpl.equals(destState, (object) "HI"))
+			if (!com.ms.vjsharp.lang.StringImpl.equals(originState, "HI"))
+			if (com.ms.vjsharp.lang.StringImpl.equals(destState, "HI"))
 				return (true);
 			return (false);
 		}
 		public static bool outbound_HI(System.String originState, System.String destState)
 		{
-			if (com.ms.vjsharp.lang.StringImpl.equals(originState, (object) "HI"))
-			if (!com.ms.vjsharp.lang.StringImpl.equals(destState, (object) "HI"))
+			if (com.ms.vjsharp.lang.StringImpl.equals(originState, "HI"))
+			if (!com.ms.vjsharp.lang.StringImpl.equals(destState, "HI"))
 				return (true);
 			return (false);
 		}
 		public static bool intra_HI(System.String originState, System.String destState)
 		{
-			if (com.ms.vjsharp.lang.StringImpl.equals(originState, (object) "HI"))
-			if (com.ms.vjsharp.lang.StringImpl.equals(destState, (object) "HI"))
+			if (com.ms.vjsharp.lang.StringImpl.equals(originState, "HI"))
+			if (com.ms.vjsharp.lang.StringImpl.equals(destState, "HI"))
 				return (true);
 			return (false);
 		}
 		public static bool intra_PR(System.String originState, System.String destState)
 		{
-			if (com.ms.vjsharp.lang.StringImpl.equals(originState, (object) "PR"))
-			if (com.ms.vjsharp.lang.StringImpl.equals(destState, (object) "PR"))
+			if (com.ms.vjsharp.lang.StringImpl.equals(originState, "PR"))
+			if (com.ms.vjsharp.lang.StringImpl.equals(destState, "PR"))
 				return (true);
 			return (false);
 		}
@@ -94,9 +94,9 @@ namespace com.priravik.rate.express
 		/// </summary>
 		public static bool isItPRShipment(System.String originState, System.String destState)
 		{
-			if (com.ms.vjsharp.lang.StringImpl.equals(originState, (object) "PR"))
+			if (com.ms.vjsharp.lang.StringImpl.equals(originState, "PR"))
 				return (true);
-			if (com.ms.vjsharp.lang.StringImpl.equals(destState, (object) "PR"))
+			if (com.ms.vjsharp.lang.StringImpl.equals(destState, "PR"))
 				return (true);
 			return (false);
 		}

@@ -23,7 +23,7 @@ namespace com.priravik.rate.express.DataAccess
         public virtual System.Object MemberwiseClone()
         {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            return (object)base.MemberwiseClone();
+            return base.MemberwiseClone();
         }
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override System.String ToString()

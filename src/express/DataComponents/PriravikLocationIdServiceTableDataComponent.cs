@@ -28,11 +28,11 @@ namespace com.priravik.rate.express.DataComponents
 			com.priravik.rate.express.Entities.PriravikLocationIdServiceTable table = (com.priravik.rate.express.Entities.PriravikLocationIdServiceTable) null;
 			// The lock is on the helper, so every component using the same helper takes turns
 			// here, and the check-then-load-then-put sequence runs only once per key.
-			System.Object lockObject = (System.Object) (helper);
+			System.Object lockObject = helper;
 			System.Threading.Monitor.Enter(lockObject);
 			try
 			{
-				table = (com.priravik.rate.express.Entities.PriravikLocationIdServiceTable) (this.helper.getCache().@get((System.Object) key)); 
+				table = (com.priravik.rate.express.Entities.PriravikLocationIdServiceTable) (this.helper.getCache().@get(key)); 
 				if (table == null)
 				{
 					// The file path is the data directory followed by the cache key, for example

@@ -77,9 +77,9 @@ namespace com.priravik.rate.express.rewrite
 			// non-"01" rateType leaves flag2 false.
 			if (request.rateType != null && StringImpl.indexOf(request.rateType, "01") >= 0)
 				if (request.isSmartPost())
-					flag2 = StringImpl.equals("000000000", (System.Object) request.shipperAccountNumber) ^ flag;
+					flag2 = StringImpl.equals("000000000", request.shipperAccountNumber) ^ flag;
 				else
-					flag2 = StringImpl.equals("999999999", (System.Object) request.shipperAccountNumber) ^ flag;
+					flag2 = StringImpl.equals("999999999", request.shipperAccountNumber) ^ flag;
 			
 			return flag2;
 		}
@@ -102,7 +102,7 @@ namespace com.priravik.rate.express.rewrite
 					if (request.userPackages[i].specialServices != null)
 					{
 						for (int j = 0; j < request.userPackages[i].specialServices.Length; j++)
-							if (StringImpl.equals(request.userPackages[i].specialServices[j], (System.Object) ("" + 5000)))
+							if (StringImpl.equals(request.userPackages[i].specialServices[j], ("" + 5000)))
 							{
 								flag = true;
 								// This break leaves only the inner loop, so the outer loop still
@@ -117,7 +117,7 @@ namespace com.priravik.rate.express.rewrite
 				System.String[] strArray = request.shipmentSummary.specialServices;
 				
 				for (int i = 0; i < strArray.Length; i++)
-					if (StringImpl.equals(request.shipmentSummary.specialServices[i], (System.Object) ("" + 5000)))
+					if (StringImpl.equals(request.shipmentSummary.specialServices[i], ("" + 5000)))
 					{
 						flag = true;
 						break;

@@ -182,7 +182,7 @@ namespace com.priravik.rate.express.rewrite {
         private static bool ignoreForMultiplier(System.String code) {
             for (int i = 0; (i < codesToIgnoreForMulitplier.Length); i = (i + 1)) {
                 // Matching is exact and case-sensitive on the string form of each code.
-                if (com.ms.vjsharp.lang.StringImpl.equals(com.ms.vjsharp.lang.StringImpl.valueOf(codesToIgnoreForMulitplier[i]), ((object)(code)))) {
+                if (com.ms.vjsharp.lang.StringImpl.equals(com.ms.vjsharp.lang.StringImpl.valueOf(codesToIgnoreForMulitplier[i]), code)) {
                     return true;
                 }
             }

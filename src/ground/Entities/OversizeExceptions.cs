@@ -64,9 +64,9 @@ namespace com.priravik.rate.ground.Entities
         /// </summary>
         public virtual bool equals(OversizeExceptions value)
         {
-            if (!com.ms.vjsharp.lang.StringImpl.equals(this.getAccountNumber(), (Object)value.getAccountNumber()))
+            if (!com.ms.vjsharp.lang.StringImpl.equals(this.getAccountNumber(), value.getAccountNumber()))
                 return false;
-            if (!com.ms.vjsharp.lang.StringImpl.equals(this.getOversizeType(), (Object)value.getOversizeType()))
+            if (!com.ms.vjsharp.lang.StringImpl.equals(this.getOversizeType(), value.getOversizeType()))
                 return false;
             if (this.getOversizeLbs() != value.getOversizeLbs())
                 return false;

@@ -60,25 +60,25 @@ namespace com.priravik.rate.smartpost.Entities
 		{
 			// A null field in this object, or a null o, can throw here rather than returning
 			// false, depending on how StringImpl.equals handles null.
-			if (!com.ms.vjsharp.lang.StringImpl.equals(this.hubName, (object) o.hubName))
+			if (!com.ms.vjsharp.lang.StringImpl.equals(this.hubName, o.hubName))
 				return (false);
-			if (!com.ms.vjsharp.lang.StringImpl.equals(this.stateCode, (object) o.stateCode))
+			if (!com.ms.vjsharp.lang.StringImpl.equals(this.stateCode, o.stateCode))
 				return (false);
-			if (!com.ms.vjsharp.lang.StringImpl.equals(this.hubId, (object) o.hubId))
+			if (!com.ms.vjsharp.lang.StringImpl.equals(this.hubId, o.hubId))
 				return (false);
 			if (this.hubZip != o.hubZip)
 				return (false);
 			if (this.hubNumber != o.hubNumber)
 				return (false);
-			if (!com.ms.vjsharp.lang.StringImpl.equals(this.locationId, (object) o.locationId))
+			if (!com.ms.vjsharp.lang.StringImpl.equals(this.locationId, o.locationId))
 				return (false);
-			if (!com.ms.vjsharp.lang.StringImpl.equals(this.hubAbbreviation, (object) o.hubAbbreviation))
+			if (!com.ms.vjsharp.lang.StringImpl.equals(this.hubAbbreviation, o.hubAbbreviation))
 				return (false);
-			if (!com.ms.vjsharp.lang.StringImpl.equals(this.startDate, (object) o.startDate))
+			if (!com.ms.vjsharp.lang.StringImpl.equals(this.startDate, o.startDate))
 				return (false);
-			if (!com.ms.vjsharp.lang.StringImpl.equals(this.endDate, (object) o.endDate))
+			if (!com.ms.vjsharp.lang.StringImpl.equals(this.endDate, o.endDate))
 				return (false);
-			if (!com.ms.vjsharp.lang.StringImpl.equals(this.lastUpdate, (object) o.lastUpdate))
+			if (!com.ms.vjsharp.lang.StringImpl.equals(this.lastUpdate, o.lastUpdate))
 				return (false);
 			return (true);
 		}

@@ -25,7 +25,7 @@ namespace com.priravik.rate.smartpost.dao
         [JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         public static MinimumChargeDataComponent getInstance(DataAccessHelper dah)
         {
-            object obj = (object) MinimumChargeDataComponent.classLiteral;
+            object obj = MinimumChargeDataComponent.classLiteral;
             Monitor.Enter(obj);
             try
             {
@@ -102,7 +102,7 @@ namespace com.priravik.rate.smartpost.dao
         [JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         public static OversizeExceptionsDataComponent getInstance(DataAccessHelper dah)
         {
-            object obj = (object) OversizeExceptionsDataComponent.classLiteral;
+            object obj = OversizeExceptionsDataComponent.classLiteral;
             Monitor.Enter(obj);
             try
             {

@@ -34,7 +34,7 @@ namespace com.priravik.rate.express.rewrite.foreign
 				{
 					for(java.util.Iterator iter = surcharges.iterator(); iter.hasNext(); )
 					{
-						com.priravik.rate.service.@internal.Surcharge sc = (com.priravik.rate.service.@internal.Surcharge) ((System.Object) iter.next());
+						com.priravik.rate.service.@internal.Surcharge sc = (com.priravik.rate.service.@internal.Surcharge) iter.next();
 						// Only these surcharge codes feed the fuel base; any other code in the
 						// list is left out. Example: base 10000, discounts 1500, code 4 of 800
 						// gives a fuel base of 9300.
@@ -72,7 +72,7 @@ namespace com.priravik.rate.express.rewrite.foreign
 				{
 					for(java.util.Iterator iter = surcharges.iterator(); iter.hasNext(); )
 					{
-						com.priravik.rate.service.@internal.Surcharge sc = (com.priravik.rate.service.@internal.Surcharge) ((System.Object) iter.next());
+						com.priravik.rate.service.@internal.Surcharge sc = (com.priravik.rate.service.@internal.Surcharge) iter.next();
 						if(com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(intlRate.request.origin.countryCode, "US"))
 							switch(Text.parseInt(sc.code))
 							{
