@@ -1059,12 +1059,10 @@ namespace com.priravik.rate.ground.Entities
             // java.io.Serializable. Whether this call also requires a Cloneable marker depends on
             // ObjectImpl.clone, and none is declared here.
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object tempObject;
             // A shallow field-by-field copy. The strings are shared references, which is harmless
             // because strings are immutable, and the doubles are copied by value. The result is a
             // second independent rate set.
-            tempObject = base.MemberwiseClone();
-            return tempObject;
+            return base.MemberwiseClone();
         }
 
         /// <summary>
