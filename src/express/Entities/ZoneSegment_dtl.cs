@@ -132,31 +132,31 @@ namespace com.priravik.rate.express.Entities
 		/// </summary>
 		public override bool Equals(System.Object obj)
 		{
-			ZoneSegment_dtl obj1 = obj as ZoneSegment_dtl;
-			if (obj1 == null)
+			ZoneSegment_dtl other = obj as ZoneSegment_dtl;
+			if (other == null)
 				return false;
-			if (this.service != obj1.service)
+			if (this.service != other.service)
 				return false;
-			if (this.ratingType != obj1.ratingType)
+			if (this.ratingType != other.ratingType)
 				return false;
-			if (this.dimDivisorFactor != obj1.dimDivisorFactor)
+			if (this.dimDivisorFactor != other.dimDivisorFactor)
 				return false;
-			if (this.lessthanCCFootdimDivisorFactor != obj1.lessthanCCFootdimDivisorFactor)
+			if (this.lessthanCCFootdimDivisorFactor != other.lessthanCCFootdimDivisorFactor)
 				return false;
 			// Reference checks against null avoid a call on a null string before comparing text.
-			if ((System.Object) dimDivisorType != null && (System.Object) obj1.dimDivisorType != null)
+			if (dimDivisorType != null && other.dimDivisorType != null)
 			{
-				if (!com.ms.vjsharp.lang.StringImpl.equals(dimDivisorType, obj1.dimDivisorType))
+				if (!com.ms.vjsharp.lang.StringImpl.equals(dimDivisorType, other.dimDivisorType))
 					return false;
 			}
-			else if ((System.Object) dimDivisorType != null || (System.Object) obj1.dimDivisorType != null)
+			else if (dimDivisorType != null || other.dimDivisorType != null)
 				return false;
-			if ((System.Object) freightFlag != null && (System.Object) obj1.freightFlag != null)
+			if (freightFlag != null && other.freightFlag != null)
 			{
-				if (!com.ms.vjsharp.lang.StringImpl.equals(freightFlag, obj1.freightFlag))
+				if (!com.ms.vjsharp.lang.StringImpl.equals(freightFlag, other.freightFlag))
 					return false;
 			}
-			else if ((System.Object) freightFlag != null || (System.Object) obj1.freightFlag != null)
+			else if (freightFlag != null || other.freightFlag != null)
 				return false;
 			return true;
 		}
