@@ -130,7 +130,7 @@ public class Discount : java.io.Serializable
     [com.ms.vjsharp.cor.JavaFlags(4227077), com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     public virtual System.Object MemberwiseClone()
     {
-        com.ms.vjsharp.lang.ObjectImpl.clone((System.Object)this);
+        com.ms.vjsharp.lang.ObjectImpl.clone(this);
         return base.MemberwiseClone();
     }
 }

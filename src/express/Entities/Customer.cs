@@ -1025,13 +1025,13 @@ namespace com.priravik.rate.express.Entities
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual System.Object MemberwiseClone()
         {
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
-            return (object)base.MemberwiseClone();
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
+            return base.MemberwiseClone();
         }
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override System.String ToString()
         {
-            return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
 	} //End of class definition 'Customer'
 } //End of package definition 'com.priravik.rate.express.Entities'

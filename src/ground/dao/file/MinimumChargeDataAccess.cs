@@ -22,11 +22,11 @@ namespace com.priravik.rate.ground.dao.file
 			// from the cache and putting into it are not locked, so two threads may both load the
 			// same file.
 			System.String key = new java.lang.StringBuffer().append((System.String) (this.helper.getDataDirectory())).append("/").append((System.String) (accountNumber)).append("/minimum_charge").append("-").append((System.String) (countryCode)).append("-").append((System.String) (com.ms.vjsharp.lang.StringImpl.valueOf(serviceCode))).ToString();
-			com.priravik.rate.ground.Entities.MinimumChargeCollection list = (com.priravik.rate.ground.Entities.MinimumChargeCollection) (this.helper.getCache().@get((System.Object) key));
+			com.priravik.rate.ground.Entities.MinimumChargeCollection list = (com.priravik.rate.ground.Entities.MinimumChargeCollection) (this.helper.getCache().@get(key));
 			if (list == null)
 			{
 				list = this.fileload(key);
-				this.helper.getCache().put((System.Object) key, (System.Object) list);
+				this.helper.getCache().put(key, list);
 			}
 			return (list);
 		}
@@ -163,7 +163,7 @@ namespace com.priravik.rate.ground.dao.file
 				java.util.Iterator iterator = c.iterator();
 				while (iterator.hasNext())
 				{
-					com.priravik.rate.ground.Entities.MinimumCharge o = (com.priravik.rate.ground.Entities.MinimumCharge) (System.Object) (iterator.next());
+					com.priravik.rate.ground.Entities.MinimumCharge o = (com.priravik.rate.ground.Entities.MinimumCharge) (iterator.next());
 					java.lang.StringBuffer line = new java.lang.StringBuffer();
 					line.append((System.String) (this.safeString((System.String) (o.getAccountNumber()))));
 					line.append("~").append((System.String) (this.safeString((System.String) (o.getUnitOfMeasure()))));
@@ -233,7 +233,7 @@ namespace com.priravik.rate.ground.dao.file
 				java.util.Iterator iterator = c.iterator();
 				while (iterator.hasNext())
 				{
-					com.priravik.rate.ground.Entities.MinimumCharge o = (com.priravik.rate.ground.Entities.MinimumCharge) (System.Object) (iterator.next());
+					com.priravik.rate.ground.Entities.MinimumCharge o = (com.priravik.rate.ground.Entities.MinimumCharge) (iterator.next());
 					data.writeLong((long) this.encodeBooleans(o));
 					data.writeUTF((System.String) (this.safeString((System.String) (o.getAccountNumber()))));
 					data.writeUTF((System.String) (this.safeString((System.String) (o.getUnitOfMeasure()))));
@@ -253,7 +253,7 @@ namespace com.priravik.rate.ground.dao.file
 			{
 				// A zip stream is left open so the caller can add further entries; the class name
 				// is compared as a string.
-				if (data != null && !com.ms.vjsharp.lang.StringImpl.equals(com.ms.vjsharp.lang.ObjectImpl.getClass((System.Object) os).getName(), (object) "java.util.zip.ZipOutputStream"))
+				if (data != null && !com.ms.vjsharp.lang.StringImpl.equals(com.ms.vjsharp.lang.ObjectImpl.getClass(os).getName(), "java.util.zip.ZipOutputStream"))
 				{
 					try
 					{
