@@ -64,18 +64,18 @@ namespace com.priravik.rate.ground.dao.file {
 						loadBinary(filename);
 				}
 			}
-			BufferedReader in_Renamed = null;
+			BufferedReader input = null;
 			try {
-				in_Renamed = new BufferedReader(new FileReader(filename));
+				input = new BufferedReader(new FileReader(filename));
 				System.String[] columns = null;
 				// The first line is the column header; values are looked up by column name, so
 				// column order in the file may vary.
-				System.String line = in_Renamed.readLine();
+				System.String line = input.readLine();
 				columns = com.priravik.rate.util.Text.split(line, '~');
 				// ready() stops early if the stream reports no buffered data yet; each later line
 				// is one fuel record.
-				while (in_Renamed.ready()) {
-					line = in_Renamed.readLine();
+				while (input.ready()) {
+					line = input.readLine();
 					System.String[] values =
 						com.priravik.rate.util.Text.split(line, '~');
 					fuel =
@@ -99,8 +99,8 @@ namespace com.priravik.rate.ground.dao.file {
 					208, "Unable to access Ground data", e);
 			} finally {
 				try {
-					if (in_Renamed != null)
-						in_Renamed.close();
+					if (input != null)
+						input.close();
 				} catch (java.io.IOException) {
 				}
 			}
@@ -126,8 +126,8 @@ namespace com.priravik.rate.ground.dao.file {
 		public new virtual void
 			save(com.priravik.rate.ground.Entities.GroundListFuelCollection
 			theCollection, System.String filename, java.util.zip.ZipOutputStream
-			out_Renamed) {
-			this.saveBinary(theCollection, out_Renamed);
+			output) {
+			this.saveBinary(theCollection, output);
 		}
 
 		[JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
@@ -143,13 +143,13 @@ namespace com.priravik.rate.ground.dao.file {
 				}
 				return;
 			}
-			PrintStream out_Renamed = null;
+			PrintStream output = null;
 			try {
 				if (!StringImpl.endsWith(StringImpl.toLowerCase(filename), ".txt"))
 					filename = filename + ".txt";
-				out_Renamed =
+				output =
 					new PrintStream(new FileOutputStream(filename));
-				out_Renamed.println(
+				output.println(
 					"operating_company_cd~start_dt~end_dt~fuel_pct");
 				Iterator it = theCollection.iterator();
 				System.String line = "";
@@ -164,7 +164,7 @@ namespace com.priravik.rate.ground.dao.file {
 					line = line + "~" + this.safeString(fuel.getEndDate());
 					line = line + "~" + StringImpl.valueOf(
 						fuel.getFuelPercent());
-					out_Renamed.println(line);
+					output.println(line);
 					line = "";
 				}
 			} catch (IOException e) {
@@ -172,7 +172,7 @@ namespace com.priravik.rate.ground.dao.file {
 					com.priravik.rate.RatingException(
 					208, "Unable to access Ground data", e);
 			} finally {
-				if (out_Renamed != null) out_Renamed.close();
+				if (output != null) output.close();
 			}
 		}
 
@@ -198,9 +198,9 @@ namespace com.priravik.rate.ground.dao.file {
 				if (!StringImpl.endsWith(StringImpl.toLowerCase(filename), ".txt"))
 					filename = filename + ".txt";
 				filename = filename + ".bin";
-				BufferedOutputStream out_Renamed =
+				BufferedOutputStream output =
 					new BufferedOutputStream(new FileOutputStream(filename));
-				saveBinary(theCollection, out_Renamed);
+				saveBinary(theCollection, output);
 			} catch (IOException e) {
 				throw new
 					com.priravik.rate.RatingException(
@@ -213,27 +213,27 @@ namespace com.priravik.rate.ground.dao.file {
 			saveBinary(
 			com.priravik.rate.ground.Entities.GroundListFuelCollection
 			theCollection, OutputStream os) {
-			DataOutputStream out_Renamed = null;
+			DataOutputStream output = null;
 			try {
-				out_Renamed = new DataOutputStream(os);
+				output = new DataOutputStream(os);
 				// The header lists column type codes that loadBinary reads back; record fields
 				// must be written in this same order.
-				out_Renamed.writeUTF("02,04,04,04,01");
+				output.writeUTF("02,04,04,04,01");
 				// Record count written as a long; loadBinary reads it with readLong.
-				out_Renamed.writeLong(theCollection.size());
+				output.writeLong(theCollection.size());
 				Iterator it = theCollection.iterator();
 				while (it.hasNext()) {
 					com.priravik.rate.ground.Entities.GroundListFuel fuel =
 						(com.priravik.rate.ground.Entities.GroundListFuel)
 						it.next();
-					out_Renamed.writeLong(encodeBooleans(fuel));
-					out_Renamed.writeUTF(safeString(
+					output.writeLong(encodeBooleans(fuel));
+					output.writeUTF(safeString(
 						fuel.getOperatingCompany()));
-					out_Renamed.writeUTF(safeString(
+					output.writeUTF(safeString(
 						fuel.getStartDate()));
-					out_Renamed.writeUTF(safeString(
+					output.writeUTF(safeString(
 						fuel.getEndDate()));
-					out_Renamed.writeInt(fuel.getFuelPercent());
+					output.writeInt(fuel.getFuelPercent());
 				}
 			} catch (java.io.IOException e) {
 				throw new
@@ -242,11 +242,11 @@ namespace com.priravik.rate.ground.dao.file {
 			} finally {
 				// A ZipOutputStream is left open so the caller can add more entries; every other
 				// stream is closed here.
-				if (out_Renamed != null && !StringImpl.equals(
+				if (output != null && !StringImpl.equals(
 					ObjectImpl.getClass(os).getName(),
 					"java.util.zip.ZipOutputStream")) {
 					try {
-						out_Renamed.close();
+						output.close();
 					} catch (java.io.IOException) {
 					}
 				}
@@ -258,52 +258,52 @@ namespace com.priravik.rate.ground.dao.file {
 			loadBinary(System.String filename) {
 			com.priravik.rate.ground.Entities.GroundListFuelCollection retVal =
 				new com.priravik.rate.ground.Entities.GroundListFuelCollection();
-			DataInputStream in_Renamed = null;
+			DataInputStream input = null;
 			try {
 				if (!StringImpl.endsWith(StringImpl.toLowerCase(filename), ".txt"))
 					filename = filename + ".txt";
 				filename = filename + ".bin";
-				in_Renamed = new DataInputStream(new BufferedInputStream(
+				input = new DataInputStream(new BufferedInputStream(
 					new FileInputStream(filename)));
 				// Parses the type header; with this writer's header there are five codes and no
 				// extra columns.
 				System.String[] columns =
-					com.priravik.rate.util.Text.split(in_Renamed.readUTF(), ',');
+					com.priravik.rate.util.Text.split(input.readUTF(), ',');
 				int numCols = columns.Length;
 				int[] types = new int[numCols];
 				for (int i = 0; i < numCols; i++)
 					types[i] = com.priravik.rate.util.Text.parseInt(columns[i]);
-				long num = in_Renamed.readLong();
+				long num = input.readLong();
 				for (long n = 0; n < num; n++) {
 					com.priravik.rate.ground.Entities.GroundListFuel fuel =
 						new com.priravik.rate.ground.Entities.GroundListFuel();
-					decodeBooleans(in_Renamed.readLong(), fuel);
-					fuel.setOperatingCompany(in_Renamed.readUTF());
-					fuel.setStartDate(in_Renamed.readUTF());
-					fuel.setEndDate(in_Renamed.readUTF());
-					fuel.setFuelPercent(in_Renamed.readInt());
+					decodeBooleans(input.readLong(), fuel);
+					fuel.setOperatingCompany(input.readUTF());
+					fuel.setStartDate(input.readUTF());
+					fuel.setEndDate(input.readUTF());
+					fuel.setFuelPercent(input.readInt());
 					// Skips any columns past the four known fields by their type code, so the
 					// layout can grow without breaking this reader.
 					for (int column = 5; column < numCols; column++) {
 						switch (types[column]) {
 							case 0:
-								in_Renamed.readShort();
+								input.readShort();
 								break;
 
 							case 1:
-								in_Renamed.readInt();
+								input.readInt();
 								break;
 
 							case 2:
-								in_Renamed.readLong();
+								input.readLong();
 								break;
 
 							case 3:
-								in_Renamed.readDouble();
+								input.readDouble();
 								break;
 
 							case 4:
-								in_Renamed.readUTF();
+								input.readUTF();
 								break;
 						}
 					}
@@ -314,9 +314,9 @@ namespace com.priravik.rate.ground.dao.file {
 					com.priravik.rate.RatingException(
 					208, "Unable to access Ground data", e);
 			} finally {
-				if (in_Renamed != null) {
+				if (input != null) {
 					try {
-						in_Renamed.close();
+						input.close();
 					} catch (java.io.IOException) {
 					}
 				}
