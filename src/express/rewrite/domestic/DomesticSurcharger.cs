@@ -61,32 +61,32 @@ namespace com.priravik.rate.express.rewrite.domestic
 			/// </summary>
 			public virtual com.priravik.rate.service.@internal.Surcharge add(int code, long amount, int tier, bool resi)
 			{
-				string text = "" + code;
-				object obj = null;
+				string codeText = "" + code;
+				object newSurcharge = null;
 				if (tier > 0) 
 				{
 					com.priravik.rate.service.@internal.DasSurcharge dasSurcharge = new com.priravik.rate.service.@internal.DasSurcharge();
 					dasSurcharge.tier = tier;
-					dasSurcharge.code = text;
+					dasSurcharge.code = codeText;
 					dasSurcharge.amount = amount;
 					dasSurcharge.residential = resi;
-					obj = dasSurcharge;
+					newSurcharge = dasSurcharge;
 				}
 				else 
 				{
 					com.priravik.rate.service.@internal.Surcharge surcharge = new com.priravik.rate.service.@internal.Surcharge();
-					surcharge.code = text;
+					surcharge.code = codeText;
 					surcharge.amount = amount;
-					obj = surcharge;
+					newSurcharge = surcharge;
 				}
 				if (shipmentSurchargeMode) 
 				{
-					if (!shipmentSurcharges.containsKey(text))
-						shipmentSurcharges.put(text, obj);
+					if (!shipmentSurcharges.containsKey(codeText))
+						shipmentSurcharges.put(codeText, newSurcharge);
 				}
 				else 
-					packageSurcharges.add(obj);
-				return (com.priravik.rate.service.@internal.Surcharge)obj;
+					packageSurcharges.add(newSurcharge);
+				return (com.priravik.rate.service.@internal.Surcharge)newSurcharge;
 			}
 
 			/// <summary>
@@ -207,17 +207,17 @@ namespace com.priravik.rate.express.rewrite.domestic
 		/// </summary>
 		private long getProductLevelSurchargeWaiver(com.priravik.rate.express.Entities.Surcharge_dtl dtl, int surChrgCode)
 		{
-			long num = 0L;
-			long[] array = null;
+			long waiverPercent = 0L;
+			long[] productWaiverPercents = null;
 			if (dtl is com.priravik.rate.express.Entities.Surcharge_AKHI)
-				array = ((com.priravik.rate.express.Entities.Surcharge_AKHI)(object)dtl).getProductWaiverPercent();
+				productWaiverPercents = ((com.priravik.rate.express.Entities.Surcharge_AKHI)(object)dtl).getProductWaiverPercent();
 			else if (dtl is com.priravik.rate.express.Entities.Surcharge_InsidePickupAndDelivery_IDGADG)
-				array = ((com.priravik.rate.express.Entities.Surcharge_InsidePickupAndDelivery_IDGADG)(object)dtl).getProductWaiverPercent();
+				productWaiverPercents = ((com.priravik.rate.express.Entities.Surcharge_InsidePickupAndDelivery_IDGADG)(object)dtl).getProductWaiverPercent();
 			else if (dtl is com.priravik.rate.express.Entities.Surcharge_DecVal)
-				array = ((com.priravik.rate.express.Entities.Surcharge_DecVal)(object)dtl).getProductWaiverPercent();
+				productWaiverPercents = ((com.priravik.rate.express.Entities.Surcharge_DecVal)(object)dtl).getProductWaiverPercent();
 			else
-				array = dtl.getProductWaiverPercent();
-			if (array == null || dr.rs.internalServiceCode >= array.Length || (num = array[dr.rs.internalServiceCode]) == 0L)
+				productWaiverPercents = dtl.getProductWaiverPercent();
+			if (productWaiverPercents == null || dr.rs.internalServiceCode >= productWaiverPercents.Length || (waiverPercent = productWaiverPercents[dr.rs.internalServiceCode]) == 0L)
 			{
 				switch (surChrgCode)
 				{
@@ -226,34 +226,34 @@ namespace com.priravik.rate.express.rewrite.domestic
 					case 3:
 						break;
 					default:
-						num = dtl.getDiscountWaiverPercent();
-						if (num == 0L)
-							num = 10000L;
+						waiverPercent = dtl.getDiscountWaiverPercent();
+						if (waiverPercent == 0L)
+							waiverPercent = 10000L;
 						break;
 				}
 			}
-			if (num == 1L)
-				num = 0L;
-			return num;
+			if (waiverPercent == 1L)
+				waiverPercent = 0L;
+			return waiverPercent;
 		}
 
 		private long getSurchargeAmount(InternalPackageRate pr, int code)
 		{
-			long num = 0L;
+			long billingWeight = 0L;
 			if (pr != null)
-				num = pr.billingWeight.amount;
-			return getSurchargeAmount(pr, code, num);
+				billingWeight = pr.billingWeight.amount;
+			return getSurchargeAmount(pr, code, billingWeight);
 		}
 		private long getTieredSurchargeAmount(int code, int tier) 
 		{
 			com.priravik.rate.express.Entities.Surcharge_dtl surcharge_dtl = surchargeTable.getDetailRecords().getSurchargeInfo(code, tier);
-			long num = 0L;
+			long surchargeAmount = 0L;
 			if (surcharge_dtl != null) 
 			{
-				num = surcharge_dtl.getSurchargeAmount();
-				num = num * getProductLevelSurchargeWaiver(surcharge_dtl, surcharge_dtl.getSurchargeCode()) / 10000L;
+				surchargeAmount = surcharge_dtl.getSurchargeAmount();
+				surchargeAmount = surchargeAmount * getProductLevelSurchargeWaiver(surcharge_dtl, surcharge_dtl.getSurchargeCode()) / 10000L;
 			}
-			return num;
+			return surchargeAmount;
 		}
 		/// <summary>
 		/// Returns the table amount after waiver for the given row, or 0 when the row is absent.
@@ -262,12 +262,12 @@ namespace com.priravik.rate.express.rewrite.domestic
 		/// </summary>
 		private long getSurchargeAmount(InternalPackageRate pr, int code, long shipmentWeight)
 		{
-			long num = 0L;
+			long defaultAmount = 0L;
 			com.priravik.rate.express.Entities.Surcharge_dtl surcharge_dtl = surchargeTable.getDetailRecords().getSurchargeInfo(code);
 			if (surcharge_dtl != null)
 			{
-				long num2 = 0L;
-				long num3 = 0L;
+				long surchargeAmount = 0L;
+				long perWeightAmount = 0L;
 				int surchargeCode = surcharge_dtl.getSurchargeCode();
 				switch (surchargeCode)
 				{
@@ -276,30 +276,30 @@ namespace com.priravik.rate.express.rewrite.domestic
 					case 38:
 					case 39:
 					{
-						bool flag = false;
+						bool isFreightRate = false;
 						if (isFreight)
-							flag = true;
-						long num4 = 0L;
+							isFreightRate = true;
+						long weightUnits = 0L;
 						// Both branches divide the same way. Weight is counted in whole units of
 						// 100, so 250 becomes 2.
-						if (flag)
-							num4 = shipmentWeight / 100L;
+						if (isFreightRate)
+							weightUnits = shipmentWeight / 100L;
 						else
-							num4 = shipmentWeight / 100L;
+							weightUnits = shipmentWeight / 100L;
 						com.priravik.rate.express.Entities.Surcharge_AKHI surcharge_AKHI = (com.priravik.rate.express.Entities.Surcharge_AKHI)surcharge_dtl;
 						// The rural or metro per-weight rate is chosen by isHIAKRural, which is
 						// set only to false in the code shown.
 						if (isHIAKRural)
-							num3 = surcharge_AKHI.getPerPoundRuralCharge();
+							perWeightAmount = surcharge_AKHI.getPerPoundRuralCharge();
 						else
-							num3 = surcharge_AKHI.getPerPoundMetroCharge();
+							perWeightAmount = surcharge_AKHI.getPerPoundMetroCharge();
 						long productLevelSurchargeWaiver = getProductLevelSurchargeWaiver(surcharge_AKHI, surchargeCode);
-						num3 *= num4;
-						num3 = num3 * productLevelSurchargeWaiver / 10000L;
-						num2 = surcharge_AKHI.getSurchargeAmount();
-						num2 = num2 * productLevelSurchargeWaiver / 10000L;
-						if (num3 > num2)
-							num2 = num3;
+						perWeightAmount *= weightUnits;
+						perWeightAmount = perWeightAmount * productLevelSurchargeWaiver / 10000L;
+						surchargeAmount = surcharge_AKHI.getSurchargeAmount();
+						surchargeAmount = surchargeAmount * productLevelSurchargeWaiver / 10000L;
+						if (perWeightAmount > surchargeAmount)
+							surchargeAmount = perWeightAmount;
 						break;
 					}
 					case 34:
@@ -307,46 +307,46 @@ namespace com.priravik.rate.express.rewrite.domestic
 					{
 						com.priravik.rate.express.Entities.Surcharge_InsidePickupAndDelivery_IDGADG surcharge_InsidePickupAndDelivery_IDGADG = null;
 						surcharge_InsidePickupAndDelivery_IDGADG = (com.priravik.rate.express.Entities.Surcharge_InsidePickupAndDelivery_IDGADG)surcharge_dtl;
-						num2 = surcharge_InsidePickupAndDelivery_IDGADG.getSurchargeAmount();
-						long productLevelSurchargeWaiver2 = getProductLevelSurchargeWaiver(surcharge_InsidePickupAndDelivery_IDGADG, surchargeCode);
-						num2 = num2 * productLevelSurchargeWaiver2 / 10000L;
-						num3 = surcharge_InsidePickupAndDelivery_IDGADG.getPerPoundCharge();
-						num3 = num3 * productLevelSurchargeWaiver2 / 10000L;
+						surchargeAmount = surcharge_InsidePickupAndDelivery_IDGADG.getSurchargeAmount();
+						long productLevelSurchargeWaiver = getProductLevelSurchargeWaiver(surcharge_InsidePickupAndDelivery_IDGADG, surchargeCode);
+						surchargeAmount = surchargeAmount * productLevelSurchargeWaiver / 10000L;
+						perWeightAmount = surcharge_InsidePickupAndDelivery_IDGADG.getPerPoundCharge();
+						perWeightAmount = perWeightAmount * productLevelSurchargeWaiver / 10000L;
 						// Rounds the waived per-weight rate up to whole units before it is
 						// multiplied by weight. For example, 250 becomes 3, and at billing weight
 						// 1500 that gives 3 × 1500 / 100 = 45.
-						num3 = (num3 + 99) / 100;
+						perWeightAmount = (perWeightAmount + 99) / 100;
 						// This needs a non-null pr. The add helpers that pass null must not reach
 						// rows 11, 14, 34 or 35.
-						num3 = num3 * pr.billingWeight.amount / 100L;
-						if (num3 > num2)
-							num2 = num3;
+						perWeightAmount = perWeightAmount * pr.billingWeight.amount / 100L;
+						if (perWeightAmount > surchargeAmount)
+							surchargeAmount = perWeightAmount;
 						break;
 					}
 					case 11:
 					case 14:
 					{
-						com.priravik.rate.express.Entities.Surcharge_InsidePickupAndDelivery_IDGADG surcharge_InsidePickupAndDelivery_IDGADG2 = null;
-						surcharge_InsidePickupAndDelivery_IDGADG2 = (com.priravik.rate.express.Entities.Surcharge_InsidePickupAndDelivery_IDGADG)surcharge_dtl;
-						long productLevelSurchargeWaiver3 = getProductLevelSurchargeWaiver(surcharge_InsidePickupAndDelivery_IDGADG2, surchargeCode);
-						num2 = surcharge_InsidePickupAndDelivery_IDGADG2.getSurchargeAmount();
-						num2 = num2 * productLevelSurchargeWaiver3 / 10000L;
-						num3 = surcharge_InsidePickupAndDelivery_IDGADG2.getPerPoundCharge();
-						num3 = num3 * productLevelSurchargeWaiver3 / 10000L;
-						num3 = (num3 + 99) / 100;
-						num3 = num3 * pr.billingWeight.amount / 100L;
-						if (num3 > num2)
-							num2 = num3;
+						com.priravik.rate.express.Entities.Surcharge_InsidePickupAndDelivery_IDGADG surcharge_InsidePickupAndDelivery_IDGADG = null;
+						surcharge_InsidePickupAndDelivery_IDGADG = (com.priravik.rate.express.Entities.Surcharge_InsidePickupAndDelivery_IDGADG)surcharge_dtl;
+						long productLevelSurchargeWaiver = getProductLevelSurchargeWaiver(surcharge_InsidePickupAndDelivery_IDGADG, surchargeCode);
+						surchargeAmount = surcharge_InsidePickupAndDelivery_IDGADG.getSurchargeAmount();
+						surchargeAmount = surchargeAmount * productLevelSurchargeWaiver / 10000L;
+						perWeightAmount = surcharge_InsidePickupAndDelivery_IDGADG.getPerPoundCharge();
+						perWeightAmount = perWeightAmount * productLevelSurchargeWaiver / 10000L;
+						perWeightAmount = (perWeightAmount + 99) / 100;
+						perWeightAmount = perWeightAmount * pr.billingWeight.amount / 100L;
+						if (perWeightAmount > surchargeAmount)
+							surchargeAmount = perWeightAmount;
 						break;
 					}
 					default:
-						num2 = surcharge_dtl.getSurchargeAmount();
-						num2 = num2 * getProductLevelSurchargeWaiver(surcharge_dtl, surchargeCode) / 10000L;
+						surchargeAmount = surcharge_dtl.getSurchargeAmount();
+						surchargeAmount = surchargeAmount * getProductLevelSurchargeWaiver(surcharge_dtl, surchargeCode) / 10000L;
 						break;
 				}
-				return num2;
+				return surchargeAmount;
 			}
-			return num;
+			return defaultAmount;
 		}
 
 		/// <summary>
@@ -361,54 +361,54 @@ namespace com.priravik.rate.express.rewrite.domestic
 			surcharge.code = "2";
 			surcharge.amount = 0L;
 			surcharge.description = "Decl. Value Surcharge";
-			long num = 0L;
+			long chargeAmount = 0L;
 			if (declaredAmount > 0)
 			{
-				int num2 = 0;
+				int decValRow = 0;
 				if (dr.rs.internalServiceCode == 11 || dr.rs.internalServiceCode == 12 || dr.rs.internalServiceCode == 17)
-					num2 = 3;
+					decValRow = 3;
 				else
-					num2 = 2;
-				com.priravik.rate.express.Entities.Surcharge_DecVal surcharge_DecVal = (com.priravik.rate.express.Entities.Surcharge_DecVal)(object)surchargeTable.getDetailRecords().getSurchargeInfo(num2);
+					decValRow = 2;
+				com.priravik.rate.express.Entities.Surcharge_DecVal surcharge_DecVal = (com.priravik.rate.express.Entities.Surcharge_DecVal)(object)surchargeTable.getDetailRecords().getSurchargeInfo(decValRow);
 				if (surcharge_DecVal == null)
 					return surcharge;
-				bool flag = false;
-				long[] array = surcharge_DecVal.getProductWaiverPercent();
-				long num3 = 0L;
-				if (array != null && array.Length > dr.rs.internalServiceCode)
+				bool chargeTurnedOff = false;
+				long[] productWaiverPercents = surcharge_DecVal.getProductWaiverPercent();
+				long productWaiverPercent = 0L;
+				if (productWaiverPercents != null && productWaiverPercents.Length > dr.rs.internalServiceCode)
 				{
 					// A product entry of 1 turns the charge off completely for this service.
-					if (array[dr.rs.internalServiceCode] == 1)
+					if (productWaiverPercents[dr.rs.internalServiceCode] == 1)
 					
-						flag = true;
+						chargeTurnedOff = true;
 					
 					else
 					
-						num3 = array[dr.rs.internalServiceCode];
+						productWaiverPercent = productWaiverPercents[dr.rs.internalServiceCode];
 					
 				}
-				if (!flag)
+				if (!chargeTurnedOff)
 				{
 					long minDecValAmount = surcharge_DecVal.getMinDecValAmount();
 					long maxDecValAmount = surcharge_DecVal.getMaxDecValAmount();
-					long num4 = num3;
-					if (num4 == 0L)
+					long waiverPercent = productWaiverPercent;
+					if (waiverPercent == 0L)
 					{
-						num4 = surcharge_DecVal.getDiscountWaiverPercent();
-						if (num4 == 1L)
+						waiverPercent = surcharge_DecVal.getDiscountWaiverPercent();
+						if (waiverPercent == 1L)
 							return surcharge;
 					}
-					long num5 = surcharge_DecVal.getMinDecValCharge();
-					if (num4 == 10000L)
+					long minCharge = surcharge_DecVal.getMinDecValCharge();
+					if (waiverPercent == 10000L)
 						declaredValueRateType = 'S';
 					else
 						declaredValueRateType = 'P';
 					// Between min and max, the minimum charge is scaled by the waiver and rounded
 					// half up. Above max, the minimum no longer applies.
 					if (declaredAmount > minDecValAmount && declaredAmount < maxDecValAmount)
-						num5 = (num4 * num5 + 5000) / 10000L;
+						minCharge = (waiverPercent * minCharge + 5000) / 10000L;
 					else if (declaredAmount > maxDecValAmount)
-						num5 = 0L;
+						minCharge = 0L;
 					// At or below minDecValAmount no charge is made at all, so the minimum charge
 					// does not apply there either.
 					if (declaredAmount > minDecValAmount)
@@ -417,13 +417,13 @@ namespace com.priravik.rate.express.rewrite.domestic
 						// per-block rate is applied. For example, 25000 becomes 34900 / 10000 = 3
 						// blocks.
 						declaredAmount += 9900L;
-						int num6 = (int)(declaredAmount / 10000L);
-						num = num6 * surcharge_DecVal.getDecValChgPerHundred();
-						num = (num4 * num + 5000) / 10000L;
-						if (num < num5)
-							num = num5;
+						int blockCount = (int)(declaredAmount / 10000L);
+						chargeAmount = blockCount * surcharge_DecVal.getDecValChgPerHundred();
+						chargeAmount = (waiverPercent * chargeAmount + 5000) / 10000L;
+						if (chargeAmount < minCharge)
+							chargeAmount = minCharge;
 					}
-					surcharge.amount = num;
+					surcharge.amount = chargeAmount;
 				}
 			}
 			return surcharge;
@@ -442,9 +442,9 @@ namespace com.priravik.rate.express.rewrite.domestic
 		/// </summary>
 		public virtual com.priravik.rate.service.@internal.Surcharge getFuelSurcharge(java.util.ArrayList surcharges, long freightAmount, long billingWeight)
 		{
-			long num = 0L;
-			long num2 = 0L;
-			long num3 = 0L;
+			long minBillingWeight = 0L;
+			long effectiveFuelPercent = 0L;
+			long tableFuelPercent = 0L;
 			com.priravik.rate.service.@internal.Surcharge surcharge = new com.priravik.rate.service.@internal.Surcharge();
 			surcharge.code = "" + 24;
 			surcharge.amount = 0L;
@@ -453,72 +453,72 @@ namespace com.priravik.rate.express.rewrite.domestic
 			// package.
 			dr.rs.fuelPercent = 0L;
 			if (dr.request.origin.isPuertoRico())
-				num3 = fuelTable.getNonFixedPct("PR", 'D');
+				tableFuelPercent = fuelTable.getNonFixedPct("PR", 'D');
 			else
-				num3 = fuelTable.getNonFixedPct("US", 'D');
-			logger.debug(" Fuel Percentage from Fuel Table " + num3);
+				tableFuelPercent = fuelTable.getNonFixedPct("US", 'D');
+			logger.debug(" Fuel Percentage from Fuel Table " + tableFuelPercent);
 			// A zero percentage returns straight away with amount 0, and the fixed-fuel flag is
 			// cleared.
-			if (num3 == 0L)
+			if (tableFuelPercent == 0L)
 			{
 				dr.rs.fixedFuelIndicator = false;
 				return surcharge;
 			}
 			com.priravik.rate.express.Entities.Surcharge_Fuel surcharge_Fuel = (com.priravik.rate.express.Entities.Surcharge_Fuel)(object)surchargeTable.getDetailRecords().getSurchargeInfo(24);
-			long[] array = surcharge_Fuel.getProductWaiverPercent();
-			long num4 = 0L;
+			long[] productWaiverPercents = surcharge_Fuel.getProductWaiverPercent();
+			long waiverPercent = 0L;
 			// This waiver array is indexed by service code minus one, whereas
 			// getProductLevelSurchargeWaiver indexes by the service code itself.
-			if (array == null || array.Length <= dr.rs.internalServiceCode - 1)
-				num4 = 0L;
+			if (productWaiverPercents == null || productWaiverPercents.Length <= dr.rs.internalServiceCode - 1)
+				waiverPercent = 0L;
 			else
-				num4 = array[dr.rs.internalServiceCode - 1];
-			if (num4 == 0L)
+				waiverPercent = productWaiverPercents[dr.rs.internalServiceCode - 1];
+			if (waiverPercent == 0L)
 			{
-				num4 = surcharge_Fuel.getDiscountWaiverPercent();
-				if (num4 == 0L)
-					num4 = 10000L;
+				waiverPercent = surcharge_Fuel.getDiscountWaiverPercent();
+				if (waiverPercent == 0L)
+					waiverPercent = 10000L;
 			}
 			// A stored waiver of 1 is turned into 0, so no fuel charge is applied.
-			if (num4 == 1L)
-				num4 = 0L;
+			if (waiverPercent == 1L)
+				waiverPercent = 0L;
 			// A non-zero flat amount in the surcharge table replaces the fuel-table percentage and
 			// marks the rate as fixed fuel.
 			if (surcharge_Fuel.getSurchargeAmount() != 0)
 			{
-				num2 = surcharge_Fuel.getSurchargeAmount();
+				effectiveFuelPercent = surcharge_Fuel.getSurchargeAmount();
 				dr.rs.fixedFuelIndicator = true;
 			}
 			else
 			{
-				num2 = num3;
+				effectiveFuelPercent = tableFuelPercent;
 				dr.rs.fixedFuelIndicator = false;
 			}
-			dr.rs.fuelPercent = num2;
+			dr.rs.fuelPercent = effectiveFuelPercent;
 
-			long num5 = freightAmount;
+			long fuelBase = freightAmount;
 			if (surcharges != null)
 			{
 				for (int i = 0; i < surcharges.size(); i++)
 				{
-					long num6 = 0L;
-					string text = null;
-					object obj = surcharges.get(i);
-					if (typeof(com.priravik.rate.service.@internal.DasSurcharge).IsInstanceOfType(obj))
+					long surchargeAmount = 0L;
+					string surchargeCode = null;
+					object listedSurcharge = surcharges.get(i);
+					if (typeof(com.priravik.rate.service.@internal.DasSurcharge).IsInstanceOfType(listedSurcharge))
 					{
-						num6 = ((com.priravik.rate.service.@internal.DasSurcharge)obj).amount;
+						surchargeAmount = ((com.priravik.rate.service.@internal.DasSurcharge)listedSurcharge).amount;
 
-						text = ((com.priravik.rate.service.@internal.DasSurcharge)obj).code;
+						surchargeCode = ((com.priravik.rate.service.@internal.DasSurcharge)listedSurcharge).code;
 
 					}
 					else
 					{
-						num6 = ((com.priravik.rate.service.@internal.Surcharge)obj).amount;
+						surchargeAmount = ((com.priravik.rate.service.@internal.Surcharge)listedSurcharge).amount;
 
-						text = ((com.priravik.rate.service.@internal.Surcharge)obj).code;
+						surchargeCode = ((com.priravik.rate.service.@internal.Surcharge)listedSurcharge).code;
 
 					}
-					switch (com.priravik.rate.util.Text.parseInt(text))
+					switch (com.priravik.rate.util.Text.parseInt(surchargeCode))
 					{
 						case 4:
 						case 5:
@@ -536,23 +536,23 @@ namespace com.priravik.rate.express.rewrite.domestic
 						case 27:
 						case 30:
 						case 53:
-							num5 += num6;
+							fuelBase += surchargeAmount;
 							break;
 					}
 				}
 			}
 			// No fuel is charged for zero billing weight, a zero percentage or a zero waiver.
-			if (billingWeight > num && num2 != 0L && num4 != 0L)
+			if (billingWeight > minBillingWeight && effectiveFuelPercent != 0L && waiverPercent != 0L)
 			{
 				// percent × base × waiver is divided by 10^8 and rounded half up. For example,
 				// 1000 × 5000 × 10000 = 5×10^10, which gives 500.
-				long num7 = num2 * num5;
-				num7 *= num4;
-				long num8 = num7 / 100000000;
-				long num9 = num7 % 100000000;
-				if (num9 >= 50000000)
-					num8++;
-				surcharge.amount = (int)num8;
+				long scaledProduct = effectiveFuelPercent * fuelBase;
+				scaledProduct *= waiverPercent;
+				long fuelAmount = scaledProduct / 100000000;
+				long remainder = scaledProduct % 100000000;
+				if (remainder >= 50000000)
+					fuelAmount++;
+				surcharge.amount = (int)fuelAmount;
 			}
 			else
 			
@@ -601,14 +601,14 @@ namespace com.priravik.rate.express.rewrite.domestic
 		/// </summary>
 		public virtual void applySurcharges(com.priravik.rate.express.rewrite.InternalPackageRate[] ipr, java.util.Hashtable shipmentSurcharges)
 		{
-			long num = 0L;
+			long totalBillingWeight = 0L;
 			for (int i = 0; i < ipr.Length; i++)
 			{
-				num += ipr[i].billingWeight.amount;
+				totalBillingWeight += ipr[i].billingWeight.amount;
 			}
 			for (int j = 0; j < ipr.Length; j++)
 			{
-				applySurcharges(ipr[j], shipmentSurcharges, false, false, num);
+				applySurcharges(ipr[j], shipmentSurcharges, false, false, totalBillingWeight);
 			}
 		}
 
@@ -632,12 +632,12 @@ namespace com.priravik.rate.express.rewrite.domestic
 				pr.surcharges = new com.priravik.rate.service.@internal.Surcharge[0];
 			}
 			int odaCode = DomesticRater.getODACode(pr.up.specialServices);
-			int num = DomesticRater.getOPACode(pr.up.specialServices);
-			bool flag = false;
+			int opaCode = DomesticRater.getOPACode(pr.up.specialServices);
+			bool additionalHandlingApplied = false;
 			for (int i = 0; i < pr.up.specialServices.Length; i++)
 			{
-				int num2 = com.priravik.rate.util.Text.parseInt(pr.up.specialServices[i]);
-				switch (num2)
+				int serviceCode = com.priravik.rate.util.Text.parseInt(pr.up.specialServices[i]);
+				switch (serviceCode)
 				{
 					case 15:
 						applyPriorityAlert(dr, surchargeList, sl);
@@ -658,7 +658,7 @@ namespace com.priravik.rate.express.rewrite.domestic
 						applyResiDelivery(dr, surchargeList, sl, odaCode);
 						break;
 					case 1002:
-						applyInsidePickup(dr, surchargeList, sl, num, pr);
+						applyInsidePickup(dr, surchargeList, sl, opaCode, pr);
 						break;
 					case 1001:
 						applyInsideDelivery(dr, surchargeList, sl, odaCode, pr);
@@ -670,14 +670,14 @@ namespace com.priravik.rate.express.rewrite.domestic
 					case 1027:
 						// The returned code replaces the OPA code from getOPACode, and it is 0
 						// when no charge was made.
-						num = applyOPA(dr, surchargeList, sl, num2);
+						opaCode = applyOPA(dr, surchargeList, sl, serviceCode);
 						break;
 					case 1017:
 					case 1019:
 					case 1021:
 					case 1026:
 					case 1030:
-						applyODA(dr, surchargeList, sl, num2);
+						applyODA(dr, surchargeList, sl, serviceCode);
 						break;
 					case 36:
 						applyAlaska(dr, surchargeList, sl, pr, isHWT, shipmentWeight);
@@ -705,10 +705,10 @@ namespace com.priravik.rate.express.rewrite.domestic
 						{
 							// Codes 16, 61 and 62 are resolved together once, so only one
 							// additional-handling charge is added per package.
-							if (!flag)
+							if (!additionalHandlingApplied)
 							{
 								applyAdditionalHandling(dr, surchargeList, sl, pr.up.specialServices);
-								flag = true;
+								additionalHandlingApplied = true;
 							}
 						}
 						else
@@ -734,13 +734,13 @@ namespace com.priravik.rate.express.rewrite.domestic
 					default:
 						// Codes 6001–6005 carry the delivery-area tier in their last digit. For
 						// example, 6003 becomes tier 3.
-						if (com.priravik.rate.service.VersionController.isEnabled("dastiers.plc2010") && num2 > 6000 && num2 <= 6005)
+						if (com.priravik.rate.service.VersionController.isEnabled("dastiers.plc2010") && serviceCode > 6000 && serviceCode <= 6005)
 						{
-							int num3 = num2 - 6000;
-							applyRemoteDelivery(dr, surchargeList, sl, specialServiceIsSet(pr.up.specialServices, 28), num3);
+							int tier = serviceCode - 6000;
+							applyRemoteDelivery(dr, surchargeList, sl, specialServiceIsSet(pr.up.specialServices, 28), tier);
 						}
 						else
-							addSurcharge(surchargeList, num2, num2, pr);
+							addSurcharge(surchargeList, serviceCode, serviceCode, pr);
 						break;
 				}
 			}
@@ -849,19 +849,19 @@ namespace com.priravik.rate.express.rewrite.domestic
 		/// </summary>
 		public virtual int applyOPA(DomesticRater dr, SurchargeList packageSurcharges, SurchargeList shipmentSurcharges, int handlingCode)
 		{
-			int num = 0;
+			int opaCode = 0;
 			if (dr.dropOff)
-				return num;
+				return opaCode;
 			if ((dr.request.origin.isAlaska() || dr.request.origin.isHawaii()) && dr.rs.internalServiceCode == 17)
-				return num;
+				return opaCode;
 			if (dr.request.origin.isPuertoRico())
-				return num;
+				return opaCode;
 			if (isFreight)
 			{
-				num = handlingCode;
+				opaCode = handlingCode;
 				addSurcharge(shipmentSurcharges, handlingCode - 1000, handlingCode - 1000);
 			}
-			return num;
+			return opaCode;
 		}
 
 		public virtual void applyODA(DomesticRater dr, SurchargeList packageSurcharges, SurchargeList shipmentSurcharges, int handlingCode)
@@ -1059,34 +1059,34 @@ namespace com.priravik.rate.express.rewrite.domestic
 		public virtual void applyAdditionalHandling(DomesticRater dr, SurchargeList packageSurcharges, SurchargeList shipmentSurcharges, string[] specialServices)
 		{
 			com.priravik.rate.service.@internal.Surcharge surcharge = new com.priravik.rate.service.@internal.Surcharge();
-			long num = 0L;
-			long num2 = 0L;
-			long num3 = 0L;
+			long dimAmount = 0L;
+			long weightAmount = 0L;
+			long code16Amount = 0L;
 			if (DomesticRater.isItPriorityOvernightService(dr.internalServiceCode) || DomesticRater.isItStandardOvernightService(dr.internalServiceCode) || DomesticRater.isItExpressSecondDayService(dr.internalServiceCode) || DomesticRater.isItExpressSaverService(dr.internalServiceCode))
 			{
 				for (int i = 0; i < specialServices.Length; i++)
 				{
-					int num4 = com.priravik.rate.util.Text.parseInt(specialServices[i]);
-					if (num4 == 61 && com.priravik.rate.service.VersionController.isEnabled("express.ahs.dim"))
-						num = getSurchargeAmount(null, 61);
-					if (num4 == 62 && com.priravik.rate.service.VersionController.isEnabled("express.ahs.weight"))
-						num2 = getSurchargeAmount(null, 62);
-					if (num4 == 16)
-						num3 = getSurchargeAmount(null, 60);
+					int serviceCode = com.priravik.rate.util.Text.parseInt(specialServices[i]);
+					if (serviceCode == 61 && com.priravik.rate.service.VersionController.isEnabled("express.ahs.dim"))
+						dimAmount = getSurchargeAmount(null, 61);
+					if (serviceCode == 62 && com.priravik.rate.service.VersionController.isEnabled("express.ahs.weight"))
+						weightAmount = getSurchargeAmount(null, 62);
+					if (serviceCode == 16)
+						code16Amount = getSurchargeAmount(null, 60);
 				}
-				if (num >= num2 && num >= num3)
+				if (dimAmount >= weightAmount && dimAmount >= code16Amount)
 				{
-					surcharge.amount = num;
+					surcharge.amount = dimAmount;
 					surcharge.code = "" + 61;
 				}
-				else if (num2 >= num3)
+				else if (weightAmount >= code16Amount)
 				{
-					surcharge.amount = num2;
+					surcharge.amount = weightAmount;
 					surcharge.code = "" + 62;
 				}
 				else
 				{
-					surcharge.amount = num3;
+					surcharge.amount = code16Amount;
 					surcharge.code = "" + 60;
 				}
 				packageSurcharges.add(surcharge);
@@ -1101,20 +1101,20 @@ namespace com.priravik.rate.express.rewrite.domestic
 		{
 			if (!dr.rs.PR && !isFreight)
 			{
-				bool flag = false;
+				bool chargeable = false;
 				if (declaredValueCurrencyCode == "USD" && up.declaredValue < 50000L)
 				
-					flag = true;
+					chargeable = true;
 				
 				else if (declaredValueCurrencyCode != "USD")
 				
-					flag = true;
+					chargeable = true;
 				
 				if (specialServiceIsSet(up.specialServices, 1) || specialServiceIsSet(up.specialServices, 23) || specialServiceIsSet(up.specialServices, 4) || specialServiceIsSet(up.specialServices, 14))
 				
-					flag = false;
+					chargeable = false;
 				
-				if (flag)
+				if (chargeable)
 				
 					addSurcharge(packageSurcharges, 91, 91);
 				
@@ -1129,35 +1129,35 @@ namespace com.priravik.rate.express.rewrite.domestic
 		{
 			if (!dr.rs.PR && !isFreight)
 			{
-				bool flag = false;
+				bool chargeable = false;
 				if (specialServiceIsSet(up.specialServices, 1) || specialServiceIsSet(up.specialServices, 23) || specialServiceIsSet(up.specialServices, 4) || specialServiceIsSet(up.specialServices, 14))
 				
-					flag = false;
+					chargeable = false;
 				
 				else
 				
-					flag = true;
+					chargeable = true;
 				
-				if (specialServiceIsSet(up.specialServices, 28) && flag != false)
+				if (specialServiceIsSet(up.specialServices, 28) && chargeable != false)
 				{
 					if (declaredValueCurrencyCode == "USD" && up.declaredValue < 50000L)
 					
-						flag = true;
+						chargeable = true;
 					
 					else if (declaredValueCurrencyCode != "USD")
 					
-						flag = true;
+						chargeable = true;
 					
 					else
 					
-						flag = false;
+						chargeable = false;
 					
 				}
 				else
 				
-					flag = false;
+					chargeable = false;
 				
-				if (flag)
+				if (chargeable)
 				
 					addSurcharge(packageSurcharges, 92, 92);
 				
@@ -1180,14 +1180,14 @@ namespace com.priravik.rate.express.rewrite.domestic
 		/// </summary>
 		public virtual string[] applyCaps(DomesticRate rs, bool isHWT)
 		{
-			java.util.Hashtable hashtable = new java.util.Hashtable();
+			java.util.Hashtable cappedCodes = new java.util.Hashtable();
 			int tier = 0;
-			double num = 0.0;
-			double num2 = 0.0;
-			double num3 = 0.0;
-			double num4 = 0.0;
-			double num5 = 0.0;
-			int num6 = 0;
+			double resiTotal = 0.0;
+			double remoteDeliveryTotal = 0.0;
+			double codTotal = 0.0;
+			double signatureTotal = 0.0;
+			double saturdayPickupTotal = 0.0;
+			int signatureCode = 0;
 			if (rs != null)
 			{
 				for (int i = 0; i < rs.packageRates.Length; i++)
@@ -1197,40 +1197,40 @@ namespace com.priravik.rate.express.rewrite.domestic
 					{
 						for (int j = 0; j < internalPackageRate.surcharges.Length; j++)
 						{
-							long num7 = 0L;
-							string text = null;
-							object obj = internalPackageRate.surcharges[j];
-							if (obj != null)
+							long surchargeAmount = 0L;
+							string surchargeCode = null;
+							object packageSurcharge = internalPackageRate.surcharges[j];
+							if (packageSurcharge != null)
 							{
-								if (typeof(com.priravik.rate.service.@internal.DasSurcharge).IsInstanceOfType(obj))
+								if (typeof(com.priravik.rate.service.@internal.DasSurcharge).IsInstanceOfType(packageSurcharge))
 								{
-									num7 = ((com.priravik.rate.service.@internal.DasSurcharge)obj).amount;
-									text = ((com.priravik.rate.service.@internal.DasSurcharge)obj).code;
+									surchargeAmount = ((com.priravik.rate.service.@internal.DasSurcharge)packageSurcharge).amount;
+									surchargeCode = ((com.priravik.rate.service.@internal.DasSurcharge)packageSurcharge).code;
 									// Holds the tier of the last DasSurcharge seen in any package,
 									// and that tier picks the tiered cap for code 49 below.
-									tier = ((com.priravik.rate.service.@internal.DasSurcharge)obj).tier;
+									tier = ((com.priravik.rate.service.@internal.DasSurcharge)packageSurcharge).tier;
 								}
 								else
 								{
-									num7 = ((com.priravik.rate.service.@internal.Surcharge)obj).amount;
-									text = ((com.priravik.rate.service.@internal.Surcharge)obj).code;
+									surchargeAmount = ((com.priravik.rate.service.@internal.Surcharge)packageSurcharge).amount;
+									surchargeCode = ((com.priravik.rate.service.@internal.Surcharge)packageSurcharge).code;
 								}
 							}
-							if (obj != null && text != null)
+							if (packageSurcharge != null && surchargeCode != null)
 							{
-								switch (com.priravik.rate.util.Text.parseInt(text))
+								switch (com.priravik.rate.util.Text.parseInt(surchargeCode))
 								{
 									case 28:
 										if (!isFreight)
-											num += (double)num7;
+											resiTotal += (double)surchargeAmount;
 										continue;
 									case 49:
 										if (!isFreight && (dr.request.destination.stateOrProvinceCode == null || !dr.request.destination.stateOrProvinceCode.ToLower().Equals("AK".ToLower())))
-											num2 += (double)num7;
+											remoteDeliveryTotal += (double)surchargeAmount;
 										continue;
 									case 23:
 										if (!DomesticRater.isItFirstOvernightService(dr.rs.internalServiceCode) && !isFreight)
-											num3 += (double)num7;
+											codTotal += (double)surchargeAmount;
 										continue;
 									case 93:
 									case 91:
@@ -1240,8 +1240,8 @@ namespace com.priravik.rate.express.rewrite.domestic
 											// Holds the last signature code seen, so the cap
 											// amount and the capped code both follow that one
 											// code.
-											num6 = com.priravik.rate.util.Text.parseInt(text);
-											num4 += (double)num7;
+											signatureCode = com.priravik.rate.util.Text.parseInt(surchargeCode);
+											signatureTotal += (double)surchargeAmount;
 										}
 										continue;
 									default:
@@ -1252,25 +1252,25 @@ namespace com.priravik.rate.express.rewrite.domestic
 										break;
 								}
 								if (!isFreight)
-									num5 += (double)num7;
+									saturdayPickupTotal += (double)surchargeAmount;
 							}
 						}
 					}
 				}
 			}
-			if (isHWT && num > 0.0)
+			if (isHWT && resiTotal > 0.0)
 			{
 				long capAmount = getSurchargeAmount(null, 31);
-				if (num > (double)capAmount)
+				if (resiTotal > (double)capAmount)
 				{
 					applyCap(28, capAmount);
-					hashtable.put("" + 28, "");
+					cappedCodes.put("" + 28, "");
 				}
 			}
-			if (isHWT && num2 > 0.0)
+			if (isHWT && remoteDeliveryTotal > 0.0)
 			{
-				long num8 = 0L;
-				bool flag = false;
+				long capAmount = 0L;
+				bool hasResidential = false;
 				// Whether the residential code 28 is present is read from the first user package
 				// only. This picks the cap row: 40 if it is set, 41 if not.
 				if (dr.request.userPackages != null && dr.request.userPackages[0] != null && dr.request.userPackages[0].specialServices != null)
@@ -1279,66 +1279,66 @@ namespace com.priravik.rate.express.rewrite.domestic
 					{
 						if (com.priravik.rate.util.Text.parseInt(dr.request.userPackages[0].specialServices[i]) == 28)
 						{
-							flag = true;
+							hasResidential = true;
 							break;
 						}
 					}
 				}
 				if (com.priravik.rate.service.VersionController.isEnabled("dastiers.plc2010")) {
-					num8 = getTieredSurchargeAmount(!flag ? 41 : 40, tier);
-					if (num2 > (double)num8) {
-						applyCap(49, num8);
-						hashtable.put("" + 49, "");
+					capAmount = getTieredSurchargeAmount(!hasResidential ? 41 : 40, tier);
+					if (remoteDeliveryTotal > (double)capAmount) {
+						applyCap(49, capAmount);
+						cappedCodes.put("" + 49, "");
 					}
 				} else {
-					num8 = getSurchargeAmount(null, (!flag) ? 41 : 40);
-					if (num2 > (double)num8)
+					capAmount = getSurchargeAmount(null, (!hasResidential) ? 41 : 40);
+					if (remoteDeliveryTotal > (double)capAmount)
 					{
-						applyCap(49, num8);
-						hashtable.put("" + 49, "");
+						applyCap(49, capAmount);
+						cappedCodes.put("" + 49, "");
 					}
 				}
 			}
-			if (isHWT && num3 > 0.0)
+			if (isHWT && codTotal > 0.0)
 			{
-				long capAmount2 = getSurchargeAmount(null, 44);
-				if (num3 > (double)capAmount2)
+				long capAmount = getSurchargeAmount(null, 44);
+				if (codTotal > (double)capAmount)
 				{
-					applyCap(23, capAmount2);
-					hashtable.put("" + 23, "");
+					applyCap(23, capAmount);
+					cappedCodes.put("" + 23, "");
 				}
 			}
-			if (isHWT && num4 > 0.0)
+			if (isHWT && signatureTotal > 0.0)
 			{
-				long num9 = 0L;
-				switch (num6)
+				long capAmount = 0L;
+				switch (signatureCode)
 				{
 					case 93:
-						num9 = getSurchargeAmount(null, 48);
+						capAmount = getSurchargeAmount(null, 48);
 						break;
 					case 91:
-						num9 = getSurchargeAmount(null, 46);
+						capAmount = getSurchargeAmount(null, 46);
 						break;
 					case 92:
-						num9 = getSurchargeAmount(null, 45);
+						capAmount = getSurchargeAmount(null, 45);
 						break;
 				}
-				if (num4 > (double)num9)
+				if (signatureTotal > (double)capAmount)
 				{
-					applyCap(num6, num9);
-					hashtable.put("" + num6, "");
+					applyCap(signatureCode, capAmount);
+					cappedCodes.put("" + signatureCode, "");
 				}
 			}
-			if (num5 > 0.0)
+			if (saturdayPickupTotal > 0.0)
 			{
-				long num10 = getSurchargeAmount(null, 42);
-				if (num5 > (double)num10)
+				long capAmount = getSurchargeAmount(null, 42);
+				if (saturdayPickupTotal > (double)capAmount)
 				{
-					applyCap(5, num10);
-					hashtable.put("" + 5, "");
+					applyCap(5, capAmount);
+					cappedCodes.put("" + 5, "");
 				}
 			}
-			return (string[])hashtable.keySet().toArray(new string[0]);
+			return (string[])cappedCodes.keySet().toArray(new string[0]);
 		}
 
 		/// <summary>
