@@ -76,8 +76,8 @@ namespace com.priravik.rate.express.rewrite.foreign
 					case 1006:			//OPA_FEE
 						if (VersionController.isEnabled("express.offline.opaOda"))
 						{
-							Surcharge surcharge2 = calcOpaSurcharge(pkgRate.billingWeight.amount, intraCountryRate.rateTable.getOpaPerUnit(), intraCountryRate.rateTable.getOpaBase(), intraCountryRate.rateTable.getOpaWaiver());
-							surcharges.add(surcharge2);
+							Surcharge surcharge = calcOpaSurcharge(pkgRate.billingWeight.amount, intraCountryRate.rateTable.getOpaPerUnit(), intraCountryRate.rateTable.getOpaBase(), intraCountryRate.rateTable.getOpaWaiver());
+							surcharges.add(surcharge);
 							break;
 						}
 						break;
@@ -224,10 +224,10 @@ namespace com.priravik.rate.express.rewrite.foreign
 			// Only the weight above the free allowance is charged per unit. For example, with
 			// billing weight 120, free weight 100, perUnit 50 and base 1000, the result is
 			// 20*50/100 + 1000 = 1010 before the waiver is applied.
-			long lb5 = pkgRate.billingWeight.amount - freeWeight;
+			long excessWeight = pkgRate.billingWeight.amount - freeWeight;
 			if (pkgRate.billingWeight.amount > freeWeight)
 			{
-				surchargeAmount = perUnit * lb5;
+				surchargeAmount = perUnit * excessWeight;
 				surchargeAmount /= 100;
 				surchargeAmount += _base;
 			}
@@ -250,65 +250,65 @@ namespace com.priravik.rate.express.rewrite.foreign
 		public virtual void applySalesTax()
 		{
 			IntraCanadaSurcharger intracanadasurcharger = this;
-			long l = 0,
-				  l2;
+			long surchargeTotal = 0,
+				  taxableAmount;
 
 
 			java.util.Iterator iterator = surcharges.iterator();
 			while (iterator.hasNext())
-				l += ((Surcharge)iterator.next()).amount;
+				surchargeTotal += ((Surcharge)iterator.next()).amount;
 
-			l2 = ((((pkgRate.baseCharge - pkgRate.totalFreightDiscount) - pkgRate.rebate) + l));
+			taxableAmount = ((((pkgRate.baseCharge - pkgRate.totalFreightDiscount) - pkgRate.rebate) + surchargeTotal));
 
 			long hstPercent = intracanadasurcharger.getHstPercent();
-			long l3 = intraCountryRate.rateTable.getGstPercent();
+			long gstPercent = intraCountryRate.rateTable.getGstPercent();
 
-			Surcharge surcharge1 = new Surcharge();
+			Surcharge gstHstSurcharge = new Surcharge();
 
 			if (hstPercent != 0)
 			{
 				// Percentages are scaled by 10000 and rounded half up. For example, a taxable
 				// amount of 10000 at an HST of 1300 gives (13000000+5000)/10000 = 1300.
-				surcharge1.amount = (l2 * hstPercent);
-				surcharge1.amount = surcharge1.amount + 5000;
-				surcharge1.amount = surcharge1.amount / 10000;
-				surcharge1.code = ("" + 107);
-				surcharge1.description = "HST Surcharge";
+				gstHstSurcharge.amount = (taxableAmount * hstPercent);
+				gstHstSurcharge.amount = gstHstSurcharge.amount + 5000;
+				gstHstSurcharge.amount = gstHstSurcharge.amount / 10000;
+				gstHstSurcharge.code = ("" + 107);
+				gstHstSurcharge.description = "HST Surcharge";
 			}
-			else if (l3 != 0)
+			else if (gstPercent != 0)
 			{
-				surcharge1.amount = (l2 * l3);
-				surcharge1.amount = surcharge1.amount + 5000;
-				surcharge1.amount = surcharge1.amount / 10000;
-				surcharge1.code = ("" + 100);
-				surcharge1.description = "GST/Country Tax Surcharge";
+				gstHstSurcharge.amount = (taxableAmount * gstPercent);
+				gstHstSurcharge.amount = gstHstSurcharge.amount + 5000;
+				gstHstSurcharge.amount = gstHstSurcharge.amount / 10000;
+				gstHstSurcharge.code = ("" + 100);
+				gstHstSurcharge.description = "GST/Country Tax Surcharge";
 			}
 
 
-			if (surcharge1.amount > 0)
-				surcharges.add(surcharge1);
+			if (gstHstSurcharge.amount > 0)
+				surcharges.add(gstHstSurcharge);
 
-			long l4 = intraCountryRate.rateTable.getPstPercent();
-			long l5 = intraCountryRate.rateTable.getPstMaxRate();
+			long pstPercent = intraCountryRate.rateTable.getPstPercent();
+			long pstMaxRate = intraCountryRate.rateTable.getPstMaxRate();
 
-			String s = intraCountryRate.request.origin.stateOrProvinceCode.Trim();
-			String s1 = (intraCountryRate.request.destination.stateOrProvinceCode ?? "").Trim();
+			String originProvince = intraCountryRate.request.origin.stateOrProvinceCode.Trim();
+			String destinationProvince = (intraCountryRate.request.destination.stateOrProvinceCode ?? "").Trim();
 
 			// Provincial tax applies only when the origin is PQ; the ceiling and 535 checks are
 			// skipped when the destination is also PQ. The tax is computed on the amount plus the
 			// HST or GST just added.
-			if ((l4 != 0) && (((l2 <= l5 || l2 + surcharge1.amount <= 535L) &&
-			   String.Compare(s, "PQ", true) == 0) || (String.Compare(s, "PQ", true) == 0 &&
-			   String.Compare(s1, "PQ", true) == 0)))
+			if ((pstPercent != 0) && (((taxableAmount <= pstMaxRate || taxableAmount + gstHstSurcharge.amount <= 535L) &&
+			   String.Compare(originProvince, "PQ", true) == 0) || (String.Compare(originProvince, "PQ", true) == 0 &&
+			   String.Compare(destinationProvince, "PQ", true) == 0)))
 			{
-				Surcharge surcharge2 = new Surcharge();
-				surcharge2.amount = ((l2 + surcharge1.amount) * l4);
-				surcharge2.amount = surcharge2.amount + 5000;
-				surcharge2.amount = surcharge2.amount / 10000;
-				surcharge2.code = ("" + 101);
-				surcharge2.description = "Province Tax";
-				if (surcharge2.amount > 0)
-					surcharges.add(surcharge2);
+				Surcharge pstSurcharge = new Surcharge();
+				pstSurcharge.amount = ((taxableAmount + gstHstSurcharge.amount) * pstPercent);
+				pstSurcharge.amount = pstSurcharge.amount + 5000;
+				pstSurcharge.amount = pstSurcharge.amount / 10000;
+				pstSurcharge.code = ("" + 101);
+				pstSurcharge.description = "Province Tax";
+				if (pstSurcharge.amount > 0)
+					surcharges.add(pstSurcharge);
 			}
 		}
 
