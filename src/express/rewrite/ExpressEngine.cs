@@ -38,7 +38,7 @@ namespace com.priravik.rate.express.rewrite
 			if (expressEngine.includeExtraListRate(request))
 			{
 				
-				com.priravik.rate.service.@internal.RateResponse rate1 = expressEngine.internalGetRate(dah, request);
+				com.priravik.rate.service.@internal.RateResponse firstResponse = expressEngine.internalGetRate(dah, request);
 				// The second pass swaps in a fixed shipper account number so that it rates as
 				// list. This mutates the caller's request, and the first pass has already run with
 				// the original account.
@@ -47,15 +47,15 @@ namespace com.priravik.rate.express.rewrite
 		    	else
 		    		request.shipperAccountNumber = "999999999";
 			    
-				com.priravik.rate.service.@internal.RateResponse rate2 = expressEngine.internalGetRate(dah, request);
+				com.priravik.rate.service.@internal.RateResponse listResponse = expressEngine.internalGetRate(dah, request);
 				
-				// The combined array holds rate1's entries followed by rate2's. For example, 2 + 2
-				// entries give 4, with rate2's entries starting at index 2.
-				com.priravik.rate.service.@internal.Rate[] rateList = new com.priravik.rate.service.@internal.Rate[rate1.rateList.Length + rate2.rateList.Length];
-				java.lang.System.arraycopy(rate1.rateList, 0, rateList, 0, rate1.rateList.Length);
-				java.lang.System.arraycopy(rate2.rateList, 0, rateList, rate1.rateList.Length, rate2.rateList.Length);
-				rate1.rateList = rateList;
-				return rate1;
+				// The combined array holds firstResponse's entries followed by listResponse's. For example, 2 + 2
+				// entries give 4, with listResponse's entries starting at index 2.
+				com.priravik.rate.service.@internal.Rate[] rateList = new com.priravik.rate.service.@internal.Rate[firstResponse.rateList.Length + listResponse.rateList.Length];
+				java.lang.System.arraycopy(firstResponse.rateList, 0, rateList, 0, firstResponse.rateList.Length);
+				java.lang.System.arraycopy(listResponse.rateList, 0, rateList, firstResponse.rateList.Length, listResponse.rateList.Length);
+				firstResponse.rateList = rateList;
+				return firstResponse;
 			}
 			else
 			{
@@ -71,17 +71,17 @@ namespace com.priravik.rate.express.rewrite
 		private bool includeExtraListRate(com.priravik.rate.service.@internal.RateRequest request)
 		{
 			
-			bool flag = true;
-			bool flag2 = false;
+			bool invert = true;
+			bool includeExtra = false;
 			// Without the braces, the if/else pair binds entirely to this condition, so a null or
-			// non-"01" rateType leaves flag2 false.
+			// non-"01" rateType leaves includeExtra false.
 			if (request.rateType != null && StringImpl.indexOf(request.rateType, "01") >= 0)
 				if (request.isSmartPost())
-					flag2 = StringImpl.equals("000000000", request.shipperAccountNumber) ^ flag;
+					includeExtra = StringImpl.equals("000000000", request.shipperAccountNumber) ^ invert;
 				else
-					flag2 = StringImpl.equals("999999999", request.shipperAccountNumber) ^ flag;
+					includeExtra = StringImpl.equals("999999999", request.shipperAccountNumber) ^ invert;
 			
-			return flag2;
+			return includeExtra;
 		}
 		
 		/// <summary>
@@ -94,7 +94,7 @@ namespace com.priravik.rate.express.rewrite
 		private ExpressRater getRater(Util util, com.priravik.rate.service.@internal.RateRequest request)
 		{
 			
-			bool flag = false;
+			bool hasService5000 = false;
 			
 			if (request.userPackages != null && request.userPackages.Length > 0)
 			{
@@ -104,22 +104,22 @@ namespace com.priravik.rate.express.rewrite
 						for (int j = 0; j < request.userPackages[i].specialServices.Length; j++)
 							if (StringImpl.equals(request.userPackages[i].specialServices[j], ("" + 5000)))
 							{
-								flag = true;
+								hasService5000 = true;
 								// This break leaves only the inner loop, so the outer loop still
 								// visits the remaining packages. The result is the same because
-								// flag only ever turns true.
+								// hasService5000 only ever turns true.
 								break;
 							}
 					}
 			}
 			else if (request.shipmentSummary != null)
 			{
-				System.String[] strArray = request.shipmentSummary.specialServices;
+				System.String[] summaryServices = request.shipmentSummary.specialServices;
 				
-				for (int i = 0; i < strArray.Length; i++)
+				for (int i = 0; i < summaryServices.Length; i++)
 					if (StringImpl.equals(request.shipmentSummary.specialServices[i], ("" + 5000)))
 					{
-						flag = true;
+						hasService5000 = true;
 						break;
 					}
 			}
@@ -128,7 +128,7 @@ namespace com.priravik.rate.express.rewrite
 			{
 				return new com.priravik.rate.smartpost.SmartpostRater(util, request);
 			}
-			else if ((StringImpl.equalsIgnoreCase(request.origin.countryCode, "US") && StringImpl.equalsIgnoreCase(request.destination.countryCode, "US")) || (StringImpl.equalsIgnoreCase(request.origin.countryCode, "CA") && StringImpl.equalsIgnoreCase(request.destination.countryCode, "US") && flag != false) || (StringImpl.equalsIgnoreCase(request.origin.countryCode, "MX") && StringImpl.equalsIgnoreCase(request.destination.countryCode, "US") && flag != false))
+			else if ((StringImpl.equalsIgnoreCase(request.origin.countryCode, "US") && StringImpl.equalsIgnoreCase(request.destination.countryCode, "US")) || (StringImpl.equalsIgnoreCase(request.origin.countryCode, "CA") && StringImpl.equalsIgnoreCase(request.destination.countryCode, "US") && hasService5000 != false) || (StringImpl.equalsIgnoreCase(request.origin.countryCode, "MX") && StringImpl.equalsIgnoreCase(request.destination.countryCode, "US") && hasService5000 != false))
 			{
 				return new com.priravik.rate.express.rewrite.domestic.DomesticRater(util, request);
 			}
@@ -290,12 +290,12 @@ namespace com.priravik.rate.express.rewrite
 							finalRateResponse = expressEngine.totalThingsUp(new com.priravik.rate.service.@internal.Rate[]{perPackageRate, tableRate});
 							if (com.priravik.rate.service.VersionController.isEnabled("express.offline.fake.shipment.rate"))
 							{
-								com.priravik.rate.service.@internal.Rate[] _rateList = finalRateResponse.rateList;
+								com.priravik.rate.service.@internal.Rate[] rateList = finalRateResponse.rateList;
 								
-								com.priravik.rate.service.@internal.Rate[] _rateList1 = new com.priravik.rate.service.@internal.Rate[_rateList.Length + 1];
-								java.lang.System.arraycopy(_rateList, 0, _rateList1, 0, _rateList.Length);
-								_rateList1[_rateList.Length] = expressEngine.summarizePerPackageRate(perPackageRate);
-								finalRateResponse.rateList = _rateList1;
+								com.priravik.rate.service.@internal.Rate[] extendedRateList = new com.priravik.rate.service.@internal.Rate[rateList.Length + 1];
+								java.lang.System.arraycopy(rateList, 0, extendedRateList, 0, rateList.Length);
+								extendedRateList[rateList.Length] = expressEngine.summarizePerPackageRate(perPackageRate);
+								finalRateResponse.rateList = extendedRateList;
 							}
 						}
 						else
@@ -303,12 +303,12 @@ namespace com.priravik.rate.express.rewrite
 							finalRateResponse = expressEngine.totalThingsUp(new com.priravik.rate.service.@internal.Rate[]{tableRate, perPackageRate});
 							if (com.priravik.rate.service.VersionController.isEnabled("express.offline.fake.shipment.rate"))
 							{
-								com.priravik.rate.service.@internal.Rate[] _rateList = finalRateResponse.rateList;
+								com.priravik.rate.service.@internal.Rate[] rateList = finalRateResponse.rateList;
 								
-								com.priravik.rate.service.@internal.Rate[] _rateList1 = new com.priravik.rate.service.@internal.Rate[_rateList.Length + 1];
-								java.lang.System.arraycopy(_rateList, 0, _rateList1, 0, _rateList.Length);
-								_rateList1[_rateList.Length] = expressEngine.summarizePerPackageRate(perPackageRate);
-								finalRateResponse.rateList = _rateList1;
+								com.priravik.rate.service.@internal.Rate[] extendedRateList = new com.priravik.rate.service.@internal.Rate[rateList.Length + 1];
+								java.lang.System.arraycopy(rateList, 0, extendedRateList, 0, rateList.Length);
+								extendedRateList[rateList.Length] = expressEngine.summarizePerPackageRate(perPackageRate);
+								finalRateResponse.rateList = extendedRateList;
 							}
 						}
 					}
@@ -324,12 +324,12 @@ namespace com.priravik.rate.express.rewrite
 					// Then we show the shipment/payor list rate. Customized rate services are excluded from this part.
 					if (com.priravik.rate.util.RequestUtil.isExpressDomestic(request) && com.priravik.rate.service.VersionController.isEnabled("express.offline.fake.shipment.rate"))
 					{
-						com.priravik.rate.service.@internal.Rate[] _rateList = finalRateResponse.rateList;
+						com.priravik.rate.service.@internal.Rate[] rateList = finalRateResponse.rateList;
 						
-						com.priravik.rate.service.@internal.Rate[] _rateList1 = new com.priravik.rate.service.@internal.Rate[_rateList.Length + 1];
-						java.lang.System.arraycopy(_rateList, 0, _rateList1, 0, _rateList.Length);
-						_rateList1[_rateList.Length] = expressEngine.summarizePerPackageRate(tableRate);
-						finalRateResponse.rateList = _rateList1;
+						com.priravik.rate.service.@internal.Rate[] extendedRateList = new com.priravik.rate.service.@internal.Rate[rateList.Length + 1];
+						java.lang.System.arraycopy(rateList, 0, extendedRateList, 0, rateList.Length);
+						extendedRateList[rateList.Length] = expressEngine.summarizePerPackageRate(tableRate);
+						finalRateResponse.rateList = extendedRateList;
 					}
 				}
 			}
@@ -367,54 +367,54 @@ namespace com.priravik.rate.express.rewrite
 			for (int n = 0; n < bestRate.packageRates.Length; n++)
 			{
 				
-				com.priravik.rate.service.@internal.PackageRate tmp = bestRate.packageRates[n];
+				com.priravik.rate.service.@internal.PackageRate packageRate = bestRate.packageRates[n];
 				
 				// sum the baseCharge
-				baseCharge = baseCharge + tmp.baseCharge;
+				baseCharge = baseCharge + packageRate.baseCharge;
 				
 				// sum rebate...
-				rebate = rebate + tmp.rebate;
+				rebate = rebate + packageRate.rebate;
 				
 				// iterate thru the discount to see if the type already exist in our hashtable, if
 				// so just sum it up.  Else add the new type to the hash map.
-				for (int y = 0; y < tmp.discounts.Length; y++)
+				for (int y = 0; y < packageRate.discounts.Length; y++)
 				{
-					com.priravik.rate.service.@internal.Discount tmpDisc = tmp.discounts[y];
+					com.priravik.rate.service.@internal.Discount packageDiscount = packageRate.discounts[y];
 					com.priravik.rate.service.@internal.Discount hashDisc;
-					hashDisc = (com.priravik.rate.service.@internal.Discount) discountTypes.get(tmpDisc.type);
+					hashDisc = (com.priravik.rate.service.@internal.Discount) discountTypes.get(packageDiscount.type);
 					if (hashDisc == null)
-						hashDisc = new com.priravik.rate.service.@internal.Discount(tmpDisc);
+						hashDisc = new com.priravik.rate.service.@internal.Discount(packageDiscount);
 					else
-						hashDisc.amount = hashDisc.amount + tmpDisc.amount;
-					discountTypes.put(tmpDisc.type, hashDisc);
+						hashDisc.amount = hashDisc.amount + packageDiscount.amount;
+					discountTypes.put(packageDiscount.type, hashDisc);
 				}
 				
 				// iterate thru the surCharges...
-				for (int n1 = 0; n1 < tmp.surcharges.Length; n1++)
+				for (int k = 0; k < packageRate.surcharges.Length; k++)
 				{
-					System.Object x = tmp.surcharges[n1];
+					System.Object x = packageRate.surcharges[k];
 					// DAS surcharges and plain surcharges share the surTypes map keyed by code, so
 					// a DAS and a plain surcharge with the same code would be read back with the
 					// wrong cast.
 					if (java.lang.Class.FromType(typeof(com.priravik.rate.service.@internal.DasSurcharge)).isInstance(x))
 					{
-						com.priravik.rate.service.@internal.DasSurcharge D = (com.priravik.rate.service.@internal.DasSurcharge) x;
-						com.priravik.rate.service.@internal.DasSurcharge hD = (com.priravik.rate.service.@internal.DasSurcharge) surTypes.get(D.code);
-						if (hD == null)
-							hD = new com.priravik.rate.service.@internal.DasSurcharge(D);
+						com.priravik.rate.service.@internal.DasSurcharge dasSurcharge = (com.priravik.rate.service.@internal.DasSurcharge) x;
+						com.priravik.rate.service.@internal.DasSurcharge hashDas = (com.priravik.rate.service.@internal.DasSurcharge) surTypes.get(dasSurcharge.code);
+						if (hashDas == null)
+							hashDas = new com.priravik.rate.service.@internal.DasSurcharge(dasSurcharge);
 						else
-							hD.amount = hD.amount + D.amount;
-						surTypes.put(D.code, hD);
+							hashDas.amount = hashDas.amount + dasSurcharge.amount;
+						surTypes.put(dasSurcharge.code, hashDas);
 					}
 					else
 					{
-						com.priravik.rate.service.@internal.Surcharge T = (com.priravik.rate.service.@internal.Surcharge) x;
-						com.priravik.rate.service.@internal.Surcharge hT = (com.priravik.rate.service.@internal.Surcharge) surTypes.get(T.code);
-						if (hT == null)
-							hT = new com.priravik.rate.service.@internal.Surcharge(T);
+						com.priravik.rate.service.@internal.Surcharge plainSurcharge = (com.priravik.rate.service.@internal.Surcharge) x;
+						com.priravik.rate.service.@internal.Surcharge hashSurcharge = (com.priravik.rate.service.@internal.Surcharge) surTypes.get(plainSurcharge.code);
+						if (hashSurcharge == null)
+							hashSurcharge = new com.priravik.rate.service.@internal.Surcharge(plainSurcharge);
 						else
-							hT.amount = hT.amount + T.amount;
-						surTypes.put(T.code, hT);
+							hashSurcharge.amount = hashSurcharge.amount + plainSurcharge.amount;
+						surTypes.put(plainSurcharge.code, hashSurcharge);
 					}
 				}
 			}
