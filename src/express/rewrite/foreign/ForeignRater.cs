@@ -377,28 +377,28 @@ namespace com.priravik.rate.express.rewrite.foreign
 		private Weight getIpfsWeightMin(Weight w)
 		{
 			Weight ipfsWeightMin = new Weight(w);
-			char temp = 'N';
+			char weightUnit = 'N';
 
 			if (customer.getSpecialFlags().Length >= 5)
-				temp = customer.getSpecialFlags()[4];
+				weightUnit = customer.getSpecialFlags()[4];
 
-			switch (temp)
+			switch (weightUnit)
 			{
 				case 'P':
 				case 'p':
-					temp = 'L';
+					weightUnit = 'L';
 
 					break;
 				case 'K':
 				case 'k':
-					temp = 'K';
+					weightUnit = 'K';
 
 					break;
 				default:
-					temp = 'L';
+					weightUnit = 'L';
 					if (String.Equals(rate.weightCode, "KGS", StringComparison.OrdinalIgnoreCase))
 					{
-						temp = 'K';
+						weightUnit = 'K';
 					}
 
 					break;
@@ -424,7 +424,7 @@ namespace com.priravik.rate.express.rewrite.foreign
 			if (ipfsMin == 0)
 			{
 				// The default minimum is 15100 for pounds and 6800 for kilograms.
-				if (temp == 'L')
+				if (weightUnit == 'L')
 					ipfsMin = 15100;
 				else
 					ipfsMin = 6800;
@@ -436,7 +436,7 @@ namespace com.priravik.rate.express.rewrite.foreign
 			{
 				//override if user entered is smaller than IPFS minimum weight
 				ipfsWeightMin.amount = ipfsMin;
-				if (temp == 'L')
+				if (weightUnit == 'L')
 					ipfsWeightMin.unitOfMeasure = "LBS";
 				else
 					ipfsWeightMin.unitOfMeasure = "KGS";
