@@ -31,7 +31,7 @@ namespace com.priravik.rate.express.rewrite.foreign
 		[com.ms.vjsharp.cor.JavaFlags(0x4)]
 		public virtual void  applyUnitOrFlatSurcharge(int units, int unitRate, int flatRate, int surchargeWaiver, System.String surchargeCode, System.String surchargeDescription, bool addIfZero)
 		{
-			com.priravik.rate.service.@internal.Surcharge temp = new com.priravik.rate.service.@internal.Surcharge();
+			com.priravik.rate.service.@internal.Surcharge unitOrFlatSurcharge = new com.priravik.rate.service.@internal.Surcharge();
 			// units * unitRate is computed in int and only then widened to long, so a large
 			// product can wrap before the assignment.
 			long surchargeAmount = units * unitRate;
@@ -40,30 +40,30 @@ namespace com.priravik.rate.express.rewrite.foreign
 			// comparison is made on the rounded value and the flat rate acts as a minimum.
 			surchargeAmount = ExpressRounding.round(surchargeAmount, 4, foreignRate.currencyCode);
 			if (flatRate > surchargeAmount)
-				temp.amount = flatRate;
+				unitOrFlatSurcharge.amount = flatRate;
 			else
 			{
-				temp.amount = surchargeAmount;
+				unitOrFlatSurcharge.amount = surchargeAmount;
 			}
 			// surchargeWaiver scales the chosen amount and the result is rounded again at scale 6.
 			// A waiver of zero leaves an amount of zero, which is then kept only when addIfZero is
 			// set.
-			temp.amount = temp.amount * surchargeWaiver;
-			temp.amount = ExpressRounding.round(temp.amount, 6, foreignRate.currencyCode);
-			temp.code = surchargeCode;
-			temp.description = surchargeDescription;
+			unitOrFlatSurcharge.amount = unitOrFlatSurcharge.amount * surchargeWaiver;
+			unitOrFlatSurcharge.amount = ExpressRounding.round(unitOrFlatSurcharge.amount, 6, foreignRate.currencyCode);
+			unitOrFlatSurcharge.code = surchargeCode;
+			unitOrFlatSurcharge.description = surchargeDescription;
 			// A zero or negative amount is left out of the surcharges list unless addIfZero is
 			// true, and only the debug log records the skipped code.
-			if (temp.amount > 0 || addIfZero)
+			if (unitOrFlatSurcharge.amount > 0 || addIfZero)
 			{
-				surcharges.add(temp);
-				foreignRate.logger.debug(new System.Text.StringBuilder().Append("Adding surcharge: code:").Append(temp.code).Append(", desc: ").Append(temp.description).Append(", amount: ").Append(temp.amount).ToString());
+				surcharges.add(unitOrFlatSurcharge);
+				foreignRate.logger.debug(new System.Text.StringBuilder().Append("Adding surcharge: code:").Append(unitOrFlatSurcharge.code).Append(", desc: ").Append(unitOrFlatSurcharge.description).Append(", amount: ").Append(unitOrFlatSurcharge.amount).ToString());
 			}
 			else
 			{
 				// put the name of the surcharge so that we know what is
 				// being excluded
-				foreignRate.logger.debug(new System.Text.StringBuilder().Append("NOT adding surcharge because amount was zero: code:").Append(temp.code).Append(", desc: ").Append(temp.description).Append(", amount: ").Append(temp.amount).ToString());
+				foreignRate.logger.debug(new System.Text.StringBuilder().Append("NOT adding surcharge because amount was zero: code:").Append(unitOrFlatSurcharge.code).Append(", desc: ").Append(unitOrFlatSurcharge.description).Append(", amount: ").Append(unitOrFlatSurcharge.amount).ToString());
 			}
 		}
 		
@@ -122,20 +122,20 @@ namespace com.priravik.rate.express.rewrite.foreign
 					units += 1;
 			}
 			
-			long value = units * payRate;
+			long chargeAmount = units * payRate;
 			
 			// Include the applicable surcharge waiver in the total surcharge.
 			waiver = (long) waiver / 100;
 			if (waiver != 100)
 			{
-				long bperc = value;
+				long bperc = chargeAmount;
 				bperc = bperc * waiver;
 				
-				value = bperc / 100;
+				chargeAmount = bperc / 100;
 			}
 			
 			// Set the surcharge amount for the surcharge object.
-			dSurcharge.amount = value;
+			dSurcharge.amount = chargeAmount;
 			return dSurcharge;
 		}
 		
@@ -211,45 +211,45 @@ namespace com.priravik.rate.express.rewrite.foreign
 			// scale 6.
 			if (percent != 0 && fWavier != 0)
 			{
-				long value = percent * baseCharge;
-				value = (long) ExpressRounding.round(value, 6, rate.currencyCode);
-				value = value * fWavier;
-				value = (long) ExpressRounding.round(value, 6, rate.currencyCode);
-				fuel = value;
+				long fuelAmount = percent * baseCharge;
+				fuelAmount = (long) ExpressRounding.round(fuelAmount, 6, rate.currencyCode);
+				fuelAmount = fuelAmount * fWavier;
+				fuelAmount = (long) ExpressRounding.round(fuelAmount, 6, rate.currencyCode);
+				fuel = fuelAmount;
 			}
 			else
 			{
 				fuel = 0;
 			}
 			
-			com.priravik.rate.service.@internal.Surcharge temp = new com.priravik.rate.service.@internal.Surcharge();
-			temp.amount = fuel;
-			temp.code = new System.Text.StringBuilder().Append(24).Append("").ToString();
-			temp.description = new java.lang.StringBuffer().append(percentForCalc).append("% FUEL").ToString();
+			com.priravik.rate.service.@internal.Surcharge fuelSurcharge = new com.priravik.rate.service.@internal.Surcharge();
+			fuelSurcharge.amount = fuel;
+			fuelSurcharge.code = new System.Text.StringBuilder().Append(24).Append("").ToString();
+			fuelSurcharge.description = new java.lang.StringBuffer().append(percentForCalc).append("% FUEL").ToString();
 			
 			// The percent and the fixed flag are written back to the rate even when the fuel
 			// amount is zero.
 			foreignRate.fuelPercent = com.ms.vjsharp.util.Utilities.doubleToLong(percentForCalc * 100.0);
 			foreignRate.fixedFuelIndicator = fixedFuelIndicator;
-			return temp;
+			return fuelSurcharge;
 		}
 		
 		public virtual com.priravik.rate.service.@internal.Surcharge calcOdaSurcharge(long weight, long odaRate, long odaMinCharge, long odaWaiver)
 		{
-			com.priravik.rate.service.@internal.Surcharge temp = new com.priravik.rate.service.@internal.Surcharge();
-			temp.amount = opaOdaSurcharge(weight, odaRate, odaMinCharge, odaWaiver);
-			temp.code = new System.Text.StringBuilder().Append("").Append(33).ToString();
-			temp.description = "Out of Delivery Area Surcharge";
-			return temp;
+			com.priravik.rate.service.@internal.Surcharge odaSurcharge = new com.priravik.rate.service.@internal.Surcharge();
+			odaSurcharge.amount = opaOdaSurcharge(weight, odaRate, odaMinCharge, odaWaiver);
+			odaSurcharge.code = new System.Text.StringBuilder().Append("").Append(33).ToString();
+			odaSurcharge.description = "Out of Delivery Area Surcharge";
+			return odaSurcharge;
 		}
 		
 		public virtual com.priravik.rate.service.@internal.Surcharge calcOpaSurcharge(long weight, long opaRate, long opaMinCharge, long opaWaiver)
 		{
-			com.priravik.rate.service.@internal.Surcharge temp = new com.priravik.rate.service.@internal.Surcharge();
-			temp.amount = opaOdaSurcharge(weight, opaRate, opaMinCharge, opaWaiver);
-			temp.code = new System.Text.StringBuilder().Append("").Append(32).ToString();
-			temp.description = "Out of Pickup Area Surcharge";
-			return temp;
+			com.priravik.rate.service.@internal.Surcharge opaSurcharge = new com.priravik.rate.service.@internal.Surcharge();
+			opaSurcharge.amount = opaOdaSurcharge(weight, opaRate, opaMinCharge, opaWaiver);
+			opaSurcharge.code = new System.Text.StringBuilder().Append("").Append(32).ToString();
+			opaSurcharge.description = "Out of Pickup Area Surcharge";
+			return opaSurcharge;
 		}
 		
 		private long opaOdaSurcharge(long weight, long surRate, long minCharge, long waiver)
@@ -524,12 +524,12 @@ namespace com.priravik.rate.express.rewrite.foreign
 			//City only
 			// * * * * * * * * * * * * * * * * * *
 			System.String crkey;
-			com.priravik.rate.express.Entities.OpaOdaPostal postalObject1 = null;
+			com.priravik.rate.express.Entities.OpaOdaPostal cityPostalObject = null;
 			
 			crkey = new System.Text.StringBuilder().Append(companyCode).Append("~").Append(country).Append("~").Append(opaOda).Append("~").Append(service.getServiceType()).Append("~").Append(city).ToString();
 			foreignRate.logger.debug(new System.Text.StringBuilder().Append("Searching City only.  Key: ").Append(crkey).ToString());
-			postalObject1 = opaOdaHelper.getPostalFromTree(crkey, fullRateRequest.shipDate, fullRateRequest.isInternational(), false, 0, "");
-			if (postalObject1 == null)
+			cityPostalObject = opaOdaHelper.getPostalFromTree(crkey, fullRateRequest.shipDate, fullRateRequest.isInternational(), false, 0, "");
+			if (cityPostalObject == null)
 			{
 				foreignRate.logger.debug((System.Object) "No match found.");
 				return false;
