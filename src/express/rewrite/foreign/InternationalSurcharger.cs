@@ -129,13 +129,13 @@ namespace com.priravik.rate.express.rewrite.foreign
 			// Special services are read from the first package only; each entry must parse as an
 			// integer.
 			System.String[] specialServices = requestPackage.userPackages[0].specialServices;
-			long _amt = 0;
-			int _code = 0;
+			long surchargeAmount = 0;
+			int surchargeCode = 0;
 			int specialServiceCode = 0;
 			for(int i = 0; i < specialServices.Length; i++)
 			{
 				specialServiceCode = Text.parseInt(specialServices[i]);
-				_code = 0;
+				surchargeCode = 0;
 				switch(specialServiceCode)
 				{
 					
@@ -149,10 +149,10 @@ namespace com.priravik.rate.express.rewrite.foreign
 						// A drop-off shipment still records the Saturday pickup surcharge, but
 						// with a zero amount.
 						if(foreignRate.dropOff)
-							_amt = 0;
+							surchargeAmount = 0;
 						else
-							_amt = torrt.getSatPuChg();
-						applyFlatSurcharge((int) _amt, aSPWaiver, new System.Text.StringBuilder().Append("").Append(5).ToString(), "", true);
+							surchargeAmount = torrt.getSatPuChg();
+						applyFlatSurcharge((int) surchargeAmount, aSPWaiver, new System.Text.StringBuilder().Append("").Append(5).ToString(), "", true);
 						break;
 					
 					
@@ -160,22 +160,22 @@ namespace com.priravik.rate.express.rewrite.foreign
 						// Hold at location zeroes the Saturday delivery amount while still
 						// recording surcharge 4.
 						if(intlRate.holdAtLocation)
-							_amt = 0;
+							surchargeAmount = 0;
 						else
-							_amt = torrt.getSatDlvChg();
-						applyFlatSurcharge((int) _amt, (int) torrt.getSatDelWaiver(), new System.Text.StringBuilder().Append("").Append(4).ToString(), "", true);
+							surchargeAmount = torrt.getSatDlvChg();
+						applyFlatSurcharge((int) surchargeAmount, (int) torrt.getSatDelWaiver(), new System.Text.StringBuilder().Append("").Append(4).ToString(), "", true);
 						break;
 					
 					
 					case 1006: 
 						
 						// With the OPA/ODA switch off, code 32 is built from the flat pickup
-						// charge after the switch statement through _code; with it on, the
+						// charge after the switch statement through surchargeCode; with it on, the
 						// weight-based OPA surcharge is added directly.
 						if(!VersionController.isEnabled("express.offline.opaOda"))
 						{
-							_code = 32;
-							_amt = torrt.getH3Pickup();
+							surchargeCode = 32;
+							surchargeAmount = torrt.getH3Pickup();
 						}
 						else
 						{
@@ -194,7 +194,7 @@ namespace com.priravik.rate.express.rewrite.foreign
 							surcharges.add(odaSurcharge);
 						}
 						else
-							_amt = 0;
+							surchargeAmount = 0;
 						break;
 					
 					
@@ -308,17 +308,17 @@ namespace com.priravik.rate.express.rewrite.foreign
 					
 					
 					default: 
-						_amt = 0;
+						surchargeAmount = 0;
 						break;
 					
 				}
-				// Only the 1006 path with OPA/ODA switched off sets _code; every other case adds
-				// its surcharge itself, and _code resets to 0 on each pass.
-				if(_code != 0)
+				// Only the 1006 path with OPA/ODA switched off sets surchargeCode; every other case adds
+				// its surcharge itself, and surchargeCode resets to 0 on each pass.
+				if(surchargeCode != 0)
 				{
 					com.priravik.rate.service.@internal.Surcharge sur = new com.priravik.rate.service.@internal.Surcharge();
-					sur.amount = _amt;
-					sur.code = new System.Text.StringBuilder().Append(_code).Append("").ToString();
+					sur.amount = surchargeAmount;
+					sur.code = new System.Text.StringBuilder().Append(surchargeCode).Append("").ToString();
 					surcharges.add(sur);
 				}
 			}
