@@ -30,9 +30,9 @@ namespace com.priravik.rate.express.rewrite.foreign
                 checkOpaOdaSurchargeApplicable();
             if (isOversize())
             {
-                Surcharge sc = getOversizeSurcharge(intraCountryRate.rateTable.getOversizeFee(),
+                Surcharge oversizeSurcharge = getOversizeSurcharge(intraCountryRate.rateTable.getOversizeFee(),
                     intraCountryRate.rateTable.getOversizeWaiver());
-                surcharges.add(sc);
+                surcharges.add(oversizeSurcharge);
             }
             if (isOverweight())
             {
@@ -40,7 +40,7 @@ namespace com.priravik.rate.express.rewrite.foreign
                     intraCountryRate.rateTable.getOverweightUnitRate(),
                     intraCountryRate.rateTable.getOverweightWaiver()));
             }
-            Surcharge sc2 = null;
+            Surcharge resiSurcharge = null;
             // Only the first user package's special services are read; codes that fail to match a
             // case add nothing.
             for (int i = 0; i < intraCountryRate.request.userPackages[0].specialServices.Length; i++)
@@ -48,20 +48,20 @@ namespace com.priravik.rate.express.rewrite.foreign
                 switch (Text.parseInt(intraCountryRate.request.userPackages[0].specialServices[i]))
                 {
                     case 28:
-                        sc2 = new Surcharge();
-                        sc2.amount = intraCountryRate.rateTable.getResiFee();
+                        resiSurcharge = new Surcharge();
+                        resiSurcharge.amount = intraCountryRate.rateTable.getResiFee();
                         // A waiver of 10000 means no waiver, so the fee is kept as is; any other
                         // value scales the fee and the result is rounded back at scale 6 in the
                         // rate currency.
                         if (intraCountryRate.rateTable.getResiWaiver() != 10000)
                         {
-                            sc2.amount = sc2.amount * intraCountryRate.rateTable.getResiWaiver();
-                            sc2.amount = ExpressRounding.round(sc2.amount, 6,
+                            resiSurcharge.amount = resiSurcharge.amount * intraCountryRate.rateTable.getResiWaiver();
+                            resiSurcharge.amount = ExpressRounding.round(resiSurcharge.amount, 6,
                                 foreignRate.currencyCode);
                         }
-                        sc2.description = "Residential Delivery Surcharge";
-                        sc2.code = "28";
-                        surcharges.add(sc2);
+                        resiSurcharge.description = "Residential Delivery Surcharge";
+                        resiSurcharge.code = "28";
+                        surcharges.add(resiSurcharge);
                         break;
                     case 9:
                         applySaturdayPickupSurcharge();
@@ -105,10 +105,10 @@ namespace com.priravik.rate.express.rewrite.foreign
             // Taxable amount is base charge less freight discount and rebate, plus all surcharges,
             // e.g. 10000 - 1000 - 0 + 2000 = 11000.
             var taxableCharge = pkgRate.baseCharge - pkgRate.totalFreightDiscount - pkgRate.rebate + total;
-            var tp = ivaTax.getIVATaxPct(intraCountryRate.request.origin.postalCode, intraCountryRate.request.shipDate);
+            var taxRate = ivaTax.getIVATaxPct(intraCountryRate.request.origin.postalCode, intraCountryRate.request.shipDate);
             // The product is cast to long before rounding, which drops any fraction; with a rate
             // of 0.16 the 11000 above gives 1760.
-            var taxAmount = (long)(taxableCharge * tp);
+            var taxAmount = (long)(taxableCharge * taxRate);
             taxAmount = ExpressRounding.round(taxAmount, 6, intraCountryRate.currencyCode);
             var tax = new Surcharge {amount = taxAmount, code = "502", description = "Mexico IVA"};
             surcharges.add(tax);
@@ -146,13 +146,13 @@ namespace com.priravik.rate.express.rewrite.foreign
                     // below it.
                     if (decAmount < decValBreak)
                         decAmount = decValBreak;
-                    var dcv2 = new Surcharge
+                    var declaredValueSurcharge = new Surcharge
                     {
                         amount = decAmount,
                         code = "2",
                         description = "Declared Value Charge"
                     };
-                    surcharges.add(dcv2);
+                    surcharges.add(declaredValueSurcharge);
                 }
             }
         }
