@@ -103,13 +103,13 @@ namespace com.priravik.rate.express.rewrite.foreign
 			// codes 4, 5, 32 and 33. Any other surcharge is left out of the fuel base.
 			long totalBaseFreightCharges = pkgRate.baseCharge - (pkgRate.totalFreightDiscount + pkgRate.rebate);
 			java.util.Iterator iter = surcharges.iterator();
-			Surcharge temp;
+			Surcharge listedSurcharge;
 			while (iter.hasNext())
 			{
-				temp = (Surcharge) iter.next();
+				listedSurcharge = (Surcharge) iter.next();
 				// Text.parseInt is applied to every surcharge code, so each one has to be numeric
 				// text.
-				switch (Text.parseInt(temp.code))
+				switch (Text.parseInt(listedSurcharge.code))
 				{
 					case 4:
 					
@@ -119,7 +119,7 @@ namespace com.priravik.rate.express.rewrite.foreign
 					
 					case 33:
 
-						totalBaseFreightCharges += temp.amount;
+						totalBaseFreightCharges += listedSurcharge.amount;
 						break;
 					default:
 						break;
