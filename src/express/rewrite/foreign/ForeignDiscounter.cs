@@ -205,25 +205,25 @@ namespace com.priravik.rate.express.rewrite.foreign{
 				{
 					if(com.ms.vjsharp.lang.StringImpl.equals(edType, "GRACE"))
 					{
-						long tmpPercent = ed.getDetailRecord(index).getGraceDiscountPercentage();
+						long discountPercent = ed.getDetailRecord(index).getGraceDiscountPercentage();
 						if(pkgRate != null)
 						{
 							// Percent has two implied decimals: percent*10*base/100000 with
 							// +50000 for half-up rounding; e.g. 1250 (12.5%) on base 10000 gives
 							// (1250*10000*10+50000)/100000 = 1250.
-							long tmpDollarDis = (ed.getDetailRecord(index).getGraceDiscountPercentage() * pkgRate.baseCharge * 10 + 50000) / 100000;
-							addDiscount(tmpDollarDis, tmpPercent, edType, currencyCode);
+							long discountAmount = (ed.getDetailRecord(index).getGraceDiscountPercentage() * pkgRate.baseCharge * 10 + 50000) / 100000;
+							addDiscount(discountAmount, discountPercent, edType, currencyCode);
 						}
 					}
 					else
 					{
 						if(ed.getDetailRecord(index).getEarnedDiscountPercentage() > 0)
 						{
-							long tmpPercent = ed.getDetailRecord(index).getEarnedDiscountPercentage();
+							long discountPercent = ed.getDetailRecord(index).getEarnedDiscountPercentage();
 							if(pkgRate != null)
 							{
-								long tmpDollarDis = (ed.getDetailRecord(index).getEarnedDiscountPercentage() * pkgRate.baseCharge * 10  + 50000) / 100000;
-								addDiscount(tmpDollarDis, tmpPercent, edType, currencyCode);
+								long discountAmount = (ed.getDetailRecord(index).getEarnedDiscountPercentage() * pkgRate.baseCharge * 10  + 50000) / 100000;
+								addDiscount(discountAmount, discountPercent, edType, currencyCode);
 							}
 						}
 						else
@@ -337,34 +337,34 @@ namespace com.priravik.rate.express.rewrite.foreign{
 							pkgRate.totalFreightDiscount = pkgRate.totalFreightDiscount - pkgRate.discounts[oth].amount;
 							charge = charge - pkgRate.discounts[oth].amount;
 							// -- remove discount from list
-							Discount[] tempDs;
+							Discount[] remainingDiscounts;
             
 							// Unlike the earned case, an exhausted other discount is removed from
 							// the array rather than left at zero.
 							if(pkgRate.discounts.Length < 2)
 							{
-								tempDs = new Discount[0];
+								remainingDiscounts = new Discount[0];
 							}
 							else
 							{
-								tempDs = new Discount[pkgRate.discounts.Length - 1];
+								remainingDiscounts = new Discount[pkgRate.discounts.Length - 1];
 
 								int k = 0;
         
 								while(k < oth)
 								{
-									tempDs[k] = pkgRate.discounts[k];
+									remainingDiscounts[k] = pkgRate.discounts[k];
 									k++;
 								}
         
 								// Shifts the entries after oth down one slot to close the gap.
-								while(k < tempDs.Length)
+								while(k < remainingDiscounts.Length)
 								{
-									tempDs[k] = pkgRate.discounts[k + 1];
+									remainingDiscounts[k] = pkgRate.discounts[k + 1];
 									k++;
 								}
 							}
-							pkgRate.discounts = tempDs;
+							pkgRate.discounts = remainingDiscounts;
 						}
 					}
 						
