@@ -50,7 +50,7 @@ namespace com.priravik.rate.express.rewrite.domestic
             if (discMethod == '2' || discMethod == '3')
             {
                 char ratingType = this.baseChargeWeightBreak.getRatingType();
-                long temp = 0;
+                long scaledAmount = 0;
                 if (ratingType == 'L')
                 {
                     long lbsIncrement = this.baseChargeWeightBreak.getIncrement();
@@ -83,10 +83,10 @@ namespace com.priravik.rate.express.rewrite.domestic
                 {
                     // Otherwise a percentage of baseCharge in hundredths of a percent, rounded:
                     // 12345 × 2500 gives 3086 after rounding.
-                    temp = this.pr.baseCharge * discountAmount;
-                    discountAmount = (temp + 5000L) / 10000L;
-                    temp = this.pr.baseCharge * rebateAmount;
-                    rebateAmount = (temp + 5000L) / 10000L;
+                    scaledAmount = this.pr.baseCharge * discountAmount;
+                    discountAmount = (scaledAmount + 5000L) / 10000L;
+                    scaledAmount = this.pr.baseCharge * rebateAmount;
+                    rebateAmount = (scaledAmount + 5000L) / 10000L;
                 }
             }
             DiscountInfo result = new DiscountInfo(this);
@@ -98,13 +98,13 @@ namespace com.priravik.rate.express.rewrite.domestic
                 long percentDiscount = this.getDiscountOrRebateAmt('2', "DISC", "04", discountWeightBreakOffset, discountZone, this.rateTable);
                 // Takes the larger of the type-"04" percentage (truncated, not rounded) and its
                 // cash amount; it replaces the regular discount only if it is strictly larger.
-                long tempAmount = this.pr.baseCharge * percentDiscount;
-                tempAmount /= 10000;
-                if (tempAmount < cashDiscountAmount)
-                    tempAmount = cashDiscountAmount;
-                if (tempAmount > discountAmount)
+                long holdAtLocationDiscount = this.pr.baseCharge * percentDiscount;
+                holdAtLocationDiscount /= 10000;
+                if (holdAtLocationDiscount < cashDiscountAmount)
+                    holdAtLocationDiscount = cashDiscountAmount;
+                if (holdAtLocationDiscount > discountAmount)
                 {
-                    discountAmount = tempAmount;
+                    discountAmount = holdAtLocationDiscount;
                     result.holdAtLocationDiscountApplied = true;
                 }
             }
@@ -135,9 +135,9 @@ namespace com.priravik.rate.express.rewrite.domestic
                 Iterator iter = disc.iterator();
                 while (iter.hasNext() == true)
                 {
-                    DomesticRateTable_weightBreakDiscount tmp = (DomesticRateTable_weightBreakDiscount)iter.next();
-                    if (tmp.getDiscountId().Equals("PR"))
-                        wbd = tmp;
+                    DomesticRateTable_weightBreakDiscount weightBreakDiscount = (DomesticRateTable_weightBreakDiscount)iter.next();
+                    if (weightBreakDiscount.getDiscountId().Equals("PR"))
+                        wbd = weightBreakDiscount;
                 }
             }
             else
@@ -145,9 +145,9 @@ namespace com.priravik.rate.express.rewrite.domestic
                 Iterator iter = disc.iterator();
                 while (iter.hasNext() == true)
                 {
-                    DomesticRateTable_weightBreakDiscount tmp = (DomesticRateTable_weightBreakDiscount)iter.next();
-                    if (tmp.getDiscountId().Equals("00"))
-                        wbd = tmp;
+                    DomesticRateTable_weightBreakDiscount weightBreakDiscount = (DomesticRateTable_weightBreakDiscount)iter.next();
+                    if (weightBreakDiscount.getDiscountId().Equals("00"))
+                        wbd = weightBreakDiscount;
                 }
             }
             if (wbd == null)
@@ -189,11 +189,11 @@ namespace com.priravik.rate.express.rewrite.domestic
         private long getDiscountOrRebateAmt(char discountMethod, String discOrReb, String discType, short discountWeightBreakOffset, int discountZone, DomesticRateTable drt)
         {
             long amount = 0;
-            DomesticRateTable_zoneDiscountInfoCollection z = drt.getDiscZoneLines();
+            DomesticRateTable_zoneDiscountInfoCollection zoneLines = drt.getDiscZoneLines();
             int zIndex = 0;
             bool found = false;
-            for (zIndex = 0; zIndex < z.size(); zIndex++)
-                if (z.get(zIndex).getZoneNumber() == discountZone)
+            for (zIndex = 0; zIndex < zoneLines.size(); zIndex++)
+                if (zoneLines.get(zIndex).getZoneNumber() == discountZone)
                 {
                     found = true;
                     break;
@@ -201,14 +201,14 @@ namespace com.priravik.rate.express.rewrite.domestic
             if (!found)
                 return amount = 0;
             DomesticRateTable_zoneDiscountWeightBreak wbd = null;
-            DomesticRateTable_zoneDiscountWeightBreakCollection zwb = z.get(zIndex).getWeightBreaks();
+            DomesticRateTable_zoneDiscountWeightBreakCollection zwb = zoneLines.get(zIndex).getWeightBreaks();
             Iterator iter = zwb.iterator();
             while (iter.hasNext() == true)
             {
-                DomesticRateTable_zoneDiscountWeightBreak tmp = (DomesticRateTable_zoneDiscountWeightBreak)iter.next();
-                if (tmp.getDiscountMethod() == discountMethod && tmp.getDiscountType().Equals(discType))
+                DomesticRateTable_zoneDiscountWeightBreak zoneWeightBreak = (DomesticRateTable_zoneDiscountWeightBreak)iter.next();
+                if (zoneWeightBreak.getDiscountMethod() == discountMethod && zoneWeightBreak.getDiscountType().Equals(discType))
                 {
-                    wbd = tmp;
+                    wbd = zoneWeightBreak;
                     break;
                 }
             }
@@ -256,17 +256,17 @@ namespace com.priravik.rate.express.rewrite.domestic
             if (primaryDiscInfo.discountAmount > 0 || secondaryDiscInfo.discountAmount > 0)
                 if (primaryDiscInfo.discountAmount >= secondaryDiscInfo.discountAmount)
                 {
-                    Discount i = new Discount();
-                    i.amount = primaryDiscInfo.discountAmount;
-                    i.type = "";
-                    discountList.add(i);
+                    Discount discount = new Discount();
+                    discount.amount = primaryDiscInfo.discountAmount;
+                    discount.type = "";
+                    discountList.add(discount);
                 }
                 else
                 {
-                    Discount i = new Discount();
-                    i.amount = secondaryDiscInfo.discountAmount;
-                    i.type = "";
-                    discountList.add(i);
+                    Discount discount = new Discount();
+                    discount.amount = secondaryDiscInfo.discountAmount;
+                    discount.type = "";
+                    discountList.add(discount);
                 }
             if (primaryDiscInfo.rebateAmount >= secondaryDiscInfo.rebateAmount)
                 this.pr.rebate = primaryDiscInfo.rebateAmount;
@@ -368,15 +368,15 @@ namespace com.priravik.rate.express.rewrite.domestic
             short wbOffset = this.getDiscountWeightBreakOffset(this.pr.billingWeight.amount);
             if (wbOffset > 0)
             {
-                DomesticRateTable_zoneDiscountInfoCollection z = this.rateTable.getDiscZoneLines();
+                DomesticRateTable_zoneDiscountInfoCollection zoneLines = this.rateTable.getDiscZoneLines();
                 long[] minCharge = null;
-                Iterator iter = z.iterator();
+                Iterator iter = zoneLines.iterator();
                 while (iter.hasNext() == true)
                 {
-                    DomesticRateTable_zoneDiscountInfo tmp = (DomesticRateTable_zoneDiscountInfo)iter.next();
-                    if (tmp.getZoneNumber() == this.rs.zone)
+                    DomesticRateTable_zoneDiscountInfo zoneDiscountInfo = (DomesticRateTable_zoneDiscountInfo)iter.next();
+                    if (zoneDiscountInfo.getZoneNumber() == this.rs.zone)
                     {
-                        minCharge = tmp.getMinCharge();
+                        minCharge = zoneDiscountInfo.getMinCharge();
                         break;
                     }
                 }
@@ -399,12 +399,12 @@ namespace com.priravik.rate.express.rewrite.domestic
                 updateCharge = true;
                 int earnedDiscountIndex = -1;
                 int cashDiscountIndex = -1;
-                ArrayList tmpList = new ArrayList();
+                ArrayList adjustedDiscounts = new ArrayList();
                 if (this.pr.discounts != null)
                     for (int i = 0; i < this.pr.discounts.Length; i++)
                     {
                         // Only the last earned and last non-earned discount indexes are kept.
-                        tmpList.add(i, this.pr.discounts[i]);
+                        adjustedDiscounts.add(i, this.pr.discounts[i]);
                         if ("EARNED".Equals(this.pr.discounts[i].type) || "GRACE".Equals(this.pr.discounts[i].type))
                             earnedDiscountIndex = i;
                         else
@@ -412,7 +412,7 @@ namespace com.priravik.rate.express.rewrite.domestic
                     }
                 if (earnedDiscountIndex >= 0)
                 {
-                    Discount d = (Discount)tmpList.get(earnedDiscountIndex);
+                    Discount d = (Discount)adjustedDiscounts.get(earnedDiscountIndex);
                     if (d.amount >= chargeDeficit)
                     {
                         d.amount = d.amount - chargeDeficit;
@@ -439,7 +439,7 @@ namespace com.priravik.rate.express.rewrite.domestic
                     }
                 if (chargeDeficit > 0 && cashDiscountIndex >= 0)
                 {
-                    Discount d = (Discount)tmpList.get(cashDiscountIndex);
+                    Discount d = (Discount)adjustedDiscounts.get(cashDiscountIndex);
                     if (d.amount >= chargeDeficit)
                     {
                         d.amount = this.pr.discounts[cashDiscountIndex].amount - chargeDeficit;
@@ -450,7 +450,7 @@ namespace com.priravik.rate.express.rewrite.domestic
                         chargeDeficit -= this.pr.discounts[cashDiscountIndex].amount;
                         // A cash discount too small to cover the rest is dropped from the list
                         // entirely.
-                        tmpList.remove(cashDiscountIndex);
+                        adjustedDiscounts.remove(cashDiscountIndex);
                     }
                 }
                 if (chargeDeficit > 0)
@@ -458,9 +458,9 @@ namespace com.priravik.rate.express.rewrite.domestic
                     this.pr.baseCharge = minimumCharge;
                     updateCharge = true;
                 }
-            // tmpList is rebuilt only inside the deficit branch, so discounts stay unchanged when
+            // adjustedDiscounts is rebuilt only inside the deficit branch, so discounts stay unchanged when
             // there is no shortfall.
-            ArrayList al = tmpList;
+            ArrayList al = adjustedDiscounts;
                 int sl = 0;
                 
                 this.pr.discounts = (Discount[])al.toArray(new Discount[sl]);
