@@ -275,10 +275,7 @@ namespace com.priravik.rate.express.rewrite.domestic
             Discount earnedDiscount = this.calculateEarnedDiscount();
             if (earnedDiscount != null)
                 discountList.add(earnedDiscount);
-            List ci = discountList;
-            int sl = 0;
-            
-            this.pr.discounts = (Discount[])ci.toArray(new Discount[sl]);
+            this.pr.discounts = (Discount[])discountList.toArray(new Discount[0]);
             this.pr.totalFreightDiscount = 0L;
             for (int i = 0; i < this.pr.discounts.Length; i++)
                 this.pr.totalFreightDiscount += this.pr.discounts[i].amount;
@@ -460,10 +457,7 @@ namespace com.priravik.rate.express.rewrite.domestic
                 }
             // adjustedDiscounts is rebuilt only inside the deficit branch, so discounts stay unchanged when
             // there is no shortfall.
-            ArrayList al = adjustedDiscounts;
-                int sl = 0;
-                
-                this.pr.discounts = (Discount[])al.toArray(new Discount[sl]);
+                this.pr.discounts = (Discount[])adjustedDiscounts.toArray(new Discount[0]);
                 this.pr.minimumCharge = minimumCharge;
                 this.pr.minChargeCode = minimumChargeQualifier;
             }
