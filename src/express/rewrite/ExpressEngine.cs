@@ -34,11 +34,10 @@ namespace com.priravik.rate.express.rewrite
 		[JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		public virtual com.priravik.rate.service.@internal.RateResponse getRate(com.priravik.rate.service.DataAccessHelper dah, com.priravik.rate.service.@internal.RateRequest request)
 		{
-			ExpressEngine expressEngine = this;
-			if (expressEngine.includeExtraListRate(request))
+			if (includeExtraListRate(request))
 			{
 				
-				com.priravik.rate.service.@internal.RateResponse firstResponse = expressEngine.internalGetRate(dah, request);
+				com.priravik.rate.service.@internal.RateResponse firstResponse = internalGetRate(dah, request);
 				// The second pass swaps in a fixed shipper account number so that it rates as
 				// list. This mutates the caller's request, and the first pass has already run with
 				// the original account.
@@ -47,7 +46,7 @@ namespace com.priravik.rate.express.rewrite
 		    	else
 		    		request.shipperAccountNumber = "999999999";
 			    
-				com.priravik.rate.service.@internal.RateResponse listResponse = expressEngine.internalGetRate(dah, request);
+				com.priravik.rate.service.@internal.RateResponse listResponse = internalGetRate(dah, request);
 				
 				// The combined array holds firstResponse's entries followed by listResponse's. For example, 2 + 2
 				// entries give 4, with listResponse's entries starting at index 2.
@@ -59,7 +58,7 @@ namespace com.priravik.rate.express.rewrite
 			}
 			else
 			{
-				return expressEngine.internalGetRate(dah, request);
+				return internalGetRate(dah, request);
 			}
 		}
 		
@@ -202,14 +201,13 @@ namespace com.priravik.rate.express.rewrite
 		private com.priravik.rate.service.@internal.RateResponse internalGetRate(com.priravik.rate.service.DataAccessHelper dah, com.priravik.rate.service.@internal.RateRequest request)
 		{
 			
-			ExpressEngine expressEngine = this;
 			com.priravik.rate.service.@internal.RateResponse finalRateResponse = null;
 			
 			// Create a Utility Object...
 			this.util = new Util(dah, request.shipperAccountNumber, request.meterNumber, logger);
 			
 			// Get the rater for the request, the rater does most of the work
-			this.rater = expressEngine.getRater(this.util, request);
+			this.rater = getRater(this.util, request);
 			
 			// Validations, query rate(or is it rateScale) from table, and determine dim weight
 			this.rater.validateRequest();
@@ -217,7 +215,7 @@ namespace com.priravik.rate.express.rewrite
 			DimWeight dw = this.rater.createDimWeightObject();
 			
 			InternalPackageRate[] internalPackageRates;
-			internalPackageRates = expressEngine.sortIntoBundles(request.userPackages);
+			internalPackageRates = sortIntoBundles(request.userPackages);
 			
 			java.util.Hashtable dasHash = new java.util.Hashtable();
 			
@@ -250,9 +248,9 @@ namespace com.priravik.rate.express.rewrite
 				tableRate.convertWeightsToInputUOM();
 			}
 			
-			expressEngine.totalThingsUp(this.rater, tableRate, internalPackageRates);
+			totalThingsUp(this.rater, tableRate, internalPackageRates);
 			
-			expressEngine.sortPackageRates(internalPackageRates);
+			sortPackageRates(internalPackageRates);
 			
 			
 			// THIS IS THE WHERE THINGS GOT CHANGED FOR THE CUSTOMIZED RATE SERVICES
@@ -275,7 +273,7 @@ namespace com.priravik.rate.express.rewrite
 						perPackageRate.convertWeightsToInputUOM();
 					}
 					
-					expressEngine.totalThingsUp(this.rater, perPackageRate, (InternalPackageRate[]) perPackageRate.packageRates);
+					totalThingsUp(this.rater, perPackageRate, (InternalPackageRate[]) perPackageRate.packageRates);
 					
 					
 					
@@ -287,39 +285,39 @@ namespace com.priravik.rate.express.rewrite
 						if (perPackageRate.totalNetCharge < tableRate.totalNetCharge)
 						{
 							
-							finalRateResponse = expressEngine.totalThingsUp(new com.priravik.rate.service.@internal.Rate[]{perPackageRate, tableRate});
+							finalRateResponse = totalThingsUp(new com.priravik.rate.service.@internal.Rate[]{perPackageRate, tableRate});
 							if (com.priravik.rate.service.VersionController.isEnabled("express.offline.fake.shipment.rate"))
 							{
 								com.priravik.rate.service.@internal.Rate[] rateList = finalRateResponse.rateList;
 								
 								com.priravik.rate.service.@internal.Rate[] extendedRateList = new com.priravik.rate.service.@internal.Rate[rateList.Length + 1];
 								java.lang.System.arraycopy(rateList, 0, extendedRateList, 0, rateList.Length);
-								extendedRateList[rateList.Length] = expressEngine.summarizePerPackageRate(perPackageRate);
+								extendedRateList[rateList.Length] = summarizePerPackageRate(perPackageRate);
 								finalRateResponse.rateList = extendedRateList;
 							}
 						}
 						else
 						{
-							finalRateResponse = expressEngine.totalThingsUp(new com.priravik.rate.service.@internal.Rate[]{tableRate, perPackageRate});
+							finalRateResponse = totalThingsUp(new com.priravik.rate.service.@internal.Rate[]{tableRate, perPackageRate});
 							if (com.priravik.rate.service.VersionController.isEnabled("express.offline.fake.shipment.rate"))
 							{
 								com.priravik.rate.service.@internal.Rate[] rateList = finalRateResponse.rateList;
 								
 								com.priravik.rate.service.@internal.Rate[] extendedRateList = new com.priravik.rate.service.@internal.Rate[rateList.Length + 1];
 								java.lang.System.arraycopy(rateList, 0, extendedRateList, 0, rateList.Length);
-								extendedRateList[rateList.Length] = expressEngine.summarizePerPackageRate(perPackageRate);
+								extendedRateList[rateList.Length] = summarizePerPackageRate(perPackageRate);
 								finalRateResponse.rateList = extendedRateList;
 							}
 						}
 					}
 					else
 					{
-						finalRateResponse = expressEngine.fakeRatedRate(this.rater, perPackageRate);
+						finalRateResponse = fakeRatedRate(this.rater, perPackageRate);
 					}
 				}
 				else
 				{
-					finalRateResponse = expressEngine.totalThingsUp(new com.priravik.rate.service.@internal.Rate[]{tableRate});
+					finalRateResponse = totalThingsUp(new com.priravik.rate.service.@internal.Rate[]{tableRate});
 					// if this is a domestic express rate request and express.offline.fake.shipment.rate feature is enabled
 					// Then we show the shipment/payor list rate. Customized rate services are excluded from this part.
 					if (com.priravik.rate.util.RequestUtil.isExpressDomestic(request) && com.priravik.rate.service.VersionController.isEnabled("express.offline.fake.shipment.rate"))
@@ -328,14 +326,14 @@ namespace com.priravik.rate.express.rewrite
 						
 						com.priravik.rate.service.@internal.Rate[] extendedRateList = new com.priravik.rate.service.@internal.Rate[rateList.Length + 1];
 						java.lang.System.arraycopy(rateList, 0, extendedRateList, 0, rateList.Length);
-						extendedRateList[rateList.Length] = expressEngine.summarizePerPackageRate(tableRate);
+						extendedRateList[rateList.Length] = summarizePerPackageRate(tableRate);
 						finalRateResponse.rateList = extendedRateList;
 					}
 				}
 			}
 			else
 			{
-				finalRateResponse = expressEngine.fakeRatedRate(this.rater, tableRate);
+				finalRateResponse = fakeRatedRate(this.rater, tableRate);
 			}
 			
 			return finalRateResponse;
@@ -521,9 +519,8 @@ namespace com.priravik.rate.express.rewrite
 		private void totalThingsUp(ExpressRater rater, ExpressRate rate, InternalPackageRate[] packageRates)
 		{
 			
-			ExpressEngine expressEngine = this;
 			rate.currencyExchangeRate = 0;
-			expressEngine.doCCUConversion(rate);
+			doCCUConversion(rate);
 			
 			rate.currencyCode = rate.currencyCode;
 			

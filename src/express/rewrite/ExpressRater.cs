@@ -57,7 +57,6 @@ namespace com.priravik.rate.express.rewrite
 
         private void populateInternalFlags()
         {
-            ExpressRater rater = this;
             // Services starting with "SP" return here, so every flag, internalServiceCode and
             // transType keep their defaults.
             if (request.service.StartsWith("SP")) return;
@@ -81,7 +80,7 @@ namespace com.priravik.rate.express.rewrite
             // false.
             if ("Y".Equals(request.dropOffType, StringComparison.CurrentCultureIgnoreCase))
                 this.dropOff = true;
-            else if (rater.compareStringToInt(request.dropOffType, 4) || rater.compareStringToInt(request.dropOffType, 5))
+            else if (compareStringToInt(request.dropOffType, 4) || compareStringToInt(request.dropOffType, 5))
                 this.dropOff = true;
             string flags = this.customer.getFlags();
             // The third flag character selects the bonus weight envelope. The length check keeps a
@@ -104,11 +103,11 @@ namespace com.priravik.rate.express.rewrite
             {
                 for (int i = 0; packages[p].specialServices != null && i < packages[p].specialServices.Length; i++)
                 {
-                    if (rater.compareStringToInt(packages[p].specialServices[i], 1))
+                    if (compareStringToInt(packages[p].specialServices[i], 1))
                         this.holdAtLocation = true;
-                    else if (rater.compareStringToInt(packages[p].specialServices[i], 40))
+                    else if (compareStringToInt(packages[p].specialServices[i], 40))
                         this.bso = true;
-                    else if (rater.compareStringToInt(packages[p].specialServices[i], 5000))
+                    else if (compareStringToInt(packages[p].specialServices[i], 5000))
                         this.natb = true;
                 }
             }

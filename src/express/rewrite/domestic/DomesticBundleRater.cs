@@ -179,7 +179,6 @@ public class DomesticBundleRater
     /// </summary>
     private void xcreateBundles()
     {
-        DomesticBundleRater al = this;
         ArrayList dgBundle = new ArrayList();
         ArrayList nonDgBundle = new ArrayList();
         
@@ -188,7 +187,7 @@ public class DomesticBundleRater
         InternalPackageRate[] iprl = (InternalPackageRate[])perPackageRate.packageRates;
         for (int i = 0; i < iprl.Length; ++i)
         {
-            if (al.isDG(iprl[i]))
+            if (isDG(iprl[i]))
             {
                 dgBundle.add(iprl[i]);
             }
@@ -422,11 +421,10 @@ public class DomesticBundleRater
     /// </summary>
     private void finishShipmentRate(DomesticRate r, InternalPackageRate[] perPackageRates)
     {
-        DomesticBundleRater dd = this;
         // This takes a copy of the bundled totals before package 0 is overwritten by the spreading
         // loop. Every later read of bundle totals uses this copy.
         InternalPackageRate firstPackage = new InternalPackageRate((InternalPackageRate)r.packageRates[0]);
-        ArrayList otherSurcharges = dd.fixFirstPackage(firstPackage, (InternalPackageRate)r.packageRates[0]);
+        ArrayList otherSurcharges = fixFirstPackage(firstPackage, (InternalPackageRate)r.packageRates[0]);
         
         long totalDeclaredValue = 0L;
         long totalBW = 0L;
@@ -470,9 +468,9 @@ public class DomesticBundleRater
             // With three equal packages and a base of 1000, each package gets 333 here, which is 1
             // short of the total. That 1 is restored in the delta loop below.
             pr.baseCharge = (half + ratio * firstPackage.baseCharge) / mult;
-            dd.proRateDiscounts(pr, ratio, firstPackage.discounts);
+            proRateDiscounts(pr, ratio, firstPackage.discounts);
             pr.rebate = (half + ratio * firstPackage.rebate) / mult;
-            dd.proRateSurcharges(pr, ratio, totalDeclaredValue, r.packageRates.Length, otherSurcharges);    // pay attention to totalDecVal
+            proRateSurcharges(pr, ratio, totalDeclaredValue, r.packageRates.Length, otherSurcharges);    // pay attention to totalDecVal
         }
         
         // final fixups
@@ -513,7 +511,7 @@ public class DomesticBundleRater
             {
                 // Surcharges are matched by code, because each package's surcharge list has its
                 // own order and may be missing codes that prorated to 0.
-                int s = dd.surchargeIndex(((com.priravik.rate.service.@internal.Surcharge)otherSurcharges.get(i)).code, ipr.surcharges);
+                int s = surchargeIndex(((com.priravik.rate.service.@internal.Surcharge)otherSurcharges.get(i)).code, ipr.surcharges);
                 if (s != - 1)
                 {
                     sta[i] = sta[i] + ipr.surcharges[s].amount;
@@ -603,7 +601,7 @@ public class DomesticBundleRater
             
             for (int s = 0; s < sta_delta.Length; ++s)
             {
-                int o = dd.surchargeIndex(((com.priravik.rate.service.@internal.Surcharge)otherSurcharges.get(s)).code, ipr.surcharges);
+                int o = surchargeIndex(((com.priravik.rate.service.@internal.Surcharge)otherSurcharges.get(s)).code, ipr.surcharges);
                 if (o != - 1)
                 {
                     // A package that lacks the surcharge code is skipped, so the remainder for
@@ -671,7 +669,6 @@ public class DomesticBundleRater
 
     private BundleInfo getOneBundledPackageRate(long weight, InternalPackageRate[] perPackageRates, bool averagePackageWeightMinimumWasUsed)
     {
-        DomesticBundleRater dd = this;
         DomesticRate rate = (DomesticRate)dr.loadRateScale();
         rate.dimDivisor = (int)dimWeigher.getDimDivisor();
         
@@ -803,7 +800,7 @@ public class DomesticBundleRater
         }
         rate.rateScale = rateScale;
         
-        dd.finishShipmentRate(rate, perPackageRates);
+        finishShipmentRate(rate, perPackageRates);
         
         // A zero bundle total makes the caller use the per-package rate instead.
         if (rate.totalNetCharge == 0L)
@@ -836,9 +833,8 @@ public class DomesticBundleRater
     /// really care about price constraints.
     public virtual DomesticRate getAllBundledPackageRates()
     {
-        DomesticBundleRater du = this;
         bool foundTrueBundle = false;
-        du.createBundles();
+        createBundles();
         long b_twb = 0L;
         String b_twbM = null;
         long b_tdw = 0L;
@@ -944,7 +940,7 @@ public class DomesticBundleRater
                     averagePackageWeightMinimumForThisBundle = true;
                 }
                 
-                bi = du.getOneBundledPackageRate(bigBundleRating, packages, averagePackageWeightMinimumForThisBundle);
+                bi = getOneBundledPackageRate(bigBundleRating, packages, averagePackageWeightMinimumForThisBundle);
                 if (bi == null)
                 {
                     useIndividualPackageRate = true;

@@ -84,7 +84,6 @@ namespace com.priravik.rate.express.rewrite.foreign
 		/// </summary>
 		public virtual void  setRateScale(String rateScaleBase)
 		{
-			ForeignRate tempRefObj = this;
 			// For codes 1, 2 and 6 the suffix is "0", then the code, then "0", then the code
 			// again. For example, code 2 gives base + "0202".
 			switch (internalServiceCode)
@@ -110,7 +109,7 @@ namespace com.priravik.rate.express.rewrite.foreign
 					}
 					else
 					{
-						tempRefObj.appendFlavors();
+						appendFlavors();
 					}
 					break;
 				}
@@ -125,7 +124,7 @@ namespace com.priravik.rate.express.rewrite.foreign
 				case 86: 
 				{ 
 					rateScale = rateScaleBase + "86";
-					tempRefObj.appendFlavors();
+					appendFlavors();
 					break;
 				}
 				

@@ -321,7 +321,6 @@ namespace com.priravik.rate.express.rewrite.foreign
 		public override void calculateNetFreight(ExpressRate rs, InternalPackageRate pr)
 		{
 			//Declare local variable for the rate - typecast rs to our specific Rate class
-			ForeignRater fr = this; //Implicit cast
 			// The rate field is set here before bumpService, which reads it, so this assignment
 			// must come first.
 			rate = (ForeignRate)rs;
@@ -331,7 +330,7 @@ namespace com.priravik.rate.express.rewrite.foreign
 			// Freight service and request service "70" get a minimum billing weight before rating.
 			if (PriraVikShippingConstants.INTL_ECONOMY_FREIGHT == rate.internalServiceCode
 				|| String.Equals(rate.request.service, "70", StringComparison.OrdinalIgnoreCase))
-				pr.billingWeight = fr.getIpfsWeightMin(pr.billingWeight);
+				pr.billingWeight = getIpfsWeightMin(pr.billingWeight);
 			
 			// The pre-rating weight is captured first; it is overwritten below with the weight of
 			// whichever rate won.
@@ -351,7 +350,7 @@ namespace com.priravik.rate.express.rewrite.foreign
 
 
 			//find the lower of the two rates and update the packageRate with the info
-			pr.updateFromAnotherPackageRate(fr.getBestRate(pr, alt));
+			pr.updateFromAnotherPackageRate(getBestRate(pr, alt));
 			rs.actualBillingWeight = pr.billingWeight;
 			// The discounter is fetched again because pr now holds the winning rate. Minimum
 			// charge, hub discount and rebate apply only after the choice.

@@ -293,7 +293,6 @@ namespace com.priravik.rate.express.rewrite.foreign
 		
 		public virtual void  checkOpaOdaSurchargeApplicable()
 		{
-			ForeignSurcharger self = this;
 			com.priravik.rate.service.@internal.RateRequest fullRateRequest = foreignRate.request;
 			
 			// 3/8/2006 -- OPA/ODA are not applicable forPriraVik Home - Multiweight.
@@ -306,8 +305,8 @@ namespace com.priravik.rate.express.rewrite.foreign
 			//*********** CALCULATE OPA-ODA INFO
 			try
 			{
-				self.checkOpaSurchargeApplicable();
-				self.checkOdaSurchargeApplicable();
+				checkOpaSurchargeApplicable();
+				checkOdaSurchargeApplicable();
 			}
 			catch (RatingException re)
 			{
@@ -318,7 +317,6 @@ namespace com.priravik.rate.express.rewrite.foreign
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		private void  checkOpaSurchargeApplicable()
 		{
-			ForeignSurcharger self = this;
 			com.priravik.rate.service.@internal.RateRequest fullRateRequest = foreignRate.request;
 			System.String countryCode = fullRateRequest.origin.countryCode;
 			
@@ -334,7 +332,7 @@ namespace com.priravik.rate.express.rewrite.foreign
 				}
 			}
 			
-			if (self.shouldApplyOpaOda("FDXE", "OPA"))
+			if (shouldApplyOpaOda("FDXE", "OPA"))
 			{
 				foreignRate.util.logger.debug((System.Object) "ASSESSING OPA");
 				// Applicable OPA and ODA are recorded as special services 1006 and 1000 on the
@@ -346,7 +344,6 @@ namespace com.priravik.rate.express.rewrite.foreign
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private void checkOdaSurchargeApplicable()
         {
-            ForeignSurcharger self = this;
             com.priravik.rate.service.@internal.RateRequest fullRateRequest = foreignRate.request;
 
             // Hold-at-location rates never get ODA.
@@ -355,7 +352,7 @@ namespace com.priravik.rate.express.rewrite.foreign
                 foreignRate.util.logger.debug((System.Object)"ODA not applicable for hold-at-location rates");
                 return;
             }
-            if (self.shouldApplyOpaOda("FDXE", "ODA"))
+            if (shouldApplyOpaOda("FDXE", "ODA"))
             {
                 foreignRate.util.logger.debug((System.Object)"ASSESSING ODA");
                 fullRateRequest.userPackages[0].specialServices = addToSpecialServicesArray(fullRateRequest.userPackages[0].specialServices, new System.Text.StringBuilder().Append("").Append(1000).ToString());
@@ -541,7 +538,6 @@ namespace com.priravik.rate.express.rewrite.foreign
 		
 		public virtual bool isOversize()
 		{
-			ForeignSurcharger self = this;
 			int pt = com.priravik.rate.util.Text.parseInt(foreignRate.request.packagingType);
 			
 			// Oversize apply to packageRate.
@@ -566,15 +562,15 @@ namespace com.priravik.rate.express.rewrite.foreign
 			{
 				if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(DIM_UOM, "IN"))
 				{
-					dim.height = self.cmToIn(dim.height);
-					dim.width = self.cmToIn(dim.width);
-					dim.length = self.cmToIn(dim.length);
+					dim.height = cmToIn(dim.height);
+					dim.width = cmToIn(dim.width);
+					dim.length = cmToIn(dim.length);
 				}
 				else
 				{
-					dim.height = self.inToCm(dim.height);
-					dim.width = self.inToCm(dim.width);
-					dim.length = self.inToCm(dim.length);
+					dim.height = inToCm(dim.height);
+					dim.width = inToCm(dim.width);
+					dim.length = inToCm(dim.length);
 				}
 			}
 			

@@ -19,12 +19,11 @@ public class InternationalRate:ForeignRate
     /// </summary>
     private bool findRateScale()
     {
-        InternationalRate r = this;
-        if (!r.searchPcIndex())
+        if (!searchPcIndex())
         {
-            if (!r.searchLocIndex(false))
+            if (!searchLocIndex(false))
             {
-                if (!r.searchCtryIndex(false))
+                if (!searchCtryIndex(false))
                 {
                     return false;
                 }
@@ -35,7 +34,7 @@ public class InternationalRate:ForeignRate
                 // rateScale here is the field as left by the successful location search.
                 if (VJLANG.StringImpl.charAt(rateScale, 1) != 'S')
                 {
-                    r.searchCtryIndex(true); //Look in C only for special rate scales
+                    searchCtryIndex(true); //Look in C only for special rate scales
                 }
                 return true;
             }
@@ -46,9 +45,9 @@ public class InternationalRate:ForeignRate
             {
                 // A special scale from the location index takes priority. The country index is
                 // tried only when the location index has none.
-                if (!r.searchLocIndex(true))
+                if (!searchLocIndex(true))
                 {
-                    r.searchCtryIndex(true); //Look in L & C only for special rate scales
+                    searchCtryIndex(true); //Look in L & C only for special rate scales
                 }                
             }
             return true;
@@ -103,8 +102,7 @@ public class InternationalRate:ForeignRate
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
     public override void  loadRateScale(System.String shipDate)
     {
-        InternationalRate n = this;
-        if (!n.findRateScale())
+        if (!findRateScale())
         {
             logger.warn("Couldn't find ratescale in the indexes for: (" + request.origin.countryCode + ", " + request.origin.postalCode + ")-" + "(" + request.destination.countryCode + ", " + request.destination.postalCode + ") " + "service: " + request.service);
             throw new com.priravik.rate.RatingException(502, "Missing Rating Table");
@@ -113,7 +111,7 @@ public class InternationalRate:ForeignRate
         // The rate zone is the first character of the scale name; for example, a scale name
         // starting with 'A' gives zone "A".
         rateZone = VJLANG.StringImpl.valueOf(VJLANG.StringImpl.charAt(rateScale, 0));
-        this.rateTable = n.loadRateTable(shipDate);
+        this.rateTable = loadRateTable(shipDate);
         // Any weight code other than 'L' is treated as kilograms.
         if (rateTable.getWeightCode() == 'L')
         {

@@ -119,8 +119,6 @@ namespace com.priravik.rate.express.rewrite.foreign
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		public override void  applySurcharges()
 		{
-			InternationalSurcharger _this = this;
-
 			IntlRateTable torrt = intlRate.rateTable;
 			com.priravik.rate.service.@internal.RateRequest requestPackage = intlRate.request;
 			setOffshoreSurchargeSpecialServiceIfApplicable();
@@ -324,9 +322,9 @@ namespace com.priravik.rate.express.rewrite.foreign
 			}
 			// Fuel comes before declared value and early bird, so those two are not part of the
 			// fuel base.
-			_this.applyFuelSurcharge();
-			_this.applyDeclaredValueSurcharge();
-			_this.applyEarlyBirdSurcharge();
+			applyFuelSurcharge();
+			applyDeclaredValueSurcharge();
+			applyEarlyBirdSurcharge();
 			
 			// Runs after every surcharge has been added to the list.
 			setSurchargesToPackageRate();
@@ -389,10 +387,8 @@ namespace com.priravik.rate.express.rewrite.foreign
 		//applies the dry ice surcharge
 		public virtual void  applyDryIce(com.priravik.rate.service.@internal.UserPackage[] up, java.util.ArrayList surcharges, IntlRateTable irt)
 		{
-			InternationalSurcharger _this = this;
-
 			//check if the there are dg services in this shipment
-			if(!_this.shipmentHasDG(up))
+			if(!shipmentHasDG(up))
 			{
 				// Only these internal service codes carry dry ice; any other code adds nothing.
 				if(intlRate.internalServiceCode == 1 || intlRate.internalServiceCode == 2 || intlRate.internalServiceCode == 6 || intlRate.internalServiceCode == 15 || intlRate.internalServiceCode == 25 || intlRate.internalServiceCode == 37 || intlRate.internalServiceCode == 5 || intlRate.internalServiceCode == 41 || intlRate.internalServiceCode == 61 || intlRate.internalServiceCode == 62 || intlRate.internalServiceCode == 66)

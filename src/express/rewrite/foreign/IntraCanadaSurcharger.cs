@@ -43,8 +43,6 @@ namespace com.priravik.rate.express.rewrite.foreign
 		/// </summary>
 		public override void applySurcharges()
 		{
-			IntraCanadaSurcharger intracanadasurcharger = this;
-
 			if (VersionController.isEnabled("express.offline.opaOda"))
 				checkOpaOdaSurchargeApplicable();
 
@@ -96,11 +94,11 @@ namespace com.priravik.rate.express.rewrite.foreign
 			// odaOpa.
 			if (!VersionController.isEnabled("express.offline.opaOda"))
 			{
-				intracanadasurcharger.applyODASurcharge_legacy();
-				intracanadasurcharger.applyOPASurcharge_legacy();
+				applyODASurcharge_legacy();
+				applyOPASurcharge_legacy();
 			}
 
-			intracanadasurcharger.applyPCVSurcharge();
+			applyPCVSurcharge();
 			applyFuelSurcharge();
 			applySalesTax();
 			setSurchargesToPackageRate();
@@ -138,8 +136,6 @@ namespace com.priravik.rate.express.rewrite.foreign
 		#region Legacy Code
 		private void applyOPASurcharge_legacy()
 		{
-			IntraCanadaSurcharger intracanadasurcharger = this;
-
 			String postal = intraCountryRate.request.origin.postalCode;
 
 			// A three-character postal prefix is padded to a full six-character code so it can be
@@ -153,7 +149,7 @@ namespace com.priravik.rate.express.rewrite.foreign
 				return;
 
 			Surcharge surcharge = new Surcharge();
-			surcharge.amount = intracanadasurcharger.calcOdaOpaSurcharge_legacy(32);
+			surcharge.amount = calcOdaOpaSurcharge_legacy(32);
 			surcharge.code = ("" + 32);
 			surcharge.description = "OPA";
 
@@ -163,7 +159,6 @@ namespace com.priravik.rate.express.rewrite.foreign
 
 		private void applyODASurcharge_legacy()
 		{
-			IntraCanadaSurcharger intracanadasurcharger = this;
 			String postalCode = intraCountryRate.request.destination.postalCode;
 
 			if (postalCode.Length == 3)
@@ -178,7 +173,7 @@ namespace com.priravik.rate.express.rewrite.foreign
 
 
 			Surcharge surcharge = new Surcharge();
-			surcharge.amount = intracanadasurcharger.calcOdaOpaSurcharge_legacy(33);
+			surcharge.amount = calcOdaOpaSurcharge_legacy(33);
 			surcharge.code = ("" + 33);
 			surcharge.description = "ODA";
 
@@ -249,7 +244,6 @@ namespace com.priravik.rate.express.rewrite.foreign
 		/// </summary>
 		public virtual void applySalesTax()
 		{
-			IntraCanadaSurcharger intracanadasurcharger = this;
 			long surchargeTotal = 0,
 				  taxableAmount;
 
@@ -260,7 +254,7 @@ namespace com.priravik.rate.express.rewrite.foreign
 
 			taxableAmount = ((((pkgRate.baseCharge - pkgRate.totalFreightDiscount) - pkgRate.rebate) + surchargeTotal));
 
-			long hstPercent = intracanadasurcharger.getHstPercent();
+			long hstPercent = getHstPercent();
 			long gstPercent = intraCountryRate.rateTable.getGstPercent();
 
 			Surcharge gstHstSurcharge = new Surcharge();
