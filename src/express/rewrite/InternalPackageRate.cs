@@ -129,8 +129,8 @@ namespace com.priravik.rate.express.rewrite {
             this.dimWeight = new com.priravik.rate.service.@internal.Weight(pr.dimWeight);
             int i;
             int j;
-            object o;
-            com.priravik.rate.service.@internal.DasSurcharge d;
+            object sourceSurcharge;
+            com.priravik.rate.service.@internal.DasSurcharge dasCopy;
             // When pr.discounts is null, the empty array from init is kept instead of null.
             if ((pr.discounts != null)) {
                 this.discounts = new com.priravik.rate.service.@internal.Discount[pr.discounts.Length];
@@ -152,14 +152,14 @@ namespace com.priravik.rate.express.rewrite {
             if ((pr.surcharges != null)) {
                 this.surcharges = new com.priravik.rate.service.@internal.Surcharge[pr.surcharges.Length];
                 for (j = 0; (j < pr.surcharges.Length); j = (j + 1)) {
-                    o = pr.surcharges[j];
+                    sourceSurcharge = pr.surcharges[j];
                     // Keeps the DasSurcharge subtype and its tier and residential fields; a plain
                     // Surcharge copy would lose them.
-                    if (java.lang.Class.FromType(typeof(com.priravik.rate.service.@internal.DasSurcharge)).isInstance(o)) {
-                        d = new com.priravik.rate.service.@internal.DasSurcharge();
-                        d.tier = ((com.priravik.rate.service.@internal.DasSurcharge)(o)).tier;
-                        d.residential = ((com.priravik.rate.service.@internal.DasSurcharge)(o)).residential;
-                        this.surcharges[j] = d;
+                    if (java.lang.Class.FromType(typeof(com.priravik.rate.service.@internal.DasSurcharge)).isInstance(sourceSurcharge)) {
+                        dasCopy = new com.priravik.rate.service.@internal.DasSurcharge();
+                        dasCopy.tier = ((com.priravik.rate.service.@internal.DasSurcharge)(sourceSurcharge)).tier;
+                        dasCopy.residential = ((com.priravik.rate.service.@internal.DasSurcharge)(sourceSurcharge)).residential;
+                        this.surcharges[j] = dasCopy;
                     }
                     else {
                         this.surcharges[j] = new com.priravik.rate.service.@internal.Surcharge();
@@ -196,7 +196,7 @@ namespace com.priravik.rate.express.rewrite {
         /// because of the flag alone. specialServices must be non-null on both packages.
         /// </summary>
         public virtual int compareTo(object arg1) {
-            com.priravik.rate.express.rewrite.InternalPackageRate r2 = ((com.priravik.rate.express.rewrite.InternalPackageRate)(arg1));
+            com.priravik.rate.express.rewrite.InternalPackageRate otherRate = ((com.priravik.rate.express.rewrite.InternalPackageRate)(arg1));
             bool s1netSaturday = false;
             bool s2netSaturday = false;
             string s1Services = "";
@@ -209,11 +209,11 @@ namespace com.priravik.rate.express.rewrite {
                     s1netSaturday = true;
                 }
             }
-            for (int i = 0; (i < r2.up.specialServices.Length); i = (i + 1)) {
-                if (!(com.priravik.rate.express.rewrite.InternalPackageRate.ignoreForMultiplier(r2.up.specialServices[i]) == true)) {
-                    s2Services = (new java.lang.StringBuffer(s2Services)).append(r2.up.specialServices[i]).ToString();
+            for (int i = 0; (i < otherRate.up.specialServices.Length); i = (i + 1)) {
+                if (!(com.priravik.rate.express.rewrite.InternalPackageRate.ignoreForMultiplier(otherRate.up.specialServices[i]) == true)) {
+                    s2Services = (new java.lang.StringBuffer(s2Services)).append(otherRate.up.specialServices[i]).ToString();
                 }
-                if ((com.ms.vjsharp.lang.StringImpl.equals(r2.up.specialServices[i], new java.lang.StringBuffer("").append(14).ToString()) || com.ms.vjsharp.lang.StringImpl.equals(r2.up.specialServices[i], new java.lang.StringBuffer("").append(4).ToString()))) {
+                if ((com.ms.vjsharp.lang.StringImpl.equals(otherRate.up.specialServices[i], new java.lang.StringBuffer("").append(14).ToString()) || com.ms.vjsharp.lang.StringImpl.equals(otherRate.up.specialServices[i], new java.lang.StringBuffer("").append(4).ToString()))) {
                     s2netSaturday = true;
                 }
             }
