@@ -175,10 +175,10 @@ namespace com.priravik.rate.express.rewrite.domestic
 			System.String ratescale = null;
 			if (productFlag == 'R')
 			{
-				Rsmatrix_Repo repo1 = (Rsmatrix_Repo) rsDetail;
+				Rsmatrix_Repo repo = (Rsmatrix_Repo) rsDetail;
 				// Repo rate scales are indexed from zone 1, so zone must lie between 1 and the
 				// array length; zone 3 reads index 2.
-				ratescale = repo1.getRatescales()[zone - 1];
+				ratescale = repo.getRatescales()[zone - 1];
 			}
 			else
 				ratescale = rsOtherEntry.getRatescale();
