@@ -449,12 +449,12 @@ public class DomesticBundleRater
             // Shares are truncated, so the ratios can add up to a little less than mult. With
             // three packages of 100, each gets 33333, for a total of 99999.
             long ratio = perPackageRates[i].billingWeight.amount * mult / totalBW;
-            long ratio2 = 0L;
+            long dimWeightRatio = 0L;
             if (totalDW > 0L)
             {
-                // When there is no dim weight, ratio2 stays 0 and every package's dim weight
+                // When there is no dim weight, dimWeightRatio stays 0 and every package's dim weight
                 // becomes 0.
-                ratio2 = perPackageRates[i].dimWeight.amount * mult / totalDW;
+                dimWeightRatio = perPackageRates[i].dimWeight.amount * mult / totalDW;
             }
             if (jiggleWeights)
             {
@@ -464,7 +464,7 @@ public class DomesticBundleRater
             {
                 pr.billingWeight.amount = perPackageRates[i].billingWeight.amount;
             }
-            pr.dimWeight.amount = (half + ratio2 * firstPackage.dimWeight.amount) / mult;
+            pr.dimWeight.amount = (half + dimWeightRatio * firstPackage.dimWeight.amount) / mult;
             // With three equal packages and a base of 1000, each package gets 333 here, which is 1
             // short of the total. That 1 is restored in the delta loop below.
             pr.baseCharge = (half + ratio * firstPackage.baseCharge) / mult;
