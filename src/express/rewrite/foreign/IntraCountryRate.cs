@@ -127,12 +127,12 @@ namespace com.priravik.rate.express.rewrite.foreign
                     destinationPostalCode = StringImpl.concat(destinationPostalCode, "0A0");
                 }
             }
-            string tempRateScale = rspostalService.getRateScale(request.destination.countryCode, destinationPostalCode, this.internalServiceCode, dropOff, this.holdAtLocation);
+            string foundRateScale = rspostalService.getRateScale(request.destination.countryCode, destinationPostalCode, this.internalServiceCode, dropOff, this.holdAtLocation);
             // Both null and empty mean "no scale", so the caller falls through to the next lookup.
-            if (tempRateScale != null && StringImpl.equals("", tempRateScale) == false)
+            if (foundRateScale != null && StringImpl.equals("", foundRateScale) == false)
             {
                 this.ratingLevel = 'P';
-                this.setRateScale(tempRateScale);
+                this.setRateScale(foundRateScale);
                 util.logger.debug("using RSPOSTAL lookup table");
                 return true;
             }
@@ -150,11 +150,11 @@ namespace com.priravik.rate.express.rewrite.foreign
             {
                 return false;
             }
-            string tempRateScale = rslocIdService.getRateScale(this.request.destination.locationId, this.internalServiceCode, this.dropOff, this.holdAtLocation);
-            if (tempRateScale != null && StringImpl.equals("", tempRateScale) == false)
+            string foundRateScale = rslocIdService.getRateScale(this.request.destination.locationId, this.internalServiceCode, this.dropOff, this.holdAtLocation);
+            if (foundRateScale != null && StringImpl.equals("", foundRateScale) == false)
             {
                 this.ratingLevel = 'L';
-                this.setRateScale(tempRateScale);
+                this.setRateScale(foundRateScale);
                 util.logger.debug("using RSLOCID lookup table");
                 return true;
             }
@@ -172,11 +172,11 @@ namespace com.priravik.rate.express.rewrite.foreign
             {
                 return false;
             }
-            string tempRateScale = rsprovService.getRateScale(this.request.destination.stateOrProvinceCode, this.internalServiceCode, this.dropOff, this.holdAtLocation);
-            if (tempRateScale != null && StringImpl.equals("", tempRateScale) == false)
+            string foundRateScale = rsprovService.getRateScale(this.request.destination.stateOrProvinceCode, this.internalServiceCode, this.dropOff, this.holdAtLocation);
+            if (foundRateScale != null && StringImpl.equals("", foundRateScale) == false)
             {
                 this.ratingLevel = 'C';
-                this.setRateScale(tempRateScale);
+                this.setRateScale(foundRateScale);
                 util.logger.debug("using RSPROV lookup table");
                 return true;
             }
@@ -203,11 +203,11 @@ namespace com.priravik.rate.express.rewrite.foreign
                     destinationPostalCode = StringImpl.concat(destinationPostalCode, "0A0");
                 }
             }
-            string tempRateScale = caPostalService.getRateScale(destinationPostalCode, internalServiceCode, dropOff, holdAtLocation);
-            if (tempRateScale != null && StringImpl.equals("", tempRateScale) == false)
+            string foundRateScale = caPostalService.getRateScale(destinationPostalCode, internalServiceCode, dropOff, holdAtLocation);
+            if (foundRateScale != null && StringImpl.equals("", foundRateScale) == false)
             {
                 this.ratingLevel = 'p';
-                setRateScale(tempRateScale);
+                setRateScale(foundRateScale);
                 util.logger.debug("using CAPOSTAL lookup table");
                 return true;
             }
@@ -225,11 +225,11 @@ namespace com.priravik.rate.express.rewrite.foreign
             {
                 return false;
             }
-            string tempRateScale = caLocIdService.getRateScale(request.destination.locationId, internalServiceCode, dropOff, holdAtLocation);
-            if (tempRateScale != null && StringImpl.equals("", tempRateScale) == false)
+            string foundRateScale = caLocIdService.getRateScale(request.destination.locationId, internalServiceCode, dropOff, holdAtLocation);
+            if (foundRateScale != null && StringImpl.equals("", foundRateScale) == false)
             {
                 this.ratingLevel = 'l';
-                this.setRateScale(tempRateScale);
+                this.setRateScale(foundRateScale);
                 util.logger.debug("using CALOCID lookup table");
                 return true;
             }
@@ -249,11 +249,11 @@ namespace com.priravik.rate.express.rewrite.foreign
             {
                 return false;
             }
-            string tempRateScale = caProvinceService.getRateScale(request.destination.stateOrProvinceCode, internalServiceCode, dropOff, holdAtLocation);
-            if (tempRateScale != null && StringImpl.equals("", tempRateScale) == false)
+            string foundRateScale = caProvinceService.getRateScale(request.destination.stateOrProvinceCode, internalServiceCode, dropOff, holdAtLocation);
+            if (foundRateScale != null && StringImpl.equals("", foundRateScale) == false)
             {
                 this.ratingLevel = 'c';
-                this.setRateScale(tempRateScale);
+                this.setRateScale(foundRateScale);
                 util.logger.debug("using CAPROV lookup table");
                 return true;
             }
