@@ -416,14 +416,14 @@ namespace com.priravik.rate.express.rewrite.domestic
 			int rateSurchargeMileage = mileageDatum.getMileage();
 			if (productFlag == 'R')
 			{
-				System.Text.StringBuilder tmpBuf = new System.Text.StringBuilder();
-				tmpBuf.Append(rateSurchargeZone);
-				return Text.parseInt(tmpBuf.ToString().Substring(0, (1) - (0)));
+				System.Text.StringBuilder zoneText = new System.Text.StringBuilder();
+				zoneText.Append(rateSurchargeZone);
+				return Text.parseInt(zoneText.ToString().Substring(0, (1) - (0)));
 			}
 			else
 			{
-				Rsmatrix_Other tmpEntry = (Rsmatrix_Other) rsDetail;
-				Rsmatrix_Other_EntryCollection col = tmpEntry.getRatescale_details();
+				Rsmatrix_Other otherMatrix = (Rsmatrix_Other) rsDetail;
+				Rsmatrix_Other_EntryCollection col = otherMatrix.getRatescale_details();
 	
 				if (col == null)
 				{
@@ -462,11 +462,11 @@ namespace com.priravik.rate.express.rewrite.domestic
 				// getScaleCount(). Any other flag returns col.size(), where the loop stopped.
 				if ('P' == productFlag)
 				{
-					i = tmpEntry.getScaleCount() + 1;
+					i = otherMatrix.getScaleCount() + 1;
 				}
 				else if ('Y' == productFlag)
 				{
-					i = tmpEntry.getScaleCount();
+					i = otherMatrix.getScaleCount();
 				}
 				return i;
 			}
