@@ -703,19 +703,19 @@ public class DomesticBundleRater
             return null;
         }
         
-        InternalPackageRate tempPackageRate = new InternalPackageRate();
-        tempPackageRate.billingWeight.amount = newWeight;
-        tempPackageRate.billingWeight.unitOfMeasure = "LBS";
+        InternalPackageRate bundleWeightRate = new InternalPackageRate();
+        bundleWeightRate.billingWeight.amount = newWeight;
+        bundleWeightRate.billingWeight.unitOfMeasure = "LBS";
         
         // do rate calculation and fill the new packagerate with the values
-        dr.calculateNetFreight(rate, tempPackageRate, 'H', pieces);
+        dr.calculateNetFreight(rate, bundleWeightRate, 'H', pieces);
         
         // we need to do all the surcharging work first
         
         InternalPackageRate[] workingPackageRates = new InternalPackageRate[perPackageRates.Length];
         // Slot 0 holds the bundle-weight rate with the first package's request details. The other
         // slots are new rates built from each package's own request details.
-        workingPackageRates[0] = tempPackageRate;
+        workingPackageRates[0] = bundleWeightRate;
         workingPackageRates[0].up = perPackageRates[0].up;
         Hashtable workingSurcharges = new Hashtable();
         
@@ -734,7 +734,7 @@ public class DomesticBundleRater
             // Surcharges shared across the shipment build up in workingSurcharges, keyed by the
             // surcharger, and each is counted once. The bundle's billing weight is passed for
             // every package.
-            dr.surcharger.applySurcharges(workingPackageRates[i], workingSurcharges, true, true, tempPackageRate.billingWeight.amount);
+            dr.surcharger.applySurcharges(workingPackageRates[i], workingSurcharges, true, true, bundleWeightRate.billingWeight.amount);
             totDecVal += workingPackageRates[i].up.declaredValue;
         }
         
