@@ -205,12 +205,7 @@ namespace com.priravik.rate.express
 				long totalDisc = 0;
 				if (bundleDiscounts != null)
 				{
-					int arrayLen8 = bundleDiscounts.Length;
-					if (arrayLen8 >= 0)
-					{}
-					else
-						throw new java.lang.NegativeArraySizeException();
-					Discount[] arrD = new Discount[arrayLen8];
+					Discount[] arrD = new Discount[bundleDiscounts.Length];
 					for (int n = 0; n < bundleDiscounts.Length; n++)
 					{
 						arrD[n] = new Discount(bundleDiscounts[n]);
@@ -247,12 +242,7 @@ namespace com.priravik.rate.express
 			long weightRoundingDiffn = actualTotalBilledWght - Utilities.doubleToLong(bundle.getBillingWeight().getAmount());
 			long baseRoundingDiffn = actualTotalBaseCharge - Utilities.doubleToLong(bundle.getBaseCharge());
 			
-			int arrayLen9 = (bundleDiscounts != null) ? bundleDiscounts.Length : 0;
-			if (arrayLen9 >= 0)
-			{}
-			else
-				throw new java.lang.NegativeArraySizeException();
-			long[] discountRoundingDiffn = new long[arrayLen9];
+			long[] discountRoundingDiffn = new long[(bundleDiscounts != null) ? bundleDiscounts.Length : 0];
 			
 			for (int i = 0; i < discountRoundingDiffn.Length; i++)
 			{
@@ -300,12 +290,7 @@ namespace com.priravik.rate.express
 				
 				if (packageRates[i].getSurcharges() == null)
 				{
-					int arrayLen10 = 0;
-					if (arrayLen10 >= 0)
-					{}
-					else
-						throw new java.lang.NegativeArraySizeException();
-					packageRates[i].setSurcharges(new Surcharge[arrayLen10]);
+					packageRates[i].setSurcharges(new Surcharge[0]);
 				}
 				long totalS = 0;
 				
@@ -441,18 +426,8 @@ namespace com.priravik.rate.express
 		{
 			DomesticBundleRater dbr = this;
 			UserPackage[] requests = request.getUserPackages();
-			int arrayLen11 = requests.Length;
-			if (arrayLen11 >= 0)
-			{}
-			else
-				throw new java.lang.NegativeArraySizeException();
-			RateResponse[] responses = new RateResponse[arrayLen11];
-			int arrayLen12 = requests.Length;
-			if (arrayLen12 >= 0)
-			{}
-			else
-				throw new java.lang.NegativeArraySizeException();
-			InternalBundlePackageRate[] retrnPkgRates = new InternalBundlePackageRate[arrayLen12];
+			RateResponse[] responses = new RateResponse[requests.Length];
+			InternalBundlePackageRate[] retrnPkgRates = new InternalBundlePackageRate[requests.Length];
 			
 			perPackageRate = new Rate();
 			for (int i = 0; i < requests.Length; i++)
@@ -461,12 +436,7 @@ namespace com.priravik.rate.express
 				// shared with the original request.
 				RateRequest currentRequest = (RateRequest) request.MemberwiseClone();
 				RateRequest arg_fxCurrentRequest = currentRequest;
-				int arrayLen13 = 1;
-				if (arrayLen13 >= 0)
-				{}
-				else
-					throw new java.lang.NegativeArraySizeException();
-				UserPackage[] arrU = new UserPackage[arrayLen13];
+				UserPackage[] arrU = new UserPackage[1];
 				arrU[0] = requests[i];
 				arg_fxCurrentRequest.setUserPackages(arrU);
 				// The work object is pointed at the one-package request for each call and reset to
@@ -505,12 +475,7 @@ namespace com.priravik.rate.express
 			perPackageRate.setFixedFuelIndicator(responses[0].getActualRate().getFixedFuelIndicator());
 			perPackageRate.setFuelPercent(responses[0].getActualRate().getFuelPercent());
 			Rate arg_perPackageRate = perPackageRate;
-			int arrayLen14 = 0;
-			if (arrayLen14 >= 0)
-			{}
-			else
-				throw new java.lang.NegativeArraySizeException();
-			arg_perPackageRate.setShipmentSurcharges(new Surcharge[arrayLen14]);
+			arg_perPackageRate.setShipmentSurcharges(new Surcharge[0]);
 			perPackageRate.setPricingCode(
 				responses[0].getActualRate().getPricingCode());
 			perPackageRate.setRateScale(responses[0].getActualRate().getRateScale());
@@ -609,11 +574,11 @@ namespace com.priravik.rate.express
 			
 			checkOversize(bundleRequest.getUserPackages()[0]);
 			
-			int arrayLen15 = bundle.Length;
+			int bundlePackageCount = bundle.Length;
 			long totalBundleWeight = Utilities.doubleToLong(bundleRequest.getUserPackages()[0].getWeight().getAmount());
 			// Average weight per package. The purple minimum lifts the total when the average is
 			// below it. Example: an average of 5 with a minimum of 10 on 3 packages gives 30.
-			long avgPkgWgt = totalBundleWeight / arrayLen15;
+			long avgPkgWgt = totalBundleWeight / bundlePackageCount;
 			long purpleMinimum;
 			if (protectedCustomer || drw.zr.ratingScheme == 'P' || drw.zr.ratingScheme == 'Y')
 			{
@@ -621,7 +586,7 @@ namespace com.priravik.rate.express
 				{
 					purpleMinimum = _rs.getPurpleMinimum();
 					if (avgPkgWgt < purpleMinimum)
-						totalBundleWeight = (purpleMinimum) * arrayLen15;
+						totalBundleWeight = (purpleMinimum) * bundlePackageCount;
 				}
 			}
 			
@@ -665,7 +630,6 @@ namespace com.priravik.rate.express
 			bool fakeShipment = false;
 			
 			PackageRate[] packageRates;
-			int arrayLen16;
 			
 			if (drw.zr.ratingScheme == 'P' && totalBundleWeight >= 151)
 			{
@@ -679,12 +643,7 @@ namespace com.priravik.rate.express
 			else if (drw.zr.ratingScheme == 'N' && (((StringImpl.equalsIgnoreCase(request.getDestination().getStateOrProvinceCode(), "AK") && !StringImpl.equalsIgnoreCase(request.getOrigin().getStateOrProvinceCode(), "AK")) || (StringImpl.equalsIgnoreCase(request.getDestination().getStateOrProvinceCode(), "HI") && !StringImpl.equalsIgnoreCase(request.getOrigin().getStateOrProvinceCode(), "HI")))) )
 			{
 				fakeShipment = true;
-				arrayLen16 = bundle.Length;
-				if (arrayLen16 >= 0)
-				{}
-				else
-					throw new java.lang.NegativeArraySizeException();
-				packageRates = new InternalBundlePackageRate[arrayLen16];
+				packageRates = new InternalBundlePackageRate[bundle.Length];
 				
 				for (int j = 0; j < bundle.Length; j++)
 				{
@@ -765,12 +724,7 @@ namespace com.priravik.rate.express
 				if ((bundleRateResponse == null) || ((bundleRateResponse.getActualRate().getTotalNetCharge() > perPackageNetCharge) || (drw.zr.ratingScheme == 'P')))
 				{
 					bundledPackageRate = new Rate();
-					arrayLen16 = bundle.Length;
-					if (arrayLen16 >= 0)
-					{}
-					else
-						throw new java.lang.NegativeArraySizeException();
-					packageRates = new InternalBundlePackageRate[arrayLen16];
+					packageRates = new InternalBundlePackageRate[bundle.Length];
 					for (int i = 0; i < bundle.Length; i++)
 					{
 						packageRates[i] = new InternalBundlePackageRate(this, bundle[i]);
@@ -886,12 +840,7 @@ namespace com.priravik.rate.express
 					
 					RateRequest fxBundledRequest = (RateRequest) request.MemberwiseClone();
 					RateRequest arg_fxBundledRequest = fxBundledRequest;
-					int arrayLen17 = 1;
-					if (arrayLen17 >= 0)
-					{}
-					else
-						throw new java.lang.NegativeArraySizeException();
-					UserPackage[] arrU = new UserPackage[arrayLen17];
+					UserPackage[] arrU = new UserPackage[1];
 					arrU[0] = bundleUserPackage;
 					arg_fxBundledRequest.setUserPackages(arrU);
 					
@@ -900,12 +849,7 @@ namespace com.priravik.rate.express
 				else
 				{
 					Rate fr = new Rate(perPackageRate);
-					int arrayLen18 = bundle.Length;
-					if (arrayLen18 >= 0)
-					{}
-					else
-						throw new java.lang.NegativeArraySizeException();
-					PackageRate[] packageRates = new InternalBundlePackageRate[arrayLen18];
+					PackageRate[] packageRates = new InternalBundlePackageRate[bundle.Length];
 					for (int n = 0; n < packageRates.Length; n++)
 					{
 						packageRates[n] = new InternalBundlePackageRate(this, bundle[n]);
@@ -969,12 +913,7 @@ namespace com.priravik.rate.express
 			bundledPackageRate.setTotalSurcharges(totalSurchrg);
 			Rate arg_bundledPackageRate = bundledPackageRate;
 			java.util.ArrayList arg_packageRateList = packageRateList;
-			int arrayLen19 = 0;
-			if (arrayLen19 >= 0)
-			{}
-			else
-				throw new java.lang.NegativeArraySizeException();
-			arg_bundledPackageRate.setPackageRates((PackageRate[]) arg_packageRateList.toArray(new PackageRate[arrayLen19]));
+			arg_bundledPackageRate.setPackageRates((PackageRate[]) arg_packageRateList.toArray(new PackageRate[0]));
 			// Surcharges are spread over all bundled packages before the fuel surcharge, because
 			// the fuel amount depends on each package's net freight and its surcharges.
 			dbr.prorateSurcharges(cappedSurcharges, bundledPackageRate, drw);
@@ -1021,12 +960,7 @@ namespace com.priravik.rate.express
 			Surcharge[] surcharges = pr.getSurcharges();
 			if (surcharges == null)
 			{
-				int arrayLen20 = 0;
-				if (arrayLen20 >= 0)
-				{}
-				else
-					throw new java.lang.NegativeArraySizeException();
-				surcharges = new Surcharge[arrayLen20];
+				surcharges = new Surcharge[0];
 			}
 			
 			for (int i = 0; i < surcharges.Length; i++)
@@ -1037,12 +971,7 @@ namespace com.priravik.rate.express
 					return ;
 				}
 			}
-			int arrayLen21 = surcharges.Length + 1;
-			if (arrayLen21 >= 0)
-			{}
-			else
-				throw new java.lang.NegativeArraySizeException();
-			Surcharge[] fakeSurcharges = new Surcharge[arrayLen21];
+			Surcharge[] fakeSurcharges = new Surcharge[surcharges.Length + 1];
 			if (surcharges.Length > 0)
 				java.lang.System.arraycopy(surcharges, 0, fakeSurcharges, 0, surcharges.Length);
 			fakeSurcharges[surcharges.Length] = new Surcharge(surchargeCode, "", amount);
@@ -1061,12 +990,7 @@ namespace com.priravik.rate.express
 			if (ratios == null)
 			{
 				totalBilledWeight = Utilities.doubleToLong(r.getTotalBillingWeight().getAmount());
-				int arrayLen22 = packageRates.Length;
-				if (arrayLen22 >= 0)
-				{}
-				else
-					throw new java.lang.NegativeArraySizeException();
-				ratios = new long[arrayLen22];
+				ratios = new long[packageRates.Length];
 				for (int i = 0; i < packageRates.Length; i++)
 				{
 					// Same fixed-point ratio as in proRate. A zero total billed weight makes this
@@ -1302,12 +1226,7 @@ namespace com.priravik.rate.express
 			}
 			RateResponse arg_rateResponse = rateResponse;
 			java.util.ArrayList arg_rateList = rateList;
-			int arrayLen23 = 0;
-			if (arrayLen23 >= 0)
-			{}
-			else
-				throw new java.lang.NegativeArraySizeException();
-			arg_rateResponse.setRateList((Rate[]) arg_rateList.toArray(new Rate[arrayLen23]));
+			arg_rateResponse.setRateList((Rate[]) arg_rateList.toArray(new Rate[0]));
 			
 			return rateResponse;
 		}
