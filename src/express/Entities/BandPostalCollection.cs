@@ -69,13 +69,9 @@ namespace com.priravik.rate.express.Entities
         
         public virtual com.priravik.rate.express.Entities.BandPostal[] toArray()
         {
-            com.priravik.rate.express.Entities.BandPostal[] tmpArray;
-            int __dims0__ = 0;
             // A zero-length typed array makes toArray allocate a fresh BandPostal[] sized to the
             // list.
-            if (__dims0__ >= 0) tmpArray = new com.priravik.rate.express.Entities.BandPostal[__dims0__];
-            else throw new java.lang.NegativeArraySizeException();
-            return (com.priravik.rate.express.Entities.BandPostal[])this.theList.toArray(tmpArray);
+            return (com.priravik.rate.express.Entities.BandPostal[])this.theList.toArray(new com.priravik.rate.express.Entities.BandPostal[0]);
         }
         
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]

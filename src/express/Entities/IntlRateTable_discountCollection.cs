@@ -41,13 +41,9 @@ namespace com.priravik.rate.express.Entities
 
         public virtual IntlRateTable_discount[] toArray()
         {
-            ArrayList arrayList = this.theList;
-            int size = 0;
-            if (size < 0)
-                throw new java.lang.NegativeArraySizeException();
             // A zero-length typed array makes the list allocate an array of its own size, so every
             // element comes back.
-            return (IntlRateTable_discount[]) (object) (object[]) arrayList.toArray((object[]) new IntlRateTable_discount[size]);
+            return (IntlRateTable_discount[]) theList.toArray(new IntlRateTable_discount[0]);
         }
 
         [JavaFlags(4227077)]
@@ -105,13 +101,9 @@ namespace com.priravik.rate.express.Entities
 
         public virtual DomesticRateTable_zoneDiscountInfo[] toArray()
         {
-            ArrayList arrayList = this.theList;
-            int size = 0;
-            if (size < 0)
-                throw new java.lang.NegativeArraySizeException();
             // The zero-length array only fixes the element type; the returned array holds every
             // element.
-            return (DomesticRateTable_zoneDiscountInfo[]) (object) (object[]) arrayList.toArray((object[]) new DomesticRateTable_zoneDiscountInfo[size]);
+            return (DomesticRateTable_zoneDiscountInfo[]) theList.toArray(new DomesticRateTable_zoneDiscountInfo[0]);
         }
 
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
