@@ -56,10 +56,9 @@ namespace com.priravik.rate.express.Entities
         }
         public virtual BandPostal_AmountInfo[] toArray()
         {
-            ArrayList arrayList = theList;
             // Casts each element, so a non-BandPostal_AmountInfo item placed in the list directly
             // will fail here.
-            return (BandPostal_AmountInfo[])(object[])arrayList.toArray(new BandPostal_AmountInfo[0]);
+            return (BandPostal_AmountInfo[])theList.toArray(new BandPostal_AmountInfo[0]);
         }
         [JavaFlags(4227077)]
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]

@@ -73,7 +73,7 @@ namespace com.priravik.rate.express.Entities
 		{
 			// Passing a typed empty array yields a Country array sized to the list, which the cast
 			// requires.
-			return (Country[])(object[])theList.toArray(new Country[0]);
+			return (Country[])theList.toArray(new Country[0]);
 		}
 
 		[JavaFlags(4227073)]

@@ -74,8 +74,7 @@ namespace com.priravik.rate.express.Entities
 		/// </summary>
 		public virtual Customer[] toArray()
 		{
-			ArrayList cds = theList;
-			return (Customer[])cds.toArray(new Customer[0]);
+			return (Customer[])theList.toArray(new Customer[0]);
 		}
 	}
 }

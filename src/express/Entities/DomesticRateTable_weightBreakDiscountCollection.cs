@@ -63,11 +63,9 @@ namespace com.priravik.rate.express.Entities
 		}
 		public virtual DomesticRateTable_weightBreakDiscount[] toArray()
 		{
-			ArrayList theList = this.theList;
-			int NUMBER_OF_ELEMENTS = 0;
 			// The zero-length array only supplies the element type. toArray allocates a correctly
 			// sized array, so the result is a new array and the list is not exposed through it.
-			return (DomesticRateTable_weightBreakDiscount[])(System.Object[])theList.toArray((System.Object[])new DomesticRateTable_weightBreakDiscount[NUMBER_OF_ELEMENTS]);
+			return (DomesticRateTable_weightBreakDiscount[])theList.toArray(new DomesticRateTable_weightBreakDiscount[0]);
 		}
 		[JavaFlags(4227077)]
 		/// <exception cref="java.lang.CloneNotSupportedException">Thrown: java/lang/CloneNotSupportedException</exception>

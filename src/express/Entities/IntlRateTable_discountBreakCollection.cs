@@ -82,8 +82,7 @@ namespace com.priravik.rate.express.Entities
         }
         public virtual IntlRateTable_discountBreak[] toArray()
         {
-            ArrayList arrayList = theList;
-            return (IntlRateTable_discountBreak[])(object[])arrayList.toArray(new IntlRateTable_discountBreak[0]);
+            return (IntlRateTable_discountBreak[])theList.toArray(new IntlRateTable_discountBreak[0]);
         }
         [JavaFlags(4227077)]
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]

@@ -77,7 +77,7 @@ namespace com.priravik.rate.express.Entities
 		{
 			// The typed zero-length array makes toArray return an array of this element type, so
 			// the cast succeeds; a stray non-break element would fail here.
-			return (IntraCountryRateScale_discountBreak[])(object[])theList.toArray(new IntraCountryRateScale_discountBreak[0]);
+			return (IntraCountryRateScale_discountBreak[])theList.toArray(new IntraCountryRateScale_discountBreak[0]);
 		}
 
 		[JavaFlags(4227073)]

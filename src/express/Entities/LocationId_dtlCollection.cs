@@ -21,10 +21,9 @@ namespace com.priravik.rate.express.Entities
 	  
 		public virtual com.priravik.rate.express.Entities.LocationId_dtl[] toArray()
 		{
-			int size = 0;
 			// An empty array is passed only to fix the element type; the list allocates the
 			// right-sized result.
-			return (com.priravik.rate.express.Entities.LocationId_dtl[])theList.toArray(new com.priravik.rate.express.Entities.LocationId_dtl[size]);
+			return (com.priravik.rate.express.Entities.LocationId_dtl[])theList.toArray(new com.priravik.rate.express.Entities.LocationId_dtl[0]);
 		}
 	  
 		public virtual java.util.Iterator iterator()

@@ -68,11 +68,9 @@ namespace com.priravik.rate.express.Entities
 
 		public virtual PriravikLocationIdServiceTable[] toArray()
 		{
-			int length;
-			length = 0;
 			// Passing a zero-length typed array lets toArray allocate an array of the right
 			// element type and size.
-			PriravikLocationIdServiceTable[] result = (PriravikLocationIdServiceTable[]) theList.toArray(new PriravikLocationIdServiceTable[length]);
+			PriravikLocationIdServiceTable[] result = (PriravikLocationIdServiceTable[]) theList.toArray(new PriravikLocationIdServiceTable[0]);
 			return result;
 		}
 	}

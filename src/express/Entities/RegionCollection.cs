@@ -57,9 +57,7 @@ namespace com.priravik.rate.express.Entities
 		}
 		public virtual Region[] toArray()
 		{
-			ArrayList theList = this.theList;
-			int NUMBER_OF_ELEMENTS = 0;
-			return (Region[])(System.Object[])theList.toArray((System.Object[])new Region[NUMBER_OF_ELEMENTS]);
+			return (Region[])theList.toArray(new Region[0]);
 		}
 		[JavaFlags(4227077)]
 		/// <exception cref="java.lang.CloneNotSupportedException">Thrown: java/lang/CloneNotSupportedException</exception>

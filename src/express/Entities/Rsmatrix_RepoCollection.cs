@@ -68,9 +68,7 @@ namespace com.priravik.rate.express.Entities
 
 		public virtual Rsmatrix_Repo[] toArray()
 		{
-			int length;
-			length = 0;
-			Rsmatrix_Repo[] result = (Rsmatrix_Repo[]) theList.toArray(new Rsmatrix_Repo[length]);
+			Rsmatrix_Repo[] result = (Rsmatrix_Repo[]) theList.toArray(new Rsmatrix_Repo[0]);
 			return result;
 		}
 	}

@@ -53,9 +53,8 @@ namespace com.priravik.rate.express.Entities
         }
         public virtual Surcharge[] toArray()
         {
-            ArrayList arrayList = theList;
             // Each element is cast to Surcharge, so a foreign type in the list will fail here.
-            return (Surcharge[])(object[])arrayList.toArray(new Surcharge[0]);
+            return (Surcharge[])theList.toArray(new Surcharge[0]);
         }
         [JavaFlags(4227077)]
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]

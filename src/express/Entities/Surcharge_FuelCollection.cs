@@ -75,7 +75,7 @@ namespace com.priravik.rate.express.Entities
 		public virtual Surcharge_Fuel[] toArray()
 		{
 			// toArray throws if the list holds anything that is not a Surcharge_Fuel.
-			return (Surcharge_Fuel[]) (object[]) theList.toArray(new Surcharge_Fuel[0]);
+			return (Surcharge_Fuel[]) theList.toArray(new Surcharge_Fuel[0]);
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]

@@ -81,10 +81,9 @@ namespace com.priravik.rate.express.Entities
 		
 		public virtual ZoneSegment[]  toArray()
 		{
-            java.util.ArrayList list = theList;
             // Passing a zero-length typed array makes toArray return a ZoneSegment[] of exactly
             // size() entries, so the cast holds.
-            return (ZoneSegment[])list.toArray(new ZoneSegment[0]);
+            return (ZoneSegment[])theList.toArray(new ZoneSegment[0]);
 		} //ZoneSegment[] toArray()
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
