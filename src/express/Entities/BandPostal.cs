@@ -26,11 +26,11 @@ namespace com.priravik.rate.express.Entities
         /// </summary>
         public virtual bool isCountryInList(string countryCode)
         {
-            string[] array = countryList.getCountryCodes();
-            int num = array.Length;
-            for (int i = 0; i < num; i++)
+            string[] countryCodes = countryList.getCountryCodes();
+            int countryCount = countryCodes.Length;
+            for (int i = 0; i < countryCount; i++)
             {
-                if (StringImpl.equalsIgnoreCase(countryCode, array[i]))
+                if (StringImpl.equalsIgnoreCase(countryCode, countryCodes[i]))
                 {
                     return true;
                 }

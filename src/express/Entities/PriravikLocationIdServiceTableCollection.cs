@@ -57,8 +57,8 @@ namespace com.priravik.rate.express.Entities
 
 		public virtual PriravikLocationIdServiceTable get(int index)
 		{
-			PriravikLocationIdServiceTable obj = (PriravikLocationIdServiceTable) theList.get(index);
-			return obj;
+			PriravikLocationIdServiceTable table = (PriravikLocationIdServiceTable) theList.get(index);
+			return table;
 		}
 
 		public virtual void remove(int index)

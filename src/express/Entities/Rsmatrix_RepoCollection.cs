@@ -57,8 +57,8 @@ namespace com.priravik.rate.express.Entities
 
 		public virtual Rsmatrix_Repo get(int index)
 		{
-			Rsmatrix_Repo obj = (Rsmatrix_Repo) theList.get(index);
-			return obj;
+			Rsmatrix_Repo repo = (Rsmatrix_Repo) theList.get(index);
+			return repo;
 		}
 
 		public virtual void remove(int index)

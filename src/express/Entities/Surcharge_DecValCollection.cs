@@ -59,12 +59,12 @@ namespace com.priravik.rate.express.Entities
     
     	public  Surcharge_DecVal[] toArray()
     	{
-            Surcharge_DecVal[] tempArray = new Surcharge_DecVal[theList.size()];
+            Surcharge_DecVal[] decVals = new Surcharge_DecVal[theList.size()];
             for (int i = 0; i < theList.size(); i++)
             {
-                tempArray[i] = (Surcharge_DecVal) theList.get(i);
+                decVals[i] = (Surcharge_DecVal) theList.get(i);
             }
-            return tempArray;
+            return decVals;
 		}
     
     	public  java.util.Iterator iterator()
