@@ -3739,10 +3739,7 @@ namespace com.priravik.rate.express
 		{
 			Rate rate = new Rate();
 
-			PackageRate[] tempArray1;
-			tempArray1 = new PackageRate[1];
-			tempArray1[0] = pr;
-			rate.setPackageRates(tempArray1);
+			rate.setPackageRates(new PackageRate[] { pr });
 
 			return applyCaps(rate, drw);
 		}
