@@ -2153,10 +2153,10 @@ namespace com.priravik.rate.express
 				{
 					// Otherwise the percentage is taken of the base charge. For example, base
 					// 10000 with discount 2500 gives (25,000,000+5000)/10000 = 2500.
-					long temp = ((long) baseChargeAmt) * discount;
-					discount = (temp + 5000) / 10000;
-					temp = ((long) baseChargeAmt) * rebate;
-					rebate = (temp + 5000) / 10000;
+					long baseTimesPercent = ((long) baseChargeAmt) * discount;
+					discount = (baseTimesPercent + 5000) / 10000;
+					baseTimesPercent = ((long) baseChargeAmt) * rebate;
+					rebate = (baseTimesPercent + 5000) / 10000;
 				}
 			}
 
@@ -2340,11 +2340,11 @@ namespace com.priravik.rate.express
 
 			if (baseChgWgtBreakOffset < 0)
 			{
-				System.String s = "Unable to find the billed weight: " + billedWeight +
+				System.String msg = "Unable to find the billed weight: " + billedWeight +
 									" in: " + rateScale_dtl +
 									" weight break line for meterNbr:" + drw.meterNumber;
-				logger.warn( s, 1045);
-				throw new RatingException(500, "Bad Weight" + s);
+				logger.warn( msg, 1045);
+				throw new RatingException(500, "Bad Weight" + msg);
 			}
 
 			accAmt = rsArrLst[baseChgWgtBreakOffset].getAccumAmt();
@@ -3251,13 +3251,13 @@ namespace com.priravik.rate.express
 				userPkg.setOverSize("EO");
 			}
 
-			object[] temp;
+			object[] dimOrOversizePair;
 			// The largest of dim, oversize minimum and actual weight is billed. Ties go to the
 			// first argument, so actual weight wins a tie and is tagged "".
-			temp = compareWeights(bwt.dimWeight, "ED", useTypeWeight, "EO");
+			dimOrOversizePair = compareWeights(bwt.dimWeight, "ED", useTypeWeight, "EO");
 			
 			object[] wgtPair;
-			wgtPair = compareWeights(wt, "", (Weight) temp[0], (System.String) temp[1]);
+			wgtPair = compareWeights(wt, "", (Weight) dimOrOversizePair[0], (System.String) dimOrOversizePair[1]);
 			bwt.billedWeight = (Weight) wgtPair[0];
 			bwt.typeOfRatedWeight = (System.String) wgtPair[1];
 
