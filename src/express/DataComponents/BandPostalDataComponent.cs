@@ -34,10 +34,10 @@ namespace com.priravik.rate.express.DataComponents
             string key = new StringBuffer().append(meterNumber).append("/").append(objectName)
                 .ToString();
             com.priravik.rate.express.Entities.BandPostal bandPostal = null;
-            object obj = helper;
+            object lockObject = helper;
             // The lock is the helper itself, so every component sharing that helper runs its loads
             // one at a time. This stops two threads loading and putting the same key at once.
-            Monitor.Enter(obj);
+            Monitor.Enter(lockObject);
             try
             {
                 bandPostal = (com.priravik.rate.express.Entities.BandPostal)helper.getCache().get(key);
@@ -52,7 +52,7 @@ namespace com.priravik.rate.express.DataComponents
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(lockObject);
             }
             return bandPostal;
         }

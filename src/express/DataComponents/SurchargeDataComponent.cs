@@ -42,8 +42,8 @@ public class SurchargeDataComponent
 
 		// Locks on the shared helper, so all components using it serialize their cache lookups and
 		// loads.
-		object monitorTemp = helper;
-		Monitor.Enter(monitorTemp);
+		object lockObject = helper;
+		Monitor.Enter(lockObject);
 
 		try
 		{
@@ -65,7 +65,7 @@ public class SurchargeDataComponent
 		}
 		finally
 		{
-			Monitor.Exit(monitorTemp);
+			Monitor.Exit(lockObject);
 		}
 
 		return returnObject;

@@ -29,10 +29,10 @@ namespace com.priravik.rate.express.DataComponents
 			string key = new java.lang.StringBuffer().append(meterNumber).append("/").append(objectName).ToString();
 			com.priravik.rate.express.Entities.xxPost theObject = null;
 			
-			System.Object temp_object = helper;
+			System.Object lockObject = helper;
 			// Locking the helper makes the cache lookup and the file load one step, so concurrent
 			// callers for the same key load the file only once.
-			System.Threading.Monitor.Enter(temp_object);
+			System.Threading.Monitor.Enter(lockObject);
 			try
 			{
 				theObject = (com.priravik.rate.express.Entities.xxPost) helper.getCache().get(key);
@@ -46,7 +46,7 @@ namespace com.priravik.rate.express.DataComponents
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit(temp_object);
+				System.Threading.Monitor.Exit(lockObject);
 			}
 			return theObject;
 		}
