@@ -27,19 +27,19 @@ namespace com.priravik.rate.express.DataComponents
             // meter and object name get the same cached result.
             string identifier = meterNumber + "/" + objectName;
 
-            Customer col = null;
+            Customer customer = null;
             // Locking on the helper makes the check, load and store a single step, so concurrent
             // callers cannot load the same file twice. A null result is cached too, but it is
             // reloaded on the next call because the null check treats it as missing.
             lock (helper) {
-                col = (Customer) helper.getCache().get(identifier);
-                if (col == null) {
+                customer = (Customer) helper.getCache().get(identifier);
+                if (customer == null) {
                     // The file path is the data directory followed by the cache key.
-                    col = data.load(helper.getDataDirectory() + "/" + identifier);
-                    helper.getCache().put(identifier, col);
+                    customer = data.load(helper.getDataDirectory() + "/" + identifier);
+                    helper.getCache().put(identifier, customer);
                 }
             }
-            return col;
+            return customer;
         }
     }
 }

@@ -27,17 +27,17 @@ namespace com.priravik.rate.express.DataComponents
 				// The cache key is meter/objectName and leaves out accountNumber. The same key is
 				// also the relative file path under the data directory.
 				string key = "" + meterNumber + "/" + objectName;
-				EuroConv tempObj = null;
-				tempObj = (EuroConv) helper.getCache().get(key);
-				if (tempObj == null)
+				EuroConv euroConv = null;
+				euroConv = (EuroConv) helper.getCache().get(key);
+				if (euroConv == null)
 				{
 					string path = "" + helper.getDataDirectory() + "/" + key;
-					tempObj = data.load(path);
+					euroConv = data.load(path);
 					// The loaded result is cached as it comes back, including null, which makes
 					// the next call load again.
-					helper.getCache().put(key, tempObj);
+					helper.getCache().put(key, euroConv);
 				}
-				return tempObj;
+				return euroConv;
 			}
 		}
 	}

@@ -31,19 +31,19 @@ namespace com.priravik.rate.express.DataComponents
         {
 
             System.String key = meterNumber + "/" + objectName;
-            IVATax d;
+            IVATax ivaTax;
             // Locking on the shared helper makes the cache check and the load-then-put one step,
             // so two threads do not both read the same file.
             lock (helper)
             {
-                d = (IVATax) helper.getCache().get(key);
-                if (d == null)
+                ivaTax = (IVATax) helper.getCache().get(key);
+                if (ivaTax == null)
                 {
-                    d = data.load(helper.getDataDirectory() + "/" + key);
-                    helper.getCache().put(key, d);
+                    ivaTax = data.load(helper.getDataDirectory() + "/" + key);
+                    helper.getCache().put(key, ivaTax);
                 }
             }
-            return d;
+            return ivaTax;
         }
     }
 }

@@ -31,21 +31,21 @@ namespace com.priravik.rate.express.DataComponents
         {
 
             System.String key = meterNumber + "/" + objectName;
-            OutOfDeliveryPickupAreaTable d;
+            OutOfDeliveryPickupAreaTable areaTable;
             // The lock on the shared helper keeps the cache lookup and fill atomic across
             // components using the same helper.
             lock (helper)
             {
-                d = (OutOfDeliveryPickupAreaTable) helper.getCache().get(key);
-                if (d == null)
+                areaTable = (OutOfDeliveryPickupAreaTable) helper.getCache().get(key);
+                if (areaTable == null)
                 {
                     // The data directory is prepended only for the file read; the cache key stays
                     // relative.
-                    d = data.load(helper.getDataDirectory() + "/" + key);
-                    helper.getCache().put(key, d);
+                    areaTable = data.load(helper.getDataDirectory() + "/" + key);
+                    helper.getCache().put(key, areaTable);
                 }
             }
-            return d;
+            return areaTable;
         }
     }
 }

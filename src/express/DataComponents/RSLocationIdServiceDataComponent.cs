@@ -27,19 +27,19 @@ namespace com.priravik.rate.express.DataComponents
 		public virtual com.priravik.rate.express.Entities.RSLocationIdService load(String meterNumber, String accountNumber, String objectName)
 		{
 			String filename = new System.Text.StringBuilder(meterNumber).Append("/").Append(objectName).ToString();
-			com.priravik.rate.express.Entities.RSLocationIdService val = null;
+			com.priravik.rate.express.Entities.RSLocationIdService locationIdService = null;
 			object lockObject = helper;
 			// Locking on the helper makes the cache check and fill one step, so concurrent callers
 			// do not load the same file twice.
 			System.Threading.Monitor.Enter(lockObject);
 			try
 			{
-				val = (com.priravik.rate.express.Entities.RSLocationIdService) helper.getCache().get(filename);
+				locationIdService = (com.priravik.rate.express.Entities.RSLocationIdService) helper.getCache().get(filename);
 
-				if (val == null)
+				if (locationIdService == null)
 				{
-					val = data.load(new System.Text.StringBuilder(helper.getDataDirectory()).Append("/").Append(filename).ToString());
-					helper.getCache().put(filename, val);
+					locationIdService = data.load(new System.Text.StringBuilder(helper.getDataDirectory()).Append("/").Append(filename).ToString());
+					helper.getCache().put(filename, locationIdService);
 				}
 			}
 			finally
@@ -47,7 +47,7 @@ namespace com.priravik.rate.express.DataComponents
 				System.Threading.Monitor.Exit(lockObject);
 			}
 
-			return val;
+			return locationIdService;
 		}
 	}
 }
