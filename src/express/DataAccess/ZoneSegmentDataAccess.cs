@@ -47,24 +47,24 @@ namespace com.priravik.rate.express.DataAccess
 
 			try
 			{
-				String str1 = reader.readLine();
+				String line = reader.readLine();
 
 				// A leading "default" line is skipped so the header is parsed from the next line.
-				if (StringImpl.startsWith(str1, "default"))
-					str1 = reader.readLine();
+				if (StringImpl.startsWith(line, "default"))
+					line = reader.readLine();
 
-				dbObj = dllImport(str1);
+				dbObj = dllImport(line);
 
 				int index = 0;
 
 				// ready() can end the loop before true end of file; a null line also stops it.
 				while (reader.ready())
 				{
-					str1 = reader.readLine();
-					if (str1 == null)
+					line = reader.readLine();
+					if (line == null)
 						break;
 
-					com.priravik.rate.express.Entities.ZoneSegment_dtl dtl = com.priravik.rate.express.DataAccess.ZoneSegment_dtlDataAccess.dllImport(str1);
+					com.priravik.rate.express.Entities.ZoneSegment_dtl dtl = com.priravik.rate.express.DataAccess.ZoneSegment_dtlDataAccess.dllImport(line);
 					dbObj.setDetailRecord(index++, dtl);
 				}
 
