@@ -40,23 +40,23 @@ namespace com.priravik.rate.express.DataAccess
 
 			try
 			{
-				System.String st = br.readLine();
+				System.String line = br.readLine();
 				
 				// A leading line starting with "default" is skipped, so the data starts on the
 				// line after it.
-				if (com.ms.vjsharp.lang.StringImpl.startsWith(st, "default"))
-					st = br.readLine();
-				dRTzdWB = dllImport(st);
+				if (com.ms.vjsharp.lang.StringImpl.startsWith(line, "default"))
+					line = br.readLine();
+				dRTzdWB = dllImport(line);
 				java.util.ArrayList al = new java.util.ArrayList();
 				// The first data line builds the result through dllImport, and its fields are
 				// passed to handleDiscountAmtWeight, as SpecialTables does for each row.
-				al.add(st);
+				al.add(line);
 				while (br.ready())
 				{
-					st = br.readLine();
-					if (st == null)
+					line = br.readLine();
+					if (line == null)
 						break;
-					al.add(st);
+					al.add(line);
 				}
 				SpecialTables.handleDiscountAmtWeight(dRTzdWB, com.priravik.rate.util.Text.split((System.String) al.get(0), '~'));
 			}

@@ -19,10 +19,10 @@ namespace com.priravik.rate.express.DataAccess {
             BufferedReader reader = null;
 
             try {
-                string s = filename.ToLower();
-                if (!s.EndsWith(".tbl") &&
-                    !s.EndsWith(".new") &&
-                    !s.EndsWith(".fut"))
+                string lowerName = filename.ToLower();
+                if (!lowerName.EndsWith(".tbl") &&
+                    !lowerName.EndsWith(".new") &&
+                    !lowerName.EndsWith(".fut"))
                     filename += ".tbl";
                 File file = new File(filename);
                 if (!file.exists()) {
@@ -40,14 +40,14 @@ namespace com.priravik.rate.express.DataAccess {
                 // first line
                 dis = dllImport(line);
 
-                int xx = 0;
+                int detailIndex = 0;
                 // Every remaining line becomes a detail record numbered from zero in file order.
                 // The reader is not closed if an exception is thrown.
                 while (reader.ready()) {
                     line = reader.readLine();
                     if (line == null) break;
                     EarnedDiscount_dtl dtl = EarnedDiscount_dtlDataAccess.dllImport(line);
-                    dis.setDetailRecord(xx++, dtl);
+                    dis.setDetailRecord(detailIndex++, dtl);
                 } // while
                 reader.close();
             } catch (IOException e) {

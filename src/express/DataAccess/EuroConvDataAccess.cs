@@ -39,8 +39,8 @@ namespace com.priravik.rate.express.DataAccess
 					// A name without one of the accepted endings gets ".tbl" appended, so "rates"
 					// opens "rates.tbl" while "rates.new" and "RATES.FUT" are opened unchanged;
 					// the check is case-insensitive but the appended name keeps its original case.
-					System.String s = filename.ToLower();
-					if (!s.EndsWith(".tbl") && !s.EndsWith(".new") && !s.EndsWith(".fut"))
+					System.String lowerName = filename.ToLower();
+					if (!lowerName.EndsWith(".tbl") && !lowerName.EndsWith(".new") && !lowerName.EndsWith(".fut"))
 						filename = new System.Text.StringBuilder(filename).Append(".tbl").ToString();
 					fin = new BufferedReader(new FileReader(filename));
 				}

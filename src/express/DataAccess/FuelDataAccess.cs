@@ -45,25 +45,25 @@ namespace com.priravik.rate.express.DataAccess
 			
 			try
 			{
-				System.String s = br.readLine();
+				System.String line = br.readLine();
 				// A leading "default" line is skipped so the first data line feeds dllImport.
-				if (com.ms.vjsharp.lang.StringImpl.startsWith(s, "default"))
-					s = br.readLine();
-				fuel = dllImport(s);
+				if (com.ms.vjsharp.lang.StringImpl.startsWith(line, "default"))
+					line = br.readLine();
+				fuel = dllImport(line);
 
 				ArrayList rows = new ArrayList();
 				// The header row passed to dllImport is also kept as the first row for the detail
 				// handler.
-				rows.add(s);
+				rows.add(line);
 
 				// ready() can stop early on a slow stream; the null check also ends on end of
 				// file.
 				while (br.ready())
 				{
-					s = br.readLine();
-					if (s == null)
+					line = br.readLine();
+					if (line == null)
 						break;
-					rows.add(s);
+					rows.add(line);
 				}
 
 				SpecialTables.handleFuelDetails(fuel, (System.String[]) rows.toArray(new System.String[0]));

@@ -44,16 +44,16 @@ namespace com.priravik.rate.express.DataAccess
 			{
 				// The first line is the tax header, and an optional leading line starting with
 				// default is skipped. Every line after that is one tax range.
-				String s = reader.ReadLine();
-				if (StringImpl.startsWith(s, "default"))
-					s = reader.ReadLine();
-				tax = IVATaxDataAccess.dllImport(s);
+				String line = reader.ReadLine();
+				if (StringImpl.startsWith(line, "default"))
+					line = reader.ReadLine();
+				tax = IVATaxDataAccess.dllImport(line);
 				while (!reader.EndOfStream)
 				{
-					s = reader.ReadLine();
-					if (s == null)
+					line = reader.ReadLine();
+					if (line == null)
 						break;
-					IVATaxRange range = IVATaxRangeDataAccess.dllImport(s);
+					IVATaxRange range = IVATaxRangeDataAccess.dllImport(line);
 					list.add(range);
 					continue;
 				}

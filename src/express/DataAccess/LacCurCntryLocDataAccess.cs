@@ -36,8 +36,8 @@ namespace com.priravik.rate.express.DataAccess
 			// append the standard extension if none is given
 			try
 			{
-				System.String tempLowerCase = filename.ToLower();
-				if (!tempLowerCase.EndsWith(".tbl") && !tempLowerCase.EndsWith(".new") && !tempLowerCase.EndsWith(".fut"))
+				System.String lowerName = filename.ToLower();
+				if (!lowerName.EndsWith(".tbl") && !lowerName.EndsWith(".new") && !lowerName.EndsWith(".fut"))
 					filename = filename + ".tbl";
 				input = new System.IO.StreamReader(filename);
 			}

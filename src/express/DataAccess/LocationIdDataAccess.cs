@@ -18,7 +18,7 @@ namespace com.priravik.rate.express.DataAccess
         /// becomes RatingException 999.
         /// </summary>
         public virtual LocationId load(string filename) {
-            LocationId col = null;
+            LocationId locationId = null;
             java.io.BufferedReader br = null;
             try {
                 string lower = filename.ToLower();
@@ -40,7 +40,7 @@ namespace com.priravik.rate.express.DataAccess
                 if (record.StartsWith("default")) {
                     record = br.readLine();
                 }
-                col = LocationIdDataAccess.dllImport(record);
+                locationId = LocationIdDataAccess.dllImport(record);
                 int cnt = 0;
                 // Detail records are numbered from zero in file order. A null line ends the loop
                 // even while the reader reports ready.
@@ -50,7 +50,7 @@ namespace com.priravik.rate.express.DataAccess
                         break;
                     }
                     LocationId_dtl dtl = LocationId_dtlDataAccess.dllImport(record);
-                    col.setDetailRecord(cnt++, dtl);
+                    locationId.setDetailRecord(cnt++, dtl);
                 }
             }
             catch (java.io.IOException ioe) {
@@ -62,7 +62,7 @@ namespace com.priravik.rate.express.DataAccess
                 br.close();
             }
             catch (java.io.IOException) {}
-            return col;
+            return locationId;
         }
 
         // Record fields: startDate~endDate~accountNumber~nUnknown~cpkWeightLimit~cpkWeightTypeLbKg~ratingCurrency

@@ -22,16 +22,16 @@ namespace com.priravik.rate.express.DataAccess
         {
             com.priravik.rate.express.Entities.Round round = null;
             StreamReader bufferedreader = null;
-            String s;
-            String fileName;
+            String lowerName;
+            String line;
             int j;
             com.priravik.rate.express.Entities.Round_dtl round_dtl;
             try
             {
-                s = filename.ToLower();
+                lowerName = filename.ToLower();
                 // A name without one of the three known extensions gets ".tbl" appended; the check
                 // ignores case.
-                if (!(s.EndsWith(".tbl")) && !(s.EndsWith(".new")) && !(s.EndsWith(".fut")))
+                if (!(lowerName.EndsWith(".tbl")) && !(lowerName.EndsWith(".new")) && !(lowerName.EndsWith(".fut")))
                 {
                     filename = new System.Text.StringBuilder().Append(filename).Append(".tbl").ToString();
                 }
@@ -43,22 +43,22 @@ namespace com.priravik.rate.express.DataAccess
             }
             try
             {
-                fileName = bufferedreader.ReadLine();
+                line = bufferedreader.ReadLine();
                 // A leading line starting with "default" is skipped, and the next line is read as
                 // the header.
-                if (fileName.StartsWith("default"))
+                if (line.StartsWith("default"))
                 {
-                    fileName = bufferedreader.ReadLine();
+                    line = bufferedreader.ReadLine();
                 }
-                round = dllImport(fileName);
+                round = dllImport(line);
                 for (j = 0; bufferedreader.Peek() >= 0;)
                 {
-                    fileName = bufferedreader.ReadLine();
-                    if (fileName == null)
+                    line = bufferedreader.ReadLine();
+                    if (line == null)
                     {
                         break;
                     }
-                    round_dtl = Round_dtlDataAccess.dllImport(fileName);
+                    round_dtl = Round_dtlDataAccess.dllImport(line);
                     // Details are stored by position starting at zero, in the order the lines
                     // appear.
                     round.setDetailRecord(j++, round_dtl);

@@ -13,7 +13,7 @@ namespace com.priravik.rate.express.DataAccess {
 			StreamReader input = null;
 			String ftLower;
 			
-			String st;
+			String line;
 			ArrayList lines = new ArrayList();
 			
 			try {
@@ -31,21 +31,21 @@ namespace com.priravik.rate.express.DataAccess {
 			}
 			
 			try {
-				st = input.ReadLine();
+				line = input.ReadLine();
 				// A leading line starting with "default" is skipped, so the header is taken from
-				// the next line. An empty file leaves st null and throws a NullReferenceException
+				// the next line. An empty file leaves line null and throws a NullReferenceException
 				// here, not a RatingException.
-				if (st.StartsWith("default")) st = input.ReadLine();
-				Entity = dllImport(st);
+				if (line.StartsWith("default")) line = input.ReadLine();
+				Entity = dllImport(line);
 				// The header line is kept as the first element, so the details handler sees it
 				// alongside the body lines.
-				lines.Add(st);
+				lines.Add(line);
 				while (input.Peek() != -1) { 
-					st = input.ReadLine();
+					line = input.ReadLine();
 					// ReadLine can still return null after Peek if the stream ends, so the loop
 					// stops there.
-					if (st == null) break;
-					lines.Add(st);
+					if (line == null) break;
+					lines.Add(line);
 				}
 				com.priravik.rate.express.Entities.Rsmatrix myEntity = Entity;
 				

@@ -42,27 +42,27 @@ namespace com.priravik.rate.express.DataAccess
 			
 		    try
 		    { 
-                String s;
+                String line;
 
-                s = br.readLine();
+                line = br.readLine();
 
                 // A leading default line is skipped, and the next line is taken as the header.
-                if(s.StartsWith("default"))
-                    s = br.readLine();	
+                if(line.StartsWith("default"))
+                    line = br.readLine();	
 
-	            xxPost = dllImport(s);
+	            xxPost = dllImport(line);
 	
 				int i=0;
 				// Every remaining line becomes one detail record, stored at indexes from zero
 				// upward in file order.
 				while (br.ready()) 
 				{				
-					s = br.readLine();
+					line = br.readLine();
 			
-					if (s == null) break;
+					if (line == null) break;
 				
-					xxPostal_dtl o = xxPostal_dtlDataAccess.dllImport(s);
-					xxPost.setDetailRecord(i++, o);
+					xxPostal_dtl dtl = xxPostal_dtlDataAccess.dllImport(line);
+					xxPost.setDetailRecord(i++, dtl);
 				}
             }
 			catch (IOException e) 
