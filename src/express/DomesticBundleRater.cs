@@ -435,10 +435,9 @@ namespace com.priravik.rate.express
 				// MemberwiseClone is a shallow copy, so every field except the package array is
 				// shared with the original request.
 				RateRequest currentRequest = (RateRequest) request.MemberwiseClone();
-				RateRequest arg_fxCurrentRequest = currentRequest;
 				UserPackage[] arrU = new UserPackage[1];
 				arrU[0] = requests[i];
-				arg_fxCurrentRequest.setUserPackages(arrU);
+				currentRequest.setUserPackages(arrU);
 				// The work object is pointed at the one-package request for each call and reset to
 				// the full request after the loop.
 				drw.request = currentRequest;
@@ -474,8 +473,7 @@ namespace com.priravik.rate.express
 			perPackageRate.setErrorCode(0);
 			perPackageRate.setFixedFuelIndicator(responses[0].getActualRate().getFixedFuelIndicator());
 			perPackageRate.setFuelPercent(responses[0].getActualRate().getFuelPercent());
-			Rate arg_perPackageRate = perPackageRate;
-			arg_perPackageRate.setShipmentSurcharges(new Surcharge[0]);
+			perPackageRate.setShipmentSurcharges(new Surcharge[0]);
 			perPackageRate.setPricingCode(
 				responses[0].getActualRate().getPricingCode());
 			perPackageRate.setRateScale(responses[0].getActualRate().getRateScale());
@@ -839,10 +837,9 @@ namespace com.priravik.rate.express
 					UserPackage bundleUserPackage = new UserPackage(new Weight(weight, weightUnit), new Dimension("", 0, 0, 0));
 					
 					RateRequest fxBundledRequest = (RateRequest) request.MemberwiseClone();
-					RateRequest arg_fxBundledRequest = fxBundledRequest;
 					UserPackage[] arrU = new UserPackage[1];
 					arrU[0] = bundleUserPackage;
-					arg_fxBundledRequest.setUserPackages(arrU);
+					fxBundledRequest.setUserPackages(arrU);
 					
 					bundleInfo = dbr.getOneBundledPackageRate(fxBundledRequest, bundle, packageNetcharge);
 				}
@@ -911,9 +908,7 @@ namespace com.priravik.rate.express
 			bundledPackageRate.setTotalNetCharge(totalNetCharge);
 			bundledPackageRate.setTotalNetFreight(totalNetFrght);
 			bundledPackageRate.setTotalSurcharges(totalSurchrg);
-			Rate arg_bundledPackageRate = bundledPackageRate;
-			java.util.ArrayList arg_packageRateList = packageRateList;
-			arg_bundledPackageRate.setPackageRates((PackageRate[]) arg_packageRateList.toArray(new PackageRate[0]));
+			bundledPackageRate.setPackageRates((PackageRate[]) packageRateList.toArray(new PackageRate[0]));
 			// Surcharges are spread over all bundled packages before the fuel surcharge, because
 			// the fuel amount depends on each package's net freight and its surcharges.
 			dbr.prorateSurcharges(cappedSurcharges, bundledPackageRate, drw);
@@ -1224,9 +1219,7 @@ namespace com.priravik.rate.express
 				rateList.@add(bundledPackageRate);
 				rateList.@add(perPackageRate);
 			}
-			RateResponse arg_rateResponse = rateResponse;
-			java.util.ArrayList arg_rateList = rateList;
-			arg_rateResponse.setRateList((Rate[]) arg_rateList.toArray(new Rate[0]));
+			rateResponse.setRateList((Rate[]) rateList.toArray(new Rate[0]));
 			
 			return rateResponse;
 		}
