@@ -122,7 +122,7 @@ namespace com.priravik.rate.express.DataAccess {
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public virtual System.Object MemberwiseClone()
 		{
-			Object __jclone_this_result = ObjectImpl.clone(this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 		[JavaFlags(4227073)]
