@@ -190,7 +190,6 @@ namespace com.priravik.rate.express {
         }
         
         private RateResponse fillResponse(PackageRate pkgRate, IntraCanadaRater.RateData best, Weight billedWeight, string rateScaleName, IntraCanadaRateWorker icw) {
-            IntraCanadaRater s = this;
             RateResponse response = new RateResponse();
             pkgRate.setBaseCharge(best.baseRateAmt);
             pkgRate.setMinimumCharge(best.minimumCharge);
@@ -228,7 +227,7 @@ namespace com.priravik.rate.express {
             // The fuel percent is reported divided by 100.
             rate.setFuelPercent((icw.fuelPercentage / 100d));
             rate.setFixedFuelIndicator(icw.isPctFixed);
-            s.fillTotals(rate);
+            this.fillTotals(rate);
             response.setActualRate(rate);
             
             List _this_0 = new ArrayList();
@@ -548,7 +547,6 @@ namespace com.priravik.rate.express {
         [com.ms.vjsharp.cor.JavaFlags(4)]
         public virtual long round(long wrknum, short @decimal, string currencyType) {
             bool someRule = true;
-            IntraCanadaRater l = this;
             bool isCurrencyType = false;
             int rndIdx = 0;
             com.priravik.rate.express.Entities.Round_dtl[] dtlArr = null;
@@ -569,9 +567,9 @@ namespace com.priravik.rate.express {
             // 1235 (12.35).
             if ((string.Equals(currencyType, null) 
                         || (isCurrencyType != someRule))) {
-                wrknum = l.longExp10(wrknum, @decimal, ((long)(3)));
-                wrknum = l.roundNumber(wrknum, 1, 5);
-                wrknum = l.longExp10(wrknum, ((long)(3)), 2);
+                wrknum = this.longExp10(wrknum, @decimal, ((long)(3)));
+                wrknum = this.roundNumber(wrknum, 1, 5);
+                wrknum = this.longExp10(wrknum, ((long)(3)), 2);
             }
             else {
                 short roundingOffset = 0;
@@ -583,7 +581,7 @@ namespace com.priravik.rate.express {
                 }
                 
                 // One extra digit is kept so the rounding rule has a digit to round on.
-                wrknum = l.longExp10(wrknum, @decimal, (roundingOffset + 1));
+                wrknum = this.longExp10(wrknum, @decimal, (roundingOffset + 1));
                 postion = dtlArr[rndIdx].getDecimalPos();
                 postion = ((short)((postion + (roundingOffset + 1))));
                 char rndType = dtlArr[rndIdx].getRoundingMethod();
@@ -598,21 +596,21 @@ namespace com.priravik.rate.express {
                 // unrounded.
                 switch (rndType) {
                     case 'N':
-                        wrknum = l.roundNumber(wrknum, postion, 5);
+                        wrknum = this.roundNumber(wrknum, postion, 5);
                         break;
                     case 'U':
-                        wrknum = l.roundNumber(wrknum, postion, 9);
+                        wrknum = this.roundNumber(wrknum, postion, 9);
                         break;
                     case 'D':
-                        wrknum = l.roundNumber(wrknum, postion, 0);
+                        wrknum = this.roundNumber(wrknum, postion, 0);
                         break;
                     case 'H':
-                        wrknum = l.roundHalf(wrknum, postion);
+                        wrknum = this.roundHalf(wrknum, postion);
                         break;
                 }
                 // The result comes back with roundingOffset decimals, not the caller's decimal
                 // count.
-                wrknum = l.longExp10(wrknum, (roundingOffset + 1), roundingOffset);
+                wrknum = this.longExp10(wrknum, (roundingOffset + 1), roundingOffset);
             }
             return wrknum;
         }
@@ -685,7 +683,6 @@ namespace com.priravik.rate.express {
         /// </summary>
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private IntraCanadaRater.PrimaryAlternateRate getPrimaryAndAlternateRate(Weight billedWeight, IntraCanadaRateWorker icw) {
-            IntraCanadaRater s = this;
             long wBreakAmt = 0;
             com.priravik.rate.express.Entities.IntraCountryRateScale_weightBreak tWB = null;
             long unitRate = 0;
@@ -699,7 +696,7 @@ namespace com.priravik.rate.express {
             // A scale with no heavy-weight base rates by bracket only, and the alternate rate of 0
             // is ignored later.
             if ((heavyWeightBase == 0)) {
-                primaryRate = s.getBracketRate(billedWeight, icw);
+                primaryRate = this.getBracketRate(billedWeight, icw);
                 primaryRate.discountMethod = 2;
                 alternateRate = new IntraCanadaRater.RateData(this);
                 alternateRate.baseRateAmt = 0;
@@ -709,12 +706,12 @@ namespace com.priravik.rate.express {
                 // base weight itself (method 22). This lets a lighter package be billed at the
                 // heavy-weight price when that is cheaper.
                 if ((heavyWeightBase > billedWeight.getAmount())) {
-                    primaryRate = s.getBracketRate(billedWeight, icw);
+                    primaryRate = this.getBracketRate(billedWeight, icw);
                     primaryRate.discountMethod = 2;
                     alternateRate = new IntraCanadaRater.RateData(this);
                     alternateRate.weightMethod = 22;
                     alternateRate.discountMethod = 3;
-                    tWB = s.setWeightBreakLine(billedWeight, alternateRate.weightMethod, icw);
+                    tWB = this.setWeightBreakLine(billedWeight, alternateRate.weightMethod, icw);
                     unitRate = (tWB.getWgtBreak() * 10);
                     unitRate = (unitRate / tWB.getIncrUnit());
                     unitRate = (unitRate * tWB.getIncrement());
@@ -733,7 +730,7 @@ namespace com.priravik.rate.express {
                     primaryRate.weightMethod = 25;
                     primaryRate.discountMethod = 3;
                     wBreakAmt = com.ms.vjsharp.util.Utilities.doubleToLong(billedWeight.getAmount());
-                    tWB = s.setWeightBreakLine(billedWeight, primaryRate.weightMethod, icw);
+                    tWB = this.setWeightBreakLine(billedWeight, primaryRate.weightMethod, icw);
                     wgtUsedToLookInWB = (com.ms.vjsharp.util.Utilities.doubleToLong(billedWeight.getAmount()) 
                                 - tWB.getWgtBreak());
                     if ((wgtUsedToLookInWB > 0)) {
@@ -749,7 +746,7 @@ namespace com.priravik.rate.express {
                     alternateRate.weightMethod = 23;
                     alternateRate.discountMethod = 3;
                     com.priravik.rate.express.Entities.IntraCountryRateScale_weightBreak tWBNext = null;
-                    tWBNext = s.setWeightBreakLine(billedWeight, alternateRate.weightMethod, icw);
+                    tWBNext = this.setWeightBreakLine(billedWeight, alternateRate.weightMethod, icw);
                     if ((tWBNext != null)) {
                         wgtUsedToLookInWB = (com.ms.vjsharp.util.Utilities.doubleToLong(billedWeight.getAmount()) 
                                     - tWBNext.getWgtBreak());
@@ -1116,7 +1113,6 @@ namespace com.priravik.rate.express {
         
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private IntraCanadaRater.PrimaryAlternateRate getDiscountAndRebate(IntraCanadaRater.PrimaryAlternateRate par, Weight billedWeight, char ratingLevel, IntraCanadaRateWorker icw) {
-            IntraCanadaRater d = this;
             // With no discount tables, or a zero base, the primary rate gets no table discount.
             // The earned discount below still applies.
             if ((((icw.icrt.getDiscount() == null) 
@@ -1126,10 +1122,10 @@ namespace com.priravik.rate.express {
                 par.primaryRate.rebateAmt = 0;
             }
             else {
-                IntraCanadaRater.DiscountRebate dr = d.getDiscountAndRebateFromTable(billedWeight, icw);
-                dr.dollarDiscountAmt = d.getFlatDiscount(billedWeight, dr.dollarDiscountAmt, icw);
+                IntraCanadaRater.DiscountRebate dr = this.getDiscountAndRebateFromTable(billedWeight, icw);
+                dr.dollarDiscountAmt = this.getFlatDiscount(billedWeight, dr.dollarDiscountAmt, icw);
                 IntraCanadaRater.DiscountRebate tmpDr = null;
-                tmpDr = d.calcDiscount(par.primaryRate.discountMethod, par.primaryRate.baseRateAmt, billedWeight, dr, icw);
+                tmpDr = this.calcDiscount(par.primaryRate.discountMethod, par.primaryRate.baseRateAmt, billedWeight, dr, icw);
                 // The flat dollar discount is used only when it is strictly larger than the
                 // percent or unit discount; a tie uses the calculated one. The rebate follows the
                 // same choice.
@@ -1144,7 +1140,7 @@ namespace com.priravik.rate.express {
                 IntraCanadaRater.DiscountRebate tmpDr2 = null;
                 if (((par.altRate != null) 
                             && (par.altRate.baseRateAmt != 0))) {
-                    tmpDr2 = d.calcDiscount(par.altRate.discountMethod, par.altRate.baseRateAmt, billedWeight, dr, icw);
+                    tmpDr2 = this.calcDiscount(par.altRate.discountMethod, par.altRate.baseRateAmt, billedWeight, dr, icw);
                     if ((dr.dollarDiscountAmt > tmpDr2.tmpDiscountAmt)) {
                         par.altRate.addDiscount(dr.dollarDiscountAmt, "", 0);
                         par.altRate.rebateAmt = dr.dollarRebateAmt;
@@ -1159,7 +1155,7 @@ namespace com.priravik.rate.express {
                 par.minimumChargeAmt = dr.zonedMinimumAmt;
             }
             // Added for Earned Discount
-            d.applyEarnedDiscount(icw, par);
+            this.applyEarnedDiscount(icw, par);
             return par;
         }
         
@@ -1251,7 +1247,6 @@ namespace com.priravik.rate.express {
         /// </summary>
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private IntraCanadaRater.DiscountRebate getDiscountAndRebateFromTable(Weight billedWeight, IntraCanadaRateWorker icw) {
-            IntraCanadaRater l = this;
             IntraCanadaRater.DiscountRebate dr = new IntraCanadaRater.DiscountRebate(this);
             com.priravik.rate.express.Entities.IntraCountryRateScale_defaultDiscountBreak tDiscDB = null;
             com.priravik.rate.express.Entities.IntraCountryRateScale_discountBreak tDiscB = null;
@@ -1277,7 +1272,7 @@ namespace com.priravik.rate.express {
                     billedWeight.setUnitOfMeasure((icrt.getDiscount().getDiscountWgtType() 
                                     + ""));
                 }
-                tDiscB = l.setDiscountWeightBreak(billedWeight, icw);
+                tDiscB = this.setDiscountWeightBreak(billedWeight, icw);
                 if ((tDiscB != null)) {
                     // Heavy-weight values apply once the weight reaches the row's minimum. The
                     // minimum is times 10 because the weight is in tenths, and a minimum of 0
@@ -1316,7 +1311,7 @@ namespace com.priravik.rate.express {
                     }
                     billedWeight.setUnitOfMeasure((unitsOfMeasure + ""));
                 }
-                tDiscDB = l.setDefltDiscntWeightBreak(billedWeight, icw);
+                tDiscDB = this.setDefltDiscntWeightBreak(billedWeight, icw);
                 if ((tDiscDB != null)) {
                     if ((((tDiscDB.getDiscWeightMin() != 0) 
                                 && (billedWeight.getAmount() >= (tDiscDB.getDiscWeightMin() * 10))) 
@@ -1536,7 +1531,6 @@ namespace com.priravik.rate.express {
         
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private PackageRate getSurcharges(IntraCanadaRater.RateData bestRate, Weight billedWeight, IntraCanadaRateWorker icw) {
-            IntraCanadaRater x = this;
             long special = 0;
             long surchargesAmt = 0;
             int surChgSpclSv = 0;
@@ -1585,25 +1579,25 @@ namespace com.priravik.rate.express {
                                 + (surChgSpclSv + ("]" 
                                 + (" Amount:" + (special + ""))))));
             }
-            Surcharge s = x.getDeclaredValueSurcharge(billedWeight, icw);
+            Surcharge s = this.getDeclaredValueSurcharge(billedWeight, icw);
             if ((s != null)) {
                 surChgList.add(s);
             }
-            Surcharge odaSurchrg = x.calcODASurcharge(billedWeight, icw);
+            Surcharge odaSurchrg = this.calcODASurcharge(billedWeight, icw);
             if ((odaSurchrg != null)) {
                 surChgList.add(odaSurchrg);
             }
-            Surcharge opaSurchrg = x.calcOPASurcharge(billedWeight, icw);
+            Surcharge opaSurchrg = this.calcOPASurcharge(billedWeight, icw);
             if ((opaSurchrg != null)) {
                 surChgList.add(opaSurchrg);
             }
-            Surcharge pcvSur = x.calcPCVSurchrg(icw);
+            Surcharge pcvSur = this.calcPCVSurchrg(icw);
             if ((pcvSur != null)) {
                 surChgList.add(pcvSur);
             }
             // Fuel must come after the special-service, ODA and OPA surcharges, because their
             // amounts (codes 4, 5, 32 and 33) are part of the fuel base.
-            Surcharge surFuel = x.getFuelSurcharge(bestRate, billedWeight, icw, surChgList);
+            Surcharge surFuel = this.getFuelSurcharge(bestRate, billedWeight, icw, surChgList);
             if (((surFuel != null) 
                         && (surFuel.getAmount() != 0))) {
                 surChgList.add(surFuel);
@@ -1613,7 +1607,7 @@ namespace com.priravik.rate.express {
             Surcharge[] array = new Surcharge[surChgList.size()];
             pkgRate.setSurcharges(((Surcharge[])(_this.toArray(array))));
             // Taxes come last because their base includes every surcharge above, fuel included.
-            pkgRate = x.getSalesTax(bestRate, pkgRate, icw);
+            pkgRate = this.getSalesTax(bestRate, pkgRate, icw);
             return pkgRate;
         }
         
@@ -1879,7 +1873,6 @@ namespace com.priravik.rate.express {
         
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private Surcharge getFuelSurcharge(IntraCanadaRater.RateData bestRate, Weight billedWeight, IntraCanadaRateWorker icw, java.util.ArrayList surchargeList) {
-            IntraCanadaRater l = this;
             // Fuel is charged on the net freight (base minus discount and rebate) plus the
             // Saturday and remote-area surcharges. Other surcharges, such as declared value, are
             // left out.
@@ -1901,7 +1894,7 @@ namespace com.priravik.rate.express {
                     }
                 }
             }
-            IntraCanadaRater.FuelData fuel_dat = l.calcFuelSurcharge(baseCalcAmt, billedWeight, icw);
+            IntraCanadaRater.FuelData fuel_dat = this.calcFuelSurcharge(baseCalcAmt, billedWeight, icw);
             icw.fuelPercentage = fuel_dat.fuelPercentage;
             icw.isPctFixed = fuel_dat.isPctFixed;
             Surcharge surFuel = new Surcharge();
@@ -2919,7 +2912,6 @@ namespace com.priravik.rate.express {
         /// </summary>
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private com.priravik.rate.express.Entities.IntraCountryRateScale loadRateScaleAndValidate(string rateScaleName, IntraCanadaRateWorker icw) {
-            IntraCanadaRater s = this;
             int svcType = icw.internalSvcType;
             // Adds the service as a two-digit code written twice. For example, 1 gives "0101" and
             // 61 gives "6161". Service 70 gets "70" followed by the drop-off and hold letters,
@@ -2943,7 +2935,7 @@ namespace com.priravik.rate.express {
             string strtRTScale = rateScaleName;
             rateScaleName = (rateScaleName + svc.ToString());
             if ((svcType == 70)) {
-                rateScaleName = s.appendFlavors(rateScaleName, icw);
+                rateScaleName = this.appendFlavors(rateScaleName, icw);
             }
             com.priravik.rate.express.Entities.IntraCountryRateScale result = null;
             string mNum = this.util.getMeterNumber();
