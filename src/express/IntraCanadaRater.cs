@@ -211,17 +211,17 @@ namespace com.priravik.rate.express {
             Rate rate = null;
             if (this.isListRate) {
                 string groupId = "PAYOR LIST";
-                List _this = new ArrayList();
-                _this.add(pkgRate);
-                PackageRate[] array = new PackageRate[_this.size()];
-                rate = new Rate(groupId, ((PackageRate[])(_this.toArray(array))), ((Surcharge[])(null)));
+                List packageRateList = new ArrayList();
+                packageRateList.add(pkgRate);
+                PackageRate[] packageRateArray = new PackageRate[packageRateList.size()];
+                rate = new Rate(groupId, ((PackageRate[])(packageRateList.toArray(packageRateArray))), ((Surcharge[])(null)));
             }
             else {
                 string groupId = "PAYOR ACCOUNT";
-                List _this = new ArrayList();
-                _this.add(pkgRate);
-                PackageRate[] array = new PackageRate[_this.size()];
-                rate = new Rate(groupId, ((PackageRate[])(_this.toArray(array))), ((Surcharge[])(null)));
+                List packageRateList = new ArrayList();
+                packageRateList.add(pkgRate);
+                PackageRate[] packageRateArray = new PackageRate[packageRateList.size()];
+                rate = new Rate(groupId, ((PackageRate[])(packageRateList.toArray(packageRateArray))), ((Surcharge[])(null)));
             }
             rate.setRateScale(rateScaleName);
             // The fuel percent is reported divided by 100.
@@ -230,10 +230,10 @@ namespace com.priravik.rate.express {
             this.fillTotals(rate);
             response.setActualRate(rate);
             
-            List _this_0 = new ArrayList();
-            _this_0.add(rate);
-            Rate[] array_0 = new Rate[_this_0.size()];
-            response.setRateList(((Rate[])(_this_0.toArray(array_0))));
+            List rateList = new ArrayList();
+            rateList.add(rate);
+            Rate[] rateArray = new Rate[rateList.size()];
+            response.setRateList(((Rate[])(rateList.toArray(rateArray))));
             return response;
         }
         
@@ -1055,10 +1055,10 @@ namespace com.priravik.rate.express {
                 d.setVolume(volume);
                 upWork.setDimension(d);
                 d = null;
-                List _this = new ArrayList();
-                _this.add(upWork);
-                UserPackage[] array = new UserPackage[_this.size()];
-                UserPackage[] newUP = ((UserPackage[])(_this.toArray(array)));
+                List mergedPackageList = new ArrayList();
+                mergedPackageList.add(upWork);
+                UserPackage[] mergedPackageArray = new UserPackage[mergedPackageList.size()];
+                UserPackage[] newUP = ((UserPackage[])(mergedPackageList.toArray(mergedPackageArray)));
                 userRequest.setUserPackages(newUP);
             }
             int factor = this.getDimDivisorFactor(volume, cvt_kb_Flag, isMPS, userEnteredWeightType, 1, false, 'D');
@@ -1603,9 +1603,8 @@ namespace com.priravik.rate.express {
                 surChgList.add(surFuel);
             }
             PackageRate pkgRate = new PackageRate();
-            List _this = surChgList;
-            Surcharge[] array = new Surcharge[surChgList.size()];
-            pkgRate.setSurcharges(((Surcharge[])(_this.toArray(array))));
+            Surcharge[] surchargeArray = new Surcharge[surChgList.size()];
+            pkgRate.setSurcharges(((Surcharge[])(surChgList.toArray(surchargeArray))));
             // Taxes come last because their base includes every surcharge above, fuel included.
             pkgRate = this.getSalesTax(bestRate, pkgRate, icw);
             return pkgRate;
