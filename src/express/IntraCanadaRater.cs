@@ -1858,14 +1858,14 @@ namespace com.priravik.rate.express {
             logger.debug((" Surcharge Code [" 
                             + (surCode + ("] Amount " 
                             + (surAmount + "")))));
-            int tmp = pkgRate.getSurcharges().Length;
+            int surchargeCount = pkgRate.getSurcharges().Length;
             Surcharge[] newSur;
-            int next = (tmp + 1);
+            int next = (surchargeCount + 1);
             newSur = new Surcharge[next];
             // Copies the surcharges into an array one longer, so the existing order is kept and
             // the new surcharge is last.
-            java.lang.System.arraycopy(((object)(pkgRate.getSurcharges())), 0, ((object)(newSur)), 0, tmp);
-            newSur[tmp] = sur;
+            java.lang.System.arraycopy(((object)(pkgRate.getSurcharges())), 0, ((object)(newSur)), 0, surchargeCount);
+            newSur[surchargeCount] = sur;
             pkgRate.setSurcharges(newSur);
             return pkgRate;
         }
@@ -2186,10 +2186,10 @@ namespace com.priravik.rate.express {
             // percent or zero waiver gives no charge.
             if (((fuel.fuelPercentage != 0) 
                         && (fuelWaiver != 0))) {
-                double tmp = (fuel.fuelPercentage * baseMinusDiscAndRebate);
-                tmp = round(com.ms.vjsharp.util.Utilities.doubleToLong(tmp), ((short)(6)), uesd);
-                tmp = (tmp * fuelWaiver);
-                fuelAmt = round(com.ms.vjsharp.util.Utilities.doubleToLong(tmp), ((short)(6)), uesd);
+                double fuelWork = (fuel.fuelPercentage * baseMinusDiscAndRebate);
+                fuelWork = round(com.ms.vjsharp.util.Utilities.doubleToLong(fuelWork), ((short)(6)), uesd);
+                fuelWork = (fuelWork * fuelWaiver);
+                fuelAmt = round(com.ms.vjsharp.util.Utilities.doubleToLong(fuelWork), ((short)(6)), uesd);
             }
             else {
                 fuelAmt = 0;
@@ -2916,14 +2916,14 @@ namespace com.priravik.rate.express {
             // 61 gives "6161". Service 70 gets "70" followed by the drop-off and hold letters,
             // such as "70AD". A service of three or more digits throws.
             java.lang.StringBuffer svc = new java.lang.StringBuffer("00");
-            string tmp = System.Convert.ToString(svcType);
+            string svcTypeText = System.Convert.ToString(svcType);
             RateRequest r = icw.request;
-            switch (tmp.Length) {
+            switch (svcTypeText.Length) {
                 case 1:
-                    svc.setCharAt(1, tmp[0]);
+                    svc.setCharAt(1, svcTypeText[0]);
                     break;
                 case 2:
-                    svc.replace(0, 2, tmp);
+                    svc.replace(0, 2, svcTypeText);
                     break;
                 default:
                     throw new RatingException(200, "Invalid service.");
