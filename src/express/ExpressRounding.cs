@@ -33,22 +33,22 @@ namespace com.priravik.rate.express
 		public static Weight kgRounding(double dimweight)
 		{
 			
-			// Hundredths of the weight, truncated: 2.37 gives 237, floor gives 2, so temp3 is 37
+			// Hundredths of the weight, truncated: 2.37 gives 237, floor gives 2, so fractionHundredths is 37
 			// and the result is 2.5.
-			long temp = Utilities.doubleToLong(dimweight * 100);
+			long totalHundredths = Utilities.doubleToLong(dimweight * 100);
 			
-			long temp2 = Utilities.doubleToLong(java.lang.Math.floor(dimweight));
+			long wholeKilograms = Utilities.doubleToLong(java.lang.Math.floor(dimweight));
 			
-			long temp3 = temp - temp2 * 100;
+			long fractionHundredths = totalHundredths - wholeKilograms * 100;
 			
 			// if from .01 to .50, change to .50
-			if (temp3 >= 1 && temp3 <= 50)
+			if (fractionHundredths >= 1 && fractionHundredths <= 50)
 			{
 				dimweight = Utilities.doubleToLong(java.lang.Math.floor(dimweight));
 				dimweight = dimweight + .50;
 			}
 			// if from .51 to .99 , round up
-			else if (temp3 >= 51 && temp3 <= 99)
+			else if (fractionHundredths >= 51 && fractionHundredths <= 99)
 				dimweight = Utilities.doubleToLong(java.lang.Math.ceil(dimweight));
 			
 			// create return Weight object
@@ -61,11 +61,11 @@ namespace com.priravik.rate.express
 		{
 			
 			// see if digit after decimal is >= 1
-			long temp = Utilities.doubleToLong(dimweight * 10);
+			long totalTenths = Utilities.doubleToLong(dimweight * 10);
 			
-			// Any fraction of a tenth or more rounds up: 3.1 becomes 4, while 3.05 gives temp 30
+			// Any fraction of a tenth or more rounds up: 3.1 becomes 4, while 3.05 gives totalTenths 30
 			// and stays 3.
-			if ((temp - Utilities.doubleToLong(java.lang.Math.floor(dimweight)) * 10) >= 1)
+			if ((totalTenths - Utilities.doubleToLong(java.lang.Math.floor(dimweight)) * 10) >= 1)
 				dimweight = Utilities.doubleToLong(java.lang.Math.ceil(dimweight));
 			else
 				dimweight = Utilities.doubleToLong(java.lang.Math.floor(dimweight));
@@ -78,28 +78,28 @@ namespace com.priravik.rate.express
 		/// </summary>
 		public static Weight lbRoundingExpress(double weight)
 		{
-			BigDecimal temp = new BigDecimal(weight);
+			BigDecimal rounded = new BigDecimal(weight);
 			
 			// First rounds to one decimal with halves going down, then to a whole pound upward:
 			// 2.04 becomes 2.0 and stays 2, while 2.06 becomes 2.1 and then 3.
-			temp = temp.setScale(1, BigDecimal.ROUND_HALF_DOWN);
+			rounded = rounded.setScale(1, BigDecimal.ROUND_HALF_DOWN);
 			// Rebuilding from the double drops the scale before the ceiling step, so the second
 			// rounding starts from the one-decimal value.
-			temp = new BigDecimal(temp.doubleValue());
-			temp = temp.setScale(0, BigDecimal.ROUND_CEILING);
+			rounded = new BigDecimal(rounded.doubleValue());
+			rounded = rounded.setScale(0, BigDecimal.ROUND_CEILING);
 			
-			return new Weight(temp.doubleValue(), "LBS");
+			return new Weight(rounded.doubleValue(), "LBS");
 		}
 		
 		public static Weight kgRoundingExpress(double weight)
 		{
-			BigDecimal temp = new BigDecimal(weight);
+			BigDecimal rounded = new BigDecimal(weight);
 			
 			// Rounds to one decimal first so kgRounding only ever sees tenths; 1.04 becomes 1.0
 			// and stays 1, 1.06 becomes 1.1 and then 1.5.
-			temp = temp.setScale(1, BigDecimal.ROUND_HALF_DOWN);
+			rounded = rounded.setScale(1, BigDecimal.ROUND_HALF_DOWN);
 			
-			return kgRounding(temp.doubleValue());
+			return kgRounding(rounded.doubleValue());
 		}
 		
 		
@@ -116,7 +116,7 @@ namespace com.priravik.rate.express
 			// get multiplied or divided by 10.  Returns a long while handling
 			// exponents.
 			
-			long temp0 = rateValue; // left shift
+			long shifted = rateValue; // left shift
 			// A positive exponent multiplies by ten that many times, a negative one divides with
 			// truncation: 12345 with exponents 2 and 0 gives 123.
 			long exponent = positive_exponent - negative_exponent; // right shift
@@ -125,7 +125,7 @@ namespace com.priravik.rate.express
 			{
 				for (long i = 0; i < -exponent; i++)
 				{
-					temp0 = temp0 / 10;
+					shifted = shifted / 10;
 				}
 			}
 			else
@@ -133,11 +133,11 @@ namespace com.priravik.rate.express
 				for (long i = 0; i < exponent; i++)
 				{
 					// Repeated multiplication can overflow the long range with no check.
-					temp0 = temp0 * 10;
+					shifted = shifted * 10;
 				}
 			}
 			
-			return temp0;
+			return shifted;
 		}
 		
 		/// <summary> round method
@@ -153,13 +153,13 @@ namespace com.priravik.rate.express
 			if (numSignificantDecimals < 0)
 				numSignificantDecimals = 0;
 			
-			long temp0 = number;
+			long rounded = number;
 			
 			// if we are returning a rate or dimWgt with four (4) implied decimals, first round/convert
 			//   and return the rate or dimWgt with two (2) implied decimals
 			if (numSignificantDecimals != 2)
 			{
-				temp0 = ExpressRounding.round(temp0, numImpliedDecimals, 2, 2, 'N');
+				rounded = ExpressRounding.round(rounded, numImpliedDecimals, 2, 2, 'N');
 				numImpliedDecimals = 2; // at this time we know the number has been rounded
 				numReturnedImpliedDecimals = 2;
 			} // if (numSignificantDecimals != 2 )
@@ -171,7 +171,7 @@ namespace com.priravik.rate.express
 			
 			// why +1?  so that rateValue
 			// has another digit
-			temp0 = ExpressRounding.longExp10(temp0, numImpliedDecimals, numSignificantDecimals + 1);
+			rounded = ExpressRounding.longExp10(rounded, numImpliedDecimals, numSignificantDecimals + 1);
 			// and update number of implied decimals
 			numImpliedDecimals = numSignificantDecimals + 1;
 			
@@ -182,24 +182,24 @@ namespace com.priravik.rate.express
 				
 				case 'N': 
 					// right shift one (since +1)
-					temp0 = ExpressRounding.roundNumber(temp0, 1, 5);
+					rounded = ExpressRounding.roundNumber(rounded, 1, 5);
 					break;
 				
 				case 'U': 
 					// right shift one (since +1)
-					temp0 = ExpressRounding.roundNumber(temp0, 1, 9);
+					rounded = ExpressRounding.roundNumber(rounded, 1, 9);
 					break;
 				
 				case 'D': 
 					// right shift one (since +1)
-					temp0 = ExpressRounding.roundNumber(temp0, 1, 0);
+					rounded = ExpressRounding.roundNumber(rounded, 1, 0);
 					break;
 				}
 			
 			// now convert back to what we ended up
-			temp0 = ExpressRounding.longExp10(temp0, numImpliedDecimals, numReturnedImpliedDecimals);
+			rounded = ExpressRounding.longExp10(rounded, numImpliedDecimals, numReturnedImpliedDecimals);
 			
-			return temp0;
+			return rounded;
 		}
 		
 		/// <summary> round method: rounds an amount with numImpliedDecimals implied decimals by the
@@ -224,12 +224,12 @@ namespace com.priravik.rate.express
 				}
 			}
 			
-			long temp0 = number;
+			long rounded = number;
 			if (rule == null)
 			{
-				temp0 = ExpressRounding.longExp10(temp0, numImpliedDecimals, 3);
-				temp0 = ExpressRounding.roundNumber(temp0, 1, 5);
-				return ExpressRounding.longExp10(temp0, 3, 2);
+				rounded = ExpressRounding.longExp10(rounded, numImpliedDecimals, 3);
+				rounded = ExpressRounding.roundNumber(rounded, 1, 5);
+				return ExpressRounding.longExp10(rounded, 3, 2);
 			}
 			
 			int returnDecimals = rule.getReturnDecimalPlaces();
@@ -237,25 +237,25 @@ namespace com.priravik.rate.express
 				returnDecimals = numImpliedDecimals;
 			
 			// one extra digit to round on
-			temp0 = ExpressRounding.longExp10(temp0, numImpliedDecimals, returnDecimals + 1);
+			rounded = ExpressRounding.longExp10(rounded, numImpliedDecimals, returnDecimals + 1);
 			int position = rule.getDecimalPos() + returnDecimals + 1;
 			char method = (position < 0) ? 'X' : rule.getRoundingMethod();
 			switch (method)
 			{
 				case 'N': 
-					temp0 = ExpressRounding.roundNumber(temp0, position, 5);
+					rounded = ExpressRounding.roundNumber(rounded, position, 5);
 					break;
 				case 'U': 
-					temp0 = ExpressRounding.roundNumber(temp0, position, 9);
+					rounded = ExpressRounding.roundNumber(rounded, position, 9);
 					break;
 				case 'D': 
-					temp0 = ExpressRounding.roundNumber(temp0, position, 0);
+					rounded = ExpressRounding.roundNumber(rounded, position, 0);
 					break;
 				case 'H': 
-					temp0 = ExpressRounding.roundHalf(temp0, position);
+					rounded = ExpressRounding.roundHalf(rounded, position);
 					break;
 			}
-			return ExpressRounding.longExp10(temp0, returnDecimals + 1, returnDecimals);
+			return ExpressRounding.longExp10(rounded, returnDecimals + 1, returnDecimals);
 		}
 		
 		/// <summary> The round table of the data directory, or null when there is none.
@@ -278,53 +278,53 @@ namespace com.priravik.rate.express
 		/// </summary>
 		private static long roundNumber(long number, long position, int rounding_prefix)
 		{
-			long temp0 = number;
+			long rounded = number;
 			
 			if (position > 0)
 			{
-				temp0 = ExpressRounding.longExp10(number, position, 1);
+				rounded = ExpressRounding.longExp10(number, position, 1);
 				
 				// The prefix is added away from zero so negative amounts round with the same
 				// magnitude as positive ones; zero takes the negative branch.
-				if (temp0 > 0)
-					temp0 += rounding_prefix;
+				if (rounded > 0)
+					rounded += rounding_prefix;
 				else
-					temp0 -= rounding_prefix;
+					rounded -= rounding_prefix;
 				
-				temp0 = temp0 / 10;
+				rounded = rounded / 10;
 				
-				temp0 = ExpressRounding.longExp10(temp0, 0, position);
+				rounded = ExpressRounding.longExp10(rounded, 0, position);
 			}
 			
-			return temp0;
+			return rounded;
 		}
 		
 		/// <summary> roundHalf method
 		/// </summary>
 		private static long roundHalf(long number, long position)
 		{
-			long temp0 = ExpressRounding.longExp10(number, position, 0);
+			long rounded = ExpressRounding.longExp10(number, position, 0);
 			
 			// Moves to the unit place and lifts the last digit to 5 or 10: 123 becomes 125, 127
 			// becomes 130, and 120 is left as it is.
-			int lastDigit = (int) (temp0 % 10);
+			int lastDigit = (int) (rounded % 10);
 			
-			//   if last digit is 0, then remains temp0
+			//   if last digit is 0, then remains rounded
 			//     if it is 1,2,3,4 or 5, round to 5
 			//     if it is 6,7,8,9 round to 10
 			if (lastDigit > 0)
 			{
-				temp0 -= lastDigit;
+				rounded -= lastDigit;
 				if (lastDigit <= 5)
-					temp0 += 5;
+					rounded += 5;
 				else
-					temp0 += 10;
+					rounded += 10;
 			}
 			
 			//   adjust to currency fraction
-			temp0 = ExpressRounding.longExp10(temp0, 0, position);
+			rounded = ExpressRounding.longExp10(rounded, 0, position);
 			
-			return temp0;
+			return rounded;
 		}
 
         public virtual object MemberwiseClone()
