@@ -55,7 +55,6 @@ namespace com.priravik.rate.express
 		/// </summary>
 		private void  createBundles()
 		{
-			DomesticBundleRater dbr = this;
 			
 			java.util.ArrayList orderedDGPackageCharges = new java.util.ArrayList();
 			java.util.ArrayList orderedNonDGPackageCharges = new java.util.ArrayList();
@@ -63,7 +62,7 @@ namespace com.priravik.rate.express
 			
 			for (int i = 0; i < pkgRates.Length; i++)
 			{
-				if (dbr.isDG(pkgRates[i]))
+				if (this.isDG(pkgRates[i]))
 				{
 					orderedDGPackageCharges.@add(pkgRates[i]);
 				}
@@ -119,7 +118,6 @@ namespace com.priravik.rate.express
 		/// </summary>
 		private PackageRate[] proRate(Rate r, PackageRate[] packageRateList)
 		{
-			DomesticBundleRater dbr = this;
 			
 			PackageRate bundle = r.getPackageRates()[0];
 			long totalBilledWeight = Utilities.doubleToLong(bundle.getBillingWeight().getAmount());
@@ -144,11 +142,11 @@ namespace com.priravik.rate.express
 				// other package gets 0, so the code 2 sum still equals the bundle amount.
 				if (i != packageRates.Length - 1)
 				{
-					dbr.addOrReplaceSurcharge(packageRates[i], new stringBuffer().append("").append(2).ToString(), 0);
+					this.addOrReplaceSurcharge(packageRates[i], new stringBuffer().append("").append(2).ToString(), 0);
 				}
 				else
 				{
-					dbr.addOrReplaceSurcharge(packageRates[i], new stringBuffer().append("").append(2).ToString(), totalFuelAmt);
+					this.addOrReplaceSurcharge(packageRates[i], new stringBuffer().append("").append(2).ToString(), totalFuelAmt);
 				}
 				perPacakgeTotalBilledWeight += Utilities.doubleToLong(packageRates[i].getBillingWeight().getAmount());
 			}
@@ -424,7 +422,6 @@ namespace com.priravik.rate.express
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		private void  getPerPackageRate()
 		{
-			DomesticBundleRater dbr = this;
 			UserPackage[] requests = request.getUserPackages();
 			RateResponse[] responses = new RateResponse[requests.Length];
 			InternalBundlePackageRate[] retrnPkgRates = new InternalBundlePackageRate[requests.Length];
@@ -480,9 +477,9 @@ namespace com.priravik.rate.express
 			perPackageRate.setRateType(responses[0].getActualRate().getRateType());
 			perPackageRate.setRateZone(responses[0].getActualRate().getRateZone());
 			perPackageRate.setPackageRates(retrnPkgRates);
-			dbr.fillTotals(perPackageRate);
+			this.fillTotals(perPackageRate);
 			
-			if (dbr.isList())
+			if (this.isList())
 				perPackageRate.setRateType("PAYOR LIST PACKAGE");
 			else
 				perPackageRate.setRateType("PAYOR ACCOUNT PACKAGE");
@@ -490,7 +487,6 @@ namespace com.priravik.rate.express
 		
 		private string  finishShipmentRate(Rate bundleRate, PackageRate[] bundle)
 		{
-			DomesticBundleRater dbr = this;
 			
 			PackageRate singlePackageTotal = bundleRate.getPackageRates()[0];
 			bundleRate.setTotalBillingWeight(singlePackageTotal.getBillingWeight());
@@ -508,7 +504,7 @@ namespace com.priravik.rate.express
 			bundleRate.setTotalFreightDiscount(totalDiscounts);
 			bundleRate.setTotalNetFreight(singlePackageTotal.getNetFreight());
 			
-			PackageRate[] finalPackageRates = dbr.proRate(bundleRate, bundle);
+			PackageRate[] finalPackageRates = this.proRate(bundleRate, bundle);
 			bundleRate.setPackageRates(finalPackageRates);
 			long totalSurchrg = 0;
 			for (int i = 0; i < finalPackageRates.Length; i++)
@@ -527,7 +523,7 @@ namespace com.priravik.rate.express
 			bundleRate.setTotalNetCharge(singlePackageTotal.getNetFreight() + totalSurchrg);
 			
 			
-			if (dbr.isList())
+			if (this.isList())
 				return "PAYOR LIST SHIPMENT";
 			else
 				return "PAYOR ACCOUNT SHIPMENT";
@@ -536,7 +532,6 @@ namespace com.priravik.rate.express
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		private BundleInfo  getOneBundledPackageRate(RateRequest bundleRequest, PackageRate[] bundle, long perPackageNetCharge)
 		{
-			DomesticBundleRater dbr = this;
 			
 			Rate bundledPackageRate = null;
 			string bundleRateScale = null;
@@ -636,7 +631,7 @@ namespace com.priravik.rate.express
 					bundleRateResponse = getSinglePieceRate(new Weight(totalBundleWeight, bundleRequest.getUserPackages()[0].getWeight().getUnitOfMeasure()), drw, true);
 				
 				bundledPackageRate = bundleRateResponse.getActualRate();
-				bundleRateScale = dbr.finishShipmentRate(bundledPackageRate, bundle);
+				bundleRateScale = this.finishShipmentRate(bundledPackageRate, bundle);
 			}
 			else if (drw.zr.ratingScheme == 'N' && (((StringImpl.equalsIgnoreCase(request.getDestination().getStateOrProvinceCode(), "AK") && !StringImpl.equalsIgnoreCase(request.getOrigin().getStateOrProvinceCode(), "AK")) || (StringImpl.equalsIgnoreCase(request.getDestination().getStateOrProvinceCode(), "HI") && !StringImpl.equalsIgnoreCase(request.getOrigin().getStateOrProvinceCode(), "HI")))) )
 			{
@@ -689,9 +684,9 @@ namespace com.priravik.rate.express
 				
 				bundledPackageRate = new Rate();
 				bundledPackageRate.setPackageRates(packageRates);
-				dbr.fillTotals(bundledPackageRate);
+				this.fillTotals(bundledPackageRate);
 				
-				if (dbr.isList())
+				if (this.isList())
 					bundleRateScale = "PAYOR LIST FAKE";
 				else
 					bundleRateScale = "PAYOR ACCOUNT FAKE";
@@ -729,18 +724,18 @@ namespace com.priravik.rate.express
 					}
 					bundledPackageRate.setPackageRates(packageRates);
 					
-					if (dbr.isList())
+					if (this.isList())
 						bundleRateScale = "PAYOR LIST PACKAGE";
 					else
 						bundleRateScale = "PAYOR ACCOUNT PACKAGE";
 					bundledPackageRate.setRateScale(perPackageRate.getRateScale());
 					bundledPackageRate.setRateZone(perPackageRate.getRateZone());
-					dbr.fillTotals(bundledPackageRate);
+					this.fillTotals(bundledPackageRate);
 				}
 				else
 				{
 					bundledPackageRate = bundleRateResponse.getActualRate();
-					bundleRateScale = dbr.finishShipmentRate(bundledPackageRate, bundle);
+					bundleRateScale = this.finishShipmentRate(bundledPackageRate, bundle);
 				}
 			}
 			
@@ -764,7 +759,6 @@ namespace com.priravik.rate.express
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		private void  getAllBundledPackageRates(string[] cappedSurcharges)
 		{
-			DomesticBundleRater dbr = this;
 			
 			long totalBilledWeightAmount = 0;
 			string totalBilledWeightUnit = null;
@@ -841,7 +835,7 @@ namespace com.priravik.rate.express
 					arrU[0] = bundleUserPackage;
 					fxBundledRequest.setUserPackages(arrU);
 					
-					bundleInfo = dbr.getOneBundledPackageRate(fxBundledRequest, bundle, packageNetcharge);
+					bundleInfo = this.getOneBundledPackageRate(fxBundledRequest, bundle, packageNetcharge);
 				}
 				else
 				{
@@ -858,7 +852,7 @@ namespace com.priravik.rate.express
 					bundledPackageRate = new Rate(bundleInfo.bundleRate);
 				
 				if (!StringImpl.equals(bundledPackageRate.getRateType(), bundleInfo.bundleRate.getRateType()))
-					if (dbr.isList())
+					if (this.isList())
 						bundledPackageRate.setRateType("PAYOR LIST SHIPMENT");
 					else
 						bundledPackageRate.setRateType("PAYOR ACCOUNT SHIPMENT");
@@ -911,7 +905,7 @@ namespace com.priravik.rate.express
 			bundledPackageRate.setPackageRates((PackageRate[]) packageRateList.toArray(new PackageRate[0]));
 			// Surcharges are spread over all bundled packages before the fuel surcharge, because
 			// the fuel amount depends on each package's net freight and its surcharges.
-			dbr.prorateSurcharges(cappedSurcharges, bundledPackageRate, drw);
+			this.prorateSurcharges(cappedSurcharges, bundledPackageRate, drw);
 			
 			/*
 			* Get the fuel surcharge for the bundle
@@ -925,7 +919,7 @@ namespace com.priravik.rate.express
 				DomesticPackageRater.FuelData fsd = getFuelSurcharge(pr.getNetFreight(), pr.getBillingWeight(), request.getOrigin().getCountryCode(), drw, pr.getSurcharges());
 				// Code 24 is replaced, not added to, so it is not counted twice in the surcharge
 				// total below.
-				dbr.addOrReplaceSurcharge(pr, new stringBuffer().append("").append(24).ToString(), Utilities.doubleToLong(fsd.surChrAmt));
+				this.addOrReplaceSurcharge(pr, new stringBuffer().append("").append(24).ToString(), Utilities.doubleToLong(fsd.surChrAmt));
 				
 				Surcharge[] surchgs = pr.getSurcharges();
 				long ch = 0;
@@ -975,7 +969,6 @@ namespace com.priravik.rate.express
 		
 		private long[] prorateSurchargeByWeight(long amount, string surchargeCode, Rate r, long[] ratios)
 		{
-			DomesticBundleRater dbr = this;
 			
 			long scale = 100000;
 			long adjuster = 50000;
@@ -1000,7 +993,7 @@ namespace com.priravik.rate.express
 			{
 				reduced = (adjuster + ratios[i] * (amount)) / scale;
 				currTotal += reduced;
-				dbr.addOrReplaceSurcharge(packageRates[i], surchargeCode, reduced);
+				this.addOrReplaceSurcharge(packageRates[i], surchargeCode, reduced);
 			}
 			
 			// Only the last package absorbs the rounding difference, so the per-code sum equals
@@ -1009,7 +1002,7 @@ namespace com.priravik.rate.express
 			{
 				long dif = amount - currTotal;
 				reduced += dif;
-				dbr.addOrReplaceSurcharge(packageRates[packageRates.Length - 1], surchargeCode, reduced);
+				this.addOrReplaceSurcharge(packageRates[packageRates.Length - 1], surchargeCode, reduced);
 			}
 			
 			// The ratios are handed back so later weight-based codes reuse the same shares instead
@@ -1019,7 +1012,6 @@ namespace com.priravik.rate.express
 		
 		private void  prorateSurchargeByQuantity(long amount, string surchargeCode, Rate r)
 		{
-			DomesticBundleRater dbr = this;
 			
 			PackageRate[] packageRates = r.getPackageRates();
 			// Even split, with the remainder given one unit at a time to the first packages.
@@ -1030,11 +1022,11 @@ namespace com.priravik.rate.express
 			{
 				if (remainder > 0)
 				{
-					dbr.addOrReplaceSurcharge(packageRates[i], surchargeCode, newRate + 1);
+					this.addOrReplaceSurcharge(packageRates[i], surchargeCode, newRate + 1);
 					remainder += - 1;
 				}
 				else
-					dbr.addOrReplaceSurcharge(packageRates[i], surchargeCode, newRate);
+					this.addOrReplaceSurcharge(packageRates[i], surchargeCode, newRate);
 			}
 		}
 		
@@ -1045,7 +1037,6 @@ namespace com.priravik.rate.express
 		/// </summary>
 		private void  prorateSurchargeByDecValAmount(long amount, string surchargeCode, Rate r)
 		{
-			DomesticBundleRater dbr = this;
 			
 			long scale = 100000;
 			long adjuster = 50000;
@@ -1069,26 +1060,25 @@ namespace com.priravik.rate.express
 					long ratio = pkgDecVal * scale / totalDecVal;
 					long reduced = (adjuster + ratio * (amount)) / scale;
 					currTotal += reduced;
-					dbr.addOrReplaceSurcharge(packageRates[i], surchargeCode, reduced);
+					this.addOrReplaceSurcharge(packageRates[i], surchargeCode, reduced);
 					lastIndex = i;
 					lastReduced = reduced;
 				}
 				else
-					dbr.addOrReplaceSurcharge(packageRates[i], surchargeCode, 0);
+					this.addOrReplaceSurcharge(packageRates[i], surchargeCode, 0);
 			}
 			
 			if (currTotal != amount && lastIndex >= 0)
 			{
 				long dif = amount - currTotal;
 				lastReduced += dif;
-				dbr.addOrReplaceSurcharge(packageRates[lastIndex], surchargeCode, lastReduced);
+				this.addOrReplaceSurcharge(packageRates[lastIndex], surchargeCode, lastReduced);
 			}
 		}
 		
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		private void  prorateSurcharges(string[] previouslyCappedSurcharges, Rate r, DomesticRateWork drw)
 		{
-			DomesticBundleRater dbr = this;
 			
 			PackageRate[] packageRates = r.getPackageRates();
 			long[] ratios = null;
@@ -1133,7 +1123,7 @@ namespace com.priravik.rate.express
 						{
 							if (StringImpl.equals(cappedSurcharges[j], code))
 							{
-								ratios = dbr.prorateSurchargeByWeight(val, code, r, ratios);
+								ratios = this.prorateSurchargeByWeight(val, code, r, ratios);
 								break;
 							}
 						}
@@ -1141,7 +1131,7 @@ namespace com.priravik.rate.express
 						{
 							if (StringImpl.equals(previouslyCappedSurcharges[j], code))
 							{
-								ratios = dbr.prorateSurchargeByWeight(val, code, r, ratios);
+								ratios = this.prorateSurchargeByWeight(val, code, r, ratios);
 								break;
 							}
 						}
@@ -1149,12 +1139,12 @@ namespace com.priravik.rate.express
 					
 					
 					case 2: 
-						dbr.prorateSurchargeByQuantity(val, code, r);
+						this.prorateSurchargeByQuantity(val, code, r);
 						break;
 					
 					
 					case 3: 
-						dbr.prorateSurchargeByDecValAmount(val, code, r);
+						this.prorateSurchargeByDecValAmount(val, code, r);
 						break;
 					
 					
@@ -1167,7 +1157,7 @@ namespace com.priravik.rate.express
 					// FALL THROUGH
 					
 					case 5: 
-						ratios = dbr.prorateSurchargeByWeight(val, code, r, ratios);
+						ratios = this.prorateSurchargeByWeight(val, code, r, ratios);
 						break;
 					
 				}
@@ -1178,7 +1168,6 @@ namespace com.priravik.rate.express
 		public override RateResponse getRate(RateRequest request)
 		{
 			
-			DomesticBundleRater dbr = this;
 			this.request = request;
 			
 			bool isList = StringImpl.equals(request.getShipperAccountNumber(), "999999999");

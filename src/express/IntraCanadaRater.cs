@@ -66,7 +66,6 @@ namespace com.priravik.rate.express {
         
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         public override RateResponse getRate(RateRequest request) {
-            IntraCanadaRater br = this;
             logger.debug(("==== Getting rate for meter: " 
                             + (request.getMeterNumber() + (" account: " + request.getShipperAccountNumber()))));
             // Create internal Rate Worker
@@ -97,8 +96,8 @@ namespace com.priravik.rate.express {
             }
             // Must run before the rate scale lookup. It fixes the drop-off type to "Y" or "N",
             // which the service-70 scale names depend on.
-            br.validateRequest(icw);
-            icw.internalSvcType = br.getInternalSvcType(request.getService(), icw.meterNumber, false);
+            this.validateRequest(icw);
+            icw.internalSvcType = this.getInternalSvcType(request.getService(), icw.meterNumber, false);
             icw.userEnteredCurrencyCode = request.getCurrencyCode();
             // The rate scale is looked up before the billed weight because the scale's weight code
             // chooses pounds or kilograms.
@@ -107,7 +106,7 @@ namespace com.priravik.rate.express {
             // Index 0 is the billed weight in tenths, 2 is the weight method text, 3 is the
             // displayed dimensional weight and 4 is the weight shown as dim weight; index 1 is not
             // read here.
-            object[] ary = br.getBilledWeight(request.getUserPackages(), originCntry, icw);
+            object[] ary = this.getBilledWeight(request.getUserPackages(), originCntry, icw);
             Weight billedWeight = ((Weight)(ary[0]));
             string userEnteredWeightType = ((string)(ary[2]));
             Weight displayedDimWeight = ((Weight)(ary[3]));
@@ -125,15 +124,15 @@ namespace com.priravik.rate.express {
                 rsrl = this.getRateScale(destCntry, request.getDestination(), icw);
                 icw.icrt = rsrl.rateScales;
             }
-            IntraCanadaRater.PrimaryAlternateRate rt = br.getBaseRate(rsrl, billedWeight, icw);
+            IntraCanadaRater.PrimaryAlternateRate rt = this.getBaseRate(rsrl, billedWeight, icw);
             logger.debug((" Primary Rate:" 
                             + (rt.primaryRate.baseRateAmt + (("--Alternate Rate:" 
                                     + (((rt.altRate != null? System.Convert.ToString(rt.altRate.baseRateAmt) : "null") + "")))))));
             // Discounts change the billed weight unit and amount in place when the discount table
             // uses the other unit.
-            rt = br.getDiscountAndRebate(rt, billedWeight, rsrl.ratingLevel, icw);
-            IntraCanadaRater.RateData bestRate = br.getBestRate(rt, billedWeight, icw);
-            PackageRate pkgRate = br.getSurcharges(bestRate, billedWeight, icw);
+            rt = this.getDiscountAndRebate(rt, billedWeight, rsrl.ratingLevel, icw);
+            IntraCanadaRater.RateData bestRate = this.getBestRate(rt, billedWeight, icw);
+            PackageRate pkgRate = this.getSurcharges(bestRate, billedWeight, icw);
             pkgRate.setDimWeight(displayedWeight);
             pkgRate.setWeightMethod(userEnteredWeightType);
             RateResponse response = this.fillResponse(pkgRate, bestRate, displayedDimWeight, rsrl.rateScaleName, icw);
@@ -358,7 +357,6 @@ namespace com.priravik.rate.express {
         
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private IntraCanadaRater.PrimaryAlternateRate getBaseRate(IntraCanadaRater.RateScaleAndRatingLevel rsrl, Weight billedWeight, IntraCanadaRateWorker icw) {
-            IntraCanadaRater c = this;
             IntraCanadaRater.PrimaryAlternateRate par = new IntraCanadaRater.PrimaryAlternateRate(this);
             par.primaryRate = new IntraCanadaRater.RateData(this);
             par.primaryRate.baseRateAmt = 0;
@@ -368,18 +366,18 @@ namespace com.priravik.rate.express {
                 case 6:
                 case 36:
                 case 66:
-                    par.primaryRate = c.intraCanadaOverNightLetter(par.primaryRate, icw);
+                    par.primaryRate = this.intraCanadaOverNightLetter(par.primaryRate, icw);
                     break;
                 case 2:
                 case 32:
                 case 62:
-                    par = c.getCourierPAKRate(rsrl, billedWeight, icw);
+                    par = this.getCourierPAKRate(rsrl, billedWeight, icw);
                     break;
                 case 1:
                 case 30:
                 case 70:
                 case 61:
-                    par = c.getPrimaryAndAlternateRate(billedWeight, icw);
+                    par = this.getPrimaryAndAlternateRate(billedWeight, icw);
                     break;
                 default:
                     throw new RatingException(200, ("Invalid service." 
@@ -428,9 +426,8 @@ namespace com.priravik.rate.express {
         
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private IntraCanadaRater.RateData getBracketRate(Weight billedWeight, IntraCanadaRateWorker icw) {
-            IntraCanadaRater h = this;
             int weightMethod = 0;
-            com.priravik.rate.express.Entities.IntraCountryRateScale_weightBreak tWB = h.setWeightBreakLine(billedWeight, weightMethod, icw);
+            com.priravik.rate.express.Entities.IntraCountryRateScale_weightBreak tWB = this.setWeightBreakLine(billedWeight, weightMethod, icw);
             long baseRateAmt = tWB.getAccumAmt();
             // The weight above the matched break is charged per increment on top of the
             // accumulated amount. For example, billed 55 on a break at 50, with an increment unit
@@ -635,14 +632,13 @@ namespace com.priravik.rate.express {
         }
         
         private long roundNumber(long number, long position, int rounding_prefix) {
-            IntraCanadaRater c = this;
             long r = number;
             // A position of zero or less returns the number unchanged.
             if ((position > 0)) {
                 r = (r / 10);
-                r = (r + c.longExp10(rounding_prefix, 2, position));
+                r = (r + this.longExp10(rounding_prefix, 2, position));
                 // Only this line and those after it decide the result; r is overwritten here.
-                r = c.longExp10(number, position, 1);
+                r = this.longExp10(number, position, 1);
                 // Adds the rounding digit away from zero, then drops the last digit. With position
                 // 1 and prefix 5, 12345 becomes 12350 and -12345 becomes -12350. Prefix 9 always
                 // rounds up, and prefix 0 truncates.
@@ -652,17 +648,16 @@ namespace com.priravik.rate.express {
                 else
                     r = (r - rounding_prefix);
                 r = (r / 10);
-                r = c.longExp10(r, 0, position);
+                r = this.longExp10(r, 0, position);
             }
             return r;
         }
         
         private long roundHalf(long number, long position) {
-            IntraCanadaRater c = this;
             // Rounds the digit at the given position to a half step. For example, 1234 at position
             // 1 gives 123; its last digit 3 moves up to 125, and the result is 1250. A last digit
             // of 6 to 9 goes up to the next ten, and 0 stays.
-            long tnum = c.longExp10(number, position, 0);
+            long tnum = this.longExp10(number, position, 0);
             int j = ((int)((tnum % 10)));
             if ((j > 0)) {
                 tnum = (tnum - j);
@@ -672,7 +667,7 @@ namespace com.priravik.rate.express {
                 else
                     tnum = (tnum + 10);
             }
-            tnum = c.longExp10(tnum, 0, position);
+            tnum = this.longExp10(tnum, 0, position);
             return tnum;
         }
         
@@ -771,7 +766,6 @@ namespace com.priravik.rate.express {
         }
         
         private Weight calcActualBillingWeight(UserPackage[] up, char rateScaleUOM) {
-            IntraCanadaRater f = this;
             int pkgCount = up.Length;
             Weight actualWeight = new Weight();
             if ((pkgCount < 1)) {
@@ -782,7 +776,7 @@ namespace com.priravik.rate.express {
                 totalWeight = (totalWeight + up[i].getWeight().getAmount());
             }
             actualWeight = new Weight(totalWeight, up[0].getWeight().getUnitOfMeasure());
-            actualWeight = f.intraCanadaDefaultWeight(actualWeight, rateScaleUOM);
+            actualWeight = this.intraCanadaDefaultWeight(actualWeight, rateScaleUOM);
             char userUOM = up[0].getWeight().getUnitOfMeasure()[0];
             // Converts the weight when the package unit differs from the scale unit, then rounds.
             // Kilograms are divided by 10 after rounding.
@@ -835,11 +829,10 @@ namespace com.priravik.rate.express {
         /// </summary>
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private object[] getBilledWeight(UserPackage[] usrPkgs, string originCntry, IntraCanadaRateWorker icw) {
-            IntraCanadaRater ar = this;
             int pkgCount = usrPkgs.Length;
             string wgtUnit = usrPkgs[0].getWeight().getUnitOfMeasure();
             double totalWeight = 0;
-            Weight dimWeight = ar.getDimWeight(icw);
+            Weight dimWeight = this.getDimWeight(icw);
             string useKgConvStd = "";
             // Get the sum of all the weight because that is what the user entered
             for (int i = 0; (i < usrPkgs.Length); i++) {
@@ -849,7 +842,7 @@ namespace com.priravik.rate.express {
             Weight displayedWeight = dimWeight;
             Weight displayedActualWeight = new Weight(displayedDimWeight);
             Weight displayedZeroWeight = new Weight(0, wgtUnit);
-            displayedDimWeight = ar.calcActualBillingWeight(usrPkgs, icw.icrt.getWeightCode());
+            displayedDimWeight = this.calcActualBillingWeight(usrPkgs, icw.icrt.getWeightCode());
             // The dimensional weight is used only when it exceeds the actual weight by more than
             // one unit.
             if ((dimWeight.getAmount() 
@@ -887,7 +880,7 @@ namespace com.priravik.rate.express {
             else {
                 if (((icw.internalSvcType == 7) 
                             || (icw.internalSvcType == 86))) {
-                    ipf_ief_minimumWgt = ar.getIPF_IEF_MinimumWeight(icw);
+                    ipf_ief_minimumWgt = this.getIPF_IEF_MinimumWeight(icw);
                     if ((displayedDimWeight.getAmount() < ipf_ief_minimumWgt)) {
                         displayedDimWeight = new Weight(((double)(ipf_ief_minimumWgt)), wgtUnit);
                         if (string.Equals(displayedActualWeight.getUnitOfMeasure(), "KGS")) {
@@ -1356,14 +1349,13 @@ namespace com.priravik.rate.express {
         
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private IntraCanadaRater.DiscountRebate calcDiscount(int discountMethod, double baseChargeAmt, Weight billedWeight, IntraCanadaRater.DiscountRebate dr, IntraCanadaRateWorker icw) {
-            IntraCanadaRater b = this;
             switch (discountMethod) {
                 case 2:
-                    dr = b.getPercentDiscount(baseChargeAmt, billedWeight, dr, icw);
+                    dr = this.getPercentDiscount(baseChargeAmt, billedWeight, dr, icw);
                     break;
                 case 3:
                     // The unit discount takes the discount method code as its weight method.
-                    dr = b.getUnitDiscount(billedWeight, discountMethod, icw);
+                    dr = this.getUnitDiscount(billedWeight, discountMethod, icw);
                     break;
                 default:
                     throw new RatingException(229, ("Unknown discount method:" 
@@ -1375,12 +1367,11 @@ namespace com.priravik.rate.express {
         
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private IntraCanadaRater.DiscountRebate getUnitDiscount(Weight billedWeight, int weightMethod, IntraCanadaRateWorker icw) {
-            IntraCanadaRater f = this;
             IntraCanadaRater.DiscountRebate dr = null;
-            dr = f.getDiscountAndRebateFromTable(billedWeight, icw);
-            com.priravik.rate.express.Entities.IntraCountryRateScale_weightBreak tDWB = f.setWeightBreakLine(billedWeight, weightMethod, icw);
+            dr = this.getDiscountAndRebateFromTable(billedWeight, icw);
+            com.priravik.rate.express.Entities.IntraCountryRateScale_weightBreak tDWB = this.setWeightBreakLine(billedWeight, weightMethod, icw);
             long basis = 0;
-            basis = f.getWeightUsedToLookInWeightBreak(weightMethod, billedWeight, icw.icrt);
+            basis = this.getWeightUsedToLookInWeightBreak(weightMethod, billedWeight, icw.icrt);
             long unitWgt = 0;
             // A zero increment unit gives a unit weight of 0, and so no discount, instead of
             // dividing by zero.
@@ -1780,7 +1771,6 @@ namespace com.priravik.rate.express {
         }
         
         private PackageRate getSalesTax(IntraCanadaRater.RateData bestRate, PackageRate pkgRate, IntraCanadaRateWorker icw) {
-            IntraCanadaRater ar = this;
             long surChgAmt = 0;
             RateRequest r = icw.request;
             com.priravik.rate.express.Entities.IntraCountryRateScale icrt = icw.icrt;
@@ -1793,7 +1783,7 @@ namespace com.priravik.rate.express {
                             - bestRate.discountAmt) 
                             - bestRate.rebateAmt) 
                             + surChgAmt));
-            long hstPercent = ar.getHstPct(dah, icw);
+            long hstPercent = this.getHstPct(dah, icw);
             // Tax amounts round half up at /10000. For example, a base of 10000 at 700 gives
             // (7000000+5000)/10000 = 700.
             long hstVal = (baseAmt * hstPercent);
@@ -1823,7 +1813,7 @@ namespace com.priravik.rate.express {
             if ((addSurCharge == 0)) {
                 return pkgRate;
             }
-            pkgRate = ar.appendSurcharge(addSurCharge, surCode, surDesc, pkgRate, icw);
+            pkgRate = this.appendSurcharge(addSurCharge, surCode, surDesc, pkgRate, icw);
             long pstPercent = icrt.getPstPercent();
             long pstMaxRate = icrt.getPstMaxRate();
             string origStProv = r.getOrigin().getStateOrProvinceCode();
@@ -1844,7 +1834,7 @@ namespace com.priravik.rate.express {
                                 * pstPercent);
                     pstVal = ((pstVal + 5000) 
                                 / 10000);
-                    pkgRate = ar.appendSurcharge(pstVal, (101 + ""), "Province Tax", pkgRate, icw);
+                    pkgRate = this.appendSurcharge(pstVal, (101 + ""), "Province Tax", pkgRate, icw);
                 }
             }
             return pkgRate;
@@ -1909,7 +1899,6 @@ namespace com.priravik.rate.express {
         
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private Surcharge getDeclaredValueSurcharge(Weight billedWeight, IntraCanadaRateWorker icw) {
-            IntraCanadaRater c = this;
             // Courier pak and overnight letter services (2, 6, 62 and 66) never carry a declared
             // value charge.
             if ((((icw.internalSvcType == 2) 
@@ -1918,7 +1907,7 @@ namespace com.priravik.rate.express {
                         || (icw.internalSvcType == 66))) {
                 return null;
             }
-            double sum = c.calcDeclaredCharge(billedWeight, icw);
+            double sum = this.calcDeclaredCharge(billedWeight, icw);
             Surcharge sur = new Surcharge();
             if ((sum == 0)) {
                 sum = 0;
@@ -1933,7 +1922,6 @@ namespace com.priravik.rate.express {
         
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private IntraCanadaRater.RateData getBestRate(IntraCanadaRater.PrimaryAlternateRate primAltRate, Weight billedWeight, IntraCanadaRateWorker icw) {
-            IntraCanadaRater e = this;
             // Throws only when both rates are missing. A missing primary rate means the alternate
             // rate is used.
             if (((primAltRate.primaryRate == null) 
@@ -1974,7 +1962,7 @@ namespace com.priravik.rate.express {
                 else {
                     minCharge = primAltRate.edMinimumChargeAmt;
                 }
-            e.applyMinimumCharge(minCharge, bestRate);
+            this.applyMinimumCharge(minCharge, bestRate);
             return bestRate;
         }
         
@@ -2203,7 +2191,6 @@ namespace com.priravik.rate.express {
         /// </summary>
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private IntraCanadaRater.RateScaleAndRatingLevel getRateScale(string destCountry, Location dest, IntraCanadaRateWorker icw) {
-            IntraCanadaRater h = this;
             IntraCanadaRater.RateScaleAndRatingLevel rsrl = new IntraCanadaRater.RateScaleAndRatingLevel(this);
             rsrl.ratingLevel = 'X';
             string destCntry = dest.getCountryCode();
@@ -2218,11 +2205,11 @@ namespace com.priravik.rate.express {
             // ******************************************************************
             // Find whether Destination is International,Canada or Puerto Rico
             // ******************************************************************
-            rsrl.rateScaleName = h.getRSFromPostalRange(destCntry, destZip, icw);
+            rsrl.rateScaleName = this.getRSFromPostalRange(destCntry, destZip, icw);
             if ((rsrl.rateScaleName == null)) {
-                rsrl.rateScaleName = h.getRSFromLocID(destLocID, icw);
+                rsrl.rateScaleName = this.getRSFromLocID(destLocID, icw);
                 if ((rsrl.rateScaleName == null)) {
-                    rsrl.rateScaleName = h.getRSFromProvince(destStateCd, icw);
+                    rsrl.rateScaleName = this.getRSFromProvince(destStateCd, icw);
                     if ((rsrl.rateScaleName == null)) {
                         rsrl.ratingLevel = 'X';
                     }
@@ -2239,11 +2226,11 @@ namespace com.priravik.rate.express {
             // Find whether Destination is in Canada                   
             // ******************************************************************
             if ((rsrl.ratingLevel == 'X')) {
-                rsrl.rateScaleName = h.getRSFromCAPostalRange(destZip, icw);
+                rsrl.rateScaleName = this.getRSFromCAPostalRange(destZip, icw);
                 if ((rsrl.rateScaleName == null)) {
-                    rsrl.rateScaleName = h.getRSFromCALocID(destLocID, icw);
+                    rsrl.rateScaleName = this.getRSFromCALocID(destLocID, icw);
                     if ((rsrl.rateScaleName == null)) {
-                        rsrl.rateScaleName = h.getRSFromCAProvince(destStateCd, icw);
+                        rsrl.rateScaleName = this.getRSFromCAProvince(destStateCd, icw);
                         if ((rsrl.rateScaleName == null)) {
                             rsrl.ratingLevel = 'X';
                         }
@@ -2269,7 +2256,7 @@ namespace com.priravik.rate.express {
                                 + (icw.internalSvcType + (" is blank, for meterNbr:"
                                 + (meterNbrTmp + ""))))));
             }
-            rsrl.rateScales = h.loadRateScaleAndValidate(rsrl.rateScaleName, icw);
+            rsrl.rateScales = this.loadRateScaleAndValidate(rsrl.rateScaleName, icw);
             return rsrl;
         }
         

@@ -25,7 +25,6 @@ public class PuertoRicoRater : DomesticPackageRater
 	public override RateResponse getRate(RateRequest request)
 	{
 
-        PuertoRicoRater pr = this;
 		
 		
 		
@@ -41,7 +40,7 @@ public class PuertoRicoRater : DomesticPackageRater
 		}
 
 		// Normalizes the drop-off type before any rating step reads it.
-		pr.validateRequest(request);
+		this.validateRequest(request);
         drw.internalSvcType = getInternalSvcType(request.getService(), drw.meterNumber);
         // The service may be changed according to the first package's weight, after the Puerto
         // Rico mapping has been applied.
@@ -52,7 +51,7 @@ public class PuertoRicoRater : DomesticPackageRater
 		
 		// The billed weight has to be worked out before the zone and rate scale lookups, which use
 		// the rate work state.
-		BilledWeightAndType bwat = pr.getBilledWeight(drw);
+		BilledWeightAndType bwat = this.getBilledWeight(drw);
 
         string originZip = request.getOrigin().getPostalCode();
         string destZip = request.getDestination().getPostalCode();
