@@ -1149,12 +1149,12 @@ namespace com.priravik.rate.express
 				{
 					
 					System.String baseTable = (System.String) tables.get(i);
-					System.String tmpfile = basepath(dah, meter, type) + baseTable + ".tbl";
+					System.String topath = basepath(dah, meter, type) + baseTable + ".tbl";
 					
 					System.String frompath = basepath(dah, meter, type) + baseTable + ext;
 					
 					// move to permanent name and location
-					moveFile(frompath, tmpfile);
+					moveFile(frompath, topath);
 					
 					System.String key = meter + "/" + baseTable;
 					logger.debug("moveRateTables removing '" + key + "' from cache");
@@ -1592,22 +1592,22 @@ namespace com.priravik.rate.express
 			public virtual void  moveFile()
 			{
 				System.String baseTable = table;
-				System.String tmpfile = engine.basepath(engine.dah, meter, type) + baseTable + ".tbl";
+				System.String topath = engine.basepath(engine.dah, meter, type) + baseTable + ".tbl";
 				
 				System.String frompath = engine.basepath(engine.dah, meter, type) + baseTable + ext;
 				
 				// move to permanent name and location
-				java.io.File to = new java.io.File(tmpfile);
+				java.io.File to = new java.io.File(topath);
 				if (to.exists())
 					if (!to.delete())
-						logger.warn("moveRateTables could not delete '" + tmpfile + "'", 1001);
+						logger.warn("moveRateTables could not delete '" + topath + "'", 1001);
 					else
-						logger.info("moveRateTables deleted '" + tmpfile + "'");
+						logger.info("moveRateTables deleted '" + topath + "'");
 				java.io.File from = new java.io.File(frompath);
 				if (!from.renameTo(to))
-					logger.warn("moveRateTables could not rename '" + frompath + "' to '" + tmpfile + "'", 1002);
+					logger.warn("moveRateTables could not rename '" + frompath + "' to '" + topath + "'", 1002);
 				else
-					logger.info("moveRateTables renamed '" + frompath + "' to '" + tmpfile);
+					logger.info("moveRateTables renamed '" + frompath + "' to '" + topath);
 			}
 		}
 	}

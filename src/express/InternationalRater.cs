@@ -899,11 +899,11 @@ namespace com.priravik.rate.express
 				r.setTotalFreightDiscount(totalTotalFreightDiscount);
 				r.setTotalNetFreight(totalNetFreight);
 
-				String tmps = Convert.ToString((long)(totalBilledWeight * 10));
+				String tenthsText = Convert.ToString((long)(totalBilledWeight * 10));
 				// The total is moved to one decimal place through the string form: for example,
 				// 12.34 becomes "123" and then 12.3. This truncates rather than rounds, and a
 				// total under 1.0 would leave an empty integer part.
-				totalBilledWeight = Double.Parse(tmps.Substring(0,tmps.Length -1) + "." +  tmps.Substring(tmps.Length -1), CultureInfo.InvariantCulture);
+				totalBilledWeight = Double.Parse(tenthsText.Substring(0,tenthsText.Length -1) + "." +  tenthsText.Substring(tenthsText.Length -1), CultureInfo.InvariantCulture);
 				// if you are using amount in 1/10 kgs convert to kgs
 				r.setTotalBillingWeight(new Weight(totalBilledWeight, wt));
 
@@ -2272,10 +2272,10 @@ namespace com.priravik.rate.express
 				}
 				else
 				{
-					Discount[] tmpD = new Discount[this.discounts.Length + 1];
-					Array.Copy(this.discounts, 0, tmpD, 0, this.discounts.Length);
-					tmpD[tmpD.Length-1] = new Discount((double)amount, type, percent);
-					this.discounts = tmpD;
+					Discount[] newDiscounts = new Discount[this.discounts.Length + 1];
+					Array.Copy(this.discounts, 0, newDiscounts, 0, this.discounts.Length);
+					newDiscounts[newDiscounts.Length-1] = new Discount((double)amount, type, percent);
+					this.discounts = newDiscounts;
 					this.discountAmt += amount;
 				}
 			}
@@ -2293,10 +2293,10 @@ namespace com.priravik.rate.express
 					}
 					else
 					{
-						Discount[] tmpD = new Discount[this.discounts.Length + 1];
-						Array.Copy(this.discounts, 0, tmpD, 0, this.discounts.Length);
-						tmpD[tmpD.Length-1] = d;
-						this.discounts = tmpD;
+						Discount[] newDiscounts = new Discount[this.discounts.Length + 1];
+						Array.Copy(this.discounts, 0, newDiscounts, 0, this.discounts.Length);
+						newDiscounts[newDiscounts.Length-1] = d;
+						this.discounts = newDiscounts;
 						this.discountAmt = (long)(this.discountAmt + d.getAmount());
 					}
 				}
