@@ -74,12 +74,11 @@ namespace com.priravik.rate.express {
             string destCntry = request.getDestination().getCountryCode();
             string[] specSels = request.getUserPackages()[0].getSpecialServices();
             
-            object[] this_8 = specSels;
             string spclService = null;
             java.util.Hashtable scHashtable = new java.util.Hashtable();
             int i = 0;
-            while (i < this_8.Length) {
-                spclService = ((string)(this_8[i]));
+            while (i < specSels.Length) {
+                spclService = ((string)(specSels[i]));
                 scHashtable.put(spclService, spclService);
                 i = (i + 1);
             }
