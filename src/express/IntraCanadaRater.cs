@@ -105,11 +105,11 @@ namespace com.priravik.rate.express {
             // Index 0 is the billed weight in tenths, 2 is the weight method text, 3 is the
             // displayed dimensional weight and 4 is the weight shown as dim weight; index 1 is not
             // read here.
-            object[] ary = this.getBilledWeight(request.getUserPackages(), originCntry, icw);
-            Weight billedWeight = ((Weight)(ary[0]));
-            string userEnteredWeightType = ((string)(ary[2]));
-            Weight displayedDimWeight = ((Weight)(ary[3]));
-            Weight displayedWeight = ((Weight)(ary[4]));
+            object[] billedWeightResult = this.getBilledWeight(request.getUserPackages(), originCntry, icw);
+            Weight billedWeight = ((Weight)(billedWeightResult[0]));
+            string userEnteredWeightType = ((string)(billedWeightResult[2]));
+            Weight displayedDimWeight = ((Weight)(billedWeightResult[3]));
+            Weight displayedWeight = ((Weight)(billedWeightResult[4]));
             
             if (((icw.internalSvcType == 2) 
                         || (icw.internalSvcType == 62))) {
@@ -948,13 +948,13 @@ namespace com.priravik.rate.express {
                 displayedDimWeight.setAmount(wgtAmount);
                 displayedDimWeight.setUnitOfMeasure("KGS");
             }
-            object[] ary = new object[5];
-            ary[0] = displayedDimWeight;
-            ary[1] = displayedWeight;
-            ary[2] = useKgConvStd;
-            ary[3] = displayedActualWeight;
-            ary[4] = displayedZeroWeight;
-            return ary;
+            object[] billedWeightResult = new object[5];
+            billedWeightResult[0] = displayedDimWeight;
+            billedWeightResult[1] = displayedWeight;
+            billedWeightResult[2] = useKgConvStd;
+            billedWeightResult[3] = displayedActualWeight;
+            billedWeightResult[4] = displayedZeroWeight;
+            return billedWeightResult;
         }
         
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
@@ -1619,14 +1619,14 @@ namespace com.priravik.rate.express {
             string startPostal = null;
             string endPostal = null;
             bool odaFound = false;
-            OutOfDeliveryPickupAreaTable_dtlCollection at2 = _odaOPA.getDetailRecords();
+            OutOfDeliveryPickupAreaTable_dtlCollection areaRows = _odaOPA.getDetailRecords();
             int destToStart = 0;
             int destToEnd = 0;
-            java.util.Iterator odaIterator = at2.iterator();
+            java.util.Iterator odaIterator = areaRows.iterator();
             while (odaIterator.hasNext()) {
-                OutOfDeliveryPickupAreaTable_dtl tmpod = ((OutOfDeliveryPickupAreaTable_dtl)(odaIterator.next()));
-                startPostal = tmpod.getStartPostal();
-                endPostal = tmpod.getEndPostal();
+                OutOfDeliveryPickupAreaTable_dtl areaRow = ((OutOfDeliveryPickupAreaTable_dtl)(odaIterator.next()));
+                startPostal = areaRow.getStartPostal();
+                endPostal = areaRow.getEndPostal();
                 // A destination is in a remote area when it is between start and end inclusive, by
                 // ordinal string comparison. The first matching row wins.
                 destToStart = string.CompareOrdinal(destPostalCode, startPostal);
@@ -1692,14 +1692,14 @@ namespace com.priravik.rate.express {
             string startPostal = null;
             string endPostal = null;
             bool opaFound = false;
-            OutOfDeliveryPickupAreaTable_dtlCollection at2 = _odaOPA.getDetailRecords();
+            OutOfDeliveryPickupAreaTable_dtlCollection areaRows = _odaOPA.getDetailRecords();
             int orgntoStart = 0;
             int orgntoEnd = 0;
-            java.util.Iterator opaIterator = at2.iterator();
+            java.util.Iterator opaIterator = areaRows.iterator();
             while (opaIterator.hasNext()) {
-                OutOfDeliveryPickupAreaTable_dtl tmpod = ((OutOfDeliveryPickupAreaTable_dtl)(opaIterator.next()));
-                startPostal = tmpod.getStartPostal();
-                endPostal = tmpod.getEndPostal();
+                OutOfDeliveryPickupAreaTable_dtl areaRow = ((OutOfDeliveryPickupAreaTable_dtl)(opaIterator.next()));
+                startPostal = areaRow.getStartPostal();
+                endPostal = areaRow.getEndPostal();
                 orgntoStart = string.CompareOrdinal(originPostalCode, startPostal);
                 orgntoEnd = string.CompareOrdinal(originPostalCode, endPostal);
                 if (((orgntoStart >= 0) 
@@ -2999,9 +2999,9 @@ namespace com.priravik.rate.express {
                                 + ("MeterNbr:"
                                 + (meterNbrTmp + " Error: NATB is not enabled for this account"))));
             }
-            string p2 = _cust.getRatingCurrency();
+            string ratingCurrency = _cust.getRatingCurrency();
             if ((isNATB == false) 
-                        && (string.CompareOrdinal(_cust.getRatingCurrency(), p2) != 0)) {
+                        && (string.CompareOrdinal(_cust.getRatingCurrency(), ratingCurrency) != 0)) {
                 throw new RatingException(506, "Currency Mismatch");
             }
             if ((r.getDropOffType() == null)) {
