@@ -20,10 +20,10 @@ namespace com.priravik.rate.express.DataAccess
 			java.io.BufferedReader reader = null;
 			try
 			{
-				System.String tempFile = com.ms.vjsharp.lang.StringImpl.toLowerCase(filename);
+				System.String lowerName = com.ms.vjsharp.lang.StringImpl.toLowerCase(filename);
 				// Names ending in .tbl, .new or .fut, checked without regard to case, are used as
 				// given; any other name gets .tbl appended.
-				if ((!(com.ms.vjsharp.lang.StringImpl.endsWith(tempFile, ".tbl"))) && (!(com.ms.vjsharp.lang.StringImpl.endsWith(tempFile, ".new"))) && (!(com.ms.vjsharp.lang.StringImpl.endsWith(tempFile, ".fut"))))
+				if ((!(com.ms.vjsharp.lang.StringImpl.endsWith(lowerName, ".tbl"))) && (!(com.ms.vjsharp.lang.StringImpl.endsWith(lowerName, ".new"))) && (!(com.ms.vjsharp.lang.StringImpl.endsWith(lowerName, ".fut"))))
 					filename = new System.Text.StringBuilder().Append(filename).Append(".tbl").ToString();
 				reader = new java.io.BufferedReader(new java.io.FileReader(filename));
 			}

@@ -74,8 +74,8 @@ namespace com.priravik.rate.express.DataAccess {
 					}
 					v.add(line);
 				}//end while still lines
-				string[] arr2 = (string[])v.toArray(new string[0]);
-				SpecialTables.handleMinCharge(retval, arr2);
+				string[] lineArray = (string[])v.toArray(new string[0]);
+				SpecialTables.handleMinCharge(retval, lineArray);
 			} catch (java.io.IOException e) {
 				throw new RatingException(999, e.getMessage());
 			}//end catch

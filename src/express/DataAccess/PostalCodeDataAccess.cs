@@ -34,8 +34,8 @@ namespace com.priravik.rate.express.DataAccess
 			{
 				// The extension check ignores case, so "ZONE.TBL" is kept as is while "zone"
 				// becomes "zone.tbl".
-				String tempFilename = filename.ToLower();
-				if (!(tempFilename.EndsWith(".tbl") || tempFilename.EndsWith(".new") || tempFilename.EndsWith(".fut")))
+				String lowerName = filename.ToLower();
+				if (!(lowerName.EndsWith(".tbl") || lowerName.EndsWith(".new") || lowerName.EndsWith(".fut")))
 					filename += ".tbl";
 
 				br = new StreamReader(filename);

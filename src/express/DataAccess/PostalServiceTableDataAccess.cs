@@ -28,8 +28,8 @@ public partial class PostalServiceTableDataAccess
 		java.io.BufferedReader masterFile = null;
 		try
 		{
-			System.String tmpFilename = com.ms.vjsharp.lang.StringImpl.toLowerCase(filename);
-			if ((!com.ms.vjsharp.lang.StringImpl.endsWith(tmpFilename, ".tbl")) && (!com.ms.vjsharp.lang.StringImpl.endsWith(tmpFilename, ".new")) && (!com.ms.vjsharp.lang.StringImpl.endsWith(tmpFilename, ".fut")))
+			System.String lowerName = com.ms.vjsharp.lang.StringImpl.toLowerCase(filename);
+			if ((!com.ms.vjsharp.lang.StringImpl.endsWith(lowerName, ".tbl")) && (!com.ms.vjsharp.lang.StringImpl.endsWith(lowerName, ".new")) && (!com.ms.vjsharp.lang.StringImpl.endsWith(lowerName, ".fut")))
 				filename = new java.lang.StringBuffer().append(filename).append(".tbl").ToString();
 			masterFile = new java.io.BufferedReader(new java.io.FileReader(filename));
 		}

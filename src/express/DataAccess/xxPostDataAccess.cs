@@ -21,14 +21,14 @@ namespace com.priravik.rate.express.DataAccess
 	        xxPost xxPost= null;
 				
 			BufferedReader br = null;
-			String tmp;
+			String lowerName;
 
 			try 
 			{
-                tmp = filename.ToLower();
+                lowerName = filename.ToLower();
 				// A name that already ends in tbl, new or fut is kept; any other name gets .tbl
 				// added, so data.new is read as given.
-				if (!tmp.EndsWith(".tbl") && !tmp.EndsWith(".new") && !tmp.EndsWith(".fut"))
+				if (!lowerName.EndsWith(".tbl") && !lowerName.EndsWith(".new") && !lowerName.EndsWith(".fut"))
 				    filename = filename +".tbl";
 				   
 				br=new BufferedReader(new FileReader(filename));

@@ -24,8 +24,8 @@ namespace com.priravik.rate.express.Entities
 			java.util.Iterator itr = excludes.iterator();
 			while (itr.hasNext())
 			{
-				Fuel_exclude tmp = (Fuel_exclude) itr.next();
-				if (System.String.Equals(tmp.getExcludeCountry(), countryCode, System.StringComparison.OrdinalIgnoreCase))
+				Fuel_exclude exclude = (Fuel_exclude) itr.next();
+				if (System.String.Equals(exclude.getExcludeCountry(), countryCode, System.StringComparison.OrdinalIgnoreCase))
 					return true;
 			}
 			return false;

@@ -62,9 +62,9 @@ namespace com.priravik.rate.express.Entities
 		/// </summary>
 		public virtual Surcharge_Fuel get(int index)
 		{
-			Surcharge_Fuel tempSurcharge_Fuel;
-			tempSurcharge_Fuel = (Surcharge_Fuel) theList.get(index);
-			return tempSurcharge_Fuel;
+			Surcharge_Fuel surchargeFuel;
+			surchargeFuel = (Surcharge_Fuel) theList.get(index);
+			return surchargeFuel;
 		}
 		
 		public virtual void  remove(int index)
