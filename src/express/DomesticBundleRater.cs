@@ -55,7 +55,6 @@ namespace com.priravik.rate.express
 		/// </summary>
 		private void  createBundles()
 		{
-			DomesticBundleRater dbr = this;
 			
 			java.util.ArrayList orderedDGPackageCharges = new java.util.ArrayList();
 			java.util.ArrayList orderedNonDGPackageCharges = new java.util.ArrayList();
@@ -63,7 +62,7 @@ namespace com.priravik.rate.express
 			
 			for (int i = 0; i < pkgRates.Length; i++)
 			{
-				if (dbr.isDG(pkgRates[i]))
+				if (this.isDG(pkgRates[i]))
 				{
 					orderedDGPackageCharges.@add(pkgRates[i]);
 				}
@@ -119,7 +118,6 @@ namespace com.priravik.rate.express
 		/// </summary>
 		private PackageRate[] proRate(Rate r, PackageRate[] packageRateList)
 		{
-			DomesticBundleRater dbr = this;
 			
 			PackageRate bundle = r.getPackageRates()[0];
 			long totalBilledWeight = Utilities.doubleToLong(bundle.getBillingWeight().getAmount());
@@ -144,11 +142,11 @@ namespace com.priravik.rate.express
 				// other package gets 0, so the code 2 sum still equals the bundle amount.
 				if (i != packageRates.Length - 1)
 				{
-					dbr.addOrReplaceSurcharge(packageRates[i], new stringBuffer().append("").append(2).ToString(), 0);
+					this.addOrReplaceSurcharge(packageRates[i], new stringBuffer().append("").append(2).ToString(), 0);
 				}
 				else
 				{
-					dbr.addOrReplaceSurcharge(packageRates[i], new stringBuffer().append("").append(2).ToString(), totalFuelAmt);
+					this.addOrReplaceSurcharge(packageRates[i], new stringBuffer().append("").append(2).ToString(), totalFuelAmt);
 				}
 				perPacakgeTotalBilledWeight += Utilities.doubleToLong(packageRates[i].getBillingWeight().getAmount());
 			}
@@ -205,12 +203,7 @@ namespace com.priravik.rate.express
 				long totalDisc = 0;
 				if (bundleDiscounts != null)
 				{
-					int arrayLen8 = bundleDiscounts.Length;
-					if (arrayLen8 >= 0)
-					{}
-					else
-						throw new java.lang.NegativeArraySizeException();
-					Discount[] arrD = new Discount[arrayLen8];
+					Discount[] arrD = new Discount[bundleDiscounts.Length];
 					for (int n = 0; n < bundleDiscounts.Length; n++)
 					{
 						arrD[n] = new Discount(bundleDiscounts[n]);
@@ -247,12 +240,7 @@ namespace com.priravik.rate.express
 			long weightRoundingDiffn = actualTotalBilledWght - Utilities.doubleToLong(bundle.getBillingWeight().getAmount());
 			long baseRoundingDiffn = actualTotalBaseCharge - Utilities.doubleToLong(bundle.getBaseCharge());
 			
-			int arrayLen9 = (bundleDiscounts != null) ? bundleDiscounts.Length : 0;
-			if (arrayLen9 >= 0)
-			{}
-			else
-				throw new java.lang.NegativeArraySizeException();
-			long[] discountRoundingDiffn = new long[arrayLen9];
+			long[] discountRoundingDiffn = new long[(bundleDiscounts != null) ? bundleDiscounts.Length : 0];
 			
 			for (int i = 0; i < discountRoundingDiffn.Length; i++)
 			{
@@ -300,12 +288,7 @@ namespace com.priravik.rate.express
 				
 				if (packageRates[i].getSurcharges() == null)
 				{
-					int arrayLen10 = 0;
-					if (arrayLen10 >= 0)
-					{}
-					else
-						throw new java.lang.NegativeArraySizeException();
-					packageRates[i].setSurcharges(new Surcharge[arrayLen10]);
+					packageRates[i].setSurcharges(new Surcharge[0]);
 				}
 				long totalS = 0;
 				
@@ -439,20 +422,9 @@ namespace com.priravik.rate.express
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		private void  getPerPackageRate()
 		{
-			DomesticBundleRater dbr = this;
 			UserPackage[] requests = request.getUserPackages();
-			int arrayLen11 = requests.Length;
-			if (arrayLen11 >= 0)
-			{}
-			else
-				throw new java.lang.NegativeArraySizeException();
-			RateResponse[] responses = new RateResponse[arrayLen11];
-			int arrayLen12 = requests.Length;
-			if (arrayLen12 >= 0)
-			{}
-			else
-				throw new java.lang.NegativeArraySizeException();
-			InternalBundlePackageRate[] retrnPkgRates = new InternalBundlePackageRate[arrayLen12];
+			RateResponse[] responses = new RateResponse[requests.Length];
+			InternalBundlePackageRate[] retrnPkgRates = new InternalBundlePackageRate[requests.Length];
 			
 			perPackageRate = new Rate();
 			for (int i = 0; i < requests.Length; i++)
@@ -460,15 +432,9 @@ namespace com.priravik.rate.express
 				// MemberwiseClone is a shallow copy, so every field except the package array is
 				// shared with the original request.
 				RateRequest currentRequest = (RateRequest) request.MemberwiseClone();
-				RateRequest arg_fxCurrentRequest = currentRequest;
-				int arrayLen13 = 1;
-				if (arrayLen13 >= 0)
-				{}
-				else
-					throw new java.lang.NegativeArraySizeException();
-				UserPackage[] arrU = new UserPackage[arrayLen13];
+				UserPackage[] arrU = new UserPackage[1];
 				arrU[0] = requests[i];
-				arg_fxCurrentRequest.setUserPackages(arrU);
+				currentRequest.setUserPackages(arrU);
 				// The work object is pointed at the one-package request for each call and reset to
 				// the full request after the loop.
 				drw.request = currentRequest;
@@ -504,22 +470,16 @@ namespace com.priravik.rate.express
 			perPackageRate.setErrorCode(0);
 			perPackageRate.setFixedFuelIndicator(responses[0].getActualRate().getFixedFuelIndicator());
 			perPackageRate.setFuelPercent(responses[0].getActualRate().getFuelPercent());
-			Rate arg_perPackageRate = perPackageRate;
-			int arrayLen14 = 0;
-			if (arrayLen14 >= 0)
-			{}
-			else
-				throw new java.lang.NegativeArraySizeException();
-			arg_perPackageRate.setShipmentSurcharges(new Surcharge[arrayLen14]);
+			perPackageRate.setShipmentSurcharges(new Surcharge[0]);
 			perPackageRate.setPricingCode(
 				responses[0].getActualRate().getPricingCode());
 			perPackageRate.setRateScale(responses[0].getActualRate().getRateScale());
 			perPackageRate.setRateType(responses[0].getActualRate().getRateType());
 			perPackageRate.setRateZone(responses[0].getActualRate().getRateZone());
 			perPackageRate.setPackageRates(retrnPkgRates);
-			dbr.fillTotals(perPackageRate);
+			this.fillTotals(perPackageRate);
 			
-			if (dbr.isList())
+			if (this.isList())
 				perPackageRate.setRateType("PAYOR LIST PACKAGE");
 			else
 				perPackageRate.setRateType("PAYOR ACCOUNT PACKAGE");
@@ -527,7 +487,6 @@ namespace com.priravik.rate.express
 		
 		private string  finishShipmentRate(Rate bundleRate, PackageRate[] bundle)
 		{
-			DomesticBundleRater dbr = this;
 			
 			PackageRate singlePackageTotal = bundleRate.getPackageRates()[0];
 			bundleRate.setTotalBillingWeight(singlePackageTotal.getBillingWeight());
@@ -545,7 +504,7 @@ namespace com.priravik.rate.express
 			bundleRate.setTotalFreightDiscount(totalDiscounts);
 			bundleRate.setTotalNetFreight(singlePackageTotal.getNetFreight());
 			
-			PackageRate[] finalPackageRates = dbr.proRate(bundleRate, bundle);
+			PackageRate[] finalPackageRates = this.proRate(bundleRate, bundle);
 			bundleRate.setPackageRates(finalPackageRates);
 			long totalSurchrg = 0;
 			for (int i = 0; i < finalPackageRates.Length; i++)
@@ -564,7 +523,7 @@ namespace com.priravik.rate.express
 			bundleRate.setTotalNetCharge(singlePackageTotal.getNetFreight() + totalSurchrg);
 			
 			
-			if (dbr.isList())
+			if (this.isList())
 				return "PAYOR LIST SHIPMENT";
 			else
 				return "PAYOR ACCOUNT SHIPMENT";
@@ -573,7 +532,6 @@ namespace com.priravik.rate.express
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		private BundleInfo  getOneBundledPackageRate(RateRequest bundleRequest, PackageRate[] bundle, long perPackageNetCharge)
 		{
-			DomesticBundleRater dbr = this;
 			
 			Rate bundledPackageRate = null;
 			string bundleRateScale = null;
@@ -609,11 +567,11 @@ namespace com.priravik.rate.express
 			
 			checkOversize(bundleRequest.getUserPackages()[0]);
 			
-			int arrayLen15 = bundle.Length;
+			int bundlePackageCount = bundle.Length;
 			long totalBundleWeight = Utilities.doubleToLong(bundleRequest.getUserPackages()[0].getWeight().getAmount());
 			// Average weight per package. The purple minimum lifts the total when the average is
 			// below it. Example: an average of 5 with a minimum of 10 on 3 packages gives 30.
-			long avgPkgWgt = totalBundleWeight / arrayLen15;
+			long avgPkgWgt = totalBundleWeight / bundlePackageCount;
 			long purpleMinimum;
 			if (protectedCustomer || drw.zr.ratingScheme == 'P' || drw.zr.ratingScheme == 'Y')
 			{
@@ -621,7 +579,7 @@ namespace com.priravik.rate.express
 				{
 					purpleMinimum = _rs.getPurpleMinimum();
 					if (avgPkgWgt < purpleMinimum)
-						totalBundleWeight = (purpleMinimum) * arrayLen15;
+						totalBundleWeight = (purpleMinimum) * bundlePackageCount;
 				}
 			}
 			
@@ -665,7 +623,6 @@ namespace com.priravik.rate.express
 			bool fakeShipment = false;
 			
 			PackageRate[] packageRates;
-			int arrayLen16;
 			
 			if (drw.zr.ratingScheme == 'P' && totalBundleWeight >= 151)
 			{
@@ -674,17 +631,12 @@ namespace com.priravik.rate.express
 					bundleRateResponse = getSinglePieceRate(new Weight(totalBundleWeight, bundleRequest.getUserPackages()[0].getWeight().getUnitOfMeasure()), drw, true);
 				
 				bundledPackageRate = bundleRateResponse.getActualRate();
-				bundleRateScale = dbr.finishShipmentRate(bundledPackageRate, bundle);
+				bundleRateScale = this.finishShipmentRate(bundledPackageRate, bundle);
 			}
 			else if (drw.zr.ratingScheme == 'N' && (((StringImpl.equalsIgnoreCase(request.getDestination().getStateOrProvinceCode(), "AK") && !StringImpl.equalsIgnoreCase(request.getOrigin().getStateOrProvinceCode(), "AK")) || (StringImpl.equalsIgnoreCase(request.getDestination().getStateOrProvinceCode(), "HI") && !StringImpl.equalsIgnoreCase(request.getOrigin().getStateOrProvinceCode(), "HI")))) )
 			{
 				fakeShipment = true;
-				arrayLen16 = bundle.Length;
-				if (arrayLen16 >= 0)
-				{}
-				else
-					throw new java.lang.NegativeArraySizeException();
-				packageRates = new InternalBundlePackageRate[arrayLen16];
+				packageRates = new InternalBundlePackageRate[bundle.Length];
 				
 				for (int j = 0; j < bundle.Length; j++)
 				{
@@ -732,9 +684,9 @@ namespace com.priravik.rate.express
 				
 				bundledPackageRate = new Rate();
 				bundledPackageRate.setPackageRates(packageRates);
-				dbr.fillTotals(bundledPackageRate);
+				this.fillTotals(bundledPackageRate);
 				
-				if (dbr.isList())
+				if (this.isList())
 					bundleRateScale = "PAYOR LIST FAKE";
 				else
 					bundleRateScale = "PAYOR ACCOUNT FAKE";
@@ -765,30 +717,25 @@ namespace com.priravik.rate.express
 				if ((bundleRateResponse == null) || ((bundleRateResponse.getActualRate().getTotalNetCharge() > perPackageNetCharge) || (drw.zr.ratingScheme == 'P')))
 				{
 					bundledPackageRate = new Rate();
-					arrayLen16 = bundle.Length;
-					if (arrayLen16 >= 0)
-					{}
-					else
-						throw new java.lang.NegativeArraySizeException();
-					packageRates = new InternalBundlePackageRate[arrayLen16];
+					packageRates = new InternalBundlePackageRate[bundle.Length];
 					for (int i = 0; i < bundle.Length; i++)
 					{
 						packageRates[i] = new InternalBundlePackageRate(this, bundle[i]);
 					}
 					bundledPackageRate.setPackageRates(packageRates);
 					
-					if (dbr.isList())
+					if (this.isList())
 						bundleRateScale = "PAYOR LIST PACKAGE";
 					else
 						bundleRateScale = "PAYOR ACCOUNT PACKAGE";
 					bundledPackageRate.setRateScale(perPackageRate.getRateScale());
 					bundledPackageRate.setRateZone(perPackageRate.getRateZone());
-					dbr.fillTotals(bundledPackageRate);
+					this.fillTotals(bundledPackageRate);
 				}
 				else
 				{
 					bundledPackageRate = bundleRateResponse.getActualRate();
-					bundleRateScale = dbr.finishShipmentRate(bundledPackageRate, bundle);
+					bundleRateScale = this.finishShipmentRate(bundledPackageRate, bundle);
 				}
 			}
 			
@@ -812,7 +759,6 @@ namespace com.priravik.rate.express
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		private void  getAllBundledPackageRates(string[] cappedSurcharges)
 		{
-			DomesticBundleRater dbr = this;
 			
 			long totalBilledWeightAmount = 0;
 			string totalBilledWeightUnit = null;
@@ -885,27 +831,16 @@ namespace com.priravik.rate.express
 					UserPackage bundleUserPackage = new UserPackage(new Weight(weight, weightUnit), new Dimension("", 0, 0, 0));
 					
 					RateRequest fxBundledRequest = (RateRequest) request.MemberwiseClone();
-					RateRequest arg_fxBundledRequest = fxBundledRequest;
-					int arrayLen17 = 1;
-					if (arrayLen17 >= 0)
-					{}
-					else
-						throw new java.lang.NegativeArraySizeException();
-					UserPackage[] arrU = new UserPackage[arrayLen17];
+					UserPackage[] arrU = new UserPackage[1];
 					arrU[0] = bundleUserPackage;
-					arg_fxBundledRequest.setUserPackages(arrU);
+					fxBundledRequest.setUserPackages(arrU);
 					
-					bundleInfo = dbr.getOneBundledPackageRate(fxBundledRequest, bundle, packageNetcharge);
+					bundleInfo = this.getOneBundledPackageRate(fxBundledRequest, bundle, packageNetcharge);
 				}
 				else
 				{
 					Rate fr = new Rate(perPackageRate);
-					int arrayLen18 = bundle.Length;
-					if (arrayLen18 >= 0)
-					{}
-					else
-						throw new java.lang.NegativeArraySizeException();
-					PackageRate[] packageRates = new InternalBundlePackageRate[arrayLen18];
+					PackageRate[] packageRates = new InternalBundlePackageRate[bundle.Length];
 					for (int n = 0; n < packageRates.Length; n++)
 					{
 						packageRates[n] = new InternalBundlePackageRate(this, bundle[n]);
@@ -917,7 +852,7 @@ namespace com.priravik.rate.express
 					bundledPackageRate = new Rate(bundleInfo.bundleRate);
 				
 				if (!StringImpl.equals(bundledPackageRate.getRateType(), bundleInfo.bundleRate.getRateType()))
-					if (dbr.isList())
+					if (this.isList())
 						bundledPackageRate.setRateType("PAYOR LIST SHIPMENT");
 					else
 						bundledPackageRate.setRateType("PAYOR ACCOUNT SHIPMENT");
@@ -967,17 +902,10 @@ namespace com.priravik.rate.express
 			bundledPackageRate.setTotalNetCharge(totalNetCharge);
 			bundledPackageRate.setTotalNetFreight(totalNetFrght);
 			bundledPackageRate.setTotalSurcharges(totalSurchrg);
-			Rate arg_bundledPackageRate = bundledPackageRate;
-			java.util.ArrayList arg_packageRateList = packageRateList;
-			int arrayLen19 = 0;
-			if (arrayLen19 >= 0)
-			{}
-			else
-				throw new java.lang.NegativeArraySizeException();
-			arg_bundledPackageRate.setPackageRates((PackageRate[]) arg_packageRateList.toArray(new PackageRate[arrayLen19]));
+			bundledPackageRate.setPackageRates((PackageRate[]) packageRateList.toArray(new PackageRate[0]));
 			// Surcharges are spread over all bundled packages before the fuel surcharge, because
 			// the fuel amount depends on each package's net freight and its surcharges.
-			dbr.prorateSurcharges(cappedSurcharges, bundledPackageRate, drw);
+			this.prorateSurcharges(cappedSurcharges, bundledPackageRate, drw);
 			
 			/*
 			* Get the fuel surcharge for the bundle
@@ -991,7 +919,7 @@ namespace com.priravik.rate.express
 				DomesticPackageRater.FuelData fsd = getFuelSurcharge(pr.getNetFreight(), pr.getBillingWeight(), request.getOrigin().getCountryCode(), drw, pr.getSurcharges());
 				// Code 24 is replaced, not added to, so it is not counted twice in the surcharge
 				// total below.
-				dbr.addOrReplaceSurcharge(pr, new stringBuffer().append("").append(24).ToString(), Utilities.doubleToLong(fsd.surChrAmt));
+				this.addOrReplaceSurcharge(pr, new stringBuffer().append("").append(24).ToString(), Utilities.doubleToLong(fsd.surChrAmt));
 				
 				Surcharge[] surchgs = pr.getSurcharges();
 				long ch = 0;
@@ -1021,12 +949,7 @@ namespace com.priravik.rate.express
 			Surcharge[] surcharges = pr.getSurcharges();
 			if (surcharges == null)
 			{
-				int arrayLen20 = 0;
-				if (arrayLen20 >= 0)
-				{}
-				else
-					throw new java.lang.NegativeArraySizeException();
-				surcharges = new Surcharge[arrayLen20];
+				surcharges = new Surcharge[0];
 			}
 			
 			for (int i = 0; i < surcharges.Length; i++)
@@ -1037,12 +960,7 @@ namespace com.priravik.rate.express
 					return ;
 				}
 			}
-			int arrayLen21 = surcharges.Length + 1;
-			if (arrayLen21 >= 0)
-			{}
-			else
-				throw new java.lang.NegativeArraySizeException();
-			Surcharge[] fakeSurcharges = new Surcharge[arrayLen21];
+			Surcharge[] fakeSurcharges = new Surcharge[surcharges.Length + 1];
 			if (surcharges.Length > 0)
 				java.lang.System.arraycopy(surcharges, 0, fakeSurcharges, 0, surcharges.Length);
 			fakeSurcharges[surcharges.Length] = new Surcharge(surchargeCode, "", amount);
@@ -1051,7 +969,6 @@ namespace com.priravik.rate.express
 		
 		private long[] prorateSurchargeByWeight(long amount, string surchargeCode, Rate r, long[] ratios)
 		{
-			DomesticBundleRater dbr = this;
 			
 			long scale = 100000;
 			long adjuster = 50000;
@@ -1061,12 +978,7 @@ namespace com.priravik.rate.express
 			if (ratios == null)
 			{
 				totalBilledWeight = Utilities.doubleToLong(r.getTotalBillingWeight().getAmount());
-				int arrayLen22 = packageRates.Length;
-				if (arrayLen22 >= 0)
-				{}
-				else
-					throw new java.lang.NegativeArraySizeException();
-				ratios = new long[arrayLen22];
+				ratios = new long[packageRates.Length];
 				for (int i = 0; i < packageRates.Length; i++)
 				{
 					// Same fixed-point ratio as in proRate. A zero total billed weight makes this
@@ -1081,7 +993,7 @@ namespace com.priravik.rate.express
 			{
 				reduced = (adjuster + ratios[i] * (amount)) / scale;
 				currTotal += reduced;
-				dbr.addOrReplaceSurcharge(packageRates[i], surchargeCode, reduced);
+				this.addOrReplaceSurcharge(packageRates[i], surchargeCode, reduced);
 			}
 			
 			// Only the last package absorbs the rounding difference, so the per-code sum equals
@@ -1090,7 +1002,7 @@ namespace com.priravik.rate.express
 			{
 				long dif = amount - currTotal;
 				reduced += dif;
-				dbr.addOrReplaceSurcharge(packageRates[packageRates.Length - 1], surchargeCode, reduced);
+				this.addOrReplaceSurcharge(packageRates[packageRates.Length - 1], surchargeCode, reduced);
 			}
 			
 			// The ratios are handed back so later weight-based codes reuse the same shares instead
@@ -1100,7 +1012,6 @@ namespace com.priravik.rate.express
 		
 		private void  prorateSurchargeByQuantity(long amount, string surchargeCode, Rate r)
 		{
-			DomesticBundleRater dbr = this;
 			
 			PackageRate[] packageRates = r.getPackageRates();
 			// Even split, with the remainder given one unit at a time to the first packages.
@@ -1111,11 +1022,11 @@ namespace com.priravik.rate.express
 			{
 				if (remainder > 0)
 				{
-					dbr.addOrReplaceSurcharge(packageRates[i], surchargeCode, newRate + 1);
+					this.addOrReplaceSurcharge(packageRates[i], surchargeCode, newRate + 1);
 					remainder += - 1;
 				}
 				else
-					dbr.addOrReplaceSurcharge(packageRates[i], surchargeCode, newRate);
+					this.addOrReplaceSurcharge(packageRates[i], surchargeCode, newRate);
 			}
 		}
 		
@@ -1126,7 +1037,6 @@ namespace com.priravik.rate.express
 		/// </summary>
 		private void  prorateSurchargeByDecValAmount(long amount, string surchargeCode, Rate r)
 		{
-			DomesticBundleRater dbr = this;
 			
 			long scale = 100000;
 			long adjuster = 50000;
@@ -1150,26 +1060,25 @@ namespace com.priravik.rate.express
 					long ratio = pkgDecVal * scale / totalDecVal;
 					long reduced = (adjuster + ratio * (amount)) / scale;
 					currTotal += reduced;
-					dbr.addOrReplaceSurcharge(packageRates[i], surchargeCode, reduced);
+					this.addOrReplaceSurcharge(packageRates[i], surchargeCode, reduced);
 					lastIndex = i;
 					lastReduced = reduced;
 				}
 				else
-					dbr.addOrReplaceSurcharge(packageRates[i], surchargeCode, 0);
+					this.addOrReplaceSurcharge(packageRates[i], surchargeCode, 0);
 			}
 			
 			if (currTotal != amount && lastIndex >= 0)
 			{
 				long dif = amount - currTotal;
 				lastReduced += dif;
-				dbr.addOrReplaceSurcharge(packageRates[lastIndex], surchargeCode, lastReduced);
+				this.addOrReplaceSurcharge(packageRates[lastIndex], surchargeCode, lastReduced);
 			}
 		}
 		
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
 		private void  prorateSurcharges(string[] previouslyCappedSurcharges, Rate r, DomesticRateWork drw)
 		{
-			DomesticBundleRater dbr = this;
 			
 			PackageRate[] packageRates = r.getPackageRates();
 			long[] ratios = null;
@@ -1214,7 +1123,7 @@ namespace com.priravik.rate.express
 						{
 							if (StringImpl.equals(cappedSurcharges[j], code))
 							{
-								ratios = dbr.prorateSurchargeByWeight(val, code, r, ratios);
+								ratios = this.prorateSurchargeByWeight(val, code, r, ratios);
 								break;
 							}
 						}
@@ -1222,7 +1131,7 @@ namespace com.priravik.rate.express
 						{
 							if (StringImpl.equals(previouslyCappedSurcharges[j], code))
 							{
-								ratios = dbr.prorateSurchargeByWeight(val, code, r, ratios);
+								ratios = this.prorateSurchargeByWeight(val, code, r, ratios);
 								break;
 							}
 						}
@@ -1230,12 +1139,12 @@ namespace com.priravik.rate.express
 					
 					
 					case 2: 
-						dbr.prorateSurchargeByQuantity(val, code, r);
+						this.prorateSurchargeByQuantity(val, code, r);
 						break;
 					
 					
 					case 3: 
-						dbr.prorateSurchargeByDecValAmount(val, code, r);
+						this.prorateSurchargeByDecValAmount(val, code, r);
 						break;
 					
 					
@@ -1248,7 +1157,7 @@ namespace com.priravik.rate.express
 					// FALL THROUGH
 					
 					case 5: 
-						ratios = dbr.prorateSurchargeByWeight(val, code, r, ratios);
+						ratios = this.prorateSurchargeByWeight(val, code, r, ratios);
 						break;
 					
 				}
@@ -1259,7 +1168,6 @@ namespace com.priravik.rate.express
 		public override RateResponse getRate(RateRequest request)
 		{
 			
-			DomesticBundleRater dbr = this;
 			this.request = request;
 			
 			bool isList = StringImpl.equals(request.getShipperAccountNumber(), "999999999");
@@ -1300,14 +1208,7 @@ namespace com.priravik.rate.express
 				rateList.@add(bundledPackageRate);
 				rateList.@add(perPackageRate);
 			}
-			RateResponse arg_rateResponse = rateResponse;
-			java.util.ArrayList arg_rateList = rateList;
-			int arrayLen23 = 0;
-			if (arrayLen23 >= 0)
-			{}
-			else
-				throw new java.lang.NegativeArraySizeException();
-			arg_rateResponse.setRateList((Rate[]) arg_rateList.toArray(new Rate[arrayLen23]));
+			rateResponse.setRateList((Rate[]) rateList.toArray(new Rate[0]));
 			
 			return rateResponse;
 		}

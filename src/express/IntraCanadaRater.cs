@@ -66,7 +66,6 @@ namespace com.priravik.rate.express {
         
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         public override RateResponse getRate(RateRequest request) {
-            IntraCanadaRater br = this;
             logger.debug(("==== Getting rate for meter: " 
                             + (request.getMeterNumber() + (" account: " + request.getShipperAccountNumber()))));
             // Create internal Rate Worker
@@ -75,12 +74,11 @@ namespace com.priravik.rate.express {
             string destCntry = request.getDestination().getCountryCode();
             string[] specSels = request.getUserPackages()[0].getSpecialServices();
             
-            object[] this_8 = specSels;
             string spclService = null;
             java.util.Hashtable scHashtable = new java.util.Hashtable();
             int i = 0;
-            while (i < this_8.Length) {
-                spclService = ((string)(this_8[i]));
+            while (i < specSels.Length) {
+                spclService = ((string)(specSels[i]));
                 scHashtable.put(spclService, spclService);
                 i = (i + 1);
             }
@@ -97,8 +95,8 @@ namespace com.priravik.rate.express {
             }
             // Must run before the rate scale lookup. It fixes the drop-off type to "Y" or "N",
             // which the service-70 scale names depend on.
-            br.validateRequest(icw);
-            icw.internalSvcType = br.getInternalSvcType(request.getService(), icw.meterNumber, false);
+            this.validateRequest(icw);
+            icw.internalSvcType = this.getInternalSvcType(request.getService(), icw.meterNumber, false);
             icw.userEnteredCurrencyCode = request.getCurrencyCode();
             // The rate scale is looked up before the billed weight because the scale's weight code
             // chooses pounds or kilograms.
@@ -107,11 +105,11 @@ namespace com.priravik.rate.express {
             // Index 0 is the billed weight in tenths, 2 is the weight method text, 3 is the
             // displayed dimensional weight and 4 is the weight shown as dim weight; index 1 is not
             // read here.
-            object[] ary = br.getBilledWeight(request.getUserPackages(), originCntry, icw);
-            Weight billedWeight = ((Weight)(ary[0]));
-            string userEnteredWeightType = ((string)(ary[2]));
-            Weight displayedDimWeight = ((Weight)(ary[3]));
-            Weight displayedWeight = ((Weight)(ary[4]));
+            object[] billedWeightResult = this.getBilledWeight(request.getUserPackages(), originCntry, icw);
+            Weight billedWeight = ((Weight)(billedWeightResult[0]));
+            string userEnteredWeightType = ((string)(billedWeightResult[2]));
+            Weight displayedDimWeight = ((Weight)(billedWeightResult[3]));
+            Weight displayedWeight = ((Weight)(billedWeightResult[4]));
             
             if (((icw.internalSvcType == 2) 
                         || (icw.internalSvcType == 62))) {
@@ -125,15 +123,15 @@ namespace com.priravik.rate.express {
                 rsrl = this.getRateScale(destCntry, request.getDestination(), icw);
                 icw.icrt = rsrl.rateScales;
             }
-            IntraCanadaRater.PrimaryAlternateRate rt = br.getBaseRate(rsrl, billedWeight, icw);
+            IntraCanadaRater.PrimaryAlternateRate rt = this.getBaseRate(rsrl, billedWeight, icw);
             logger.debug((" Primary Rate:" 
                             + (rt.primaryRate.baseRateAmt + (("--Alternate Rate:" 
                                     + (((rt.altRate != null? System.Convert.ToString(rt.altRate.baseRateAmt) : "null") + "")))))));
             // Discounts change the billed weight unit and amount in place when the discount table
             // uses the other unit.
-            rt = br.getDiscountAndRebate(rt, billedWeight, rsrl.ratingLevel, icw);
-            IntraCanadaRater.RateData bestRate = br.getBestRate(rt, billedWeight, icw);
-            PackageRate pkgRate = br.getSurcharges(bestRate, billedWeight, icw);
+            rt = this.getDiscountAndRebate(rt, billedWeight, rsrl.ratingLevel, icw);
+            IntraCanadaRater.RateData bestRate = this.getBestRate(rt, billedWeight, icw);
+            PackageRate pkgRate = this.getSurcharges(bestRate, billedWeight, icw);
             pkgRate.setDimWeight(displayedWeight);
             pkgRate.setWeightMethod(userEnteredWeightType);
             RateResponse response = this.fillResponse(pkgRate, bestRate, displayedDimWeight, rsrl.rateScaleName, icw);
@@ -190,7 +188,6 @@ namespace com.priravik.rate.express {
         }
         
         private RateResponse fillResponse(PackageRate pkgRate, IntraCanadaRater.RateData best, Weight billedWeight, string rateScaleName, IntraCanadaRateWorker icw) {
-            IntraCanadaRater s = this;
             RateResponse response = new RateResponse();
             pkgRate.setBaseCharge(best.baseRateAmt);
             pkgRate.setMinimumCharge(best.minimumCharge);
@@ -212,29 +209,29 @@ namespace com.priravik.rate.express {
             Rate rate = null;
             if (this.isListRate) {
                 string groupId = "PAYOR LIST";
-                List _this = new ArrayList();
-                _this.add(pkgRate);
-                PackageRate[] array = new PackageRate[_this.size()];
-                rate = new Rate(groupId, ((PackageRate[])(_this.toArray(array))), ((Surcharge[])(null)));
+                List packageRateList = new ArrayList();
+                packageRateList.add(pkgRate);
+                PackageRate[] packageRateArray = new PackageRate[packageRateList.size()];
+                rate = new Rate(groupId, ((PackageRate[])(packageRateList.toArray(packageRateArray))), ((Surcharge[])(null)));
             }
             else {
                 string groupId = "PAYOR ACCOUNT";
-                List _this = new ArrayList();
-                _this.add(pkgRate);
-                PackageRate[] array = new PackageRate[_this.size()];
-                rate = new Rate(groupId, ((PackageRate[])(_this.toArray(array))), ((Surcharge[])(null)));
+                List packageRateList = new ArrayList();
+                packageRateList.add(pkgRate);
+                PackageRate[] packageRateArray = new PackageRate[packageRateList.size()];
+                rate = new Rate(groupId, ((PackageRate[])(packageRateList.toArray(packageRateArray))), ((Surcharge[])(null)));
             }
             rate.setRateScale(rateScaleName);
             // The fuel percent is reported divided by 100.
             rate.setFuelPercent((icw.fuelPercentage / 100d));
             rate.setFixedFuelIndicator(icw.isPctFixed);
-            s.fillTotals(rate);
+            this.fillTotals(rate);
             response.setActualRate(rate);
             
-            List _this_0 = new ArrayList();
-            _this_0.add(rate);
-            Rate[] array_0 = new Rate[_this_0.size()];
-            response.setRateList(((Rate[])(_this_0.toArray(array_0))));
+            List rateList = new ArrayList();
+            rateList.add(rate);
+            Rate[] rateArray = new Rate[rateList.size()];
+            response.setRateList(((Rate[])(rateList.toArray(rateArray))));
             return response;
         }
         
@@ -359,7 +356,6 @@ namespace com.priravik.rate.express {
         
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private IntraCanadaRater.PrimaryAlternateRate getBaseRate(IntraCanadaRater.RateScaleAndRatingLevel rsrl, Weight billedWeight, IntraCanadaRateWorker icw) {
-            IntraCanadaRater c = this;
             IntraCanadaRater.PrimaryAlternateRate par = new IntraCanadaRater.PrimaryAlternateRate(this);
             par.primaryRate = new IntraCanadaRater.RateData(this);
             par.primaryRate.baseRateAmt = 0;
@@ -369,18 +365,18 @@ namespace com.priravik.rate.express {
                 case 6:
                 case 36:
                 case 66:
-                    par.primaryRate = c.intraCanadaOverNightLetter(par.primaryRate, icw);
+                    par.primaryRate = this.intraCanadaOverNightLetter(par.primaryRate, icw);
                     break;
                 case 2:
                 case 32:
                 case 62:
-                    par = c.getCourierPAKRate(rsrl, billedWeight, icw);
+                    par = this.getCourierPAKRate(rsrl, billedWeight, icw);
                     break;
                 case 1:
                 case 30:
                 case 70:
                 case 61:
-                    par = c.getPrimaryAndAlternateRate(billedWeight, icw);
+                    par = this.getPrimaryAndAlternateRate(billedWeight, icw);
                     break;
                 default:
                     throw new RatingException(200, ("Invalid service." 
@@ -429,9 +425,8 @@ namespace com.priravik.rate.express {
         
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private IntraCanadaRater.RateData getBracketRate(Weight billedWeight, IntraCanadaRateWorker icw) {
-            IntraCanadaRater h = this;
             int weightMethod = 0;
-            com.priravik.rate.express.Entities.IntraCountryRateScale_weightBreak tWB = h.setWeightBreakLine(billedWeight, weightMethod, icw);
+            com.priravik.rate.express.Entities.IntraCountryRateScale_weightBreak tWB = this.setWeightBreakLine(billedWeight, weightMethod, icw);
             long baseRateAmt = tWB.getAccumAmt();
             // The weight above the matched break is charged per increment on top of the
             // accumulated amount. For example, billed 55 on a break at 50, with an increment unit
@@ -548,7 +543,6 @@ namespace com.priravik.rate.express {
         [com.ms.vjsharp.cor.JavaFlags(4)]
         public virtual long round(long wrknum, short @decimal, string currencyType) {
             bool someRule = true;
-            IntraCanadaRater l = this;
             bool isCurrencyType = false;
             int rndIdx = 0;
             com.priravik.rate.express.Entities.Round_dtl[] dtlArr = null;
@@ -569,9 +563,9 @@ namespace com.priravik.rate.express {
             // 1235 (12.35).
             if ((string.Equals(currencyType, null) 
                         || (isCurrencyType != someRule))) {
-                wrknum = l.longExp10(wrknum, @decimal, ((long)(3)));
-                wrknum = l.roundNumber(wrknum, 1, 5);
-                wrknum = l.longExp10(wrknum, ((long)(3)), 2);
+                wrknum = this.longExp10(wrknum, @decimal, ((long)(3)));
+                wrknum = this.roundNumber(wrknum, 1, 5);
+                wrknum = this.longExp10(wrknum, ((long)(3)), 2);
             }
             else {
                 short roundingOffset = 0;
@@ -583,7 +577,7 @@ namespace com.priravik.rate.express {
                 }
                 
                 // One extra digit is kept so the rounding rule has a digit to round on.
-                wrknum = l.longExp10(wrknum, @decimal, (roundingOffset + 1));
+                wrknum = this.longExp10(wrknum, @decimal, (roundingOffset + 1));
                 postion = dtlArr[rndIdx].getDecimalPos();
                 postion = ((short)((postion + (roundingOffset + 1))));
                 char rndType = dtlArr[rndIdx].getRoundingMethod();
@@ -598,21 +592,21 @@ namespace com.priravik.rate.express {
                 // unrounded.
                 switch (rndType) {
                     case 'N':
-                        wrknum = l.roundNumber(wrknum, postion, 5);
+                        wrknum = this.roundNumber(wrknum, postion, 5);
                         break;
                     case 'U':
-                        wrknum = l.roundNumber(wrknum, postion, 9);
+                        wrknum = this.roundNumber(wrknum, postion, 9);
                         break;
                     case 'D':
-                        wrknum = l.roundNumber(wrknum, postion, 0);
+                        wrknum = this.roundNumber(wrknum, postion, 0);
                         break;
                     case 'H':
-                        wrknum = l.roundHalf(wrknum, postion);
+                        wrknum = this.roundHalf(wrknum, postion);
                         break;
                 }
                 // The result comes back with roundingOffset decimals, not the caller's decimal
                 // count.
-                wrknum = l.longExp10(wrknum, (roundingOffset + 1), roundingOffset);
+                wrknum = this.longExp10(wrknum, (roundingOffset + 1), roundingOffset);
             }
             return wrknum;
         }
@@ -637,14 +631,13 @@ namespace com.priravik.rate.express {
         }
         
         private long roundNumber(long number, long position, int rounding_prefix) {
-            IntraCanadaRater c = this;
             long r = number;
             // A position of zero or less returns the number unchanged.
             if ((position > 0)) {
                 r = (r / 10);
-                r = (r + c.longExp10(rounding_prefix, 2, position));
+                r = (r + this.longExp10(rounding_prefix, 2, position));
                 // Only this line and those after it decide the result; r is overwritten here.
-                r = c.longExp10(number, position, 1);
+                r = this.longExp10(number, position, 1);
                 // Adds the rounding digit away from zero, then drops the last digit. With position
                 // 1 and prefix 5, 12345 becomes 12350 and -12345 becomes -12350. Prefix 9 always
                 // rounds up, and prefix 0 truncates.
@@ -654,17 +647,16 @@ namespace com.priravik.rate.express {
                 else
                     r = (r - rounding_prefix);
                 r = (r / 10);
-                r = c.longExp10(r, 0, position);
+                r = this.longExp10(r, 0, position);
             }
             return r;
         }
         
         private long roundHalf(long number, long position) {
-            IntraCanadaRater c = this;
             // Rounds the digit at the given position to a half step. For example, 1234 at position
             // 1 gives 123; its last digit 3 moves up to 125, and the result is 1250. A last digit
             // of 6 to 9 goes up to the next ten, and 0 stays.
-            long tnum = c.longExp10(number, position, 0);
+            long tnum = this.longExp10(number, position, 0);
             int j = ((int)((tnum % 10)));
             if ((j > 0)) {
                 tnum = (tnum - j);
@@ -674,7 +666,7 @@ namespace com.priravik.rate.express {
                 else
                     tnum = (tnum + 10);
             }
-            tnum = c.longExp10(tnum, 0, position);
+            tnum = this.longExp10(tnum, 0, position);
             return tnum;
         }
         
@@ -685,7 +677,6 @@ namespace com.priravik.rate.express {
         /// </summary>
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private IntraCanadaRater.PrimaryAlternateRate getPrimaryAndAlternateRate(Weight billedWeight, IntraCanadaRateWorker icw) {
-            IntraCanadaRater s = this;
             long wBreakAmt = 0;
             com.priravik.rate.express.Entities.IntraCountryRateScale_weightBreak tWB = null;
             long unitRate = 0;
@@ -699,7 +690,7 @@ namespace com.priravik.rate.express {
             // A scale with no heavy-weight base rates by bracket only, and the alternate rate of 0
             // is ignored later.
             if ((heavyWeightBase == 0)) {
-                primaryRate = s.getBracketRate(billedWeight, icw);
+                primaryRate = this.getBracketRate(billedWeight, icw);
                 primaryRate.discountMethod = 2;
                 alternateRate = new IntraCanadaRater.RateData(this);
                 alternateRate.baseRateAmt = 0;
@@ -709,12 +700,12 @@ namespace com.priravik.rate.express {
                 // base weight itself (method 22). This lets a lighter package be billed at the
                 // heavy-weight price when that is cheaper.
                 if ((heavyWeightBase > billedWeight.getAmount())) {
-                    primaryRate = s.getBracketRate(billedWeight, icw);
+                    primaryRate = this.getBracketRate(billedWeight, icw);
                     primaryRate.discountMethod = 2;
                     alternateRate = new IntraCanadaRater.RateData(this);
                     alternateRate.weightMethod = 22;
                     alternateRate.discountMethod = 3;
-                    tWB = s.setWeightBreakLine(billedWeight, alternateRate.weightMethod, icw);
+                    tWB = this.setWeightBreakLine(billedWeight, alternateRate.weightMethod, icw);
                     unitRate = (tWB.getWgtBreak() * 10);
                     unitRate = (unitRate / tWB.getIncrUnit());
                     unitRate = (unitRate * tWB.getIncrement());
@@ -733,7 +724,7 @@ namespace com.priravik.rate.express {
                     primaryRate.weightMethod = 25;
                     primaryRate.discountMethod = 3;
                     wBreakAmt = com.ms.vjsharp.util.Utilities.doubleToLong(billedWeight.getAmount());
-                    tWB = s.setWeightBreakLine(billedWeight, primaryRate.weightMethod, icw);
+                    tWB = this.setWeightBreakLine(billedWeight, primaryRate.weightMethod, icw);
                     wgtUsedToLookInWB = (com.ms.vjsharp.util.Utilities.doubleToLong(billedWeight.getAmount()) 
                                 - tWB.getWgtBreak());
                     if ((wgtUsedToLookInWB > 0)) {
@@ -749,7 +740,7 @@ namespace com.priravik.rate.express {
                     alternateRate.weightMethod = 23;
                     alternateRate.discountMethod = 3;
                     com.priravik.rate.express.Entities.IntraCountryRateScale_weightBreak tWBNext = null;
-                    tWBNext = s.setWeightBreakLine(billedWeight, alternateRate.weightMethod, icw);
+                    tWBNext = this.setWeightBreakLine(billedWeight, alternateRate.weightMethod, icw);
                     if ((tWBNext != null)) {
                         wgtUsedToLookInWB = (com.ms.vjsharp.util.Utilities.doubleToLong(billedWeight.getAmount()) 
                                     - tWBNext.getWgtBreak());
@@ -774,7 +765,6 @@ namespace com.priravik.rate.express {
         }
         
         private Weight calcActualBillingWeight(UserPackage[] up, char rateScaleUOM) {
-            IntraCanadaRater f = this;
             int pkgCount = up.Length;
             Weight actualWeight = new Weight();
             if ((pkgCount < 1)) {
@@ -785,7 +775,7 @@ namespace com.priravik.rate.express {
                 totalWeight = (totalWeight + up[i].getWeight().getAmount());
             }
             actualWeight = new Weight(totalWeight, up[0].getWeight().getUnitOfMeasure());
-            actualWeight = f.intraCanadaDefaultWeight(actualWeight, rateScaleUOM);
+            actualWeight = this.intraCanadaDefaultWeight(actualWeight, rateScaleUOM);
             char userUOM = up[0].getWeight().getUnitOfMeasure()[0];
             // Converts the weight when the package unit differs from the scale unit, then rounds.
             // Kilograms are divided by 10 after rounding.
@@ -838,11 +828,10 @@ namespace com.priravik.rate.express {
         /// </summary>
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private object[] getBilledWeight(UserPackage[] usrPkgs, string originCntry, IntraCanadaRateWorker icw) {
-            IntraCanadaRater ar = this;
             int pkgCount = usrPkgs.Length;
             string wgtUnit = usrPkgs[0].getWeight().getUnitOfMeasure();
             double totalWeight = 0;
-            Weight dimWeight = ar.getDimWeight(icw);
+            Weight dimWeight = this.getDimWeight(icw);
             string useKgConvStd = "";
             // Get the sum of all the weight because that is what the user entered
             for (int i = 0; (i < usrPkgs.Length); i++) {
@@ -852,7 +841,7 @@ namespace com.priravik.rate.express {
             Weight displayedWeight = dimWeight;
             Weight displayedActualWeight = new Weight(displayedDimWeight);
             Weight displayedZeroWeight = new Weight(0, wgtUnit);
-            displayedDimWeight = ar.calcActualBillingWeight(usrPkgs, icw.icrt.getWeightCode());
+            displayedDimWeight = this.calcActualBillingWeight(usrPkgs, icw.icrt.getWeightCode());
             // The dimensional weight is used only when it exceeds the actual weight by more than
             // one unit.
             if ((dimWeight.getAmount() 
@@ -890,7 +879,7 @@ namespace com.priravik.rate.express {
             else {
                 if (((icw.internalSvcType == 7) 
                             || (icw.internalSvcType == 86))) {
-                    ipf_ief_minimumWgt = ar.getIPF_IEF_MinimumWeight(icw);
+                    ipf_ief_minimumWgt = this.getIPF_IEF_MinimumWeight(icw);
                     if ((displayedDimWeight.getAmount() < ipf_ief_minimumWgt)) {
                         displayedDimWeight = new Weight(((double)(ipf_ief_minimumWgt)), wgtUnit);
                         if (string.Equals(displayedActualWeight.getUnitOfMeasure(), "KGS")) {
@@ -959,13 +948,13 @@ namespace com.priravik.rate.express {
                 displayedDimWeight.setAmount(wgtAmount);
                 displayedDimWeight.setUnitOfMeasure("KGS");
             }
-            object[] ary = new object[5];
-            ary[0] = displayedDimWeight;
-            ary[1] = displayedWeight;
-            ary[2] = useKgConvStd;
-            ary[3] = displayedActualWeight;
-            ary[4] = displayedZeroWeight;
-            return ary;
+            object[] billedWeightResult = new object[5];
+            billedWeightResult[0] = displayedDimWeight;
+            billedWeightResult[1] = displayedWeight;
+            billedWeightResult[2] = useKgConvStd;
+            billedWeightResult[3] = displayedActualWeight;
+            billedWeightResult[4] = displayedZeroWeight;
+            return billedWeightResult;
         }
         
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
@@ -1058,10 +1047,10 @@ namespace com.priravik.rate.express {
                 d.setVolume(volume);
                 upWork.setDimension(d);
                 d = null;
-                List _this = new ArrayList();
-                _this.add(upWork);
-                UserPackage[] array = new UserPackage[_this.size()];
-                UserPackage[] newUP = ((UserPackage[])(_this.toArray(array)));
+                List mergedPackageList = new ArrayList();
+                mergedPackageList.add(upWork);
+                UserPackage[] mergedPackageArray = new UserPackage[mergedPackageList.size()];
+                UserPackage[] newUP = ((UserPackage[])(mergedPackageList.toArray(mergedPackageArray)));
                 userRequest.setUserPackages(newUP);
             }
             int factor = this.getDimDivisorFactor(volume, cvt_kb_Flag, isMPS, userEnteredWeightType, 1, false, 'D');
@@ -1116,7 +1105,6 @@ namespace com.priravik.rate.express {
         
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private IntraCanadaRater.PrimaryAlternateRate getDiscountAndRebate(IntraCanadaRater.PrimaryAlternateRate par, Weight billedWeight, char ratingLevel, IntraCanadaRateWorker icw) {
-            IntraCanadaRater d = this;
             // With no discount tables, or a zero base, the primary rate gets no table discount.
             // The earned discount below still applies.
             if ((((icw.icrt.getDiscount() == null) 
@@ -1126,10 +1114,10 @@ namespace com.priravik.rate.express {
                 par.primaryRate.rebateAmt = 0;
             }
             else {
-                IntraCanadaRater.DiscountRebate dr = d.getDiscountAndRebateFromTable(billedWeight, icw);
-                dr.dollarDiscountAmt = d.getFlatDiscount(billedWeight, dr.dollarDiscountAmt, icw);
+                IntraCanadaRater.DiscountRebate dr = this.getDiscountAndRebateFromTable(billedWeight, icw);
+                dr.dollarDiscountAmt = this.getFlatDiscount(billedWeight, dr.dollarDiscountAmt, icw);
                 IntraCanadaRater.DiscountRebate tmpDr = null;
-                tmpDr = d.calcDiscount(par.primaryRate.discountMethod, par.primaryRate.baseRateAmt, billedWeight, dr, icw);
+                tmpDr = this.calcDiscount(par.primaryRate.discountMethod, par.primaryRate.baseRateAmt, billedWeight, dr, icw);
                 // The flat dollar discount is used only when it is strictly larger than the
                 // percent or unit discount; a tie uses the calculated one. The rebate follows the
                 // same choice.
@@ -1144,7 +1132,7 @@ namespace com.priravik.rate.express {
                 IntraCanadaRater.DiscountRebate tmpDr2 = null;
                 if (((par.altRate != null) 
                             && (par.altRate.baseRateAmt != 0))) {
-                    tmpDr2 = d.calcDiscount(par.altRate.discountMethod, par.altRate.baseRateAmt, billedWeight, dr, icw);
+                    tmpDr2 = this.calcDiscount(par.altRate.discountMethod, par.altRate.baseRateAmt, billedWeight, dr, icw);
                     if ((dr.dollarDiscountAmt > tmpDr2.tmpDiscountAmt)) {
                         par.altRate.addDiscount(dr.dollarDiscountAmt, "", 0);
                         par.altRate.rebateAmt = dr.dollarRebateAmt;
@@ -1159,7 +1147,7 @@ namespace com.priravik.rate.express {
                 par.minimumChargeAmt = dr.zonedMinimumAmt;
             }
             // Added for Earned Discount
-            d.applyEarnedDiscount(icw, par);
+            this.applyEarnedDiscount(icw, par);
             return par;
         }
         
@@ -1251,7 +1239,6 @@ namespace com.priravik.rate.express {
         /// </summary>
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private IntraCanadaRater.DiscountRebate getDiscountAndRebateFromTable(Weight billedWeight, IntraCanadaRateWorker icw) {
-            IntraCanadaRater l = this;
             IntraCanadaRater.DiscountRebate dr = new IntraCanadaRater.DiscountRebate(this);
             com.priravik.rate.express.Entities.IntraCountryRateScale_defaultDiscountBreak tDiscDB = null;
             com.priravik.rate.express.Entities.IntraCountryRateScale_discountBreak tDiscB = null;
@@ -1277,7 +1264,7 @@ namespace com.priravik.rate.express {
                     billedWeight.setUnitOfMeasure((icrt.getDiscount().getDiscountWgtType() 
                                     + ""));
                 }
-                tDiscB = l.setDiscountWeightBreak(billedWeight, icw);
+                tDiscB = this.setDiscountWeightBreak(billedWeight, icw);
                 if ((tDiscB != null)) {
                     // Heavy-weight values apply once the weight reaches the row's minimum. The
                     // minimum is times 10 because the weight is in tenths, and a minimum of 0
@@ -1316,7 +1303,7 @@ namespace com.priravik.rate.express {
                     }
                     billedWeight.setUnitOfMeasure((unitsOfMeasure + ""));
                 }
-                tDiscDB = l.setDefltDiscntWeightBreak(billedWeight, icw);
+                tDiscDB = this.setDefltDiscntWeightBreak(billedWeight, icw);
                 if ((tDiscDB != null)) {
                     if ((((tDiscDB.getDiscWeightMin() != 0) 
                                 && (billedWeight.getAmount() >= (tDiscDB.getDiscWeightMin() * 10))) 
@@ -1361,14 +1348,13 @@ namespace com.priravik.rate.express {
         
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private IntraCanadaRater.DiscountRebate calcDiscount(int discountMethod, double baseChargeAmt, Weight billedWeight, IntraCanadaRater.DiscountRebate dr, IntraCanadaRateWorker icw) {
-            IntraCanadaRater b = this;
             switch (discountMethod) {
                 case 2:
-                    dr = b.getPercentDiscount(baseChargeAmt, billedWeight, dr, icw);
+                    dr = this.getPercentDiscount(baseChargeAmt, billedWeight, dr, icw);
                     break;
                 case 3:
                     // The unit discount takes the discount method code as its weight method.
-                    dr = b.getUnitDiscount(billedWeight, discountMethod, icw);
+                    dr = this.getUnitDiscount(billedWeight, discountMethod, icw);
                     break;
                 default:
                     throw new RatingException(229, ("Unknown discount method:" 
@@ -1380,12 +1366,11 @@ namespace com.priravik.rate.express {
         
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private IntraCanadaRater.DiscountRebate getUnitDiscount(Weight billedWeight, int weightMethod, IntraCanadaRateWorker icw) {
-            IntraCanadaRater f = this;
             IntraCanadaRater.DiscountRebate dr = null;
-            dr = f.getDiscountAndRebateFromTable(billedWeight, icw);
-            com.priravik.rate.express.Entities.IntraCountryRateScale_weightBreak tDWB = f.setWeightBreakLine(billedWeight, weightMethod, icw);
+            dr = this.getDiscountAndRebateFromTable(billedWeight, icw);
+            com.priravik.rate.express.Entities.IntraCountryRateScale_weightBreak tDWB = this.setWeightBreakLine(billedWeight, weightMethod, icw);
             long basis = 0;
-            basis = f.getWeightUsedToLookInWeightBreak(weightMethod, billedWeight, icw.icrt);
+            basis = this.getWeightUsedToLookInWeightBreak(weightMethod, billedWeight, icw.icrt);
             long unitWgt = 0;
             // A zero increment unit gives a unit weight of 0, and so no discount, instead of
             // dividing by zero.
@@ -1536,7 +1521,6 @@ namespace com.priravik.rate.express {
         
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private PackageRate getSurcharges(IntraCanadaRater.RateData bestRate, Weight billedWeight, IntraCanadaRateWorker icw) {
-            IntraCanadaRater x = this;
             long special = 0;
             long surchargesAmt = 0;
             int surChgSpclSv = 0;
@@ -1585,35 +1569,34 @@ namespace com.priravik.rate.express {
                                 + (surChgSpclSv + ("]" 
                                 + (" Amount:" + (special + ""))))));
             }
-            Surcharge s = x.getDeclaredValueSurcharge(billedWeight, icw);
+            Surcharge s = this.getDeclaredValueSurcharge(billedWeight, icw);
             if ((s != null)) {
                 surChgList.add(s);
             }
-            Surcharge odaSurchrg = x.calcODASurcharge(billedWeight, icw);
+            Surcharge odaSurchrg = this.calcODASurcharge(billedWeight, icw);
             if ((odaSurchrg != null)) {
                 surChgList.add(odaSurchrg);
             }
-            Surcharge opaSurchrg = x.calcOPASurcharge(billedWeight, icw);
+            Surcharge opaSurchrg = this.calcOPASurcharge(billedWeight, icw);
             if ((opaSurchrg != null)) {
                 surChgList.add(opaSurchrg);
             }
-            Surcharge pcvSur = x.calcPCVSurchrg(icw);
+            Surcharge pcvSur = this.calcPCVSurchrg(icw);
             if ((pcvSur != null)) {
                 surChgList.add(pcvSur);
             }
             // Fuel must come after the special-service, ODA and OPA surcharges, because their
             // amounts (codes 4, 5, 32 and 33) are part of the fuel base.
-            Surcharge surFuel = x.getFuelSurcharge(bestRate, billedWeight, icw, surChgList);
+            Surcharge surFuel = this.getFuelSurcharge(bestRate, billedWeight, icw, surChgList);
             if (((surFuel != null) 
                         && (surFuel.getAmount() != 0))) {
                 surChgList.add(surFuel);
             }
             PackageRate pkgRate = new PackageRate();
-            List _this = surChgList;
-            Surcharge[] array = new Surcharge[surChgList.size()];
-            pkgRate.setSurcharges(((Surcharge[])(_this.toArray(array))));
+            Surcharge[] surchargeArray = new Surcharge[surChgList.size()];
+            pkgRate.setSurcharges(((Surcharge[])(surChgList.toArray(surchargeArray))));
             // Taxes come last because their base includes every surcharge above, fuel included.
-            pkgRate = x.getSalesTax(bestRate, pkgRate, icw);
+            pkgRate = this.getSalesTax(bestRate, pkgRate, icw);
             return pkgRate;
         }
         
@@ -1636,14 +1619,14 @@ namespace com.priravik.rate.express {
             string startPostal = null;
             string endPostal = null;
             bool odaFound = false;
-            OutOfDeliveryPickupAreaTable_dtlCollection at2 = _odaOPA.getDetailRecords();
+            OutOfDeliveryPickupAreaTable_dtlCollection areaRows = _odaOPA.getDetailRecords();
             int destToStart = 0;
             int destToEnd = 0;
-            java.util.Iterator odaIterator = at2.iterator();
+            java.util.Iterator odaIterator = areaRows.iterator();
             while (odaIterator.hasNext()) {
-                OutOfDeliveryPickupAreaTable_dtl tmpod = ((OutOfDeliveryPickupAreaTable_dtl)(odaIterator.next()));
-                startPostal = tmpod.getStartPostal();
-                endPostal = tmpod.getEndPostal();
+                OutOfDeliveryPickupAreaTable_dtl areaRow = ((OutOfDeliveryPickupAreaTable_dtl)(odaIterator.next()));
+                startPostal = areaRow.getStartPostal();
+                endPostal = areaRow.getEndPostal();
                 // A destination is in a remote area when it is between start and end inclusive, by
                 // ordinal string comparison. The first matching row wins.
                 destToStart = string.CompareOrdinal(destPostalCode, startPostal);
@@ -1709,14 +1692,14 @@ namespace com.priravik.rate.express {
             string startPostal = null;
             string endPostal = null;
             bool opaFound = false;
-            OutOfDeliveryPickupAreaTable_dtlCollection at2 = _odaOPA.getDetailRecords();
+            OutOfDeliveryPickupAreaTable_dtlCollection areaRows = _odaOPA.getDetailRecords();
             int orgntoStart = 0;
             int orgntoEnd = 0;
-            java.util.Iterator opaIterator = at2.iterator();
+            java.util.Iterator opaIterator = areaRows.iterator();
             while (opaIterator.hasNext()) {
-                OutOfDeliveryPickupAreaTable_dtl tmpod = ((OutOfDeliveryPickupAreaTable_dtl)(opaIterator.next()));
-                startPostal = tmpod.getStartPostal();
-                endPostal = tmpod.getEndPostal();
+                OutOfDeliveryPickupAreaTable_dtl areaRow = ((OutOfDeliveryPickupAreaTable_dtl)(opaIterator.next()));
+                startPostal = areaRow.getStartPostal();
+                endPostal = areaRow.getEndPostal();
                 orgntoStart = string.CompareOrdinal(originPostalCode, startPostal);
                 orgntoEnd = string.CompareOrdinal(originPostalCode, endPostal);
                 if (((orgntoStart >= 0) 
@@ -1787,7 +1770,6 @@ namespace com.priravik.rate.express {
         }
         
         private PackageRate getSalesTax(IntraCanadaRater.RateData bestRate, PackageRate pkgRate, IntraCanadaRateWorker icw) {
-            IntraCanadaRater ar = this;
             long surChgAmt = 0;
             RateRequest r = icw.request;
             com.priravik.rate.express.Entities.IntraCountryRateScale icrt = icw.icrt;
@@ -1800,7 +1782,7 @@ namespace com.priravik.rate.express {
                             - bestRate.discountAmt) 
                             - bestRate.rebateAmt) 
                             + surChgAmt));
-            long hstPercent = ar.getHstPct(dah, icw);
+            long hstPercent = this.getHstPct(dah, icw);
             // Tax amounts round half up at /10000. For example, a base of 10000 at 700 gives
             // (7000000+5000)/10000 = 700.
             long hstVal = (baseAmt * hstPercent);
@@ -1830,7 +1812,7 @@ namespace com.priravik.rate.express {
             if ((addSurCharge == 0)) {
                 return pkgRate;
             }
-            pkgRate = ar.appendSurcharge(addSurCharge, surCode, surDesc, pkgRate, icw);
+            pkgRate = this.appendSurcharge(addSurCharge, surCode, surDesc, pkgRate, icw);
             long pstPercent = icrt.getPstPercent();
             long pstMaxRate = icrt.getPstMaxRate();
             string origStProv = r.getOrigin().getStateOrProvinceCode();
@@ -1851,7 +1833,7 @@ namespace com.priravik.rate.express {
                                 * pstPercent);
                     pstVal = ((pstVal + 5000) 
                                 / 10000);
-                    pkgRate = ar.appendSurcharge(pstVal, (101 + ""), "Province Tax", pkgRate, icw);
+                    pkgRate = this.appendSurcharge(pstVal, (101 + ""), "Province Tax", pkgRate, icw);
                 }
             }
             return pkgRate;
@@ -1865,21 +1847,20 @@ namespace com.priravik.rate.express {
             logger.debug((" Surcharge Code [" 
                             + (surCode + ("] Amount " 
                             + (surAmount + "")))));
-            int tmp = pkgRate.getSurcharges().Length;
+            int surchargeCount = pkgRate.getSurcharges().Length;
             Surcharge[] newSur;
-            int next = (tmp + 1);
+            int next = (surchargeCount + 1);
             newSur = new Surcharge[next];
             // Copies the surcharges into an array one longer, so the existing order is kept and
             // the new surcharge is last.
-            java.lang.System.arraycopy(((object)(pkgRate.getSurcharges())), 0, ((object)(newSur)), 0, tmp);
-            newSur[tmp] = sur;
+            java.lang.System.arraycopy(((object)(pkgRate.getSurcharges())), 0, ((object)(newSur)), 0, surchargeCount);
+            newSur[surchargeCount] = sur;
             pkgRate.setSurcharges(newSur);
             return pkgRate;
         }
         
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private Surcharge getFuelSurcharge(IntraCanadaRater.RateData bestRate, Weight billedWeight, IntraCanadaRateWorker icw, java.util.ArrayList surchargeList) {
-            IntraCanadaRater l = this;
             // Fuel is charged on the net freight (base minus discount and rebate) plus the
             // Saturday and remote-area surcharges. Other surcharges, such as declared value, are
             // left out.
@@ -1901,7 +1882,7 @@ namespace com.priravik.rate.express {
                     }
                 }
             }
-            IntraCanadaRater.FuelData fuel_dat = l.calcFuelSurcharge(baseCalcAmt, billedWeight, icw);
+            IntraCanadaRater.FuelData fuel_dat = this.calcFuelSurcharge(baseCalcAmt, billedWeight, icw);
             icw.fuelPercentage = fuel_dat.fuelPercentage;
             icw.isPctFixed = fuel_dat.isPctFixed;
             Surcharge surFuel = new Surcharge();
@@ -1917,7 +1898,6 @@ namespace com.priravik.rate.express {
         
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private Surcharge getDeclaredValueSurcharge(Weight billedWeight, IntraCanadaRateWorker icw) {
-            IntraCanadaRater c = this;
             // Courier pak and overnight letter services (2, 6, 62 and 66) never carry a declared
             // value charge.
             if ((((icw.internalSvcType == 2) 
@@ -1926,7 +1906,7 @@ namespace com.priravik.rate.express {
                         || (icw.internalSvcType == 66))) {
                 return null;
             }
-            double sum = c.calcDeclaredCharge(billedWeight, icw);
+            double sum = this.calcDeclaredCharge(billedWeight, icw);
             Surcharge sur = new Surcharge();
             if ((sum == 0)) {
                 sum = 0;
@@ -1941,7 +1921,6 @@ namespace com.priravik.rate.express {
         
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private IntraCanadaRater.RateData getBestRate(IntraCanadaRater.PrimaryAlternateRate primAltRate, Weight billedWeight, IntraCanadaRateWorker icw) {
-            IntraCanadaRater e = this;
             // Throws only when both rates are missing. A missing primary rate means the alternate
             // rate is used.
             if (((primAltRate.primaryRate == null) 
@@ -1982,7 +1961,7 @@ namespace com.priravik.rate.express {
                 else {
                     minCharge = primAltRate.edMinimumChargeAmt;
                 }
-            e.applyMinimumCharge(minCharge, bestRate);
+            this.applyMinimumCharge(minCharge, bestRate);
             return bestRate;
         }
         
@@ -2194,10 +2173,10 @@ namespace com.priravik.rate.express {
             // percent or zero waiver gives no charge.
             if (((fuel.fuelPercentage != 0) 
                         && (fuelWaiver != 0))) {
-                double tmp = (fuel.fuelPercentage * baseMinusDiscAndRebate);
-                tmp = round(com.ms.vjsharp.util.Utilities.doubleToLong(tmp), ((short)(6)), uesd);
-                tmp = (tmp * fuelWaiver);
-                fuelAmt = round(com.ms.vjsharp.util.Utilities.doubleToLong(tmp), ((short)(6)), uesd);
+                double fuelWork = (fuel.fuelPercentage * baseMinusDiscAndRebate);
+                fuelWork = round(com.ms.vjsharp.util.Utilities.doubleToLong(fuelWork), ((short)(6)), uesd);
+                fuelWork = (fuelWork * fuelWaiver);
+                fuelAmt = round(com.ms.vjsharp.util.Utilities.doubleToLong(fuelWork), ((short)(6)), uesd);
             }
             else {
                 fuelAmt = 0;
@@ -2211,7 +2190,6 @@ namespace com.priravik.rate.express {
         /// </summary>
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private IntraCanadaRater.RateScaleAndRatingLevel getRateScale(string destCountry, Location dest, IntraCanadaRateWorker icw) {
-            IntraCanadaRater h = this;
             IntraCanadaRater.RateScaleAndRatingLevel rsrl = new IntraCanadaRater.RateScaleAndRatingLevel(this);
             rsrl.ratingLevel = 'X';
             string destCntry = dest.getCountryCode();
@@ -2226,11 +2204,11 @@ namespace com.priravik.rate.express {
             // ******************************************************************
             // Find whether Destination is International,Canada or Puerto Rico
             // ******************************************************************
-            rsrl.rateScaleName = h.getRSFromPostalRange(destCntry, destZip, icw);
+            rsrl.rateScaleName = this.getRSFromPostalRange(destCntry, destZip, icw);
             if ((rsrl.rateScaleName == null)) {
-                rsrl.rateScaleName = h.getRSFromLocID(destLocID, icw);
+                rsrl.rateScaleName = this.getRSFromLocID(destLocID, icw);
                 if ((rsrl.rateScaleName == null)) {
-                    rsrl.rateScaleName = h.getRSFromProvince(destStateCd, icw);
+                    rsrl.rateScaleName = this.getRSFromProvince(destStateCd, icw);
                     if ((rsrl.rateScaleName == null)) {
                         rsrl.ratingLevel = 'X';
                     }
@@ -2247,11 +2225,11 @@ namespace com.priravik.rate.express {
             // Find whether Destination is in Canada                   
             // ******************************************************************
             if ((rsrl.ratingLevel == 'X')) {
-                rsrl.rateScaleName = h.getRSFromCAPostalRange(destZip, icw);
+                rsrl.rateScaleName = this.getRSFromCAPostalRange(destZip, icw);
                 if ((rsrl.rateScaleName == null)) {
-                    rsrl.rateScaleName = h.getRSFromCALocID(destLocID, icw);
+                    rsrl.rateScaleName = this.getRSFromCALocID(destLocID, icw);
                     if ((rsrl.rateScaleName == null)) {
-                        rsrl.rateScaleName = h.getRSFromCAProvince(destStateCd, icw);
+                        rsrl.rateScaleName = this.getRSFromCAProvince(destStateCd, icw);
                         if ((rsrl.rateScaleName == null)) {
                             rsrl.ratingLevel = 'X';
                         }
@@ -2277,7 +2255,7 @@ namespace com.priravik.rate.express {
                                 + (icw.internalSvcType + (" is blank, for meterNbr:"
                                 + (meterNbrTmp + ""))))));
             }
-            rsrl.rateScales = h.loadRateScaleAndValidate(rsrl.rateScaleName, icw);
+            rsrl.rateScales = this.loadRateScaleAndValidate(rsrl.rateScaleName, icw);
             return rsrl;
         }
         
@@ -2919,20 +2897,19 @@ namespace com.priravik.rate.express {
         /// </summary>
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         private com.priravik.rate.express.Entities.IntraCountryRateScale loadRateScaleAndValidate(string rateScaleName, IntraCanadaRateWorker icw) {
-            IntraCanadaRater s = this;
             int svcType = icw.internalSvcType;
             // Adds the service as a two-digit code written twice. For example, 1 gives "0101" and
             // 61 gives "6161". Service 70 gets "70" followed by the drop-off and hold letters,
             // such as "70AD". A service of three or more digits throws.
             java.lang.StringBuffer svc = new java.lang.StringBuffer("00");
-            string tmp = System.Convert.ToString(svcType);
+            string svcTypeText = System.Convert.ToString(svcType);
             RateRequest r = icw.request;
-            switch (tmp.Length) {
+            switch (svcTypeText.Length) {
                 case 1:
-                    svc.setCharAt(1, tmp[0]);
+                    svc.setCharAt(1, svcTypeText[0]);
                     break;
                 case 2:
-                    svc.replace(0, 2, tmp);
+                    svc.replace(0, 2, svcTypeText);
                     break;
                 default:
                     throw new RatingException(200, "Invalid service.");
@@ -2943,7 +2920,7 @@ namespace com.priravik.rate.express {
             string strtRTScale = rateScaleName;
             rateScaleName = (rateScaleName + svc.ToString());
             if ((svcType == 70)) {
-                rateScaleName = s.appendFlavors(rateScaleName, icw);
+                rateScaleName = this.appendFlavors(rateScaleName, icw);
             }
             com.priravik.rate.express.Entities.IntraCountryRateScale result = null;
             string mNum = this.util.getMeterNumber();
@@ -3022,9 +2999,9 @@ namespace com.priravik.rate.express {
                                 + ("MeterNbr:"
                                 + (meterNbrTmp + " Error: NATB is not enabled for this account"))));
             }
-            string p2 = _cust.getRatingCurrency();
+            string ratingCurrency = _cust.getRatingCurrency();
             if ((isNATB == false) 
-                        && (string.CompareOrdinal(_cust.getRatingCurrency(), p2) != 0)) {
+                        && (string.CompareOrdinal(_cust.getRatingCurrency(), ratingCurrency) != 0)) {
                 throw new RatingException(506, "Currency Mismatch");
             }
             if ((r.getDropOffType() == null)) {

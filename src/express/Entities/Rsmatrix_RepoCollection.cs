@@ -57,8 +57,8 @@ namespace com.priravik.rate.express.Entities
 
 		public virtual Rsmatrix_Repo get(int index)
 		{
-			Rsmatrix_Repo obj = (Rsmatrix_Repo) theList.get(index);
-			return obj;
+			Rsmatrix_Repo repo = (Rsmatrix_Repo) theList.get(index);
+			return repo;
 		}
 
 		public virtual void remove(int index)
@@ -68,9 +68,7 @@ namespace com.priravik.rate.express.Entities
 
 		public virtual Rsmatrix_Repo[] toArray()
 		{
-			int length;
-			length = 0;
-			Rsmatrix_Repo[] result = (Rsmatrix_Repo[]) theList.toArray(new Rsmatrix_Repo[length]);
+			Rsmatrix_Repo[] result = (Rsmatrix_Repo[]) theList.toArray(new Rsmatrix_Repo[0]);
 			return result;
 		}
 	}

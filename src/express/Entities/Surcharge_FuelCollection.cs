@@ -62,9 +62,9 @@ namespace com.priravik.rate.express.Entities
 		/// </summary>
 		public virtual Surcharge_Fuel get(int index)
 		{
-			Surcharge_Fuel tempSurcharge_Fuel;
-			tempSurcharge_Fuel = (Surcharge_Fuel) theList.get(index);
-			return tempSurcharge_Fuel;
+			Surcharge_Fuel surchargeFuel;
+			surchargeFuel = (Surcharge_Fuel) theList.get(index);
+			return surchargeFuel;
 		}
 		
 		public virtual void  remove(int index)
@@ -75,7 +75,7 @@ namespace com.priravik.rate.express.Entities
 		public virtual Surcharge_Fuel[] toArray()
 		{
 			// toArray throws if the list holds anything that is not a Surcharge_Fuel.
-			return (Surcharge_Fuel[]) (object[]) theList.toArray(new Surcharge_Fuel[0]);
+			return (Surcharge_Fuel[]) theList.toArray(new Surcharge_Fuel[0]);
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
