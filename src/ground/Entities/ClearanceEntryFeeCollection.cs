@@ -38,22 +38,14 @@ namespace com.priravik.rate.ground.Entities
 
         public virtual ClearanceEntryFee[] toArray()
         {
-            ArrayList arrayList = theList;
-            int size = 0;
-            if (size < 0)
-                throw new java.lang.NegativeArraySizeException();
             // A zero-length typed array makes toArray allocate a correctly typed array of the full
             // list size, so the result still holds every element.
-            return (ClearanceEntryFee[]) (object) (object[]) arrayList.toArray((object[]) new ClearanceEntryFee[size]);
+            return (ClearanceEntryFee[]) theList.toArray(new ClearanceEntryFee[0]);
         }
 
         public virtual ClearanceEntryFee[] getArray()
         {
-            ArrayList arrayList = theList;
-            int size = 0;
-            if (size < 0)
-                throw new java.lang.NegativeArraySizeException();
-            return (ClearanceEntryFee[]) (object) (object[]) arrayList.toArray((object[]) new ClearanceEntryFee[size]);
+            return (ClearanceEntryFee[]) theList.toArray(new ClearanceEntryFee[0]);
         }
 
         /// <summary>
