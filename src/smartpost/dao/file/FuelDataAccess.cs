@@ -12,52 +12,14 @@ namespace com.priravik.rate.smartpost.dao.@file
             // The five parallel arrays below are matched by index, so each must keep exactly this
             // many entries in the same column order.
             this.defined_field_count = 5;
-            com.priravik.rate.smartpost.dao.@file.FuelDataAccess _this = this;
-            int __dims0__ = 5;
-            string[] tmpArray;
-            if (__dims0__ >= 0) tmpArray = new String[__dims0__];
-            else throw new java.lang.NegativeArraySizeException();
-            tmpArray[0] = "account_nbr";
-            tmpArray[1] = "discount_pct";
-            tmpArray[2] = "start_dt";
-            tmpArray[3] = "end_dt";
-            tmpArray[4] = "last_update_tmstp";
-            _this.sql_field_names = (string[])tmpArray;
-            com.priravik.rate.smartpost.dao.@file.FuelDataAccess _this1 = this;
-            __dims0__ = 5;
-            if (__dims0__ >= 0) tmpArray = new String[__dims0__];
-            else throw new java.lang.NegativeArraySizeException();
-            tmpArray[0] = "accountNumber";
-            tmpArray[1] = "fuelPercentage";
-            tmpArray[2] = "startDate";
-            tmpArray[3] = "endDate";
-            tmpArray[4] = "lastUpdate";
-            _this1.java_field_names = (string[])tmpArray;
-            com.priravik.rate.smartpost.dao.@file.FuelDataAccess _this2 = this;
-            __dims0__ = 5;
-            sbyte[] tmpArray1;
-            if (__dims0__ >= 0) tmpArray1 = new sbyte[__dims0__];
-            else throw new java.lang.NegativeArraySizeException();
+            this.sql_field_names = new string[] { "account_nbr", "discount_pct", "start_dt", "end_dt", "last_update_tmstp" };
+            this.java_field_names = new string[] { "accountNumber", "fuelPercentage", "startDate", "endDate", "lastUpdate" };
             // Type codes per column; only the percentage column uses code 1, the others share code
             // 4.
-            tmpArray1[0] = 4;
-            tmpArray1[1] = 1;
-            tmpArray1[2] = 4;
-            tmpArray1[3] = 4;
-            tmpArray1[4] = 4;
-            _this2.field_types = (sbyte[])tmpArray1;
-            com.priravik.rate.smartpost.dao.@file.FuelDataAccess _this3 = this;
-            __dims0__ = 5;
-            if (__dims0__ >= 0) tmpArray = new String[__dims0__];
-            else throw new java.lang.NegativeArraySizeException();
-            tmpArray[0] = "";
+            this.field_types = new sbyte[] { 4, 1, 4, 4, 4 };
             // Only the percentage has a non-empty default, "0", so a missing value reads as a zero
             // discount.
-            tmpArray[1] = "0";
-            tmpArray[2] = "";
-            tmpArray[3] = "";
-            tmpArray[4] = "";
-            _this3.field_defaults = (string[])tmpArray;
+            this.field_defaults = new string[] { "", "0", "", "", "" };
             // The entity class and field-name arrays must be set before the accessor lookups,
             // which rely on them.
             this.entity_class = java.lang.Class.FromType(typeof(com.priravik.rate.smartpost.Entities.Fuel));
