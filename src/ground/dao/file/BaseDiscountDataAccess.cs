@@ -172,10 +172,10 @@ namespace com.priravik.rate.ground.dao.@file {
                     // fields will read back as missing.
                     @out.println("account_number~service_code~country_code~zone_num~discount_percent");
                     {
-                        java.util.Iterator tempEnum = c.iterator();
-                        while (tempEnum.hasNext())
+                        java.util.Iterator discountIterator = c.iterator();
+                        while (discountIterator.hasNext())
                         {
-                            BaseDiscount o = (BaseDiscount)tempEnum.next();
+                            BaseDiscount o = (BaseDiscount)discountIterator.next();
                             line.append(safeString(o.getAccountNumber()));
                             line.append("~");
                             line.append(o.getServiceCode());
@@ -244,10 +244,10 @@ namespace com.priravik.rate.ground.dao.@file {
                 // many records follow.
                 dos.writeLong(c.size());
                 {
-                    java.util.Iterator tempEnum6 = c.iterator();
-                    while (tempEnum6.hasNext())
+                    java.util.Iterator discountIterator = c.iterator();
+                    while (discountIterator.hasNext())
                     {
-                        BaseDiscount o = (BaseDiscount)tempEnum6.next();
+                        BaseDiscount o = (BaseDiscount)discountIterator.next();
                         dos.writeLong(encodeBooleans(o));
                         // writeUTF cannot take a null, so safeString is applied before each string
                         // is written.
