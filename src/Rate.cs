@@ -371,14 +371,14 @@ namespace com.priravik.rate
 			return pricingCode;
 		}
 		
-		public virtual void  setCurrencyCode(string string_Renamed)
+		public virtual void  setCurrencyCode(string currencyCode)
 		{
-			currencyCode = string_Renamed;
+			this.currencyCode = currencyCode;
 		}
 		
-		public virtual void  setPricingCode(string string_Renamed)
+		public virtual void  setPricingCode(string pricingCode)
 		{
-			pricingCode = string_Renamed;
+			this.pricingCode = pricingCode;
 		}
 		
 		public virtual bool getImportPricingApplied()
