@@ -137,8 +137,7 @@ namespace com.priravik.rate
 			if (rate.packageRates != null)
 			{
 				
-				int size2 = rate.packageRates.Length;
-				packageRates = new PackageRate[size2];
+				packageRates = new PackageRate[rate.packageRates.Length];
 				for (i = 0; i < rate.packageRates.Length; i++)
 					packageRates[i] = new PackageRate(rate.packageRates[i]);
 			}
@@ -153,8 +152,7 @@ namespace com.priravik.rate
 			if (rate.shipmentSurcharges != null)
 			{
 				
-				int size3 = rate.shipmentSurcharges.Length;
-				shipmentSurcharges = new Surcharge[size3];
+				shipmentSurcharges = new Surcharge[rate.shipmentSurcharges.Length];
 				for (j = 0; j < rate.shipmentSurcharges.Length; j++)
 					shipmentSurcharges[j] = new com.priravik.rate.Surcharge(rate.shipmentSurcharges[j]);
 			}
