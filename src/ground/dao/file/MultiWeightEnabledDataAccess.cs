@@ -268,10 +268,10 @@ public class MultiWeightEnabledDataAccess
             for(int i = 0; i < numFields; i++)
                 objectTypes[i] = com.priravik.rate.util.Text.parseInt(types[i]);
 
-            long l = dis.readLong();
+            long recordCount = dis.readLong();
             // Reads exactly the stored count; a truncated file ends in an IOException that is
             // reported as error 208.
-            for(long l2 = 0L; l2 < l; l2++)
+            for(long record = 0L; record < recordCount; record++)
             {
                 com.priravik.rate.ground.Entities.MultiWeightEnabled o = new com.priravik.rate.ground.Entities.MultiWeightEnabled();
                 decodeBooleans(dis.readLong(), o);
