@@ -273,8 +273,8 @@ namespace com.priravik.rate.ground.dao.file {
 				int[] types = new int[numCols];
 				for (int i = 0; i < numCols; i++)
 					types[i] = com.priravik.rate.util.Text.parseInt(columns[i]);
-				long num = input.readLong();
-				for (long n = 0; n < num; n++) {
+				long recordCount = input.readLong();
+				for (long n = 0; n < recordCount; n++) {
 					com.priravik.rate.ground.Entities.GroundListFuel fuel =
 						new com.priravik.rate.ground.Entities.GroundListFuel();
 					decodeBooleans(input.readLong(), fuel);
