@@ -20,8 +20,8 @@ namespace com.priravik.rate.ground.dao
 		/// <exception cref="com.priravik.rate.RatingException"></exception>
 		public virtual GroundTaxCollection load()
 		{
-			GroundTaxCollection obj = data.load();
-			return obj;
+			GroundTaxCollection groundTaxCollection = data.load();
+			return groundTaxCollection;
 		}
 	}
 }

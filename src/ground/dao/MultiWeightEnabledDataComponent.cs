@@ -20,15 +20,15 @@ namespace com.priravik.rate.ground.dao
 		/// <exception cref="com.priravik.rate.RatingException"></exception>
 		public virtual MultiWeightEnabledCollection load()
 		{
-			MultiWeightEnabledCollection obj = data.load();
-			return obj;
+			MultiWeightEnabledCollection multiWeightEnabledCollection = data.load();
+			return multiWeightEnabledCollection;
 		}
 
 		/// <exception cref="com.priravik.rate.RatingException"></exception>
 		public virtual MultiWeightEnabledCollection lookUpMultiWeightEnabled(string accountNumber)
 		{
-			MultiWeightEnabledCollection obj = data.lookUpMultiWeightEnabled(accountNumber);
-			return obj;
+			MultiWeightEnabledCollection multiWeightEnabledCollection = data.lookUpMultiWeightEnabled(accountNumber);
+			return multiWeightEnabledCollection;
 		}
 
 	}
