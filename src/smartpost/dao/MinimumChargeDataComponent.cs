@@ -25,8 +25,8 @@ namespace com.priravik.rate.smartpost.dao
         [JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         public static MinimumChargeDataComponent getInstance(DataAccessHelper dah)
         {
-            object obj = MinimumChargeDataComponent.classLiteral;
-            Monitor.Enter(obj);
+            object lockObject = MinimumChargeDataComponent.classLiteral;
+            Monitor.Enter(lockObject);
             try
             {
                 // Checked inside the lock so two threads cannot both see null and build two
@@ -37,7 +37,7 @@ namespace com.priravik.rate.smartpost.dao
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(lockObject);
             }
         }
 
@@ -102,8 +102,8 @@ namespace com.priravik.rate.smartpost.dao
         [JavaThrownExceptions("1;com/priravik/rate/RatingException;")]
         public static OversizeExceptionsDataComponent getInstance(DataAccessHelper dah)
         {
-            object obj = OversizeExceptionsDataComponent.classLiteral;
-            Monitor.Enter(obj);
+            object lockObject = OversizeExceptionsDataComponent.classLiteral;
+            Monitor.Enter(lockObject);
             try
             {
                 // The null check sits inside the lock so only one instance is ever built.
@@ -113,7 +113,7 @@ namespace com.priravik.rate.smartpost.dao
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(lockObject);
             }
         }
 
