@@ -65,20 +65,18 @@ namespace com.priravik.rate.service
 		
 		private int lookupDasTier(Location location, string service)
 		{
-			DasTierTable _this = this;
 			// Only US locations are looked up; every other country gets tier 0.
 			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(location.getCountryCode(), "US"))
-				return _this.lookupDasTier(location.getPostalCode(), service);
+				return this.lookupDasTier(location.getPostalCode(), service);
 			return 0;
 		}
 		
 		public virtual int lookupDasTier(Location origin, Location destination, String service)
 		{
-			DasTierTable _this = this;
-			int tier = _this.lookupDasTier(destination, service);
+			int tier = this.lookupDasTier(destination, service);
 			if (tier == 5)
 			{
-				if (_this.lookupDasTier(origin, service) == 5)
+				if (this.lookupDasTier(origin, service) == 5)
 					return 5;
 				return 0;
 			}
