@@ -22,10 +22,10 @@ namespace com.priravik.rate
         /// </summary>
         public override bool Equals(object o)
 	    {
-		    Surcharge obj = o as Surcharge;
-		    if (obj == null)
+		    Surcharge other = o as Surcharge;
+		    if (other == null)
 				return false;
-		    if (amount != obj.amount)
+		    if (amount != other.amount)
 				return false;
 		    else
 				return true;
