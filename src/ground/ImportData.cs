@@ -100,8 +100,8 @@ namespace com.priravik.rate.ground
 						java.io.InputStream input = zipFile.getInputStream(entry);
 						while (input.available() != 0)
 						{
-							int num = input.read(data, 0, blocksize);
-							if (num == -1)
+							int bytesRead = input.read(data, 0, blocksize);
+							if (bytesRead == -1)
 							{
 								break;
 							}
@@ -136,12 +136,12 @@ namespace com.priravik.rate.ground
 						sbyte[] data = new sbyte[blocksize];
 						while (input.available() != 0)
 						{
-							int num = input.read(data, 0, blocksize);
-							if (num == -1)
+							int bytesRead = input.read(data, 0, blocksize);
+							if (bytesRead == -1)
 							{
 								break;
 							}
-							currentFile.write(data, 0, num);
+							currentFile.write(data, 0, bytesRead);
 						}
 					}
 					else
