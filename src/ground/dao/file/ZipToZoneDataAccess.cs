@@ -42,7 +42,7 @@ namespace com.priravik.rate.ground.dao.file
 		
 		public virtual ZipToZoneCollection fileload(System.String filename, bool binary)
 		{
-			ZipToZone obj = null;
+			ZipToZone zipToZone = null;
 			ZipToZoneCollection zipToZoneCollection = new ZipToZoneCollection();
 			
 			// Callers may pass the path with or without ".txt"; the binary name is always built
@@ -88,19 +88,19 @@ namespace com.priravik.rate.ground.dao.file
 					inputLine = reader.readLine();
 					
 					//create a ZTZ object
-					obj = new ZipToZone();
+					zipToZone = new ZipToZone();
 					System.String[] vals = Text.split(inputLine, '~');
 					
 					//fill it
 					
-					obj.setOriginZip(Text.parseInt(getValueFromFile(data, vals, "orig_zip")));
-					obj.setDestZipLow(Text.parseInt(getValueFromFile(data, vals, "dest_zip_low")));
-					obj.setDestZipHigh(Text.parseInt(getValueFromFile(data, vals, "dest_zip_high")));
-					obj.setZone(Text.parseInt(getValueFromFile(data, vals, "zone")));
+					zipToZone.setOriginZip(Text.parseInt(getValueFromFile(data, vals, "orig_zip")));
+					zipToZone.setDestZipLow(Text.parseInt(getValueFromFile(data, vals, "dest_zip_low")));
+					zipToZone.setDestZipHigh(Text.parseInt(getValueFromFile(data, vals, "dest_zip_high")));
+					zipToZone.setZone(Text.parseInt(getValueFromFile(data, vals, "zone")));
 					
 					//put it on the vector
 					
-					zipToZoneCollection.add(obj);
+					zipToZoneCollection.add(zipToZone);
 				}
 			}
 			catch (java.io.FileNotFoundException)
