@@ -2181,11 +2181,11 @@ namespace com.priravik.rate.ground {
             System.String s = java.lang.Double.toString(d) + ("00000000000000000000");
             int i = s.IndexOf('.');
             
-            System.String s1
+            System.String impliedDecimalText
                     = (i == -1) ?
                       ((long)d) + "00" : (s.Substring(0, i) + s.Substring(i + (p - 1))).Substring(0, i + p);
             
-            long value = Text.parseLong(s1);
+            long value = Text.parseLong(impliedDecimalText);
             return value;
         }
         /// <summary>
