@@ -50,17 +50,13 @@ namespace com.priravik.rate.ground.Entities
 		}
 		public virtual com.priravik.rate.ground.Entities.CountryStateZip[] toArray()
 		{
-			java.util.ArrayList tempObj = theList;
-			int tempInt = 0;
 			// A zero-length typed array makes toArray allocate a new CountryStateZip[] sized to
 			// the list, so callers get a copy and an empty list yields an empty array.
-			return (com.priravik.rate.ground.Entities.CountryStateZip[]) tempObj.toArray(new com.priravik.rate.ground.Entities.CountryStateZip[tempInt]);
+			return (com.priravik.rate.ground.Entities.CountryStateZip[]) theList.toArray(new com.priravik.rate.ground.Entities.CountryStateZip[0]);
 		}
 		public virtual com.priravik.rate.ground.Entities.CountryStateZip[] getArray()
 		{
-			java.util.ArrayList tempObj = theList;
-			int tempInt = 0;
-			return (com.priravik.rate.ground.Entities.CountryStateZip[]) tempObj.toArray(new com.priravik.rate.ground.Entities.CountryStateZip[tempInt]);
+			return (com.priravik.rate.ground.Entities.CountryStateZip[]) theList.toArray(new com.priravik.rate.ground.Entities.CountryStateZip[0]);
 		}
 		public virtual void  setArray(com.priravik.rate.ground.Entities.CountryStateZip[] value)
 		{

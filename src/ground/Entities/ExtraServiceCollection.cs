@@ -46,15 +46,11 @@ namespace com.priravik.rate.ground.Entities
 		}
 		public virtual ExtraService[] toArray()
 		{
-			ArrayList theList = this.theList;
-			int NUMBER_OF_ELEMENTS = 0;
-			return (ExtraService[])(System.Object[])theList.toArray((System.Object[])new ExtraService[NUMBER_OF_ELEMENTS]);
+			return (ExtraService[])theList.toArray(new ExtraService[0]);
 		}
 		public virtual ExtraService[] getArray()
 		{
-			ArrayList theList = this.theList;
-			int NUMBER_OF_ELEMENTS = 0;
-			return (ExtraService[])(System.Object[])theList.toArray((System.Object[])new ExtraService[NUMBER_OF_ELEMENTS]);
+			return (ExtraService[])theList.toArray(new ExtraService[0]);
 		}
 		/// <summary>
 		/// Replaces the contents in place, so other holders of theList see the change. Null or

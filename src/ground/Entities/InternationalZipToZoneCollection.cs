@@ -62,19 +62,15 @@ namespace com.priravik.rate.ground.Entities
 		/// <summary> Returns an array of an InternationalZipToZone.</summary>
 		public virtual InternationalZipToZone[] toArray()
 		{
-			int size = 0;
 			// A zero-length array only tells toArray the element type; it allocates a correctly
 			// sized array itself.
-			InternationalZipToZone[] z = new InternationalZipToZone[size];
-			return (InternationalZipToZone[]) theList.toArray(z);
+			return (InternationalZipToZone[]) theList.toArray(new InternationalZipToZone[0]);
 		}
 		
 		/// <summary> Returns an array of an InternationalZipToZone.</summary>
 		public virtual InternationalZipToZone[] getArray()
 		{
-			int size = 0;
-			InternationalZipToZone[] z = new InternationalZipToZone[size];
-			return (InternationalZipToZone[]) theList.toArray(z);
+			return (InternationalZipToZone[]) theList.toArray(new InternationalZipToZone[0]);
 		}
 		
 		public virtual void  setArray(InternationalZipToZone[] value)

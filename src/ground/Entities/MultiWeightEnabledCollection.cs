@@ -64,16 +64,12 @@ namespace com.priravik.rate.ground.Entities
 		
 		virtual public MultiWeightEnabled[] toArray()
 		{
-			MultiWeightEnabled[] temp_MultiWeightEnabledArray;
-			temp_MultiWeightEnabledArray = (MultiWeightEnabled[]) (theList.ToArray(typeof(MultiWeightEnabled)));
-			return temp_MultiWeightEnabledArray;
+			return (MultiWeightEnabled[]) theList.ToArray(typeof(MultiWeightEnabled));
 		}
 		
 		virtual public MultiWeightEnabled[] getArray()
 		{
-			MultiWeightEnabled[] temp_MultiWeightEnabledArray;
-			temp_MultiWeightEnabledArray = (MultiWeightEnabled[]) (theList.ToArray(typeof(MultiWeightEnabled)));
-			return temp_MultiWeightEnabledArray;
+			return (MultiWeightEnabled[]) theList.ToArray(typeof(MultiWeightEnabled));
 		}
 		
 		/// <summary> fills the ArrayList from the array passed in</summary>

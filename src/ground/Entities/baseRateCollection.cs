@@ -51,17 +51,11 @@ namespace com.priravik.rate.ground.Entities
         /// </summary>
         public virtual BaseRate[] toArray()
         {
-            ArrayList al = this.theList;
-            int sl = 0;
-            
-            return (BaseRate[])al.toArray(new BaseRate[sl]);
+            return (BaseRate[])this.theList.toArray(new BaseRate[0]);
         }
         public virtual BaseRate[] getArray()
         {
-            ArrayList al = this.theList;
-            int sl = 0;
-            
-            return (BaseRate[])al.toArray(new BaseRate[sl]);
+            return (BaseRate[])this.theList.toArray(new BaseRate[0]);
         }
         /// <summary>
         /// Always clears the list first, so a null or empty argument leaves the collection empty.
