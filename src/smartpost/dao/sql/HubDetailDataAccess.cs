@@ -80,7 +80,7 @@ namespace com.priravik.rate.smartpost.dao.sql {
 		[JavaFlags(4227077)]
 		public virtual System.Object MemberwiseClone()
 		{
-			Object __jclone_this_result = ObjectImpl.clone(this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 		[JavaFlags(4227073)]
