@@ -57,14 +57,7 @@ namespace com.priravik.rate.smartpost
 		public static int setInternalServiceCode(System.String service)
 		{
 			//SPBPM, SPMM, SPPS (parcel select), SPSM
-			System.String[] conditions;
-			System.String[] temp_StringArray2 = new System.String[5];
-			temp_StringArray2[0] = "N/A";
-			temp_StringArray2[1] = "SPBPM";
-			temp_StringArray2[2] = "SPMM";
-			temp_StringArray2[3] = "SPPS";
-			temp_StringArray2[4] = "SPSM";
-			conditions = temp_StringArray2;
+			System.String[] conditions = new System.String[]{"N/A", "SPBPM", "SPMM", "SPPS", "SPSM"};
 			return Text.findInArray(conditions, service);
 		}
 		
