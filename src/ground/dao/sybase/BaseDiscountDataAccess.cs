@@ -28,7 +28,7 @@ namespace com.priravik.rate.ground.dao.sybase
             PreparedStatement preparedstatement = null;
             ResultSet result = null;
             com.priravik.rate.ground.Entities.BaseDiscountCollection results;
-            com.priravik.rate.ground.Entities.BaseDiscount results1;
+            com.priravik.rate.ground.Entities.BaseDiscount baseDiscount;
             try
             {
                 connection = helper.getConnection();
@@ -40,14 +40,14 @@ namespace com.priravik.rate.ground.dao.sybase
                 preparedstatement.setString(3, countryCode);
                 results = new com.priravik.rate.ground.Entities.BaseDiscountCollection();
                 // Each row is added only after its fields are copied, via the loop's step clause.
-                for (result = preparedstatement.executeQuery(); result.next(); results.add(results1))
+                for (result = preparedstatement.executeQuery(); result.next(); results.add(baseDiscount))
                 {
-                    results1 = new com.priravik.rate.ground.Entities.BaseDiscount();
-                    results1.setAccountNumber(result.getString(1));
-                    results1.setServiceCode(result.getInt(2));
-                    results1.setCountryCode(result.getString(3));
-                    results1.setZoneNum(result.getInt(4));
-                    results1.setDiscountPercent(result.getDouble(5));
+                    baseDiscount = new com.priravik.rate.ground.Entities.BaseDiscount();
+                    baseDiscount.setAccountNumber(result.getString(1));
+                    baseDiscount.setServiceCode(result.getInt(2));
+                    baseDiscount.setCountryCode(result.getString(3));
+                    baseDiscount.setZoneNum(result.getInt(4));
+                    baseDiscount.setDiscountPercent(result.getDouble(5));
                 }
 
             }
@@ -101,7 +101,7 @@ namespace com.priravik.rate.ground.dao.sybase
             Connection connection = null;
             PreparedStatement preparedstatement = null;
             ResultSet result = null;
-            com.priravik.rate.ground.Entities.BaseDiscount results1;
+            com.priravik.rate.ground.Entities.BaseDiscount baseDiscount;
             try
             {
                 connection = helper.getConnection();
@@ -111,14 +111,14 @@ namespace com.priravik.rate.ground.dao.sybase
                 preparedstatement.setString(3, countryCode);
                 preparedstatement.setInt(4, zoneNum);
                 results = new com.priravik.rate.ground.Entities.BaseDiscountCollection();
-                for (result = preparedstatement.executeQuery(); result.next(); results.add(results1))
+                for (result = preparedstatement.executeQuery(); result.next(); results.add(baseDiscount))
                 {
-                    results1 = new com.priravik.rate.ground.Entities.BaseDiscount();
-                    results1.setAccountNumber(result.getString(1));
-                    results1.setServiceCode(result.getInt(2));
-                    results1.setCountryCode(result.getString(3));
-                    results1.setZoneNum(result.getInt(4));
-                    results1.setDiscountPercent(result.getDouble(5));
+                    baseDiscount = new com.priravik.rate.ground.Entities.BaseDiscount();
+                    baseDiscount.setAccountNumber(result.getString(1));
+                    baseDiscount.setServiceCode(result.getInt(2));
+                    baseDiscount.setCountryCode(result.getString(3));
+                    baseDiscount.setZoneNum(result.getInt(4));
+                    baseDiscount.setDiscountPercent(result.getDouble(5));
                 }
 
             }
