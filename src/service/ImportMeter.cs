@@ -261,12 +261,12 @@ namespace com.priravik.rate.service
                     if (!isWithinDirectory(path, baseDir))
                         throw new RatingException("Invalid table file path: " + path);
                     logger.debug("Writing file: '" + path + "'");
-                    var dir1 = new DirectoryInfo(path.Substring(0, path.LastIndexOf('/')));
-                    if (!(dir1.Exists))
+                    var parentDirectory = new DirectoryInfo(path.Substring(0, path.LastIndexOf('/')));
+                    if (!(parentDirectory.Exists))
                     {
                         try
                         {
-                            dir1.Create();
+                            parentDirectory.Create();
                         }
                         catch (Exception)
                         {
