@@ -168,16 +168,16 @@ namespace com.priravik.rate.util{
 			if (str == null || str.Length == 0)
 				return false;
 			
-			char[] tmp_c = str.ToCharArray();
-			int tmp_cLength = tmp_c.Length;
+			char[] characters = str.ToCharArray();
+			int characterCount = characters.Length;
 			bool number = false;
 			
 			// The loop keeps going while number is false, but the first character already decides
 			// it, so in effect every character must be a digit or a dot. "1.2.3" and "." both
 			// pass.
-			for (int i = 0; i < tmp_cLength || !number; i++)
+			for (int i = 0; i < characterCount || !number; i++)
 			{
-				if (tmp_c[i] >= '0' && tmp_c[i] <= '9' || tmp_c[i] == '.')
+				if (characters[i] >= '0' && characters[i] <= '9' || characters[i] == '.')
 					number = true;
 				else
 					return false;
