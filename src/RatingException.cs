@@ -158,18 +158,18 @@ public class RatingException : java.lang.Exception
 
     public virtual string getLoggingText()
     {
-        string text = "RatingException: ";
+        string loggingText = "RatingException: ";
 
         // Relies on msgs being at least as long as errorCodes, which initArrays keeps. Each entry
         // renders as "[code] message", with a newline between entries but none after the last.
         for (int i = 0; i < errorCodes.Length; i++)
         {
-            text = new java.lang.StringBuffer().append(text).append("[").append(errorCodes[i]).append("] ").append(msgs[i]).ToString();
+            loggingText = new java.lang.StringBuffer().append(loggingText).append("[").append(errorCodes[i]).append("] ").append(msgs[i]).ToString();
             if (i < errorCodes.Length - 1)
-                text = new java.lang.StringBuffer().append(text).append("\n").ToString();
+                loggingText = new java.lang.StringBuffer().append(loggingText).append("\n").ToString();
         }
 
-        return (text);
+        return (loggingText);
     }
 
     [com.ms.vjsharp.cor.JavaFlags(4227077)]
