@@ -155,16 +155,15 @@ namespace com.priravik.rate.ground.dao.@file
 					throw new com.priravik.rate.RatingException(208, "Unable to access Ground data", ioe);
 				}
 			}
-			java.io.PrintStream ps1 = null;
+			java.io.PrintStream ps = null;
 			try
 			{
 				if (!com.ms.vjsharp.lang.StringImpl.endsWith((com.ms.vjsharp.lang.StringImpl.toLowerCase(filename)), ".txt"))
 					filename = new java.lang.StringBuffer().append(filename).append(".txt").ToString();
-				ps1 = new java.io.PrintStream(new java.io.FileOutputStream(filename));
+				ps = new java.io.PrintStream(new java.io.FileOutputStream(filename));
 				// Column names must match those read in fileload, since that method looks values
 				// up by header name.
-				ps1.println("account_number~customer_type~discount_cd~service_code~grace_disc_pct~earned_disc_pct~us_disc_amt~can_disc_amt~earned_disc_start_dt~earned_disc_end_dt~grace_disc_start_dt~grace_disc_end_dt~rate_expr_dt");
-				java.io.PrintStream ps = ps1;
+				ps.println("account_number~customer_type~discount_cd~service_code~grace_disc_pct~earned_disc_pct~us_disc_amt~can_disc_amt~earned_disc_start_dt~earned_disc_end_dt~grace_disc_start_dt~grace_disc_end_dt~rate_expr_dt");
 				for (java.util.Iterator i = c.iterator(); i.hasNext(); )
 				{
 					com.priravik.rate.ground.Entities.EarnedDiscount entity = (com.priravik.rate.ground.Entities.EarnedDiscount) i.next();
@@ -191,8 +190,8 @@ namespace com.priravik.rate.ground.dao.@file
 			}
 			finally
 			{
-				if (ps1 != null)
-					ps1.close();
+				if (ps != null)
+					ps.close();
 			}
 		}
 		
