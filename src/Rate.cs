@@ -255,8 +255,8 @@ namespace com.priravik.rate
 		public Rate(string rateType, java.util.List packageRateList, java.util.List shipmentSurcharges)
 		{
 			this.rateType = rateType;
-			this.packageRates = (PackageRate[])(object[]) packageRateList.toArray(new PackageRate[0]);
-			this.shipmentSurcharges = (com.priravik.rate.Surcharge[]) (object[]) shipmentSurcharges.toArray(new com.priravik.rate.Surcharge[0]);
+			this.packageRates = (PackageRate[]) packageRateList.toArray(new PackageRate[0]);
+			this.shipmentSurcharges = (com.priravik.rate.Surcharge[]) shipmentSurcharges.toArray(new com.priravik.rate.Surcharge[0]);
 		}
 		
 		public virtual void  setRateType(string rateType)

@@ -68,7 +68,7 @@ namespace com.priravik.rate.smartpost.Entities
 		public virtual EarnedDiscount[] toArray()
 		{
 			// The typed empty array makes the result an EarnedDiscount array so the cast holds.
-			return (EarnedDiscount[])(object[])theList.toArray(new EarnedDiscount[0]);
+			return (EarnedDiscount[])theList.toArray(new EarnedDiscount[0]);
 		}
 
 		[JavaFlags(4227073)]

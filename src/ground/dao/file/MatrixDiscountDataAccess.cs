@@ -227,7 +227,7 @@ namespace com.priravik.rate.ground.dao.file
 				java.util.Iterator it = c.iterator();
 				while (it.hasNext())
 				{
-					discount = (MatrixDiscount)((System.Object)it.next());
+					discount = (MatrixDiscount)it.next();
 
 					value = value + safeString(discount.getAccountNumber());
 					value = value + "~" + System.Convert.ToString(discount.getServiceCode());
@@ -318,7 +318,7 @@ namespace com.priravik.rate.ground.dao.file
 				java.util.Iterator it = c.iterator();
 				while (it.hasNext())
 				{
-					MatrixDiscount discount = (MatrixDiscount)((System.Object)it.next());
+					MatrixDiscount discount = (MatrixDiscount)it.next();
 
 					// The field order below must exactly match the reads in loadBinary, since
 					// DataOutputStream writes no field names.
