@@ -185,8 +185,8 @@ namespace com.priravik.rate.ground.dao.file{
 		
 		private  long  encodeBooleans(CountryStateZip o)
 		{
-			long l = 0;
-			return l;
+			long packedBooleans = 0;
+			return packedBooleans;
 		}
 		
 		private  void  decodeBooleans(long packedBooleans, CountryStateZip o)

@@ -205,8 +205,8 @@ namespace com.priravik.rate.ground.dao.file {
         private long encodeBooleans(com.priravik.rate.ground.Entities.InternationalZipToZone o) {
             // No boolean fields exist on this record, so the packed value is always 0. It is still
             // written so the layout stays aligned with loadBinary.
-            long b = 0;
-            return b;
+            long packedBooleans = 0;
+            return packedBooleans;
         }
 
         private void decodeBooleans(long packedBooleans, com.priravik.rate.ground.Entities.InternationalZipToZone o) {

@@ -217,9 +217,9 @@ namespace com.priravik.rate.ground.dao.file
 		/// </summary>
 		private long encodeBooleans(ZipToZone o)
 		{
-			long b = 0;
+			long packedBooleans = 0;
 			
-			return b;
+			return packedBooleans;
 		}
 		
 		private void  decodeBooleans(long packedBooleans, ZipToZone o)
