@@ -618,13 +618,13 @@ namespace com.priravik.rate.ground.dao.file
 					filename = filename + ".txt";
 				filename = filename + ".bin";
 				p = new DataInputStream(new BufferedInputStream(new FileInputStream(filename)));
-				// The header string determines l, the slot count. Every optional field below
+				// The header string determines columnCount, the slot count. Every optional field below
 				// depends on it, so it must be read before any record.
-				String[] b = Text.split(p.readUTF(), ',');
-				int l = b.Length;
-				int[] colType = new int[l];
-				for (int i = 0; i < l; i++)
-					colType[i] = Text.parseInt(b[i]);
+				String[] columnTypeCodes = Text.split(p.readUTF(), ',');
+				int columnCount = columnTypeCodes.Length;
+				int[] colType = new int[columnCount];
+				for (int i = 0; i < columnCount; i++)
+					colType[i] = Text.parseInt(columnTypeCodes[i]);
 				// The count written by saveBinary drives the loop. A file cut short fails with an
 				// IOException here, which is reported as a RatingException.
 				long loopTo = p.readLong();
@@ -706,39 +706,39 @@ namespace com.priravik.rate.ground.dao.file
 					// res_cap_amt is the 70th text column but the 71st binary slot, so the text
 					// test is >= 70 and the binary test is > 70. A file written with fewer slots
 					// gets the default cap of 999.
-					if (l > 70)
+					if (columnCount > 70)
 						o.setResidentialCap(p.readDouble());
 					else
 						o.setResidentialCap(999);
-					if (l > 71)
+					if (columnCount > 71)
 						o.setCommercialDasCap(p.readDouble());
 					else
 						o.setCommercialDasCap(999);
-					if (l > 72)
+					if (columnCount > 72)
 						o.setResidentialDasCap(p.readDouble());
 					else
 						o.setResidentialDasCap(999);
-					if (l > 73)
+					if (columnCount > 73)
 						o.setCodCap(p.readDouble());
 					else
 						o.setCodCap(999);
-					if (l > 74)
+					if (columnCount > 74)
 						o.setCashCodCap(p.readDouble());
 					else
 						o.setCashCodCap(999);
-					if (l > 75)
+					if (columnCount > 75)
 						o.setElectronicCodCap(p.readDouble());
 					else
 						o.setElectronicCodCap(999);
-					if (l > 76)
+					if (columnCount > 76)
 						o.setDirectSignatureCap(p.readDouble());
 					else
 						o.setDirectSignatureCap(999);
-					if (l > 77)
+					if (columnCount > 77)
 						o.setIndirectSignatureCap(p.readDouble());
 					else
 						o.setIndirectSignatureCap(999);
-					if (l > 78)
+					if (columnCount > 78)
 						o.setAdultSignatureCap(p.readDouble());
 					else
 						o.setAdultSignatureCap(999);
@@ -746,29 +746,29 @@ namespace com.priravik.rate.ground.dao.file
 					// holds. When the file has slots for them, their doubles are still read so the
 					// stream stays aligned for the fields that follow.
 					o.setOncallPickupFutureDayAutomation(0);
-					if (l > 79)
+					if (columnCount > 79)
 						p.readDouble();
 					o.setOncallPickupSameDayAutomation(0);
-					if (l > 80)
+					if (columnCount > 80)
 						p.readDouble();
 					o.setOncallPickupFutureDayCustSvc(0);
-					if (l > 81)
+					if (columnCount > 81)
 						p.readDouble();
 					o.setOncallPickupSameDayCustSvc(0);
-					if (l > 82)
+					if (columnCount > 82)
 						p.readDouble();
-					if (l > 83)
+					if (columnCount > 83)
 						o.setAhsWeight(p.readDouble());
 					else
 						o.setAhsWeight(7.50);
-					if (l > 84)
+					if (columnCount > 84)
 						o.setAhsDim(p.readDouble());
 					else
 						o.setAhsDim(7.50);
 					// Any slots past the known fields are read by their declared type and
 					// discarded. This lets a file with more columns than this class knows still
 					// load without misaligning the next record. Unknown type codes read nothing.
-					for (int j = 85; j < l; j++)
+					for (int j = 85; j < columnCount; j++)
 					{
 						switch (colType[j])
 						{
