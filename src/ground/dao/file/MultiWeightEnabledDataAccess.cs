@@ -63,16 +63,16 @@ public class MultiWeightEnabledDataAccess
             string[] fields = (string[])null;
             // The first line is the header; its field names are matched against each row by
             // getValueFromFile.
-            string str = br.readLine();
-            fields = com.priravik.rate.util.Text.split(str, '~');
+            string line = br.readLine();
+            fields = com.priravik.rate.util.Text.split(line, '~');
 
             // The account number is set in the loop's increment step, after the new object is
             // added, so each row is filled right after it is read. The loop ends when the reader
             // has no buffered or ready input.
             for(string[] current = null; br.ready(); o.setAccountNumber(getValueFromFile(fields, current, "account_number")))
             {
-               str = br.readLine();
-               current = com.priravik.rate.util.Text.split(str, '~');
+               line = br.readLine();
+               current = com.priravik.rate.util.Text.split(line, '~');
                o = new com.priravik.rate.ground.Entities.MultiWeightEnabled();
                c.add(o);
             }
@@ -261,8 +261,8 @@ public class MultiWeightEnabledDataAccess
             filename = new java.lang.StringBuffer().append(filename).append(".bin").ToString();
             dis = new java.io.DataInputStream((java.io.InputStream)new java.io.BufferedInputStream((java.io.InputStream)new java.io.FileInputStream(filename)));
 
-            string s = dis.readUTF();
-            string[] types = com.priravik.rate.util.Text.split(s, ',');
+            string typeHeader = dis.readUTF();
+            string[] types = com.priravik.rate.util.Text.split(typeHeader, ',');
             int numFields = types.Length;
             int[] objectTypes = new int[numFields];
             for(int i = 0; i < numFields; i++)
