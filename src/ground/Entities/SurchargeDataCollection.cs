@@ -48,12 +48,12 @@ namespace com.priravik.rate.ground.Entities {
             while (li.hasNext()) {
                 SurchargeData sd = (SurchargeData)li.next();
 
-                bool b = (sd.getExtraServiceCode() == extraServiceCode &&
+                bool passes = (sd.getExtraServiceCode() == extraServiceCode &&
                     sd.getOperatingCompany() == operatingCompany &&
                     sd.getOriginCountryCode() == originCountryCode &&
                     sd.getDestinationCountryCode() == destinationCountryCode) ? true : false;
 
-                if (b) {
+                if (passes) {
                     Iterator e = sd.getClearanceEntryFeeCollection().iterator();
                     while (e.hasNext()) {
                         ClearanceEntryFee cef = (ClearanceEntryFee)e.next();
@@ -62,13 +62,13 @@ namespace com.priravik.rate.ground.Entities {
                         if (!(cef.getDestCountry() == destinationCountryCode &&
                                 cef.getCustomsCurrency() == customsCurrency &&
                                 customsValue >= cef.getMinimum() && customsValue <= cef.getMaximum())) {
-                            b = false;
+                            passes = false;
                             break;
                         }
                     }
                 }
 
-                if (b) {
+                if (passes) {
                     Iterator cefw = sd.getClearanceEntryFeeWaiverCollection().iterator();
                     while (cefw.hasNext()) {
                         ClearanceEntryFeeWaiver cefwData = (ClearanceEntryFeeWaiver)cefw.next();
@@ -78,14 +78,14 @@ namespace com.priravik.rate.ground.Entities {
                                 cefwData.getOriginCountry() == originCountryCode &&
                                 cefwData.getDestCountry() == destinationCountryCode
                                 && shipDate >= cefwData.getEffectiveDate() && shipDate <= cefwData.getExpirationDate())) {
-                            b = false;
+                            passes = false;
                             break;
                         }
                     }
                 }
 
                 // Matching records are shared, not copied, into the result.
-                if (b) ans.add(sd);
+                if (passes) ans.add(sd);
             } // while
 
             return ans;
