@@ -23,14 +23,14 @@ namespace com.priravik.rate.ground.dao.file
 			System.String filename = helper.getDataDirectory() + "/" + "shared/zip_to_zone";
 			// The cache key is the full path without the ".txt" suffix, so every caller shares one
 			// loaded collection per data directory.
-			ZipToZoneCollection twoZoneCollection1 = (ZipToZoneCollection) helper.getCache().get(filename);
+			ZipToZoneCollection zipToZoneCollection = (ZipToZoneCollection) helper.getCache().get(filename);
 			//if its not loaded then load it
-			if (twoZoneCollection1 == null)
+			if (zipToZoneCollection == null)
 			{
-				twoZoneCollection1 = fileload(filename);
-				helper.getCache().put(filename, twoZoneCollection1);
+				zipToZoneCollection = fileload(filename);
+				helper.getCache().put(filename, zipToZoneCollection);
 			}
-			return twoZoneCollection1;
+			return zipToZoneCollection;
 		}
 		
 		public virtual ZipToZoneCollection fileload(System.String filename)
