@@ -352,7 +352,7 @@ namespace com.priravik.rate.ground.dao.file
 		public virtual com.priravik.rate.ground.Entities.ClearanceEntryFeeCollection  lookUpClearanceEntryFee(System.String destCountry, System.String customsCurrency, double cstms_amt)
 		{
 			com.priravik.rate.ground.Entities.ClearanceEntryFeeCollection clearanceEntryFeeCollection = load();
-			com.priravik.rate.ground.Entities.ClearanceEntryFeeCollection clearanceEntryFeeCollection2 = new com.priravik.rate.ground.Entities.ClearanceEntryFeeCollection();
+			com.priravik.rate.ground.Entities.ClearanceEntryFeeCollection matchingFees = new com.priravik.rate.ground.Entities.ClearanceEntryFeeCollection();
 			for (int i = 0; i < clearanceEntryFeeCollection.size(); i++)
 			{
 				com.priravik.rate.ground.Entities.ClearanceEntryFee clearanceEntryFee = ((com.priravik.rate.ground.Entities.ClearanceEntryFee) clearanceEntryFeeCollection.get(i));
@@ -360,10 +360,10 @@ namespace com.priravik.rate.ground.dao.file
 				// maximum], with both ends included. For example, amount 100 matches a row whose
 				// range is 0 to 100.
 				if (destCountry.Equals(clearanceEntryFee.getDestCountry()) && System.String.Equals(customsCurrency, clearanceEntryFee.getCustomsCurrency()) && (cstms_amt >= clearanceEntryFee.getMinimum()) && (cstms_amt <= clearanceEntryFee.getMaximum()))
-					clearanceEntryFeeCollection2.add(clearanceEntryFee);
+					matchingFees.add(clearanceEntryFee);
 			}
 			// Every matching row is returned, and the result is empty when nothing matches.
-			return clearanceEntryFeeCollection2;
+			return matchingFees;
 		}
 	}
 }
