@@ -137,8 +137,7 @@ namespace com.priravik.rate
 			if (rate.packageRates != null)
 			{
 				
-				int size2 = rate.packageRates.Length;
-				packageRates = new PackageRate[size2];
+				packageRates = new PackageRate[rate.packageRates.Length];
 				for (i = 0; i < rate.packageRates.Length; i++)
 					packageRates[i] = new PackageRate(rate.packageRates[i]);
 			}
@@ -153,8 +152,7 @@ namespace com.priravik.rate
 			if (rate.shipmentSurcharges != null)
 			{
 				
-				int size3 = rate.shipmentSurcharges.Length;
-				shipmentSurcharges = new Surcharge[size3];
+				shipmentSurcharges = new Surcharge[rate.shipmentSurcharges.Length];
 				for (j = 0; j < rate.shipmentSurcharges.Length; j++)
 					shipmentSurcharges[j] = new com.priravik.rate.Surcharge(rate.shipmentSurcharges[j]);
 			}
@@ -257,8 +255,8 @@ namespace com.priravik.rate
 		public Rate(string rateType, java.util.List packageRateList, java.util.List shipmentSurcharges)
 		{
 			this.rateType = rateType;
-			this.packageRates = (PackageRate[])(object[]) packageRateList.toArray(new PackageRate[0]);
-			this.shipmentSurcharges = (com.priravik.rate.Surcharge[]) (object[]) shipmentSurcharges.toArray(new com.priravik.rate.Surcharge[0]);
+			this.packageRates = (PackageRate[]) packageRateList.toArray(new PackageRate[0]);
+			this.shipmentSurcharges = (com.priravik.rate.Surcharge[]) shipmentSurcharges.toArray(new com.priravik.rate.Surcharge[0]);
 		}
 		
 		public virtual void  setRateType(string rateType)
@@ -371,14 +369,14 @@ namespace com.priravik.rate
 			return pricingCode;
 		}
 		
-		public virtual void  setCurrencyCode(string string_Renamed)
+		public virtual void  setCurrencyCode(string currencyCode)
 		{
-			currencyCode = string_Renamed;
+			this.currencyCode = currencyCode;
 		}
 		
-		public virtual void  setPricingCode(string string_Renamed)
+		public virtual void  setPricingCode(string pricingCode)
 		{
-			pricingCode = string_Renamed;
+			this.pricingCode = pricingCode;
 		}
 		
 		public virtual bool getImportPricingApplied()

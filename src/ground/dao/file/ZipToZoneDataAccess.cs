@@ -23,14 +23,14 @@ namespace com.priravik.rate.ground.dao.file
 			System.String filename = helper.getDataDirectory() + "/" + "shared/zip_to_zone";
 			// The cache key is the full path without the ".txt" suffix, so every caller shares one
 			// loaded collection per data directory.
-			ZipToZoneCollection twoZoneCollection1 = (ZipToZoneCollection) helper.getCache().get(filename);
+			ZipToZoneCollection zipToZoneCollection = (ZipToZoneCollection) helper.getCache().get(filename);
 			//if its not loaded then load it
-			if (twoZoneCollection1 == null)
+			if (zipToZoneCollection == null)
 			{
-				twoZoneCollection1 = fileload(filename);
-				helper.getCache().put(filename, twoZoneCollection1);
+				zipToZoneCollection = fileload(filename);
+				helper.getCache().put(filename, zipToZoneCollection);
 			}
-			return twoZoneCollection1;
+			return zipToZoneCollection;
 		}
 		
 		public virtual ZipToZoneCollection fileload(System.String filename)
@@ -42,7 +42,7 @@ namespace com.priravik.rate.ground.dao.file
 		
 		public virtual ZipToZoneCollection fileload(System.String filename, bool binary)
 		{
-			ZipToZone obj = null;
+			ZipToZone zipToZone = null;
 			ZipToZoneCollection zipToZoneCollection = new ZipToZoneCollection();
 			
 			// Callers may pass the path with or without ".txt"; the binary name is always built
@@ -88,19 +88,19 @@ namespace com.priravik.rate.ground.dao.file
 					inputLine = reader.readLine();
 					
 					//create a ZTZ object
-					obj = new ZipToZone();
+					zipToZone = new ZipToZone();
 					System.String[] vals = Text.split(inputLine, '~');
 					
 					//fill it
 					
-					obj.setOriginZip(Text.parseInt(getValueFromFile(data, vals, "orig_zip")));
-					obj.setDestZipLow(Text.parseInt(getValueFromFile(data, vals, "dest_zip_low")));
-					obj.setDestZipHigh(Text.parseInt(getValueFromFile(data, vals, "dest_zip_high")));
-					obj.setZone(Text.parseInt(getValueFromFile(data, vals, "zone")));
+					zipToZone.setOriginZip(Text.parseInt(getValueFromFile(data, vals, "orig_zip")));
+					zipToZone.setDestZipLow(Text.parseInt(getValueFromFile(data, vals, "dest_zip_low")));
+					zipToZone.setDestZipHigh(Text.parseInt(getValueFromFile(data, vals, "dest_zip_high")));
+					zipToZone.setZone(Text.parseInt(getValueFromFile(data, vals, "zone")));
 					
 					//put it on the vector
 					
-					zipToZoneCollection.add(obj);
+					zipToZoneCollection.add(zipToZone);
 				}
 			}
 			catch (java.io.FileNotFoundException)
@@ -217,9 +217,9 @@ namespace com.priravik.rate.ground.dao.file
 		/// </summary>
 		private long encodeBooleans(ZipToZone o)
 		{
-			long b = 0;
+			long packedBooleans = 0;
 			
-			return b;
+			return packedBooleans;
 		}
 		
 		private void  decodeBooleans(long packedBooleans, ZipToZone o)
