@@ -52,11 +52,6 @@ namespace java.lang
         public NullPointerException() { }
     }
 
-    public class NegativeArraySizeException : RuntimeException
-    {
-        public NegativeArraySizeException() { }
-    }
-
     public class InterruptedException : Exception
     {
         public InterruptedException() { }
