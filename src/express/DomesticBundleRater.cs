@@ -859,10 +859,10 @@ namespace com.priravik.rate.express
 				
 				// Once bundles differ in rate scale or zone, the combined value is blanked instead
 				// of showing one bundle's value.
-				if ((object)bundledPackageRate.getRateScale() == null || !StringImpl.equals(bundledPackageRate.getRateScale(), bundleInfo.bundleRateScale))
+				if (bundledPackageRate.getRateScale() == null || !StringImpl.equals(bundledPackageRate.getRateScale(), bundleInfo.bundleRateScale))
 					bundledPackageRate.setRateScale("");
 				
-				if ((object)bundledPackageRate.getRateZone() == null || !StringImpl.equals(bundledPackageRate.getRateZone(), new stringBuffer().append("").append(bundleInfo.bundleDisplayZone).ToString()))
+				if (bundledPackageRate.getRateZone() == null || !StringImpl.equals(bundledPackageRate.getRateZone(), new stringBuffer().append("").append(bundleInfo.bundleDisplayZone).ToString()))
 					bundledPackageRate.setRateZone("");
 				
 				PackageRate[] bundleChrgs = bundleInfo.bundleRate.getPackageRates();
@@ -1099,7 +1099,7 @@ namespace com.priravik.rate.express
 					{
 						string code = surcharges[j].getCode();
 						java.lang.Long val = (java.lang.Long) packageSurchargesTotals.@get(code);
-						if ((object)val == null)
+						if (val == null)
 							packageSurchargesTotals.put(code, new java.lang.Long(Utilities.doubleToLong(surcharges[j].getAmount())));
 						else
 							packageSurchargesTotals.put(code, new java.lang.Long(Utilities.doubleToLong(surcharges[j].getAmount()) + val.longValue()));

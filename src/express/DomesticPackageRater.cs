@@ -143,7 +143,7 @@ namespace com.priravik.rate.express
 
 				while (it.MoveNext()) 
 				{
-					ZoneSegment_dtl zsd = (ZoneSegment_dtl) (System.Object) it.Current;
+					ZoneSegment_dtl zsd = (ZoneSegment_dtl) it.Current;
 					if (zsd.getRatingType() == transType &&
 						zsd.getService() == internalSvcType) 
 					{
@@ -371,7 +371,7 @@ namespace com.priravik.rate.express
 			System.Collections.IEnumerator itSrgDtls = sdc.GetEnumerator();
 			while (itSrgDtls.MoveNext()) 
 			{
-				Surcharge_dtl sd = (Surcharge_dtl) (System.Object) itSrgDtls.Current;
+				Surcharge_dtl sd = (Surcharge_dtl) itSrgDtls.Current;
 				if (sd.getSurchargeCode() == 24) 
 				{
 					srgFuel = (Surcharge_Fuel) sd;
@@ -591,7 +591,7 @@ namespace com.priravik.rate.express
 			System.Collections.IEnumerator itSrgDtls = sdc.GetEnumerator();
 			while (itSrgDtls.MoveNext()) 
 			{
-				Surcharge_dtl sd = ((Surcharge_dtl)(System.Object) itSrgDtls.Current);
+				Surcharge_dtl sd = ((Surcharge_dtl) itSrgDtls.Current);
 				if (domOverPak == sd.getSurchargeCode()) 
 				{
 					srgDecVal = (Surcharge_DecVal) sd;
@@ -673,7 +673,7 @@ namespace com.priravik.rate.express
 			System.Collections.IEnumerator itSrgDtls = sdc.GetEnumerator();
 			while (itSrgDtls.MoveNext()) 
 			{
-				Surcharge_dtl sd = (Surcharge_dtl) (System.Object) itSrgDtls.Current;
+				Surcharge_dtl sd = (Surcharge_dtl) itSrgDtls.Current;
 				if (domOverPak == sd.getSurchargeCode()) 
 				{
 					srgDecVal = (Surcharge_DecVal) sd;
@@ -985,7 +985,7 @@ namespace com.priravik.rate.express
 
 			while (itSrgDtls.MoveNext())
 			{
-				Surcharge_dtl sd = (Surcharge_dtl) (System.Object) itSrgDtls.Current;
+				Surcharge_dtl sd = (Surcharge_dtl) itSrgDtls.Current;
 				if (surChargeCode == sd.getSurchargeCode()) 
 				{
 					sdt = sd;
@@ -2902,7 +2902,7 @@ namespace com.priravik.rate.express
 				System.Collections.IEnumerator it = zdiArrLst.GetEnumerator();
 				while (it.MoveNext())
 				{
-					com.priravik.rate.express.Entities.DomesticRateTable_zoneDiscountInfo zdi = (com.priravik.rate.express.Entities.DomesticRateTable_zoneDiscountInfo) (System.Object) it.Current;
+					com.priravik.rate.express.Entities.DomesticRateTable_zoneDiscountInfo zdi = (com.priravik.rate.express.Entities.DomesticRateTable_zoneDiscountInfo) it.Current;
 					if (zdi.getZoneNumber() == drw.zr.zone)
 					{
 						minChargeArr = zdi.getMinCharge();

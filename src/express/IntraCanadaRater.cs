@@ -1853,7 +1853,7 @@ namespace com.priravik.rate.express {
             newSur = new Surcharge[next];
             // Copies the surcharges into an array one longer, so the existing order is kept and
             // the new surcharge is last.
-            java.lang.System.arraycopy(((object)(pkgRate.getSurcharges())), 0, ((object)(newSur)), 0, surchargeCount);
+            java.lang.System.arraycopy(pkgRate.getSurcharges(), 0, newSur, 0, surchargeCount);
             newSur[surchargeCount] = sur;
             pkgRate.setSurcharges(newSur);
             return pkgRate;
@@ -2915,7 +2915,7 @@ namespace com.priravik.rate.express {
                     throw new RatingException(200, "Invalid service.");
             }
             if ((svcType != 70)) {
-                svc.append(((object)(svc)));
+                svc.append(svc);
             }
             string strtRTScale = rateScaleName;
             rateScaleName = (rateScaleName + svc.ToString());
@@ -3191,7 +3191,7 @@ namespace com.priravik.rate.express {
                 else {
                     Discount[] dNew;
                     dNew = new Discount[(discounts.Length + 1)];
-                    java.lang.System.arraycopy(((object)(discounts)), 0, ((object)(dNew)), 0, discounts.Length);
+                    java.lang.System.arraycopy(discounts, 0, dNew, 0, discounts.Length);
                     dNew[(dNew.Length - 1)] = new Discount(amount, type, percent);
                     this.discounts = dNew;
                     this.discountAmt = (this.discountAmt + amount);
@@ -3209,7 +3209,7 @@ namespace com.priravik.rate.express {
                     else {
                         Discount[] dNew;
                         dNew = new Discount[(discounts.Length + 1)];
-                        java.lang.System.arraycopy(((object)(discounts)), 0, ((object)(dNew)), 0, discounts.Length);
+                        java.lang.System.arraycopy(discounts, 0, dNew, 0, discounts.Length);
                         dNew[(dNew.Length - 1)] = d;
                         this.discounts = dNew;
                         this.discountAmt = (this.discountAmt + d.getAmount());

@@ -146,7 +146,7 @@ namespace com.priravik.rate.service
 				string[] entry = com.priravik.rate.service.VersionController.control[i];
 				// A feature may appear in several entries; all of them are searched until a
 				// matching version is found.
-				if (entry[0].Equals((System.Object)feature))
+				if (entry[0].Equals(feature))
 				{
 					// Index 0 holds the feature name and the rest hold versions, compared ignoring
 					// case.

@@ -95,9 +95,9 @@ namespace com.priravik.rate.ground.Entities
 					)matches.next();
 				// An entry with a null account number or country code throws here; the string keys
 				// are compared case-sensitively.
-				if (discount.getAccountNumber().Equals((System.Object)accountNumber
+				if (discount.getAccountNumber().Equals(accountNumber
 					) && discount.getServiceCode() == serviceCode && discount
-					.getCountryCode().Equals((System.Object)countryCode) && discount.getZoneNum() == zoneNum
+					.getCountryCode().Equals(countryCode) && discount.getZoneNum() == zoneNum
 					)
 					discounts.add(discount);
 			}

@@ -44,14 +44,14 @@ namespace com.priravik.rate.smartpost.Entities {
 		/// than overrides Object.Equals.
 		/// </summary>
 		public virtual bool equals(EarnedDiscount o) {
-			if (!(accountNumber.Equals((System.Object) o.accountNumber))) return false;
-			if (!(productCode.Equals((System.Object) o.productCode))) return false;
-			if (!(discountCode.Equals((System.Object) o.discountCode))) return false;
+			if (!(accountNumber.Equals(o.accountNumber))) return false;
+			if (!(productCode.Equals(o.productCode))) return false;
+			if (!(discountCode.Equals(o.discountCode))) return false;
 			if (discountPct != o.discountPct) return false;
 			if (discountAmt != o.discountAmt) return false;
-			if (!(startDate.Equals((System.Object) o.startDate))) return false;
-			if (!(endDate.Equals((System.Object) o.endDate))) return false;
-			if (!(lastUpdate.Equals((System.Object) o.lastUpdate))) return false;
+			if (!(startDate.Equals(o.startDate))) return false;
+			if (!(endDate.Equals(o.endDate))) return false;
+			if (!(lastUpdate.Equals(o.lastUpdate))) return false;
 			return true;
 		}
 		public virtual System.String getAccountNumber() {

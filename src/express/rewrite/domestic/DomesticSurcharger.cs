@@ -210,11 +210,11 @@ namespace com.priravik.rate.express.rewrite.domestic
 			long waiverPercent = 0L;
 			long[] productWaiverPercents = null;
 			if (dtl is com.priravik.rate.express.Entities.Surcharge_AKHI)
-				productWaiverPercents = ((com.priravik.rate.express.Entities.Surcharge_AKHI)(object)dtl).getProductWaiverPercent();
+				productWaiverPercents = ((com.priravik.rate.express.Entities.Surcharge_AKHI)dtl).getProductWaiverPercent();
 			else if (dtl is com.priravik.rate.express.Entities.Surcharge_InsidePickupAndDelivery_IDGADG)
-				productWaiverPercents = ((com.priravik.rate.express.Entities.Surcharge_InsidePickupAndDelivery_IDGADG)(object)dtl).getProductWaiverPercent();
+				productWaiverPercents = ((com.priravik.rate.express.Entities.Surcharge_InsidePickupAndDelivery_IDGADG)dtl).getProductWaiverPercent();
 			else if (dtl is com.priravik.rate.express.Entities.Surcharge_DecVal)
-				productWaiverPercents = ((com.priravik.rate.express.Entities.Surcharge_DecVal)(object)dtl).getProductWaiverPercent();
+				productWaiverPercents = ((com.priravik.rate.express.Entities.Surcharge_DecVal)dtl).getProductWaiverPercent();
 			else
 				productWaiverPercents = dtl.getProductWaiverPercent();
 			if (productWaiverPercents == null || dr.rs.internalServiceCode >= productWaiverPercents.Length || (waiverPercent = productWaiverPercents[dr.rs.internalServiceCode]) == 0L)
@@ -369,7 +369,7 @@ namespace com.priravik.rate.express.rewrite.domestic
 					decValRow = 3;
 				else
 					decValRow = 2;
-				com.priravik.rate.express.Entities.Surcharge_DecVal surcharge_DecVal = (com.priravik.rate.express.Entities.Surcharge_DecVal)(object)surchargeTable.getDetailRecords().getSurchargeInfo(decValRow);
+				com.priravik.rate.express.Entities.Surcharge_DecVal surcharge_DecVal = (com.priravik.rate.express.Entities.Surcharge_DecVal)surchargeTable.getDetailRecords().getSurchargeInfo(decValRow);
 				if (surcharge_DecVal == null)
 					return surcharge;
 				bool chargeTurnedOff = false;
@@ -464,7 +464,7 @@ namespace com.priravik.rate.express.rewrite.domestic
 				dr.rs.fixedFuelIndicator = false;
 				return surcharge;
 			}
-			com.priravik.rate.express.Entities.Surcharge_Fuel surcharge_Fuel = (com.priravik.rate.express.Entities.Surcharge_Fuel)(object)surchargeTable.getDetailRecords().getSurchargeInfo(24);
+			com.priravik.rate.express.Entities.Surcharge_Fuel surcharge_Fuel = (com.priravik.rate.express.Entities.Surcharge_Fuel)surchargeTable.getDetailRecords().getSurchargeInfo(24);
 			long[] productWaiverPercents = surcharge_Fuel.getProductWaiverPercent();
 			long waiverPercent = 0L;
 			// This waiver array is indexed by service code minus one, whereas
@@ -1192,7 +1192,7 @@ namespace com.priravik.rate.express.rewrite.domestic
 			{
 				for (int i = 0; i < rs.packageRates.Length; i++)
 				{
-					InternalPackageRate internalPackageRate = (InternalPackageRate)(object)rs.packageRates[i];
+					InternalPackageRate internalPackageRate = (InternalPackageRate)rs.packageRates[i];
 					if (internalPackageRate != null && internalPackageRate.surcharges != null)
 					{
 						for (int j = 0; j < internalPackageRate.surcharges.Length; j++)
@@ -1354,7 +1354,7 @@ namespace com.priravik.rate.express.rewrite.domestic
 			{
 				for (int i = 0; i < dr.rs.packageRates.Length; i++)
 				{
-					InternalPackageRate internalPackageRate = (InternalPackageRate)(object)dr.rs.packageRates[i];
+					InternalPackageRate internalPackageRate = (InternalPackageRate)dr.rs.packageRates[i];
 					if (internalPackageRate != null && internalPackageRate.surcharges != null)
 					{
 						java.util.ArrayList arrayList = new java.util.ArrayList(java.util.Arrays.asList(internalPackageRate.surcharges));

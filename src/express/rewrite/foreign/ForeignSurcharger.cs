@@ -334,7 +334,7 @@ namespace com.priravik.rate.express.rewrite.foreign
 			
 			if (shouldApplyOpaOda("FDXE", "OPA"))
 			{
-				foreignRate.util.logger.debug((System.Object) "ASSESSING OPA");
+				foreignRate.util.logger.debug("ASSESSING OPA");
 				// Applicable OPA and ODA are recorded as special services 1006 and 1000 on the
 				// first user package only. This assumes at least one package is present.
 				fullRateRequest.userPackages[0].specialServices = addToSpecialServicesArray(fullRateRequest.userPackages[0].specialServices, new System.Text.StringBuilder().Append("").Append(1006).ToString());
@@ -349,12 +349,12 @@ namespace com.priravik.rate.express.rewrite.foreign
             // Hold-at-location rates never get ODA.
             if (foreignRate.holdAtLocation)
             {
-                foreignRate.util.logger.debug((System.Object)"ODA not applicable for hold-at-location rates");
+                foreignRate.util.logger.debug("ODA not applicable for hold-at-location rates");
                 return;
             }
             if (shouldApplyOpaOda("FDXE", "ODA"))
             {
-                foreignRate.util.logger.debug((System.Object)"ASSESSING ODA");
+                foreignRate.util.logger.debug("ASSESSING ODA");
                 fullRateRequest.userPackages[0].specialServices = addToSpecialServicesArray(fullRateRequest.userPackages[0].specialServices, new System.Text.StringBuilder().Append("").Append(1000).ToString());
             }
         }
@@ -434,7 +434,7 @@ namespace com.priravik.rate.express.rewrite.foreign
 			service = opaOdaHelper.getServiceFromTree(squery, fullRateRequest.shipDate, fullRateRequest.isInternational());
 			if (service == null)
 			{
-				foreignRate.util.logger.debug((System.Object) "Could not get Service from Tree.  Surcharge not assessed.");
+				foreignRate.util.logger.debug("Could not get Service from Tree.  Surcharge not assessed.");
 				return false;
 			}
 			
@@ -447,7 +447,7 @@ namespace com.priravik.rate.express.rewrite.foreign
 			countryObject = opaOdaHelper.getCountryFromTree(query, fullRateRequest.shipDate, fullRateRequest.isInternational());
 			if (countryObject == null)
 			{
-				foreignRate.util.logger.debug((System.Object) "Could not get Country from Tree. Surcharge not assessed.");
+				foreignRate.util.logger.debug("Could not get Country from Tree. Surcharge not assessed.");
 				return false;
 			}
 			
@@ -471,7 +471,7 @@ namespace com.priravik.rate.express.rewrite.foreign
 				postalObject = opaOdaHelper.getPostalFromTree(prkey, fullRateRequest.shipDate, fullRateRequest.isInternational(), true, countryObject.getPostalLengthMatch(), postal);
 				if (postalObject != null)
 				{
-					foreignRate.logger.debug((System.Object) "Found Postal+City match!");
+					foreignRate.logger.debug("Found Postal+City match!");
 					return true;
 				}
 				
@@ -485,11 +485,11 @@ namespace com.priravik.rate.express.rewrite.foreign
 				postalObject = opaOdaHelper.getPostalFromTree(pkey, fullRateRequest.shipDate, fullRateRequest.isInternational(), true, countryObject.getPostalLengthMatch(), postal);
 				if (postalObject == null)
 				{
-					foreignRate.logger.debug((System.Object) "No postal match found. ");
+					foreignRate.logger.debug("No postal match found. ");
 					return false;
 				}
 				
-				foreignRate.logger.debug((System.Object) "Found Postal only match!");
+				foreignRate.logger.debug("Found Postal only match!");
 				return true;
 				//......................................................
 			}
@@ -509,11 +509,11 @@ namespace com.priravik.rate.express.rewrite.foreign
 				postalObject = opaOdaHelper.getPostalFromTree(ckey, fullRateRequest.shipDate, fullRateRequest.isInternational(), false, 0, "");
 				if (postalObject == null)
 				{
-					foreignRate.logger.debug((System.Object) "No match found.");
+					foreignRate.logger.debug("No match found.");
 					return false;
 				}
 				
-				foreignRate.logger.debug((System.Object) "Found City+State match!");
+				foreignRate.logger.debug("Found City+State match!");
 				
 				return true;
 			}
@@ -528,11 +528,11 @@ namespace com.priravik.rate.express.rewrite.foreign
 			cityPostalObject = opaOdaHelper.getPostalFromTree(crkey, fullRateRequest.shipDate, fullRateRequest.isInternational(), false, 0, "");
 			if (cityPostalObject == null)
 			{
-				foreignRate.logger.debug((System.Object) "No match found.");
+				foreignRate.logger.debug("No match found.");
 				return false;
 			}
 			
-			foreignRate.logger.debug((System.Object) "Found City only match!");
+			foreignRate.logger.debug("Found City only match!");
 			return true;
 		}
 		

@@ -191,8 +191,8 @@ namespace com.priravik.rate.ground.dao.file
 					line = line + safeString(v.getRatingTableCode());
 					line = line + "~" + safeString(v.getOriginCountryCode());
 					line = line + "~" + safeString(v.getDestinationCountryCode());
-					line = line + "~" + (System.Object) v.getZoneNum();
-					line = line + "~" + (System.Object) v.getWeight();
+					line = line + "~" + v.getZoneNum();
+					line = line + "~" + v.getWeight();
 					line = line + "~" + java.lang.Double.toString(v.getBaseRate());
 					line = line + "~" + safeString(v.getEffectiveDate());
 					line = line + "~" + safeString(v.getEndDate());
