@@ -483,8 +483,8 @@ namespace com.priravik.rate.express
 				// convert to cpkWeightType
 				if(com.ms.vjsharp.lang.StringImpl.equals(billingWeightUom, "LBS"))
 					if(cpkWeightType == 'L') billingWeight = billingWeight * 10;
-				else billingWeight = com.ms.vjsharp.util.Utilities.doubleToLong(((double)(billingWeight * 10) * 0.4536) + 0.5);
-				else if(cpkWeightType != 'K') billingWeight = (com.ms.vjsharp.util.Utilities.doubleToLong((double)(billingWeight) * 2.2046) / 10) * 10;
+				else billingWeight = com.ms.vjsharp.util.Utilities.doubleToLong(((double)(billingWeight * 10) * RateDefs.LBTOKG_FACTOR) + 0.5);
+				else if(cpkWeightType != 'K') billingWeight = (com.ms.vjsharp.util.Utilities.doubleToLong((double)(billingWeight) * RateDefs.KGTOLB_FACTOR) / 10) * 10;
 
 				// When the weight is over the limit, the serviceType field is downgraded (2 to 1,
 				// 62 to 61). The caller must then search for the rate scale again under the new

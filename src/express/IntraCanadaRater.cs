@@ -977,7 +977,7 @@ namespace com.priravik.rate.express {
                         ipf_ief_MinimumWgt = noOfLbr;
                     }
                     else
-                        ipf_ief_MinimumWgt = com.ms.vjsharp.util.Utilities.doubleToLong(((noOfLbr * 2.2046) 
+                        ipf_ief_MinimumWgt = com.ms.vjsharp.util.Utilities.doubleToLong(((noOfLbr * RateDefs.KGTOLB_FACTOR) 
                                         + 0.5));
                 }
                 else {
@@ -988,7 +988,7 @@ namespace com.priravik.rate.express {
                         else
                             ipf_ief_MinimumWgt = 680;
                         if (string.Equals(useKgConvStd, "KGS")) {
-                            ipf_ief_MinimumWgt = com.ms.vjsharp.util.Utilities.doubleToLong((((ipf_ief_MinimumWgt * 0.4536) 
+                            ipf_ief_MinimumWgt = com.ms.vjsharp.util.Utilities.doubleToLong((((ipf_ief_MinimumWgt * RateDefs.LBTOKG_FACTOR) 
                                             + 0.5) 
                                             * 10));
                         }
