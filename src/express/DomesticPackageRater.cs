@@ -129,7 +129,7 @@ namespace com.priravik.rate.express
 
 			// 1728 cubic inches is one cubic foot. At or below it only services 14, 1, 7, 16 and 5
 			// get a dim divisor; the rest get 0.
-			bool lessThan6CoolingFootPkg = (volume <= 1728) ? true : false;
+			bool atMostOneCubicFootPkg = (volume <= 1728) ? true : false;
 			
 			if (isItPRShipment)
 				transType = 'P';
@@ -147,7 +147,7 @@ namespace com.priravik.rate.express
 					if (zsd.getRatingType() == transType &&
 						zsd.getService() == internalSvcType) 
 					{
-						if (lessThan6CoolingFootPkg) 
+						if (atMostOneCubicFootPkg) 
 						{
 							switch (internalSvcType)
 							{
@@ -180,7 +180,7 @@ namespace com.priravik.rate.express
 
 			if (dimDivisor == -1) 
 			{
-				if (lessThan6CoolingFootPkg)
+				if (atMostOneCubicFootPkg)
 				{
 					switch (internalSvcType)
 					{
