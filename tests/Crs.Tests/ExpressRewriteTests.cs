@@ -180,7 +180,8 @@ namespace Crs.Tests
         /// M001, so service 1 reads m0010101 (MXN; breaks in tenths of a pound, increment per
         /// pound): 6 lb is the 5 lb break 250.00 plus one pound at 20.00 = 270.00. MX is excluded
         /// from fuel. IVA (code 502) is the ivatax percent of the origin's postal range, 8% for
-        /// 22000-22999, else the 16% header: 43.20 from 06600, 21.60 from 22000.
+        /// 22000-22999, else the 16% header: 43.20 from 06600, 21.60 from 22000. The request's
+        /// currency must be the customer's rating currency (USD).
         /// </summary>
         [Fact]
         public void IntraMexicoIsRatedThroughRateBeanWithTheIvaOfItsOrigin()
@@ -193,6 +194,7 @@ namespace Crs.Tests
                 r.setShipperAccountNumber("123456789");
                 r.setMeterNumber("0750055");
                 r.setShipDate("20250115");
+                r.setCurrencyCode("USD");
                 r.setOrigin(new Location("", "", origin, "MX"));
                 r.setDestination(new Location("", "", "64000", "MX"));
                 var pkg = new UserPackage(new Weight(6.0, "LBS"), new Dimension("IN", 10, 8, 4));
@@ -210,6 +212,9 @@ namespace Crs.Tests
                 Assert.Equal("502", Assert.Single(p.getSurcharges()).getCode());
                 Assert.Equal(iva, p.getSurcharges()[0].getAmount(), 2);
                 Assert.Equal(270.0 + iva, rate.getTotalNetCharge(), 2);
+
+                r.setCurrencyCode("MXN");
+                Assert.Equal(506, Assert.Throws<RatingException>(() => bean.getRate(r)).getErrorCode());
             }
         }
     }

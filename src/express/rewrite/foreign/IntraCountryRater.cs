@@ -35,7 +35,7 @@ public abstract class IntraCountryRater : ForeignRater
 	public override void validateRequest()
 	{
 		base.validateRequest();
-		string orig = customer.getRatingCurrency();
+		string orig = request.currencyCode;
 		if (!natb && !customer.getRatingCurrency().Equals(orig))
 		{
 			throw new RatingException(506, "Currency Mismatch");
