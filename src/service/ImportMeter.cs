@@ -57,6 +57,7 @@ namespace com.priravik.rate.service
         {
             DllHeader header = new DllHeader();
             var fileTypeList = new ArrayList();
+            entries = new ArrayList();
             char[] hdrBytes = null;
             StreamReader reader = null;
             StreamReader fr = null;

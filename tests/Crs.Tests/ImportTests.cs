@@ -112,7 +112,8 @@ namespace Crs.Tests
             string data = Sample.Copy(Sample.Data, "*");
             string file = MeterFile(data, "322235003" + "071" + "20250101" + "300" + "GRND0001" + "Y", Table("ground_tax", new[] { "x" }));
 
-            DllHeader header = new ImportMeter('G', Path.Combine(data, "ground")).importMeter("322235003", "322235003", "20250101", 'G', file);
+            var importer = new ImportMeter('G', Path.Combine(data, "ground"));
+            DllHeader header = importer.importMeter("322235003", "322235003", "20250101", 'G', file);
 
             Assert.Equal("322235003", header.getMeterNumber());
             Assert.Equal("071", header.getFileType());
@@ -121,6 +122,10 @@ namespace Crs.Tests
             Assert.Equal("GRND0001", header.getSoftwareVersion());
             Assert.Equal("Y", header.getResetAll());
             Assert.True(File.Exists(Path.Combine(data, "ground", "shared", "ground_tax.txt.new")));
+
+            // the same importer, a second file: only its own table is found
+            file = MeterFile(data, "322235003" + "071" + "20250101" + "300" + "GRND0001" + "Y", Table("zip_to_zone", new[] { "x" }));
+            Assert.Equal(new[] { "zip_to_zone" }, importer.importMeter("322235003", "322235003", "20250101", 'G', file).getFilesFound());
         }
 
         [Fact]
