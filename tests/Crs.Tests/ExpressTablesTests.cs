@@ -63,6 +63,17 @@ namespace Crs.Tests
         }
 
         [Fact]
+        public void FuelRowsAfterTheExcludeLineAreExclusions()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "crs-express-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "fuel.tbl"), "123456789~20240101~20291231\nUS~D~1250\n EXCLUDE \nMX~0\n");
+            Fuel fuel = new com.priravik.rate.express.DataAccess.FuelDataAccess(null).load(Path.Combine(dir, "fuel.tbl"));
+            Assert.True(fuel.isCountryExcluded("MX"));
+            Assert.Equal(1250L, fuel.getNonFixedPct("US", 'D'));
+        }
+
+        [Fact]
         public void OpaOdaCountryRowsAreFoundByTheirKeyAndDates()
         {
             string dir = Path.Combine(Path.GetTempPath(), "crs-express-tests-" + Guid.NewGuid().ToString("N"));

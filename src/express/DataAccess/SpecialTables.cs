@@ -443,9 +443,8 @@ namespace com.priravik.rate.express.DataAccess
 			bool excludes = false;
 			for (int index = 0; index < records.Length; index++)
 			{
-				// The marker is matched on the untrimmed record without case, so surrounding
-				// spaces stop it being seen.
-				if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(records[index], "EXCLUDE"))
+				// The marker is matched on the trimmed record without case.
+				if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(com.ms.vjsharp.lang.StringImpl.trim(records[index]), "EXCLUDE"))
 					excludes = true;
 				else
 				{
