@@ -101,6 +101,7 @@ namespace com.priravik.rate.express.Entities
 			// The array reference is shared, not copied, so changing its elements through either
 			// object affects both.
 			setProductWaiverPercent(value.getProductWaiverPercent());
+			setTier(value.getTier());
 		}
 
 	}

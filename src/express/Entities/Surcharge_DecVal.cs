@@ -232,6 +232,7 @@ namespace com.priravik.rate.express.Entities
 			// Only the array reference is copied; changing an element through either object
 			// changes it for both.
 			this.setProductWaiverPercent(value.getProductWaiverPercent());
+			this.setTier(value.getTier());
 		}
 	}
 }

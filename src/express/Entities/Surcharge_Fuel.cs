@@ -70,6 +70,7 @@ public class Surcharge_Fuel : Surcharge_dtl, java.io.Serializable
         setDiscountWaiverPercent(value.getDiscountWaiverPercent());
         setBilledWeight(value.getBilledWeight());
         setProductWaiverPercent(value.getProductWaiverPercent());
+        setTier(value.getTier());
     }
 
     public Surcharge_Fuel() : base() {

@@ -67,7 +67,9 @@ namespace com.priravik.rate.express.Entities
             this.setDiscountWaiverPercent(value.getDiscountWaiverPercent());
             this.setPerPoundCharge(value.getPerPoundCharge());
             this.setNotUsed1(value.getNotUsed1());
+            this.setNotUsed2(value.getNotUsed2());
             this.setProductWaiverPercent(value.getProductWaiverPercent());
+            this.setTier(value.getTier());
         }
     }
 }
