@@ -272,7 +272,7 @@ namespace com.priravik.rate.express
 						discountRoundingDiffn[n] = discountRoundingDiffn[n] + - 1;
 					}
 				}
-				long totalD = 0;
+				long totalD = Utilities.doubleToLong(packageRates[i].getRebate());
 				
 				if (packageRates[i].getDiscounts() != null)
 				{
@@ -282,8 +282,7 @@ namespace com.priravik.rate.express
 					}
 				}
 				packageRates[i].setTotalFreightDiscount(totalD);
-				// Net freight is rebuilt from the trimmed discounts alone, so the prorated rebate
-				// set earlier drops out of the total freight discount here.
+				// Net freight is rebuilt from the prorated rebate and the trimmed discounts.
 				packageRates[i].setNetFreight(packageRates[i].getBaseCharge() - totalD);
 				
 				if (packageRates[i].getSurcharges() == null)

@@ -120,6 +120,15 @@ namespace Crs.Tests
             Assert.Equal(65.0, System.Linq.Enumerable.Sum(bundle.getPackageRates(), p => p.getBaseCharge()), 2);
             Assert.Equal(53.50, bundle.getTotalNetFreight(), 2);
             Assert.Equal(60.19, bundle.getTotalNetCharge(), 2);
+
+            // a rebate of 3.00 on zone 3's 01 row is shared by the packages, 1.00 each: 53.50
+            // less 3.00, and fuel 12.5% of 16.84, 16.83, 16.83
+            string data = Sample.Copy(Sample.Data, "*");
+            string scale = Path.Combine(data, "express", "750055", "0108753.tbl");
+            File.WriteAllText(scale, File.ReadAllText(scale).Replace("01~1~500~0~", "01~1~500~300~"));
+            bundle = new com.priravik.rate.service.RateBean(Sample.Properties(data)).getRate(Request(new Location("", "OH", "44130", "US"), new Location("", "NY", "12545", "US"), "USD", 3)).getActualRate();
+            Assert.Equal(50.50, bundle.getTotalNetFreight(), 2);
+            Assert.Equal(56.81, bundle.getTotalNetCharge(), 2);
         }
 
         [Fact]
