@@ -933,7 +933,7 @@ namespace com.priravik.rate.ground {
                 if (doNotAdd == false) addlHandlingSpecialServices.add(ahsSpclSrvc);
             }
             if (addlHandlingSpecialServices.size() > 0) {
-                java.util.ArrayList tempSplSrvcs= new java.util.ArrayList(java.util.Arrays.asList(up.getSpecialServices()));
+                java.util.ArrayList tempSplSrvcs= up.getSpecialServices() != null ? new java.util.ArrayList(java.util.Arrays.asList(up.getSpecialServices())) : new java.util.ArrayList();
                 tempSplSrvcs.addAll(addlHandlingSpecialServices);
                 up.setSpecialServices((System.String[])tempSplSrvcs.toArray(new System.String[0]));
             }

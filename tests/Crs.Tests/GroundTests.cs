@@ -301,6 +301,15 @@ namespace Crs.Tests
         }
 
         [Fact]
+        public void PackageWithoutSpecialServicesOverTheHandlingLengthGetsAdditionalHandling()
+        {
+            // 61 in is over the FXG addl_hndlg_size 60: AHS_DIM 7.50
+            Rate rate = NewEngine().getRate(Ship("FXG", "000000000", "44130", "US", "90210", "US", Pkg(1, 61, 1, 1))).getActualRate();
+
+            Assert.Equal(7.50, Amount(rate.getPackageRates()[0].getSurcharges(), "USAHSDIM"), 2);
+        }
+
+        [Fact]
         public void FallsBackToStaticFuelPercentWhenNoListFuelRowCoversShipDate()
         {
             Rate rate = NewEngine().getRate(Request("90210", 1, "20000101")).getActualRate();
