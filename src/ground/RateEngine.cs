@@ -1590,7 +1590,7 @@ namespace com.priravik.rate.ground {
                     if (result.totalWeight > mw.getHighWeight()) {
                         avgPkgweight = (int)(result.totalWeight / totalPackages);
                         result = this.calculateBestMultiweightRate(result.totalWeight, avgPkgweight, totalPackages, mwc, grw, accountNumber, true);
-                        result.weightBumped = true;
+                        if (result != null) result.weightBumped = true;
                         return result;
                     }
                     break;

@@ -310,6 +310,21 @@ namespace Crs.Tests
         }
 
         [Fact]
+        public void MultiweightBumpedPastEveryTierLeavesTheAccountRate()
+        {
+            // avg_pkg_weight 50 bumps 3 x 1 lb to 150 lb, over the only tier's 99
+            string dir = Sample.Copy(Path.Combine(Sample.Data, "ground"), "*.txt");
+            string mwt = Path.Combine(dir, "123456789", "multi_weight-1-US.txt");
+            File.WriteAllText(mwt, File.ReadAllText(mwt).Replace("~1~1~20.00", "~1~50~20.00"));
+            var engine = new RateEngine(new DataAccessHelper(dir, new Cache("ground-mwt-over")), new java.util.Properties());
+            RateRequest request = Ship("FXG", "123456789", "44130", "US", "90210", "US", Pkg(1, 1, 1, 1));
+            request.getUserPackages()[0].setPackageCount(3);
+            request.setRateType("02");
+
+            Assert.Equal("PAYOR ACCOUNT", engine.getRate(request).getActualRateIndicator());
+        }
+
+        [Fact]
         public void FallsBackToStaticFuelPercentWhenNoListFuelRowCoversShipDate()
         {
             Rate rate = NewEngine().getRate(Request("90210", 1, "20000101")).getActualRate();
