@@ -1066,7 +1066,7 @@ namespace com.priravik.rate.ground {
                         tempPkg.setPackageCount(1);
                         internalId++;
                         for (int j= 0; j < pkgCount; j++) {
-                            this.validatePackage(grw, accountNumber, tempPkg, pkgRateList, internalId);
+                            this.validatePackage(grw, accountNumber, new UserPackage(tempPkg), pkgRateList, internalId);
                             if (grw.dimDivisorUsed > 0) shipTotals.setDimDivisor(grw.dimDivisorUsed);
                         }
                     } else {

@@ -325,6 +325,23 @@ namespace Crs.Tests
         }
 
         [Fact]
+        public void EachPackageOfACountedLineGetsOnePickupCharge()
+        {
+            // Drop-off type 2 adds the future-day automated pickup, priced 4.00 here, once to each package.
+            string dir = Sample.Copy(Path.Combine(Sample.Data, "ground"), "*.txt");
+            File.AppendAllLines(Path.Combine(dir, "shared", "ground_extra_service-US-US-G-2010.txt"), new[] { "2010~G~US~US~OCL_PU_FUT_DAY_AUTO_AMT~4.00" });
+            var engine = new RateEngine(new DataAccessHelper(dir, new Cache("ground-pickup-count")), new java.util.Properties());
+            RateRequest request = Ship("FXG", "123456789", "44130", "US", "90210", "US", Pkg(1, 1, 1, 1));
+            request.getUserPackages()[0].setPackageCount(3);
+            request.setRateType("02");
+            request.setDropOffType("2");
+
+            Rate mwt = Array.Find(engine.getRate(request).getRateList(), r => r.getRateType() == "MULTIWEIGHT");
+            foreach (PackageRate pkg in mwt.getPackageRates())
+                Assert.Single(pkg.getSurcharges(), s => s.getCode() == "SOCPU");
+        }
+
+        [Fact]
         public void FallsBackToStaticFuelPercentWhenNoListFuelRowCoversShipDate()
         {
             Rate rate = NewEngine().getRate(Request("90210", 1, "20000101")).getActualRate();
