@@ -1106,7 +1106,7 @@ namespace com.priravik.rate.ground {
                         if (grw.dimDivisorUsed > 0) shipTotals.setDimDivisor(grw.dimDivisorUsed);
                     }
                 } else {
-                    this.validatePackage(grw, accountNumber, shpSmry, pkgRateList, 0);
+                    this.validatePackage(grw, accountNumber, new UserPackage(shpSmry), pkgRateList, 0);
                     if (grw.dimDivisorUsed > 0) shipTotals.setDimDivisor(grw.dimDivisorUsed);
                 }
             } else throw new RatingException(911, "Number of packages must be greater than 1.");

@@ -342,6 +342,22 @@ namespace Crs.Tests
         }
 
         [Fact]
+        public void SingleShipmentSummaryGetsOnePickupChargeInEachRate()
+        {
+            // As EachPackageOfACountedLineGetsOnePickupCharge, on the account and the list rate of a one-package summary.
+            string dir = Sample.Copy(Path.Combine(Sample.Data, "ground"), "*.txt");
+            File.AppendAllLines(Path.Combine(dir, "shared", "ground_extra_service-US-US-G-2010.txt"), new[] { "2010~G~US~US~OCL_PU_FUT_DAY_AUTO_AMT~4.00" });
+            var engine = new RateEngine(new DataAccessHelper(dir, new Cache("ground-pickup-summary")), new java.util.Properties());
+            RateRequest request = Ship("FXG", "123456789", "44130", "US", "90210", "US");
+            request.setShipmentSummary(Pkg(1, 1, 1, 1));
+            request.setRateType("01");
+            request.setDropOffType("2");
+
+            foreach (Rate rate in engine.getRate(request).getRateList())
+                Assert.Single(rate.getPackageRates()[0].getSurcharges(), s => s.getCode() == "SOCPU");
+        }
+
+        [Fact]
         public void FallsBackToStaticFuelPercentWhenNoListFuelRowCoversShipDate()
         {
             Rate rate = NewEngine().getRate(Request("90210", 1, "20000101")).getActualRate();
