@@ -970,7 +970,7 @@ namespace com.priravik.rate.ground {
                     java.util.Iterator oeIt= oec.iterator();
                     while (oeIt.hasNext()) {
                         oe = (com.priravik.rate.ground.Entities.OversizeExceptions)oeIt.next();
-                        int oeWeight= oe.getOversizeKg();
+                        int oeWeight= Conversions.kgToLbs(oe.getOversizeKg());
                         // A kilogram exception weight takes precedence, and the pound weight is
                         // used only when it is zero.
                         if (oeWeight == 0) oeWeight = oe.getOversizeLbs();

@@ -358,6 +358,20 @@ namespace Crs.Tests
         }
 
         [Fact]
+        public void KilogramOversizeExceptionIsBilledInPounds()
+        {
+            // OV1 25 kg is 55 lb (25 x 2.2046 truncated): 10 lb 40x12x12 is OS1 billed at 55 lb, not 25
+            string dir = Sample.Copy(Path.Combine(Sample.Data, "ground"), "*.txt");
+            File.WriteAllLines(Path.Combine(dir, "123456789", "oversize_exceptions.txt"), new[] { "account_number~oversize_type~oversize_lbs~oversize_kg", "123456789~OV1~0~25" });
+            File.AppendAllLines(Path.Combine(dir, "shared", "base_rate-US-US-2010.txt"), new[] { "2010~US~US~8~55~40.00~20100101~20991231" });
+            var engine = new RateEngine(new DataAccessHelper(dir, new Cache("ground-os-kg")), new java.util.Properties());
+
+            Rate rate = engine.getRate(Ship("FXG", "123456789", "44130", "US", "90210", "US", Pkg(10, 40, 12, 12))).getActualRate();
+            Assert.Equal("OS1", rate.getPackageRates()[0].getWeightMethod());
+            Assert.Equal(55, rate.getTotalBillingWeight().getAmount());
+        }
+
+        [Fact]
         public void FallsBackToStaticFuelPercentWhenNoListFuelRowCoversShipDate()
         {
             Rate rate = NewEngine().getRate(Request("90210", 1, "20000101")).getActualRate();
