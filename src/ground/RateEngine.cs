@@ -933,7 +933,7 @@ namespace com.priravik.rate.ground {
                 if (doNotAdd == false) addlHandlingSpecialServices.add(ahsSpclSrvc);
             }
             if (addlHandlingSpecialServices.size() > 0) {
-                java.util.ArrayList tempSplSrvcs= new java.util.ArrayList(java.util.Arrays.asList(up.getSpecialServices()));
+                java.util.ArrayList tempSplSrvcs= up.getSpecialServices() != null ? new java.util.ArrayList(java.util.Arrays.asList(up.getSpecialServices())) : new java.util.ArrayList();
                 tempSplSrvcs.addAll(addlHandlingSpecialServices);
                 up.setSpecialServices((System.String[])tempSplSrvcs.toArray(new System.String[0]));
             }
@@ -970,7 +970,7 @@ namespace com.priravik.rate.ground {
                     java.util.Iterator oeIt= oec.iterator();
                     while (oeIt.hasNext()) {
                         oe = (com.priravik.rate.ground.Entities.OversizeExceptions)oeIt.next();
-                        int oeWeight= oe.getOversizeKg();
+                        int oeWeight= Conversions.kgToLbs(oe.getOversizeKg());
                         // A kilogram exception weight takes precedence, and the pound weight is
                         // used only when it is zero.
                         if (oeWeight == 0) oeWeight = oe.getOversizeLbs();
@@ -1066,7 +1066,7 @@ namespace com.priravik.rate.ground {
                         tempPkg.setPackageCount(1);
                         internalId++;
                         for (int j= 0; j < pkgCount; j++) {
-                            this.validatePackage(grw, accountNumber, tempPkg, pkgRateList, internalId);
+                            this.validatePackage(grw, accountNumber, new UserPackage(tempPkg), pkgRateList, internalId);
                             if (grw.dimDivisorUsed > 0) shipTotals.setDimDivisor(grw.dimDivisorUsed);
                         }
                     } else {
@@ -1106,7 +1106,7 @@ namespace com.priravik.rate.ground {
                         if (grw.dimDivisorUsed > 0) shipTotals.setDimDivisor(grw.dimDivisorUsed);
                     }
                 } else {
-                    this.validatePackage(grw, accountNumber, shpSmry, pkgRateList, 0);
+                    this.validatePackage(grw, accountNumber, new UserPackage(shpSmry), pkgRateList, 0);
                     if (grw.dimDivisorUsed > 0) shipTotals.setDimDivisor(grw.dimDivisorUsed);
                 }
             } else throw new RatingException(911, "Number of packages must be greater than 1.");
@@ -1590,7 +1590,7 @@ namespace com.priravik.rate.ground {
                     if (result.totalWeight > mw.getHighWeight()) {
                         avgPkgweight = (int)(result.totalWeight / totalPackages);
                         result = this.calculateBestMultiweightRate(result.totalWeight, avgPkgweight, totalPackages, mwc, grw, accountNumber, true);
-                        result.weightBumped = true;
+                        if (result != null) result.weightBumped = true;
                         return result;
                     }
                     break;

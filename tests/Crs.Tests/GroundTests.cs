@@ -301,6 +301,77 @@ namespace Crs.Tests
         }
 
         [Fact]
+        public void PackageWithoutSpecialServicesOverTheHandlingLengthGetsAdditionalHandling()
+        {
+            // 61 in is over the FXG addl_hndlg_size 60: AHS_DIM 7.50
+            Rate rate = NewEngine().getRate(Ship("FXG", "000000000", "44130", "US", "90210", "US", Pkg(1, 61, 1, 1))).getActualRate();
+
+            Assert.Equal(7.50, Amount(rate.getPackageRates()[0].getSurcharges(), "USAHSDIM"), 2);
+        }
+
+        [Fact]
+        public void MultiweightBumpedPastEveryTierLeavesTheAccountRate()
+        {
+            // avg_pkg_weight 50 bumps 3 x 1 lb to 150 lb, over the only tier's 99
+            string dir = Sample.Copy(Path.Combine(Sample.Data, "ground"), "*.txt");
+            string mwt = Path.Combine(dir, "123456789", "multi_weight-1-US.txt");
+            File.WriteAllText(mwt, File.ReadAllText(mwt).Replace("~1~1~20.00", "~1~50~20.00"));
+            var engine = new RateEngine(new DataAccessHelper(dir, new Cache("ground-mwt-over")), new java.util.Properties());
+            RateRequest request = Ship("FXG", "123456789", "44130", "US", "90210", "US", Pkg(1, 1, 1, 1));
+            request.getUserPackages()[0].setPackageCount(3);
+            request.setRateType("02");
+
+            Assert.Equal("PAYOR ACCOUNT", engine.getRate(request).getActualRateIndicator());
+        }
+
+        [Fact]
+        public void EachPackageOfACountedLineGetsOnePickupCharge()
+        {
+            // Drop-off type 2 adds the future-day automated pickup, priced 4.00 here, once to each package.
+            string dir = Sample.Copy(Path.Combine(Sample.Data, "ground"), "*.txt");
+            File.AppendAllLines(Path.Combine(dir, "shared", "ground_extra_service-US-US-G-2010.txt"), new[] { "2010~G~US~US~OCL_PU_FUT_DAY_AUTO_AMT~4.00" });
+            var engine = new RateEngine(new DataAccessHelper(dir, new Cache("ground-pickup-count")), new java.util.Properties());
+            RateRequest request = Ship("FXG", "123456789", "44130", "US", "90210", "US", Pkg(1, 1, 1, 1));
+            request.getUserPackages()[0].setPackageCount(3);
+            request.setRateType("02");
+            request.setDropOffType("2");
+
+            Rate mwt = Array.Find(engine.getRate(request).getRateList(), r => r.getRateType() == "MULTIWEIGHT");
+            foreach (PackageRate pkg in mwt.getPackageRates())
+                Assert.Single(pkg.getSurcharges(), s => s.getCode() == "SOCPU");
+        }
+
+        [Fact]
+        public void SingleShipmentSummaryGetsOnePickupChargeInEachRate()
+        {
+            // As EachPackageOfACountedLineGetsOnePickupCharge, on the account and the list rate of a one-package summary.
+            string dir = Sample.Copy(Path.Combine(Sample.Data, "ground"), "*.txt");
+            File.AppendAllLines(Path.Combine(dir, "shared", "ground_extra_service-US-US-G-2010.txt"), new[] { "2010~G~US~US~OCL_PU_FUT_DAY_AUTO_AMT~4.00" });
+            var engine = new RateEngine(new DataAccessHelper(dir, new Cache("ground-pickup-summary")), new java.util.Properties());
+            RateRequest request = Ship("FXG", "123456789", "44130", "US", "90210", "US");
+            request.setShipmentSummary(Pkg(1, 1, 1, 1));
+            request.setRateType("01");
+            request.setDropOffType("2");
+
+            foreach (Rate rate in engine.getRate(request).getRateList())
+                Assert.Single(rate.getPackageRates()[0].getSurcharges(), s => s.getCode() == "SOCPU");
+        }
+
+        [Fact]
+        public void KilogramOversizeExceptionIsBilledInPounds()
+        {
+            // OV1 25 kg is 55 lb (25 x 2.2046 truncated): 10 lb 40x12x12 is OS1 billed at 55 lb, not 25
+            string dir = Sample.Copy(Path.Combine(Sample.Data, "ground"), "*.txt");
+            File.WriteAllLines(Path.Combine(dir, "123456789", "oversize_exceptions.txt"), new[] { "account_number~oversize_type~oversize_lbs~oversize_kg", "123456789~OV1~0~25" });
+            File.AppendAllLines(Path.Combine(dir, "shared", "base_rate-US-US-2010.txt"), new[] { "2010~US~US~8~55~40.00~20100101~20991231" });
+            var engine = new RateEngine(new DataAccessHelper(dir, new Cache("ground-os-kg")), new java.util.Properties());
+
+            Rate rate = engine.getRate(Ship("FXG", "123456789", "44130", "US", "90210", "US", Pkg(10, 40, 12, 12))).getActualRate();
+            Assert.Equal("OS1", rate.getPackageRates()[0].getWeightMethod());
+            Assert.Equal(55, rate.getTotalBillingWeight().getAmount());
+        }
+
+        [Fact]
         public void FallsBackToStaticFuelPercentWhenNoListFuelRowCoversShipDate()
         {
             Rate rate = NewEngine().getRate(Request("90210", 1, "20000101")).getActualRate();
