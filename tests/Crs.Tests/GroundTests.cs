@@ -325,12 +325,13 @@ namespace Crs.Tests
         }
 
         [Fact]
-        public void EachPackageOfACountedLineGetsOnePickupCharge()
+        public void EachPackageGetsOnePickupChargeInEachRate()
         {
             // Drop-off type 2 adds the future-day automated pickup, priced 4.00 here, once to each package.
             string dir = Sample.Copy(Path.Combine(Sample.Data, "ground"), "*.txt");
             File.AppendAllLines(Path.Combine(dir, "shared", "ground_extra_service-US-US-G-2010.txt"), new[] { "2010~G~US~US~OCL_PU_FUT_DAY_AUTO_AMT~4.00" });
-            var engine = new RateEngine(new DataAccessHelper(dir, new Cache("ground-pickup-count")), new java.util.Properties());
+            var engine = new RateEngine(new DataAccessHelper(dir, new Cache("ground-pickup")), new java.util.Properties());
+            // a line of 3 packages, in the multiweight rate
             RateRequest request = Ship("FXG", "123456789", "44130", "US", "90210", "US", Pkg(1, 1, 1, 1));
             request.getUserPackages()[0].setPackageCount(3);
             request.setRateType("02");
@@ -339,16 +340,9 @@ namespace Crs.Tests
             Rate mwt = Array.Find(engine.getRate(request).getRateList(), r => r.getRateType() == "MULTIWEIGHT");
             foreach (PackageRate pkg in mwt.getPackageRates())
                 Assert.Single(pkg.getSurcharges(), s => s.getCode() == "SOCPU");
-        }
 
-        [Fact]
-        public void SingleShipmentSummaryGetsOnePickupChargeInEachRate()
-        {
-            // As EachPackageOfACountedLineGetsOnePickupCharge, on the account and the list rate of a one-package summary.
-            string dir = Sample.Copy(Path.Combine(Sample.Data, "ground"), "*.txt");
-            File.AppendAllLines(Path.Combine(dir, "shared", "ground_extra_service-US-US-G-2010.txt"), new[] { "2010~G~US~US~OCL_PU_FUT_DAY_AUTO_AMT~4.00" });
-            var engine = new RateEngine(new DataAccessHelper(dir, new Cache("ground-pickup-summary")), new java.util.Properties());
-            RateRequest request = Ship("FXG", "123456789", "44130", "US", "90210", "US");
+            // a one-package summary, in the account and the list rate
+            request = Ship("FXG", "123456789", "44130", "US", "90210", "US");
             request.setShipmentSummary(Pkg(1, 1, 1, 1));
             request.setRateType("01");
             request.setDropOffType("2");
